@@ -1,0 +1,5 @@
+namespace Alravex.eLiteMap.Adapters {
+  public enum FileVersion {
+    Ugd, Cmf, Cmf2
+  }
+}

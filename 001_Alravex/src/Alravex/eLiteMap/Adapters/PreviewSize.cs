@@ -1,0 +1,5 @@
+namespace Alravex.eLiteMap.Adapters {
+  public enum PreviewSize {
+    Tiny, Small, Large, ExtraLarge
+  }
+}

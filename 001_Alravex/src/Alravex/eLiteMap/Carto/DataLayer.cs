@@ -1,0 +1,17 @@
+using Alravex.eLiteMap.IO;
+using System;
+
+namespace Alravex.eLiteMap.Carto
+{
+    public class DataLayer : Layer
+    {
+        internal DataLayer(IntPtr handle) : base(handle) { }
+
+        /// <summary>
+        /// Returns the engine's result; false means the layer could not connect.
+        /// </summary>
+        public bool Connect() => elDataLayerConnect(this);
+
+        public void Disconnect() => elDataLayerDisconnect(this);
+    }
+}

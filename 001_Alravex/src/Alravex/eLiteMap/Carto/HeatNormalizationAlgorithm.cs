@@ -1,0 +1,6 @@
+namespace Alravex.eLiteMap.Carto {
+  public enum HeatNormalizationAlgorithm {
+    Linear,
+    Logarithm
+  }
+}

@@ -1,0 +1,42 @@
+using Alravex.eLiteMap.Engine;
+using System;
+
+namespace Alravex.eLiteMap.Carto
+{
+    /// <summary>
+    /// LayoutItem that contains image such as logo or other static picture.
+    /// </summary>
+    public class ImageLayoutItem : Alravex.eLiteMap.Carto.LayoutItem
+    {
+        /// <summary>
+        /// Creates a new native item; the internal constructor wraps an existing handle.
+        /// </summary>
+        public ImageLayoutItem() : this(Marker182.aaac(NativeRuntime.snv()))
+        {
+        }
+
+        internal ImageLayoutItem(System.IntPtr handle) : base(handle)
+        {
+        }
+
+        /// <summary>
+        /// Gets or sets the image contents.
+        /// </summary>
+        /// <value>
+        /// The image data.
+        /// </value>
+        public byte[] ImageData
+        {
+            // Image bytes are held by the native item and are read and written whole through
+            // native calls.
+            get
+            {
+                return Marker183.aaae(NativeRuntime.snv(), this);
+            }
+            set
+            {
+                Marker184.aaag(NativeRuntime.snv(), this, value);
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Alravex.eLiteMap.Carto {
+  public enum KernelFunction {
+    Uniform,
+    Triangular,
+    Epanechnikov,
+    Quartic,
+    Triweight,
+    Tricube,
+    Cosine
+  }
+}

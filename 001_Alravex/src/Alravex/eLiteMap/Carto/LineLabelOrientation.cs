@@ -1,0 +1,8 @@
+namespace Alravex.eLiteMap.Carto {
+  public enum LineLabelOrientation {
+    Horizontal,
+    Parallel,
+    Curved,
+    Perpendicular,
+  }
+}

@@ -1,0 +1,7 @@
+namespace Alravex.eLiteMap.Carto {
+  public enum PolygonLabelPlacement {
+    Horizontal,
+    Straight,
+    Mixed,
+  }
+}

@@ -1,0 +1,7 @@
+namespace Alravex.eLiteMap.Carto {
+  public enum RelationType {
+    OneToOne,
+    OneToMany,
+    ManyToMany
+  }
+}

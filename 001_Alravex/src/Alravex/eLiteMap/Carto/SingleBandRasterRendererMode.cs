@@ -1,0 +1,7 @@
+namespace Alravex.eLiteMap.Carto {
+  public enum SingleBandRasterRendererMode {
+    UniqueValue,
+    ClassBreaks,
+    InterpolatedClassBreaks
+  }
+}

@@ -1,0 +1,8 @@
+namespace Alravex.eLiteMap.Carto {
+  public enum VerticalAnchor {
+    Top,
+    Center,
+    Bottom,
+    Nearest
+  }
+}

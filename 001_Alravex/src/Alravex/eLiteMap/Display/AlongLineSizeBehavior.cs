@@ -1,0 +1,7 @@
+namespace Alravex.eLiteMap.Display {
+  public enum AlongLineSizeBehavior {
+    Default,
+    Wave,
+    Random,
+  }
+}

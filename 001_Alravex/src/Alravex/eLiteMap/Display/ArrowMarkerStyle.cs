@@ -1,0 +1,6 @@
+namespace Alravex.eLiteMap.Display {
+  public enum ArrowMarkerStyle {
+    Plain,
+    Position,
+  }
+}

@@ -1,0 +1,347 @@
+using System;
+using System.Runtime.InteropServices;
+using Alravex.eLiteMap.Drawing;
+using Alravex.eLiteMap.Engine;
+using Alravex.eLiteMap.Geometry;
+
+namespace Alravex.eLiteMap.Display
+{
+	/// <summary>
+	/// Managed view of a native display transformation. Native change notifications arrive through
+	/// one shared static callback and are routed back to this instance by a GC handle.
+	/// </summary>
+	public class DisplayTransformation : RefCountedNativeObject
+	{
+		public delegate void OnDeviceFrameChangedHandler(DisplayTransformation sender);
+
+		public delegate void OnResolutionChangedHandler(DisplayTransformation sender);
+
+		public delegate void OnRotationChangedHandler(DisplayTransformation sender);
+
+		public delegate void OnUnitsChangedHandler(DisplayTransformation sender);
+
+		public delegate void OnVisibleBoundsChangedHandler(DisplayTransformation sender);
+
+		/// <summary>
+		/// ThisCall must match how the native side invokes the callback; a mismatched convention
+		/// corrupts the stack on each event.
+		/// </summary>
+		[UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+		private delegate void NativeEventCallback(IntPtr instance, int eventCode);
+
+		/// <summary>
+		/// Built once in the static constructor and shared by every instance, so the delegate
+		/// behind it lives as long as the type.
+		/// </summary>
+		private static IntPtr callbackPointer;
+
+		/// <summary>
+		/// Native registration token; OnDestroy passes it back so the native side stops calling
+		/// into a released handle.
+		/// </summary>
+		private IntPtr callbackRegistration;
+
+		/// <summary>
+		/// GC handle passed to the native side so OnNativeEvent can find this instance; released in
+		/// OnDestroy.
+		/// </summary>
+		private IntPtr selfHandle;
+
+		public DisplayTransformation(double dpi, Units units)
+			: this(fle.ywo(NativeRuntime.snv(), dpi, (int)units))
+		{
+		}
+
+		/// <summary>
+		/// With a null spatial reference the units fall back to a value read from the embedded
+		/// table instead of being taken from spref.
+		/// </summary>
+		public DisplayTransformation(double dpi, SpatialReference spref)
+			: this(dpi, (Units)((spref != null) ? (int)flf.ywq(spref) : EmbeddedArrayLoader.GetInt32(0)))
+		{
+			flg.yws(this, spref);
+		}
+
+		public DisplayTransformation(double dpi, SpatialReference spref, Rect deviceRect)
+			: this(dpi, spref)
+		{
+			flh.ywu(this, deviceRect);
+		}
+
+		public DisplayTransformation(double dpi, SpatialReference spref, Rect deviceRect, Envelope extent)
+			: this(dpi, spref, deviceRect)
+		{
+			// The extent is brought into spref before it is applied.
+			ciw.sru(extent, spref, null);
+			fli.yww(this, extent);
+		}
+
+		/// <summary>
+		/// All public constructors end here, so every instance is registered for native events
+		/// exactly once.
+		/// </summary>
+		internal DisplayTransformation(IntPtr handle)
+			: base(handle)
+		{
+			// The handle must exist before registration, because registration hands it to the
+			// native side.
+			selfHandle = GcHandleAllocator.src(this, callbackPointer, (GCHandleType)EmbeddedArrayLoader.GetInt32(0));
+			callbackRegistration = flj.ywy(NativeRuntime.snv(), this, selfHandle);
+		}
+
+		protected override bool OnDestroy(IntPtr handle)
+		{
+			// Unregister before freeing the GC handle, so no event can arrive for a handle that is
+			// already gone.
+			flk.yxa(NativeRuntime.snv(), handle, callbackRegistration);
+			GcHandleReleaser.sri(selfHandle);
+			return base.OnDestroy(handle);
+		}
+
+		public void SetPosition(Point point, double scale)
+		{
+			fll.yxc(NativeRuntime.snv(), this, point.X, point.Y, scale);
+		}
+
+		public Point Position
+		{
+			get
+			{
+				return ddy.uia(flm.yxe(NativeRuntime.snv(), this));
+			}
+			set
+			{
+				// Moving the position keeps the current scale; the Scale setter likewise keeps the
+				// current position.
+				flo.yxi(this, value, Scale);
+			}
+		}
+
+		public void SetVisibleExtent(Envelope extent)
+		{
+			// The extent is first brought into this transformation's coordinate system, then
+			// applied by its corners.
+			ciw.sru(extent, flp.yxk(this), null);
+			flq.yxm(NativeRuntime.snv(), this, extent.XMin, extent.YMin, extent.XMax, extent.YMax);
+		}
+
+		public Envelope FittedBounds => cqd.tgj(flr.yxo(NativeRuntime.snv(), this), flp.yxk(this));
+
+		public Rect DeviceRect
+		{
+			get
+			{
+				return flt.yxs(fls.yxq(NativeRuntime.snv(), this));
+			}
+			set
+			{
+				flu.yxu(NativeRuntime.snv(), this, value.XMin, value.YMin, value.XMax, value.YMax);
+			}
+		}
+
+		public SpatialReference SpatialReference
+		{
+			get
+			{
+				IntPtr a = flv.yxw(NativeRuntime.snv(), this);
+				// A zero native pointer means no spatial reference is set, reported as null.
+				if (a == IntPtr.Zero)
+				{
+					return null;
+				}
+				return cxk.tuy(a);
+			}
+			set
+			{
+				flw.yxy(NativeRuntime.snv(), this, value);
+			}
+		}
+
+		public double RefererenceScale
+		{
+			get
+			{
+				return flx.yya(NativeRuntime.snv(), this);
+			}
+			set
+			{
+				fly.yyc(NativeRuntime.snv(), this, value);
+			}
+		}
+
+		public bool UseReferenceScale => flz.yye(NativeRuntime.snv(), this);
+
+		public double Scale
+		{
+			get
+			{
+				return fma.yyg(NativeRuntime.snv(), this);
+			}
+			set
+			{
+				flo.yxi(this, Position, value);
+			}
+		}
+
+		public double GeodesicScale => fmc.yyk(NativeRuntime.snv(), this);
+
+		public double Rotation
+		{
+			get
+			{
+				return fmd.yym(NativeRuntime.snv(), this);
+			}
+			set
+			{
+				fme.yyo(NativeRuntime.snv(), this, value);
+			}
+		}
+
+		/// <summary>
+		/// Reads and writes a value held by the shared native runtime, not by this instance, so a
+		/// change applies beyond this transformation.
+		/// </summary>
+		public double Resolution
+		{
+			get
+			{
+				return fla.ywg(NativeRuntime.snv());
+			}
+			set
+			{
+				flb.ywi(NativeRuntime.snv(), value);
+			}
+		}
+
+		public Point[] MapToDevice(Point[] points)
+		{
+			return egn.wni(fmf.yyq(NativeRuntime.snv(), this, egl.wne(points)));
+		}
+
+		public Envelope MapToDevice(Envelope envelope)
+		{
+			// The result carries no spatial reference, because device space has none.
+			return cqd.tgj(fmg.yys(NativeRuntime.snv(), this, envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax), null);
+		}
+
+		public double MapToDevice(double distance)
+		{
+			return fmh.yyu(NativeRuntime.snv(), this, distance);
+		}
+
+		public Point[] DeviceToMap(Point[] points)
+		{
+			return egn.wni(fmi.yyw(NativeRuntime.snv(), this, egl.wne(points)));
+		}
+
+		public Envelope DeviceToMap(Envelope envelope)
+		{
+			return cqd.tgj(fmj.yyy(NativeRuntime.snv(), this, envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax), null);
+		}
+
+		public double DeviceToMap(double distance)
+		{
+			return fmk.yza(NativeRuntime.snv(), this, distance);
+		}
+
+		public bool VerticalFlip
+		{
+			get
+			{
+				return fml.yzc(NativeRuntime.snv(), this);
+			}
+			set
+			{
+				fmm.yze(NativeRuntime.snv(), this, value);
+			}
+		}
+
+		public event OnDeviceFrameChangedHandler OnDeviceFrameChanged;
+
+		public event OnResolutionChangedHandler OnResolutionChanged;
+
+		public event OnRotationChangedHandler OnRotationChanged;
+
+		public event OnUnitsChangedHandler OnUnitsChanged;
+
+		public event OnVisibleBoundsChangedHandler OnVisibleBoundsChanged;
+
+		/// <summary>
+		/// Runs on a native call. Exceptions are reported, not rethrown, because they must not
+		/// unwind into native code. Unknown event codes are ignored.
+		/// </summary>
+		private static void OnNativeEvent(IntPtr handle, int eventCode)
+		{
+			try
+			{
+				DisplayTransformation displayTransformation = NativeHandles.GetGCHandle<DisplayTransformation>(handle);
+				switch (eventCode)
+				{
+				case 0:
+					// The instance may already be gone when a late event arrives; then the event
+					// is dropped.
+					if (displayTransformation != null)
+					{
+						// The delegate is copied to a local first, so a handler removed during the
+						// check cannot leave a null to invoke.
+						OnDeviceFrameChangedHandler onDeviceFrameChangedHandler = displayTransformation.OnDeviceFrameChanged;
+						if (onDeviceFrameChangedHandler != null)
+						{
+							fmn.yzg(onDeviceFrameChangedHandler, displayTransformation);
+						}
+					}
+					break;
+				case 1:
+					if (displayTransformation != null)
+					{
+						OnResolutionChangedHandler onResolutionChangedHandler = displayTransformation.OnResolutionChanged;
+						if (onResolutionChangedHandler != null)
+						{
+							fmo.yzi(onResolutionChangedHandler, displayTransformation);
+						}
+					}
+					break;
+				case 2:
+					if (displayTransformation != null)
+					{
+						OnRotationChangedHandler onRotationChangedHandler = displayTransformation.OnRotationChanged;
+						if (onRotationChangedHandler != null)
+						{
+							fmp.yzk(onRotationChangedHandler, displayTransformation);
+						}
+					}
+					break;
+				case 3:
+					if (displayTransformation != null)
+					{
+						OnUnitsChangedHandler onUnitsChangedHandler = displayTransformation.OnUnitsChanged;
+						if (onUnitsChangedHandler != null)
+						{
+							fmq.yzm(onUnitsChangedHandler, displayTransformation);
+						}
+					}
+					break;
+				case 4:
+					if (displayTransformation != null)
+					{
+						OnVisibleBoundsChangedHandler onVisibleBoundsChangedHandler = displayTransformation.OnVisibleBoundsChanged;
+						if (onVisibleBoundsChangedHandler != null)
+						{
+							fmr.yzo(onVisibleBoundsChangedHandler, displayTransformation);
+						}
+					}
+					break;
+				}
+			}
+			catch (Exception ex)
+			{
+				ExceptionReporter.stz(NativeRuntime.snv(), ex);
+			}
+		}
+
+		static DisplayTransformation()
+		{
+			callbackPointer = DelegatePointerFactory.sub(NativeHandles.CreateFunctionPointer<NativeEventCallback>(new NativeEventCallback(OnNativeEvent)));
+		}
+	}
+}

@@ -1,0 +1,64 @@
+using System;
+using Alravex.eLiteMap.Engine;
+
+namespace Alravex.eLiteMap.Display
+{
+	/// <summary>
+	/// Per-index decoration settings; idx picks which entry of the native decoration each call
+	/// reads or writes.
+	/// </summary>
+	[TypeCodeAttribute(4017)]
+	public class LineDecoration : Decoration
+	{
+		internal LineDecoration(IntPtr handle)
+			: base(handle)
+		{
+		}
+
+		/// <summary>
+		/// Returns the positions for entry idx as held natively; SetDecorationPositions replaces
+		/// them.
+		/// </summary>
+		public double[] GetDecorationPositions(int idx)
+		{
+			return fnj.zay(NativeRuntime.snv(), this, idx);
+		}
+
+		public void SetDecorationPositions(int idx, double[] positions)
+		{
+			fnk.zba(NativeRuntime.snv(), this, idx, positions);
+		}
+
+		public bool GetFlipFirst(int idx)
+		{
+			return fnl.zbc(NativeRuntime.snv(), this, idx);
+		}
+
+		public void SetFlipFirst(int idx, bool value)
+		{
+			fnm.zbe(NativeRuntime.snv(), this, idx, value);
+		}
+
+		public bool GetFlipAll(int idx)
+		{
+			return fnn.zbg(NativeRuntime.snv(), this, idx);
+		}
+
+		public void SetFlipAll(int idx, bool value)
+		{
+			fno.zbi(NativeRuntime.snv(), this, idx, value);
+		}
+
+		public bool PerFeature
+		{
+			get
+			{
+				return fnp.zbk(NativeRuntime.snv(), this);
+			}
+			set
+			{
+				fnq.zbm(NativeRuntime.snv(), this, value);
+			}
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace Alravex.eLiteMap.Display {
+  public enum MarkerFillStyle {
+    Grid,
+    Random,
+  }
+}

@@ -1,0 +1,12 @@
+namespace Alravex.eLiteMap.Display {
+  public enum SimpleFillStyle {
+    Solid,
+    Null,
+    Horizontal,
+    Vertical,
+    ForwardDiagonal,
+    BackwardDiagonal,
+    Cross,
+    DiagonalCross,
+  }
+}

@@ -1,0 +1,10 @@
+namespace Alravex.eLiteMap.Drawing {
+  public enum BrushType {
+    Solid,
+    Null,
+    Hatched,
+    Textured,
+    GradientHorizontal,
+    GradientVertical
+  }
+}

@@ -1,0 +1,7 @@
+namespace Alravex.eLiteMap.Drawing {
+  public enum CapType {
+    Butt,
+    Round,
+    Square
+  }
+}

@@ -1,0 +1,8 @@
+namespace Alravex.eLiteMap.Drawing {
+  public enum Channel {
+    R,
+    G,
+    B,
+    A,
+  }
+}

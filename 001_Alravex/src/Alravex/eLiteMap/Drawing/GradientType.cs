@@ -1,0 +1,8 @@
+namespace Alravex.eLiteMap.Drawing {
+  public enum GradientType {
+    Bdiagonal,
+    Fdiagonal,
+    Horizontal,
+    Vertical,
+  }
+}

@@ -1,0 +1,6 @@
+namespace Alravex.eLiteMap.Drawing {
+  public enum ImageFormat {
+    Png,
+    Jpeg
+  }
+}

@@ -1,0 +1,7 @@
+namespace Alravex.eLiteMap.Drawing {
+  public enum JoinType {
+    Miter,
+    Round,
+    Bevel
+  }
+}

@@ -1,0 +1,10 @@
+namespace Alravex.eLiteMap.Drawing {
+  public enum PenType {
+    Solid,
+    Dash,
+    Dot,
+    DashDot,
+    DashDotDot,
+    Null
+  }
+}

@@ -1,0 +1,7 @@
+namespace Alravex.eLiteMap.Drawing {
+  public enum TextHorizontalAlignment {
+    Left,
+    Center,
+    Right,
+  }
+}

@@ -1,0 +1,8 @@
+namespace Alravex.eLiteMap.Drawing {
+  public enum TextVerticalAlignment {
+    Top,
+    Center,
+    Baseline,
+    Bottom
+  }
+}

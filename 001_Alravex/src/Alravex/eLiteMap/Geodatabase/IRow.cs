@@ -1,0 +1,5 @@
+namespace Alravex.eLiteMap.Geodatabase {
+  public interface IRow : INamedTuple {
+    System.Collections.Generic.IEnumerable<string> AttributeNames { get; }
+  }
+}

@@ -1,0 +1,7 @@
+namespace Alravex.eLiteMap.Geodatabase {
+  public enum IndexType {
+    Simple,
+    Unique,
+    FullText,
+  }
+}

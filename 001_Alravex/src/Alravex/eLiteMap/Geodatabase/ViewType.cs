@@ -1,0 +1,7 @@
+namespace Alravex.eLiteMap.Geodatabase {
+  public enum ViewType {
+    Table,
+    FeatureClass,
+    Auto
+  }
+}

@@ -1,0 +1,10 @@
+namespace Alravex.eLiteMap.Geometry {
+  /// <summary>
+  /// Fields are plain and unchecked; nothing here bounds minutes or seconds to the range 0–59.
+  /// </summary>
+  public struct Degrees {
+    public int degrees;
+    public int minutes;
+    public double seconds;
+  }
+}

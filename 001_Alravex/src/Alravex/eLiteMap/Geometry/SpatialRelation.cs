@@ -1,0 +1,10 @@
+namespace Alravex.eLiteMap.Geometry {
+  public enum SpatialRelation {
+    Intersects,
+    Contains,
+    Within,
+    Touches,
+    Overlaps,
+    Crosses,
+  }
+}

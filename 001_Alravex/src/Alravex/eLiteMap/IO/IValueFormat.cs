@@ -1,0 +1,5 @@
+namespace Alravex.eLiteMap.IO {
+  public interface IValueFormat {
+    string ConvertValue(object value);
+  }
+}

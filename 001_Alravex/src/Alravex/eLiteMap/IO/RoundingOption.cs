@@ -1,0 +1,6 @@
+namespace Alravex.eLiteMap.IO {
+  public enum RoundingOption {
+    NumberOfDecimals,
+    NumberOfSignificantDigits,
+  }
+}

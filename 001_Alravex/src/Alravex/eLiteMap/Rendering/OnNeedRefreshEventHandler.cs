@@ -1,0 +1,3 @@
+namespace Alravex.eLiteMap.Rendering {
+  public delegate void OnNeedRefreshEventHandler(Surface sender);
+}

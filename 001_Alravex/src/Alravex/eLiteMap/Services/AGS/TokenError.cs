@@ -1,0 +1,9 @@
+namespace Alravex.eLiteMap.Services.AGS {
+  public enum TokenError {
+    Required,
+    Expired,
+    Invalid,
+    Forbidden,
+    Unknown
+  }
+}

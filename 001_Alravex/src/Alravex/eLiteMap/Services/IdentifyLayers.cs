@@ -1,0 +1,7 @@
+namespace Alravex.eLiteMap.Services {
+  public enum IdentifyLayers {
+    Top,
+    Visible,
+    All
+  }
+}

@@ -1,0 +1,291 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+
+using Alravex.eLiteMap.Engine;
+using Alravex.eLiteMap.Geometry;
+
+namespace Alravex.eLiteMap.Services
+{
+	/// <summary>
+	/// Base for map services backed by a native handle. The constructor is internal, so only this
+	/// assembly can derive from it and supply CreateRendererBase.
+	/// </summary>
+	public abstract class MapService : RefCountedNativeObject
+	{
+		protected abstract Rendering.Renderer CreateRendererBase (UI.MapView mapView);
+
+		internal MapService (IntPtr handle) : base (handle)
+		{
+		}
+
+		public Envelope FullExtent {
+			get {
+				return Envelope.FromNative (MapServiceFullExtent (NativeRuntime.NativeHandle (), this), Handle);
+			}
+		}
+
+		public Envelope InitialExtent {
+			get {
+				return Envelope.FromNative (MapServiceInitialExtent (NativeRuntime.NativeHandle (), this), Handle);
+			}
+		}
+
+		public SpatialReference SpatialReference {
+			get {
+				var spatialReferenceHandle = MapServiceSpatialReference(NativeRuntime.NativeHandle(), this);
+
+				// A zero native handle means the service has no spatial reference, and null is
+				// returned instead of wrapping it.
+				if (spatialReferenceHandle == IntPtr.Zero) {
+					return null;
+				}
+
+				return (SpatialReference)InstanceNativeObjectFactory.CreateNativeObject (spatialReferenceHandle);
+			}
+		}
+
+		public Units Units {
+			get {
+				return (Units)MapServiceUnits(NativeRuntime.NativeHandle(), this);
+			}
+		}
+
+		public Rendering.Renderer CreateRenderer (UI.MapView mapView, bool initializeMapView = false)
+		{
+			// The map view is initialised with this service's GL context data before the subclass
+			// creates the renderer.
+			if (initializeMapView) {
+				MapViewInitialize (mapView, MapServiceGetGLContextDataIdentifier (this), Handle, MapServiceGetGLContextDataSpatialReference (this), null);
+			}
+
+			return CreateRendererBase (mapView);
+		}
+
+		public MapServiceGroupLayer Layers {
+			get {
+				return HandleExtensions.ToObject<MapServiceGroupLayer> (MapServiceLayers (NativeRuntime.NativeHandle (), this));
+			}
+		}
+
+		public MapServiceLayer FindLayerById (int id)
+		{
+				return HandleExtensions.ToObject<MapServiceLayer> (MapServiceFindLayerById (NativeRuntime.NativeHandle (), this, id));
+		}
+
+		public bool IsValid {
+			get {
+				return MapServiceIsValid (NativeRuntime.NativeHandle (), this);
+			}
+		}
+
+		private bool LoadLegendCore (RefCountedNativeHandle context)
+		{
+			return MapServiceLoadLegend (NativeRuntime.NativeHandle (), this, context);
+		}
+
+		/// <summary>
+		/// Passing no context means this load cannot be cancelled.
+		/// </summary>
+		public bool LoadLegend ()
+		{
+			return LoadLegendCore (null);
+		}
+
+		public Task<bool> LoadLegendAsync ()
+		{
+			return Task.Run (delegate {
+				return LoadLegendCore (null);
+			});
+		}
+
+		/// <summary>
+		/// A native context is created per call and released when the token is cancelled, which
+		/// lets the native load observe cancellation. If the token is already cancelled, Task.Run
+		/// never starts the delegate.
+		/// </summary>
+		public Task<bool> LoadLegendAsync (CancellationToken cancellationToken)
+		{
+			var cancelationSource = ContextFactory.Create ();
+
+			cancellationToken.Register (delegate {
+				ContextCleanup.Release (cancelationSource);
+			});
+
+			return Task.Run(delegate {
+				return LoadLegendCore (cancelationSource);
+			}, cancellationToken);
+		}
+
+		/// <summary>
+		/// This is an iterator, so none of its body runs until enumeration starts. The spatial
+		/// reference check, the native query and any ArgumentException all happen on the thread
+		/// that first enumerates the result. This holds for the returned Task's thread too, since
+		/// that task only builds the enumerable.
+		/// </summary>
+		private IEnumerable<MapServiceFeature> IdentifyCore (IdentifyParameters parameters, bool recycling, RefCountedNativeHandle context)
+		{
+			// Geometry and map extent must share one spatial reference, because only the
+			// geometry's reference is passed to the native call and the extent's coordinates are
+			// passed as raw numbers.
+			if (parameters.Geometry.SpatialReference != parameters.MapExtent.SpatialReference) {
+				throw new ArgumentException (ResourceTableLoader.GetEntry (27443));
+			}
+
+			var layerDefinitions = parameters.LayerDefinitions;
+			var dynamicLayers = parameters.DynamicLayers;
+			var timeExtent = parameters.TimeExtent;
+
+			// Null layer definitions and dynamic layers stay null instead of becoming empty
+			// collections. A null accessor is allowed here, since a using block skips Dispose on
+			// null.
+			using (var accessor = HandleExtensions.ToObject<FeatureAccessor> (MapServiceIdentify (
+				NativeRuntime.NativeHandle (),
+				this,
+				parameters.Geometry,
+				parameters.Geometry.SpatialReference,
+				parameters.MapExtent.XMin,
+				parameters.MapExtent.YMin,
+				parameters.MapExtent.XMax,
+				parameters.MapExtent.YMax,
+				parameters.Width,
+				parameters.Height,
+				parameters.Dpi,
+				parameters.Tolerance,
+				parameters.ReturnGeometry,
+				parameters.LayerIds,
+				layerDefinitions == null ? null : layerDefinitions.ToDictionary (pair => pair.Key, pair => (NativeObject)pair.Value),
+				dynamicLayers == null ? null : dynamicLayers.Cast<NativeObject> ().ToArray (),
+				(int)parameters.LayerOption,
+				recycling,
+				parameters.ReturnZ,
+				parameters.ReturnM,
+				context,
+				timeExtent == null ? (DateTime?)null : timeExtent.From,
+				timeExtent == null ? (DateTime?)null : timeExtent.To,
+				parameters.MaxAllowableOffset,
+				parameters.GeodatabaseVersion))) {
+				// A null accessor yields an empty sequence rather than throwing.
+				if (accessor == null) {
+					yield break;
+				}
+
+				// Reads until NextFeature returns null. Leaving the loop early still disposes the
+				// accessor through the using block.
+				for (var feature = accessor.NextFeature (); feature != null; feature = accessor.NextFeature ()) {
+					yield return feature;
+				}
+			}
+		}
+
+		public IEnumerable<MapServiceFeature> Identify(IdentifyParameters parameters, bool recycling = true)
+		{
+			return IdentifyCore (parameters, recycling, null);
+		}
+
+		public Task<IEnumerable<MapServiceFeature>> IdentifyAsync(IdentifyParameters parameters, bool recycling = true)
+		{
+			return Task.Run(delegate {
+				return IdentifyCore(parameters, recycling, null);
+			});
+		}
+
+		/// <summary>
+		/// The context is released on cancellation. Because IdentifyCore is deferred, the context
+		/// is used only when the result is enumerated, which may happen after the task has
+		/// completed.
+		/// </summary>
+		public Task<IEnumerable<MapServiceFeature>> IdentifyAsync (IdentifyParameters parameters, CancellationToken cancelationToken, bool recycling = true)
+		{
+			var cancelationSource = ContextFactory.Create ();
+
+			cancelationToken.Register (delegate {
+				ContextCleanup.Release (cancelationSource);
+			});
+
+			return Task.Run(delegate {
+				return IdentifyCore(parameters, recycling, cancelationSource);
+			}, cancelationToken);
+		}
+
+		/// <summary>
+		/// Deferred like IdentifyCore, so the query runs only when the caller enumerates, not when
+		/// Find or FindAsync returns.
+		/// </summary>
+		private IEnumerable<MapServiceFeature> FindCore (FindParameters parameters, bool recycling, RefCountedNativeHandle context)
+		{
+			var layerDefinitions = parameters.LayerDefinitions;
+			var dynamicLayers = parameters.DynamicLayers;
+			var timeExtent = parameters.TimeExtent;
+
+			using (var accessor = HandleExtensions.ToObject<FeatureAccessor> (MapServiceFind (
+				NativeRuntime.NativeHandle (),
+				this,
+				parameters.SearchText,
+				parameters.SpatialReference,
+				parameters.Contains,
+				parameters.ReturnGeometry,
+				parameters.LayerIds,
+				layerDefinitions == null ? null : layerDefinitions.ToDictionary (pair => pair.Key, pair => (NativeObject)pair.Value),
+				dynamicLayers == null ? null : dynamicLayers.Cast<NativeObject> ().ToArray (),
+				parameters.SearchFields,
+				recycling,
+				context,
+				timeExtent == null ? (DateTime?)null : timeExtent.From,
+				timeExtent == null ? (DateTime?)null : timeExtent.To,
+				parameters.MaxAllowableOffset,
+				parameters.GeodatabaseVersion))) {
+				if (accessor == null) {
+					yield break;
+				}
+
+				for (var feature = accessor.NextFeature (); feature != null; feature = accessor.NextFeature ()) {
+					yield return feature;
+				}
+			}
+		}
+
+		public IEnumerable<MapServiceFeature> Find(FindParameters parameters, bool recycling = true)
+		{
+			return FindCore (parameters, recycling, null);
+		}
+
+		public Task<IEnumerable<MapServiceFeature>> FindAsync(FindParameters parameters, bool recycling = true)
+		{
+			return Task.Run(delegate {
+				return FindCore(parameters, recycling, null);
+			});
+		}
+
+		/// <summary>
+		/// Same cancellation pattern as IdentifyAsync, with the same deferred use of the context.
+		/// </summary>
+		public Task<IEnumerable<MapServiceFeature>> FindAsync(FindParameters parameters, CancellationToken cancelationToken, bool recycling = true)
+		{
+			var cancelationSource = ContextFactory.Create ();
+
+			cancelationToken.Register (delegate {
+				ContextCleanup.Release (cancelationSource);
+			});
+
+			return Task.Run(delegate {
+				return FindCore(parameters, recycling, cancelationSource);
+			}, cancelationToken);
+		}
+
+		public string Description {
+			get {
+				return MapServiceDescription (NativeRuntime.NativeHandle (), this);
+			}
+		}
+
+		public string Name {
+			get {
+				return MapServiceName (NativeRuntime.NativeHandle (), this);
+			}
+		}
+	}
+}

@@ -1,0 +1,41 @@
+#pragma warning disable CS1591
+
+using System.Collections;
+using System.Collections.Generic;
+using Alravex.eLiteMap.Engine;
+
+namespace Alravex.eLiteMap.Services
+{
+	/// <summary>
+	/// A read-only view over the native list of child layers.
+	/// </summary>
+	[TypeCode (40001)]
+	public class MapServiceGroupLayer : MapServiceLayer, IReadOnlyList<MapServiceLayer>, IEnumerable
+	{
+		internal MapServiceGroupLayer (System.IntPtr handle) : base (handle) { }
+
+		public MapServiceLayer this [int index] {
+			get { return HandleExtensions.ToObject<MapServiceLayer>(cxm.tvc(NativeRuntime.snv(), this, index)); }
+		}
+
+		public int Count {
+			get { return cxn.tve(NativeRuntime.snv(), this); }
+		}
+
+		/// <summary>
+		/// The count is read again on each step, so this follows the native list as it is at that
+		/// moment.
+		/// </summary>
+		public IEnumerator<MapServiceLayer> GetEnumerator ()
+		{
+			for (int index = EmbeddedArrayLoader.GetInt32(0); index < cxr.tvm(this); index += EmbeddedArrayLoader.GetInt32(1)) {
+				yield return cxq.tvk(this, index);
+			}
+		}
+
+		IEnumerator IEnumerable.GetEnumerator ()
+		{
+			return cxp.tvi(this);
+		}
+	}
+}

@@ -1,0 +1,22 @@
+#pragma warning disable CS1591
+
+using Alravex.eLiteMap.Engine;
+
+namespace Alravex.eLiteMap.Services
+{
+	/// <summary>
+	/// A data source that points at an existing layer of the service by its id.
+	/// </summary>
+	[TypeCode (40007)]
+	public class MapServiceLayerDataSource : MapServiceDataSource
+	{
+		public MapServiceLayerDataSource () : this (cxy.twa(NativeRuntime.snv())) { }
+
+		internal MapServiceLayerDataSource (System.IntPtr handle) : base (handle) { }
+
+		public int LayerId {
+			get { return cxz.twc(NativeRuntime.snv(), this); }
+			set { cya.twe(NativeRuntime.snv(), this, value); }
+		}
+	}
+}

@@ -1,0 +1,31 @@
+#pragma warning disable CS1591
+
+using System;
+using System.Threading.Tasks;
+using Alravex.eLiteMap.Drawing;
+using Alravex.eLiteMap.Engine;
+
+namespace Alravex.eLiteMap.Services
+{
+	[TypeCode (40012)]
+	public class MapServiceLayerLegendItem : RefCountedNativeObject
+	{
+		internal MapServiceLayerLegendItem (System.IntPtr handle) : base (handle) { }
+
+		public string Label { get { return cyf.two(NativeRuntime.snv(), this); } }
+
+		Byte[] _imageBytes { get { return cyg.twq(NativeRuntime.snv(), this); } }
+
+		/// <summary>
+		/// The task ends with the first state the callback reports. An error wins over
+		/// cancellation, and cancellation wins over a result. The bitmap is wrapped from the handle
+		/// that is returned.
+		/// </summary>
+		public Task<Bitmap> LoadImageAsync ()
+		{
+			var completionSource = new TaskCompletionSource<Bitmap>();
+			cyi.twu(NativeRuntime.snv(), this, new NativeEngineBridge.RenderCallbackState((handle, error, canceled) => { if (error != null) { completionSource.SetException (error); return; } if (canceled) { completionSource.SetCanceled (); return; } completionSource.SetResult (HandleExtensions.ToObject<Bitmap> (handle)); }));
+			return completionSource.Task;
+		}
+	}
+}

@@ -1,0 +1,65 @@
+namespace Alravex.eLiteMap.Services
+{
+    using System.Threading.Tasks;
+
+    /// <summary>
+    /// Online tile service whose settings and connection are all passed through to native binders,
+    /// each handed this instance.
+    /// </summary>
+    public class OsmTileService : TileMapService, IOnlineService
+    {
+        public OsmTileService()
+            : this(NativeHandleFactory.uhc(NativeRuntime.snv()))
+        {
+
+        }
+        internal OsmTileService(nint nativeHandle)
+            : base(nativeHandle)
+        {
+
+        }
+
+        public void Connect()
+        {
+            ConnectionBinder.uhe(NativeRuntime.snv(), this);
+        }
+
+        /// <summary>
+        /// Runs the same connection step on a thread-pool thread; exceptions surface through the
+        /// returned task, not at the call.
+        /// </summary>
+        public Task ConnectAsync()
+        {
+            return Task.Run(() => { ConnectTaskWorker(); });
+        }
+
+        /// <summary>
+        /// Certificate, header, credential and query settings are forwarded as given; nothing here
+        /// checks them for null or duplicates.
+        /// </summary>
+        public void AddCertificate(byte[] cert)
+        {
+            CertificateBinder.tzq(NativeRuntime.snv(), this, cert);
+        }
+
+        public void SetCustomHeader(string name, string value)
+        {
+            HeaderBinder.tzs(NativeRuntime.snv(), this, name, value);
+        }
+
+        public void SetHttpCredentials(string user, string password)
+        {
+            CredentialBinder.tzu(NativeRuntime.snv(), this, user, password);
+        }
+
+        public void SetCustomQueryValue(string name, string[] values)
+        {
+            QueryValueBinder.tzw(NativeRuntime.snv(), this, name, values);
+        }
+
+        private void ConnectTaskWorker()
+        {
+            ConnectionStarter.uhg(this);
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+
+namespace Alravex.eLiteMap.Storage.glTF {
+public abstract class NodeContainer : IndexedObject {
+internal abstract string JsonName { get; }
+
+public string Name { get; set; }
+private readonly List<Node> childNodes = new List<Node>();
+
+public NodeContainer(int index) : base(index) {
+}
+
+public IReadOnlyList<Node> ChildNodes => this.childNodes;
+
+/// <summary>
+/// Children are written under JsonName ("Node" or "Scene"), not under "children" or "nodes".
+/// </summary>
+internal override void jvr(SerialWriter.WriteScope writer) {
+	if (this.Name != null) {
+		writer.WriteField("name", this.Name);
+	}
+	if (this.childNodes.Count > 0) {
+		writer.WriteCollection(this.JsonName, this.childNodes);
+	}
+}
+
+/// <summary>
+/// Duplicates are not rejected. Adding the same node twice lists it twice.
+/// </summary>
+public void AddChild(Node child) {
+	this.childNodes.Add(child);
+}
+}
+}

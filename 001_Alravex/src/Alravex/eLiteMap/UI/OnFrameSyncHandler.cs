@@ -1,0 +1,3 @@
+namespace Alravex.eLiteMap.UI {
+  public delegate void OnFrameSyncHandler(MapView sender);
+}

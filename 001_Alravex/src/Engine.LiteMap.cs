@@ -1,0 +1,1588 @@
+using System;
+
+internal partial class NativeEngineBridge
+{
+    /// <summary>
+    /// Reads one floating-point property of the native object behind target. Every target-taking
+    /// member of this class follows the same pattern. The native call runs inside try, and the
+    /// finally block releases the call scope and then keeps target reachable. The scope is released
+    /// whether the native call returns or throws.
+    /// </summary>
+    public double GetDoubleValue1(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            // The first two arguments are this bridge's slot for the property and its own native
+            // handle. The third is the handle taken from target. If the handle were taken from
+            // target with no later use of target, the wrapper could be collected and finalized
+            // while native code still used the handle.
+            return hdh.acgo(mpl, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            // This runs on both the normal path and the exception path. Each call through this
+            // bridge therefore ends its scope exactly once, even when the native side fails.
+            CallScopeReleaser.abwm(this);
+            // This is the last use of target. It keeps the managed wrapper, and so its native
+            // handle, alive until after the native call and the scope release have finished. It
+            // sits in finally so that this also holds when the call throws.
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// This setter passes value through unchanged. No range check is made on this side, so NaN,
+    /// infinities and out-of-range numbers reach the native object as given.
+    /// </summary>
+    public void SetDoubleValue1(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hdi.acgq(mpm, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrValue1(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hdj.acgs(mpn, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// This links target to a second native object. other goes through NativeHandleNullable.zjo
+    /// rather than NativeHandleConverter.trx, which is the form used where other may be absent.
+    /// Only target is kept alive by the finally block.
+    /// </summary>
+    public void SetObjectRef1(Alravex.eLiteMap.Engine.NativeObject target, Alravex.eLiteMap.Engine.NativeObject other)
+    {
+        try
+        {
+            // other is converted here, in the same argument list as target, so both handles are
+            // taken before the native call starts.
+            hdk.acgu(mpo, nativeHandle, NativeHandleConverter.trx(target), NativeHandleNullable.zjo(other));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// This takes no target, so there is no wrapper to keep alive. The finally block only releases
+    /// the call scope.
+    /// </summary>
+    public nint GetIntPtrNoArg1()
+    {
+        try
+        {
+            return hdl.acgw(mpp, nativeHandle);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+        }
+    }
+    public nint GetIntPtrValue2(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hdm.acgy(mpq, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public bool GetBoolValue1(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hdo.achc(mps, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetBoolValue1(Alravex.eLiteMap.Engine.NativeObject target, bool value)
+    {
+        try
+        {
+            hdp.ache(mpt, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// This reads through the same native entry and slot as GetBoolValue1, so both return the same
+    /// value for the same target.
+    /// </summary>
+    public bool GetBoolValue2(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hdo.achc(mps, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// This writes through the same native entry and slot as SetBoolValue1. A value set through
+    /// either one is seen by both GetBoolValue1 and GetBoolValue2.
+    /// </summary>
+    public void SetBoolValue2(Alravex.eLiteMap.Engine.NativeObject target, bool value)
+    {
+        try
+        {
+            hdp.ache(mpt, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrNoArg2()
+    {
+        try
+        {
+            return hdq.achg(mpw, nativeHandle);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+        }
+    }
+    public void SetObjectRef2(Alravex.eLiteMap.Engine.NativeObject target, Alravex.eLiteMap.Engine.NativeObject other)
+    {
+        try
+        {
+            hdr.achi(mpx, nativeHandle, NativeHandleConverter.trx(target), NativeHandleNullable.zjo(other));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrValue3(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hds.achk(mpy, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetBoolValue3(Alravex.eLiteMap.Engine.NativeObject target, bool value)
+    {
+        try
+        {
+            hdt.achm(mpz, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public bool GetBoolValue3(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hdu.acho(mqa, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue1(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            hdv.achq(mqb, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue1(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hdw.achs(mqc, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue2(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hdx.achu(mqd, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue2(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hdy.achw(mqe, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// Unlike the members above, this one has no try/finally. It calls no CallScopeReleaser.abwm,
+    /// and an exception from the native side propagates directly.
+    /// </summary>
+    public nint GetIntPtrNoArg3()
+    {
+        return hdz.achy(mqf, nativeHandle);
+    }
+    public void SetObjectRef3(Alravex.eLiteMap.Engine.NativeObject target, Alravex.eLiteMap.Engine.NativeObject other)
+    {
+        try
+        {
+            hea.acia(mqg, nativeHandle, NativeHandleConverter.trx(target), NativeHandleNullable.zjo(other));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrValue4(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return heb.acic(mqh, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrNoArg4()
+    {
+        return hec.acie(mqi, nativeHandle);
+    }
+    /// <summary>
+    /// Reads a text property. The native result is turned into a managed string inside try, before
+    /// the finally block runs. The conversion therefore finishes while the call scope is still open
+    /// and target is still reachable.
+    /// </summary>
+    public string GetStringValue1(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            // The result of hed.acig goes straight into NativeStringReader.tlt and is not kept
+            // anywhere else. The managed string returned is the only copy this method hands back.
+            return NativeStringReader.tlt(hed.acig(mqj, nativeHandle, NativeHandleConverter.trx(target)));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// Writes a text property. value is converted by Marker035.zou while the argument list is
+    /// built, so the conversion happens before the native call.
+    /// </summary>
+    public void SetStringValue1(Alravex.eLiteMap.Engine.NativeObject target, string value)
+    {
+        try
+        {
+            // If Marker035.zou throws, the native setter is never called. The finally block still
+            // releases the scope and keeps target alive.
+            hee.acii(mqk, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(value));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrNoArg5()
+    {
+        return hef.acik(mql, nativeHandle);
+    }
+    public void SetStringValue2(Alravex.eLiteMap.Engine.NativeObject target, string value)
+    {
+        try
+        {
+            heg.acim(mqm, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(value));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public string GetStringValue2(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return NativeStringReader.tlt(heh.acio(mqn, nativeHandle, NativeHandleConverter.trx(target)));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue2(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hei.aciq(mqo, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue2(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            hej.acis(mqp, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue3(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hek.aciu(mqq, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue3(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            hel.aciw(mqr, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue3(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hem.aciy(mqs, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue3(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hen.acja(mqt, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue4(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return heo.acjc(mqu, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue4(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            hep.acje(mqv, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue5(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return heq.acjg(mqw, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue5(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            her.acji(mqx, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue6(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hes.acjk(mqy, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue6(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            het.acjm(mqz, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue4(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return heu.acjo(mra, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue4(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hev.acjq(mrb, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// Reads a list of numbers for target, selected by value and name. The native result is read
+    /// into a managed double[] by NativeDoubleArrayReader.vsu inside try, so the read completes
+    /// before the scope is released.
+    /// </summary>
+    public double[] GetDoubleArrayByName1(Alravex.eLiteMap.Engine.NativeObject target, double value, string name)
+    {
+        try
+        {
+            return NativeDoubleArrayReader.vsu(hew.acjs(mrc, nativeHandle, NativeHandleConverter.trx(target), value, Marker035.zou(name)));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// This takes no target, only a name, a count and a flag, so the finally block releases the
+    /// scope without any KeepAlive. The three arguments are passed on in the same order they are
+    /// received.
+    /// </summary>
+    public nint GetIntPtrByName1(string name, int count, bool flag)
+    {
+        try
+        {
+            return hex.acju(mrd, nativeHandle, Marker035.zou(name), count, flag);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+        }
+    }
+    /// <summary>
+    /// data is converted by ByteArrayEncoder.yfi and length is passed separately. The two values
+    /// are not compared against each other here.
+    /// </summary>
+    public nint GetIntPtrByNameBytes1(string name, byte[] data, int length, bool flag)
+    {
+        try
+        {
+            return hey.acjw(mre, nativeHandle, Marker035.zou(name), ByteArrayEncoder.yfi(data), length, flag);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+        }
+    }
+    public void SetBoolValue4(Alravex.eLiteMap.Engine.NativeObject target, bool value)
+    {
+        try
+        {
+            hez.acjy(mrf, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public string GetStringValue3(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return NativeStringReader.tlt(hfa.acka(mrg, nativeHandle, NativeHandleConverter.trx(target)));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public string GetStringValue4(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return NativeStringReader.tlt(hfb.ackc(mrh, nativeHandle, NativeHandleConverter.trx(target)));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue5(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hfc.acke(mri, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue6(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hfd.ackg(mrj, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrValue5(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hfe.acki(mrk, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue5(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hff.ackk(mrl, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue6(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hfg.ackm(mrm, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue7(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hfh.acko(mrn, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrNoArg6()
+    {
+        return hfi.ackq(mro, nativeHandle);
+    }
+    public nint GetIntPtrValue6(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hfj.acks(mrp, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public bool GetBoolValue4(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hfl.ackw(mrr, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetBoolValue5(Alravex.eLiteMap.Engine.NativeObject target, bool value)
+    {
+        try
+        {
+            hfm.acky(mrs, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrNoArg7()
+    {
+        return hfn.acla(mrt, nativeHandle);
+    }
+    public int GetIntValue7(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hfo.aclc(mru, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// index is passed to the native side unchecked. Negative or out-of-range values are left to
+    /// the native object to handle.
+    /// </summary>
+    public nint GetIntPtrAt1(Alravex.eLiteMap.Engine.NativeObject target, int index)
+    {
+        try
+        {
+            return hfp.acle(mrv, nativeHandle, NativeHandleConverter.trx(target), index);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrNoArg8()
+    {
+        return hfr.acli(mrx, nativeHandle);
+    }
+    public nint GetIntPtrValue7(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hfs.aclk(mry, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue8(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hfu.aclo(msa, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue7(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            hfv.aclq(msb, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue8(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hfw.acls(msc, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue7(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hfx.aclu(msd, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue8(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hfy.aclw(mse, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue9(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hfz.acly(msf, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue9(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hga.acma(msg, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue10(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hgb.acmc(msh, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrNoArg9()
+    {
+        return hgc.acme(msi, nativeHandle);
+    }
+    public nint GetIntPtrValue8(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hgd.acmg(msj, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrNoArg10()
+    {
+        return hgf.acmk(msl, nativeHandle);
+    }
+    public nint GetIntPtrValue9(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hgg.acmm(msm, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrNoArg11()
+    {
+        return hgi.acmq(mso, nativeHandle);
+    }
+    public int GetIntValue9(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hgj.acms(msp, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue8(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            hgk.acmu(msq, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue10(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hgl.acmw(msr, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue9(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            hgm.acmy(mss, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrNoArg12()
+    {
+        return hgn.acna(mst, nativeHandle);
+    }
+    public int GetIntValue11(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hgo.acnc(msu, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue10(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            hgp.acne(msv, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrValue10(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hgq.acng(msw, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// Returns the number list as a new managed array built by NativeDoubleArrayReader.vsu.
+    /// Changing that array does not write back to the native object. Use SetDoubleArrayValue1 to
+    /// write values back.
+    /// </summary>
+    public double[] GetDoubleArrayValue1(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return NativeDoubleArrayReader.vsu(hgs.acnk(msy, nativeHandle, NativeHandleConverter.trx(target)));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// values are converted by DoubleArrayEncoder.acnm before the native call. The array length
+    /// sent is whatever the caller passed, with no size check on this side.
+    /// </summary>
+    public void SetDoubleArrayValue1(Alravex.eLiteMap.Engine.NativeObject target, double[] values)
+    {
+        try
+        {
+            hgu.acno(msz, nativeHandle, NativeHandleConverter.trx(target), DoubleArrayEncoder.acnm(values));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue11(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hgv.acnq(mta, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue10(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hgw.acns(mtb, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue12(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hgx.acnu(mtc, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue11(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hgy.acnw(mtd, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue12(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hgz.acny(mte, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrAt2(Alravex.eLiteMap.Engine.NativeObject target, int index)
+    {
+        try
+        {
+            return hha.acoa(mtf, nativeHandle, NativeHandleConverter.trx(target), index);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// Invokes a native operation on target and returns nothing. The same scope release and
+    /// KeepAlive apply as for the property setters.
+    /// </summary>
+    public void InvokeValue1(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            hhc.acoe(mth, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrValue11(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hhd.acog(mti, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue13(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hhf.acok(mtk, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue11(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            hhg.acom(mtl, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrNoArg13()
+    {
+        return hhh.acoo(mtm, nativeHandle);
+    }
+    public nint GetIntPtrValue12(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hhi.acoq(mtn, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue13(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hhk.acou(mtp, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue12(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hhl.acow(mtq, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue14(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hhm.acoy(mtr, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue12(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            hhn.acpa(mts, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue14(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hho.acpc(mtt, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue13(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hhp.acpe(mtu, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue15(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hhq.acpg(mtv, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue14(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hhr.acpi(mtw, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrNoArg14()
+    {
+        return hhs.acpk(mtx, nativeHandle);
+    }
+    /// <summary>
+    /// index selects which number list of target is read. The result is a new managed array, as in
+    /// GetDoubleArrayValue1.
+    /// </summary>
+    public double[] GetDoubleArrayAt1(Alravex.eLiteMap.Engine.NativeObject target, int index)
+    {
+        try
+        {
+            return NativeDoubleArrayReader.vsu(hht.acpm(mty, nativeHandle, NativeHandleConverter.trx(target), index));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// Writes the list at index. Both index and values reach the native side unchecked.
+    /// </summary>
+    public void SetDoubleArrayAt1(Alravex.eLiteMap.Engine.NativeObject target, int index, double[] values)
+    {
+        try
+        {
+            hhu.acpo(mtz, nativeHandle, NativeHandleConverter.trx(target), index, DoubleArrayEncoder.acnm(values));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// Reads one flag from an indexed set on target. index is not bounds-checked here.
+    /// </summary>
+    public bool GetBoolAt1(Alravex.eLiteMap.Engine.NativeObject target, int index)
+    {
+        try
+        {
+            return hhv.acpq(mua, nativeHandle, NativeHandleConverter.trx(target), index);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetBoolAt1(Alravex.eLiteMap.Engine.NativeObject target, int index, bool value)
+    {
+        try
+        {
+            hhw.acps(mub, nativeHandle, NativeHandleConverter.trx(target), index, value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public bool GetBoolAt2(Alravex.eLiteMap.Engine.NativeObject target, int index)
+    {
+        try
+        {
+            return hhx.acpu(muc, nativeHandle, NativeHandleConverter.trx(target), index);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetBoolAt2(Alravex.eLiteMap.Engine.NativeObject target, int index, bool value)
+    {
+        try
+        {
+            hhy.acpw(mud, nativeHandle, NativeHandleConverter.trx(target), index, value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public bool GetBoolValue5(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hhz.acpy(mue, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetBoolValue6(Alravex.eLiteMap.Engine.NativeObject target, bool value)
+    {
+        try
+        {
+            hia.acqa(muf, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrNoArg15()
+    {
+        return hib.acqc(mug, nativeHandle);
+    }
+    public void SetDoubleValue15(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hid.acqg(mui, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue16(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hie.acqi(muj, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue16(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hif.acqk(muk, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrValue13(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hig.acqm(mul, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// This uses the same native entry, hie.acqi, as GetDoubleValue16 but passes a different slot,
+    /// mum. The slot argument decides which property is read.
+    /// </summary>
+    public double GetDoubleValue17(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hie.acqi(mum, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    /// <summary>
+    /// This shares hif.acqk with SetDoubleValue16 and differs only in the slot passed, mun.
+    /// </summary>
+    public void SetDoubleValue17(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hif.acqk(mun, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue13(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            hih.acqo(muo, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue15(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hii.acqq(mup, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue14(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            hij.acqs(muq, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue16(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hik.acqu(mur, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public nint GetIntPtrNoArg16()
+    {
+        return hil.acqw(mus, nativeHandle);
+    }
+    public void SetIntValue15(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            him.acqy(mut, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue17(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hin.acra(muu, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public double GetDoubleValue18(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hio.acrc(muv, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetDoubleValue18(Alravex.eLiteMap.Engine.NativeObject target, double value)
+    {
+        try
+        {
+            hip.acre(muw, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public int GetIntValue18(Alravex.eLiteMap.Engine.NativeObject target)
+    {
+        try
+        {
+            return hiq.acrg(mux, nativeHandle, NativeHandleConverter.trx(target));
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+    public void SetIntValue16(Alravex.eLiteMap.Engine.NativeObject target, int value)
+    {
+        try
+        {
+            hir.acri(muy, nativeHandle, NativeHandleConverter.trx(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.abwm(this);
+            GC.KeepAlive(target);
+        }
+    }
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// The static field starts null, and nothing in this type assigns it.
+/// </summary>
+sealed class InstanceHolder05 { internal static InstanceHolder05 Instance; }

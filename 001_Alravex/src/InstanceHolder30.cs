@@ -1,0 +1,4 @@
+/// <summary>
+/// The static field starts null, and nothing in this type assigns it.
+/// </summary>
+sealed class InstanceHolder30 { internal static InstanceHolder30 Instance; }

@@ -1,0 +1,4 @@
+/// <summary>
+/// The static field starts null, and nothing in this type assigns it.
+/// </summary>
+sealed class InstanceHolder51 { internal static InstanceHolder51 Instance; }

@@ -1,0 +1,4 @@
+/// <summary>
+/// The static field starts null, and nothing in this type assigns it.
+/// </summary>
+sealed class InstanceHolder65 { internal static InstanceHolder65 Instance; }

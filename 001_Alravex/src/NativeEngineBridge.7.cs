@@ -1,0 +1,1481 @@
+internal partial class NativeEngineBridge
+{
+  /// <summary>
+  /// Sets an integer value on the target. Every target-taking method follows this same pattern:
+  /// convert the target to its handle, call native, then release the scope and keep the target
+  /// alive.
+  /// </summary>
+  public void SetIntValue(Alravex.eLiteMap.Engine.NativeObject target, int value)
+  {
+    try
+    {
+      NativeSetIntValue.aeqg(nto, nativeHandle, NativeHandleConverter.trx(target), value);
+    }
+    finally
+    {
+      // The call scope is released in finally, so it is freed even when the native call or
+      // argument conversion throws.
+      CallScopeReleaser.abwm(this);
+      // This keeps the managed target reachable until the native call returns. Without it the
+      // target could be finalized while the engine still uses its handle.
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public object GetObjectValue(Alravex.eLiteMap.Engine.NativeObject target, int index, string name)
+  {
+    try
+    {
+      // The native result is converted back to a managed object before the finally block runs.
+      return Slot329.adss(NativeGetObjectValue.aeqi(ntp, nativeHandle, NativeHandleConverter.trx(target), index, Marker035.zou(name)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void SetNamedValue(Alravex.eLiteMap.Engine.NativeObject target, int index, string name, object value)
+  {
+    try
+    {
+      // The value goes through the same conversion as the key in GetStringByKey before it is sent
+      // to the native side.
+      NativeSetNamedValue.aeqk(ntq, nativeHandle, NativeHandleConverter.trx(target), index, Marker035.zou(name), DateTimeToNative.wvm(value));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void SetHandleValue(Alravex.eLiteMap.Engine.NativeObject target, nint handle)
+  {
+    try
+    {
+      NativeSetHandleValue.aeqm(ntr, nativeHandle, NativeHandleConverter.trx(target), handle);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void ReleaseHandle(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      NativeReleaseHandle.aeqq(ntt, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public string GetStringByKey(Alravex.eLiteMap.Engine.NativeObject target, object key)
+  {
+    try
+    {
+      // The returned native string is read into a managed string inside the try block, before the
+      // scope is released, so the read happens while the scope is still open.
+      return NativeStringReader.tlt(NativeGetStringByKey.aeqs(ntu, nativeHandle, NativeHandleConverter.trx(target), DateTimeToNative.wvm(key)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void SetStringListItem(Alravex.eLiteMap.Engine.NativeObject target, System.Collections.Generic.IReadOnlyList<string> values, int index, string name)
+  {
+    try
+    {
+      // The read-only list is copied into an array first because the encoder takes an array. A
+      // null list makes ToArray throw before any native call is made.
+      NativeSetStringListItem.aequ(ntv, nativeHandle, NativeHandleConverter.trx(target), NativeStringArrayEncoder.yfm(System.Linq.Enumerable.ToArray<string>((System.Collections.Generic.IEnumerable<string>) values)), index, Marker035.zou(name));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public nint GetHandleCount(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetHandleCount.aeqw(ntw, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public nint GetHandleIndex(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetHandleIndex.aeqy(ntx, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public string GetLabel(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeStringReader.tlt(NativeGetLabel.aera(nty, nativeHandle, NativeHandleConverter.trx(target)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public double[] GetCoordinates(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeDoubleArrayReader.vsu(NativeGetCoordinates.aerc(ntz, nativeHandle, NativeHandleConverter.trx(target)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public int GetFlags(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetFlags.aere(nua, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool GetBoolByValue(Alravex.eLiteMap.Engine.NativeObject target, bool value)
+  {
+    try
+    {
+      return NativeGetBoolByValue.aerg(nub, nativeHandle, NativeHandleConverter.trx(target), value);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  /// <summary>
+  /// Unlike most methods, this one has no try/finally, so no call scope is released here.
+  /// </summary>
+  public nint GetDefaultHandle()
+  {
+    return NativeGetDefaultHandle.aerk(nud, nativeHandle);
+  }
+  public void SetParentHandle(Alravex.eLiteMap.Engine.NativeObject parent)
+  {
+    try
+    {
+      // A null parent is passed as a zero handle, so this setter can clear the parent. Every other
+      // target-taking method converts its argument without a null check.
+      NativeSetParentHandle.aerm(nue, nativeHandle, parent != null ? NativeHandleConverter.trx(parent) : System.IntPtr.Zero);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) parent);
+    }
+  }
+  public string[] GetChildNames(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      // The native string array is read into managed strings before the finally block runs.
+      return NativeStringArrayReader.yas(NativeGetChildNames.aero(nuf, nativeHandle, NativeHandleConverter.trx(target)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public nint GetNamedHandle(Alravex.eLiteMap.Engine.NativeObject target, string name)
+  {
+    try
+    {
+      return NativeGetNamedHandle.aerq(nug, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(name));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool HasNamedEntry(Alravex.eLiteMap.Engine.NativeObject target, string name)
+  {
+    try
+    {
+      return NativeHasNamedEntry.aers(nuh, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(name));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public int GetIntByName(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetIntByName.aeru(nui, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public nint GetHandleByName(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetHandleByName.aerw(nuj, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool IsEnabled(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeIsEnabled.aery(nuk, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void ClearState(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      NativeClearState.aesa(nul, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void ResetState(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      NativeResetState.aesc(num, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public nint BindHandleArray(Alravex.eLiteMap.Engine.NativeObject target, string name, nint[] handles, bool flag)
+  {
+    try
+    {
+      // The handle array is encoded before the native call. The returned value comes straight from
+      // the engine.
+      return NativeBindHandleArray.aesg(nuo, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(name), NativeIntPtrArrayEncoder.aepg(handles), flag);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool IsIndexSet(Alravex.eLiteMap.Engine.NativeObject target, int index)
+  {
+    try
+    {
+      return NativeIsIndexSet.aesk(nuq, nativeHandle, NativeHandleConverter.trx(target), index);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  /// <summary>
+  /// The open methods take no managed target, so only the call scope is released in finally;
+  /// nothing needs to be kept alive.
+  /// </summary>
+  public nint OpenByPath(string path, byte[] data, bool flag)
+  {
+    try
+    {
+      // The byte array is encoded before the call, and the returned value is the native handle of
+      // the opened source.
+      return NativeOpenByPath.aeso(nus, nativeHandle, Marker035.zou(path), ByteArrayEncoder.yfi(data), flag);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public nint OpenWithFlags(string path, bool first, bool second, bool third)
+  {
+    try
+    {
+      return NativeOpenWithFlags.aesq(nut, nativeHandle, Marker035.zou(path), first, second, third);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public nint OpenWithBytes(string path, byte[] data)
+  {
+    try
+    {
+      return NativeOpenWithBytes.aess(nuu, nativeHandle, Marker035.zou(path), ByteArrayEncoder.yfi(data));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public nint OpenWithMode(string path, bool mode)
+  {
+    try
+    {
+      return NativeOpenWithMode.aesu(nuv, nativeHandle, Marker035.zou(path), mode);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public nint OpenByName(string name)
+  {
+    try
+    {
+      return NativeOpenByName.aesw(nuw, nativeHandle, Marker035.zou(name));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public nint OpenWithOption(string path, bool option)
+  {
+    try
+    {
+      return NativeOpenWithOption.aesy(nux, nativeHandle, Marker035.zou(path), option);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public nint OpenWithFourStrings(string first, string second, string third, string fourth, bool flag)
+  {
+    try
+    {
+      // The four strings are converted in argument order; swapping two of them changes which
+      // native parameter each fills.
+      return NativeOpenWithFourStrings.aeta(nuy, nativeHandle, Marker035.zou(first), Marker035.zou(second), Marker035.zou(third), Marker035.zou(fourth), flag);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public nint OpenWithAccess(string path, bool access)
+  {
+    try
+    {
+      return NativeOpenWithAccess.aetc(nuz, nativeHandle, Marker035.zou(path), access);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public nint OpenWithSharing(string path, bool sharing)
+  {
+    try
+    {
+      return NativeOpenWithSharing.aete(nva, nativeHandle, Marker035.zou(path), sharing);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public nint OpenWithTwoStrings(string first, string second, bool firstFlag, bool secondFlag)
+  {
+    try
+    {
+      // Both strings and both flags are passed in declaration order.
+      return NativeOpenWithTwoStrings.aetg(nvb, nativeHandle, Marker035.zou(first), Marker035.zou(second), firstFlag, secondFlag);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public bool HasPendingOperation()
+  {
+    try
+    {
+      // There is no target argument, so only the scope release is needed.
+      return NativeHasPendingOperation.aeti(nvc, nativeHandle);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public string GetPendingText(string name, bool flag)
+  {
+    try
+    {
+      // The pending text is read while the scope is still open.
+      return NativeStringReader.tlt(NativeGetPendingText.aetk(nvd, nativeHandle, Marker035.zou(name), flag));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public string[] GetNameList(bool flag)
+  {
+    try
+    {
+      // The name list is read before the scope is released. flag is passed through unchanged.
+      return NativeStringArrayReader.yas(NativeGetNameList.aetm(nve, nativeHandle, flag));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public nint OpenWithLength(string path, long length)
+  {
+    try
+    {
+      // The length is passed as a 64-bit value unchanged.
+      return NativeOpenWithLength.aeto(nvf, nativeHandle, Marker035.zou(path), length);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public nint OpenWithEnvelope(string path, int kind, Alravex.eLiteMap.Engine.NativeObject reference, double xMin, double yMin, double xMax, double yMax, long length)
+  {
+    try
+    {
+      // The reference goes through the nullable converter, so a null reference is allowed here,
+      // unlike the plain targets elsewhere. The four doubles are passed as xMin, yMin, xMax, yMax
+      // in that order.
+      return NativeOpenWithEnvelope.aetq(nvg, nativeHandle, Marker035.zou(path), kind, NativeHandleNullable.zjo(reference), xMin, yMin, xMax, yMax, length);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      // This keeps the reference reachable until the native open returns. If it is null, the call
+      // does nothing.
+      System.GC.KeepAlive((object) reference);
+    }
+  }
+  public byte[] GetRawBytes(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      // The returned native bytes are copied into a managed array before the scope closes.
+      return ByteArrayDecoder.ujq(NativeGetRawBytes.aets(nvh, nativeHandle, NativeHandleConverter.trx(target)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public nint GetHandleFromPointer(nint pointer)
+  {
+    try
+    {
+      return NativeGetHandleFromPointer.aetu(nvi, nativeHandle, pointer);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public bool HasNamedFlag(Alravex.eLiteMap.Engine.NativeObject target, string name)
+  {
+    try
+    {
+      return NativeHasNamedFlag.aetw(nvj, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(name));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public string[] SetStringArray(Alravex.eLiteMap.Engine.NativeObject target, string[] values)
+  {
+    try
+    {
+      // The string array is both sent and returned. The result is read from the native reply, not
+      // from values.
+      return NativeStringArrayReader.yas(NativeSetStringArray.aety(nvk, nativeHandle, NativeHandleConverter.trx(target), NativeStringArrayEncoder.yfm(values)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void SetCachingMode(bool enabled)
+  {
+    try
+    {
+      // The flag is passed unchanged, and the scope is always released afterwards.
+      NativeSetCachingMode.aeua(nvl, nativeHandle, enabled);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public nint GetDefaultCount(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetDefaultCount.aeuc(nvm, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      // Here KeepAlive runs before the scope release, the reverse of most methods. The native call
+      // has already returned by then, so either order keeps the target reachable for the whole
+      // call.
+      System.GC.KeepAlive((object) target);
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public object GetNamedObject(Alravex.eLiteMap.Engine.NativeObject target, string name)
+  {
+    try
+    {
+      return Slot329.adss(NativeGetNamedObject.aeue(nvn, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(name)));
+    }
+    finally
+    {
+      // KeepAlive comes before the scope release here. Either order is enough, because the native
+      // call is already finished when the finally block runs.
+      System.GC.KeepAlive((object) target);
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public bool IsReady()
+  {
+    try
+    {
+      return NativeIsReady.aeui(nvp, nativeHandle);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public void SetReadyState(bool ready)
+  {
+    try
+    {
+      NativeSetReadyState.aeuk(nvq, nativeHandle, ready);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public string GetDescription()
+  {
+    try
+    {
+      return NativeStringReader.tlt(NativeGetDescription.aeum(nvr, nativeHandle));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public void SetDescription(string description)
+  {
+    try
+    {
+      // The description string is converted before the native call.
+      NativeSetDescription.aeuo(nvs, nativeHandle, Marker035.zou(description));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public bool IsClosed()
+  {
+    try
+    {
+      return NativeIsClosed.aeuq(nvt, nativeHandle);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public void SetClosedState(bool closed)
+  {
+    try
+    {
+      NativeSetClosedState.aeus(nvu, nativeHandle, closed);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public string GetVersionText()
+  {
+    try
+    {
+      return NativeStringReader.tlt(NativeGetVersionText.aeuu(nvv, nativeHandle));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public void SetTitle(string title)
+  {
+    try
+    {
+      // The title string is converted before the native call, and the scope is released
+      // afterwards.
+      NativeSetTitle.aeuw(nvw, nativeHandle, Marker035.zou(title));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public nint SetNamedFlag(string name, bool flag)
+  {
+    try
+    {
+      // Returns the native result for the named flag; the name is converted first.
+      return NativeSetNamedFlag.aeuy(nvx, nativeHandle, Marker035.zou(name), flag);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public void SetHandleCount(nint count)
+  {
+    try
+    {
+      NativeSetHandleCount.aeva(nvy, nativeHandle, count);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      // Only the call scope needs releasing here. count is a value type, so boxing it for
+      // KeepAlive does not keep any native object alive.
+      System.GC.KeepAlive((object) count);
+    }
+  }
+  public nint GetCurrentHandle()
+  {
+    try
+    {
+      return NativeGetCurrentHandle.aevc(nvz, nativeHandle);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public bool IsValidHandle(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeIsValidHandle.aeve(nwa, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  /// <summary>
+  /// There is no scope release and no target to keep alive; the method returns the native result as
+  /// is.
+  /// </summary>
+  public nint GetRootHandle()
+  {
+    return NativeGetRootHandle.aevg(nwb, nativeHandle);
+  }
+  public string GetDisplayName(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeStringReader.tlt(NativeGetDisplayName.aevi(nwc, nativeHandle, NativeHandleConverter.trx(target)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void SetNamedText(Alravex.eLiteMap.Engine.NativeObject target, string text)
+  {
+    try
+    {
+      NativeSetNamedText.aevk(nwd, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(text));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool IsEmpty(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeIsEmpty.aevm(nwe, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void SetEnabledFlag(Alravex.eLiteMap.Engine.NativeObject target, bool enabled)
+  {
+    try
+    {
+      NativeSetEnabledFlag.aevo(nwf, nativeHandle, NativeHandleConverter.trx(target), enabled);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public int GetSizeInt(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetSizeInt.aevq(nwg, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public int GetIntByIndex(Alravex.eLiteMap.Engine.NativeObject target, int index)
+  {
+    try
+    {
+      return NativeGetIntByIndex.aevs(nwh, nativeHandle, NativeHandleConverter.trx(target), index);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public int GetIntByOffset(Alravex.eLiteMap.Engine.NativeObject target, int offset)
+  {
+    try
+    {
+      return NativeGetIntByOffset.aevu(nwi, nativeHandle, NativeHandleConverter.trx(target), offset);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void SetIntPair(Alravex.eLiteMap.Engine.NativeObject target, int first, int second)
+  {
+    try
+    {
+      NativeSetIntPair.aevw(nwj, nativeHandle, NativeHandleConverter.trx(target), first, second);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public int GetIntCount(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetIntCount.aevy(nwk, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public Alravex.eLiteMap.Geometry.Point[] GetPointBuffer(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      // The native point buffer is converted to managed points while the target is still held.
+      return NativePointArrayReader.aewc(NativeGetPointBuffer.aewa(nwl, nativeHandle, NativeHandleConverter.trx(target)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void SetPointArray(Alravex.eLiteMap.Engine.NativeObject target, Alravex.eLiteMap.Geometry.Point[] points, int start, int count)
+  {
+    try
+    {
+      // Only the range from start covering count points is encoded. For example, start 2 and count
+      // 3 sends points[2] through points[4].
+      NativeSetPointArray.aewg(nwm, nativeHandle, NativeHandleConverter.trx(target), NativePointArrayEncoder.aewe(points, start, count));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public double[] GetEnvelopeValues(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeDoubleArrayReader.vsu(NativeGetEnvelopeValues.aewi(nwn, nativeHandle, NativeHandleConverter.trx(target)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void SetDoublePair(Alravex.eLiteMap.Engine.NativeObject target, double first, double second)
+  {
+    try
+    {
+      NativeSetDoublePair.aewk(nwo, nativeHandle, NativeHandleConverter.trx(target), first, second);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool TestDoubles(Alravex.eLiteMap.Engine.NativeObject target, double x, double y, int mode)
+  {
+    try
+    {
+      return NativeTestDoubles.aewm(nwp, nativeHandle, NativeHandleConverter.trx(target), x, y, mode);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool TestDoublesAlt(Alravex.eLiteMap.Engine.NativeObject target, double x, double y, int mode)
+  {
+    try
+    {
+      return NativeTestDoublesAlt.aewo(nwq, nativeHandle, NativeHandleConverter.trx(target), x, y, mode);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool TestBoundsFlag(Alravex.eLiteMap.Engine.NativeObject target, double x, double y, int mode)
+  {
+    try
+    {
+      return NativeTestBoundsFlag.aewq(nwr, nativeHandle, NativeHandleConverter.trx(target), x, y, mode);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool TestBoundsRange(Alravex.eLiteMap.Engine.NativeObject target, double x, double y, int start, int count)
+  {
+    try
+    {
+      // The range is given as start and count, not start and end. For example, start 4 and count 2
+      // covers indices 4 and 5.
+      return NativeTestBoundsRange.aews(nws, nativeHandle, NativeHandleConverter.trx(target), x, y, start, count);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool TestIndexFlag(Alravex.eLiteMap.Engine.NativeObject target, int index)
+  {
+    try
+    {
+      return NativeTestIndexFlag.aewu(nwt, nativeHandle, NativeHandleConverter.trx(target), index);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool TestIndexRange(Alravex.eLiteMap.Engine.NativeObject target, int start, int count)
+  {
+    try
+    {
+      // The range is a start index plus a count, as in TestBoundsRange.
+      return NativeTestIndexRange.aeww(nwu, nativeHandle, NativeHandleConverter.trx(target), start, count);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public byte[] GetRawHandleBytes(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      // The bytes are decoded while the scope is open, as in GetRawBytes.
+      return ByteArrayDecoder.ujq(NativeGetRawHandleBytes.aewy(nwv, nativeHandle, NativeHandleConverter.trx(target)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  /// <summary>
+  /// There is no try/finally here, so no call scope is released after this call.
+  /// </summary>
+  public nint OpenFromBytes(byte[] data)
+  {
+    return NativeOpenFromBytes.aexa(nww, nativeHandle, ByteArrayEncoder.yfi(data));
+  }
+  public nint GetBlobHandle(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetBlobHandle.aexc(nwx, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool SetBlobFlag(Alravex.eLiteMap.Engine.NativeObject target, bool flag)
+  {
+    try
+    {
+      return NativeSetBlobFlag.aexe(nwy, nativeHandle, NativeHandleConverter.trx(target), flag);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public double[] GetDoubleArrayFlag(Alravex.eLiteMap.Engine.NativeObject target, bool flag)
+  {
+    try
+    {
+      return NativeDoubleArrayReader.vsu(NativeGetDoubleArrayFlag.aexg(nwz, nativeHandle, NativeHandleConverter.trx(target), flag));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public double[] GetDoubleArrayByFlag(Alravex.eLiteMap.Engine.NativeObject target, bool flag)
+  {
+    try
+    {
+      return NativeDoubleArrayReader.vsu(NativeGetDoubleArrayByFlag.aexi(nxa, nativeHandle, NativeHandleConverter.trx(target), flag));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void ResetCursor(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      NativeResetCursor.aexk(nxb, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void ResetIndex(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      NativeResetIndex.aexm(nxc, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public nint SetScaleValue(Alravex.eLiteMap.Engine.NativeObject target, double scale)
+  {
+    try
+    {
+      // The scale is passed as given; the return value is the native handle result.
+      return NativeSetScaleValue.aexo(nxd, nativeHandle, NativeHandleConverter.trx(target), scale);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void SetDoubleArray(Alravex.eLiteMap.Engine.NativeObject target, double[] values, bool flag)
+  {
+    try
+    {
+      // The double array is encoded before the call, and the flag is passed through unchanged.
+      NativeSetDoubleArray.aexq(nxe, nativeHandle, NativeHandleConverter.trx(target), DoubleArrayEncoder.acnm(values), flag);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool IsFlagOne(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeIsFlagOne.aexs(nxf, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool IsFlagTwo(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeIsFlagTwo.aexu(nxg, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void SetFlagValue(Alravex.eLiteMap.Engine.NativeObject target, bool flag)
+  {
+    try
+    {
+      NativeSetFlagValue.aexw(nxh, nativeHandle, NativeHandleConverter.trx(target), flag);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public object[] GetObjectList(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      // The native object list is converted to a managed array before the scope is released.
+      return NativeObjectArrayReader.vsy(NativeGetObjectList.aexy(nxi, nativeHandle, NativeHandleConverter.trx(target)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public double GetDoubleValue(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetDoubleValue.aeya(nxj, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool IsFlagThree(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeIsFlagThree.aeyc(nxk, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public object[] GetObjectListAlt(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeObjectArrayReader.vsy(NativeGetObjectListAlt.aeye(nxl, nativeHandle, NativeHandleConverter.trx(target)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public Alravex.eLiteMap.Geometry.Point[] GetPointList(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      // The index is looked up before the native call, and the same index then shapes the returned
+      // point buffer, so both steps must refer to the same target.
+      int index = NativeHandleIndexLookup.aeyg(this, target);
+      return NativePointArrayTransform.aeyk(NativeGetPointList.aeyi(nxm, nativeHandle, NativeHandleConverter.trx(target)), index);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public double[] GetDoubleBuffer(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      // The index is looked up first and then applied to the raw buffer; changing this order would
+      // convert the buffer without the index it depends on.
+      int index = NativeHandleIndexLookup.aeyg(this, target);
+      return NativeDoubleArrayTransform.aeyw(NativeGetDoubleBuffer.aeyu(nxo, nativeHandle, NativeHandleConverter.trx(target)), index);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public double[] GetDoubleBufferAlt(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      // The index is looked up first and then applied to the raw buffer, as in GetDoubleBuffer, so
+      // both getters shape their results the same way.
+      int index = NativeHandleIndexLookup.aeyg(this, target);
+      return NativeDoubleArrayTransform.aeyw(NativeGetDoubleBufferAlt.aeyy(nxp, nativeHandle, NativeHandleConverter.trx(target)), index);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public double[] GetDoubleArrayAt(double x, double y, Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      // The point coordinates come before the target here, unlike the methods that take the target
+      // first.
+      return NativeDoubleArrayReader.vsu(NativeGetDoubleArrayAt.aezc(nxr, nativeHandle, x, y, NativeHandleConverter.trx(target)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public double[] GetDoubleHandle(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      nint values = NativeGetDoubleHandle.aeze(nxs, nativeHandle, NativeHandleConverter.trx(target));
+      // A zero pointer from the native side is returned as null rather than passed to the array
+      // reader, so callers must handle a null result as well as an empty array.
+      if (values != System.IntPtr.Zero)
+        return NativeDoubleArrayReader.vsu(values);
+      return null;
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool TestRangeFlag(double x, double y, Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      // The coordinates come before the target, as in GetDoubleArrayAt.
+      return NativeTestRangeFlag.aezg(nxt, nativeHandle, x, y, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public double[] GetRangeValues(double x, double y, Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      // The argument order is x, y, then target, and it must match the native signature.
+      return NativeDoubleArrayReader.vsu(NativeGetRangeValues.aezi(nxu, nativeHandle, x, y, NativeHandleConverter.trx(target)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public nint GetHandleValue(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetHandleValue.aezk(nxv, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public double GetDoubleValueAlt(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetDoubleValueAlt.aezm(nxw, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public double GetDoubleValueThird(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetDoubleValueThird.aezq(nxy, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public double[] GetDoubleHandleAlt(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      nint values = NativeGetDoubleHandleAlt.aezu(nya, nativeHandle, NativeHandleConverter.trx(target));
+      // A zero pointer is returned as null rather than passed to the array reader, so callers must
+      // handle a null result as well as an empty array.
+      if (values != System.IntPtr.Zero)
+        return NativeDoubleArrayReader.vsu(values);
+      return null;
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public nint SetDoubleHandle(Alravex.eLiteMap.Engine.NativeObject target, double value)
+  {
+    try
+    {
+      return NativeSetDoubleHandle.afak(nyi, nativeHandle, NativeHandleConverter.trx(target), value);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public void SetFlagOff(bool flag)
+  {
+    try
+    {
+      // The flag value is passed through directly.
+      NativeSetFlagOff.afao(nyk, nativeHandle, flag);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public bool IsEmptyState()
+  {
+    try
+    {
+      return NativeIsEmptyState.afaq(nyl, nativeHandle);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public nint GetHandleByKey(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetHandleByKey.afas(nym, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool SetEnvelope(Alravex.eLiteMap.Engine.NativeObject target, Alravex.eLiteMap.Geometry.Envelope envelope)
+  {
+    try
+    {
+      // The envelope is split into its four bounds in the order XMin, YMin, XMax, YMax, and the
+      // native side expects exactly this order. A null envelope throws before the native call, and
+      // the finally block still runs.
+      return NativeSetEnvelope.afau(nyn, nativeHandle, NativeHandleConverter.trx(target), envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public bool TestEnvelope(Alravex.eLiteMap.Engine.NativeObject target, Alravex.eLiteMap.Geometry.Envelope envelope)
+  {
+    try
+    {
+      // This uses the same bound order as SetEnvelope: XMin, YMin, XMax, YMax.
+      return NativeTestEnvelope.afaw(nyo, nativeHandle, NativeHandleConverter.trx(target), envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public nint OpenByKey(string key, bool flag)
+  {
+    try
+    {
+      return NativeOpenByKey.afay(nyp, nativeHandle, Marker035.zou(key), flag);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+  public string GetStringAt(Alravex.eLiteMap.Engine.NativeObject target, int index)
+  {
+    try
+    {
+      // The index is passed unchecked. Its range is decided on the native side.
+      return NativeStringReader.tlt(NativeGetStringAt.afbc(nyr, nativeHandle, NativeHandleConverter.trx(target), index));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public nint GetHandleAt(Alravex.eLiteMap.Engine.NativeObject target, bool flag)
+  {
+    try
+    {
+      return NativeGetHandleAt.afbe(nys, nativeHandle, NativeHandleConverter.trx(target), flag);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public object[] GetObjectsAt(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeObjectArrayReader.vsy(NativeGetObjectsAt.afbg(nyt, nativeHandle, NativeHandleConverter.trx(target)));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public nint GetHandleNext(Alravex.eLiteMap.Engine.NativeObject target)
+  {
+    try
+    {
+      return NativeGetHandleNext.afbi(nyu, nativeHandle, NativeHandleConverter.trx(target));
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+      System.GC.KeepAlive((object) target);
+    }
+  }
+  public nint GetHandleLast()
+  {
+    try
+    {
+      // There is no target here, so only the call scope is released.
+      return NativeGetHandleLast.afbk(nyv, nativeHandle);
+    }
+    finally
+    {
+      CallScopeReleaser.abwm(this);
+    }
+  }
+}

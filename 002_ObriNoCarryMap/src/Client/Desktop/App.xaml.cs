@@ -1,0 +1,63 @@
+using ObriNo.CarryMap.Client.Desktop.ViewModels;
+using ObriNo.CarryMap.Client.Desktop.Views;
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using System.Windows.Threading;
+
+namespace ObriNo.CarryMap.Client.Desktop
+{
+    public class App : System.Windows.Application
+    {
+        private static Dispatcher uiDispatcher;
+
+        private static string assemblyLocation;
+
+        private static App instance;
+
+        private static ClientWindow clientWindow;
+
+        private static AppViewModel appViewModel;
+
+        private readonly SettingKeys settingKeys;
+
+        public static readonly Version CurrentVersion;
+
+        private static Type hostType;
+
+        private static IDictionary<int, Func<IntPtr, object>> instanceFactories;
+
+        private bool isInitialized;
+
+        public static string CurrentAssemblyLocation
+        {
+            get;
+        }
+
+        public static ClientWindow RootWindow
+        {
+            get;
+            private set;
+        }
+
+        public static string DeviceID
+        {
+            get;
+        }
+
+        [STAThread]
+        [DebuggerNonUserCode]
+        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+        public static void Main()
+        {
+            App app = AppFactory.Create();
+            AppConfigurator.Configure(app);
+            AppRunner.Run(app);
+        }
+
+        [DllImport("Kernel32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool SetDllDirectory(string lpPathName);
+    }
+}

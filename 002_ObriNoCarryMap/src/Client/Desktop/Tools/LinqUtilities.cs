@@ -1,0 +1,7 @@
+namespace ObriNo.CarryMap.Client.Desktop.Tools {
+    /// <summary>
+    /// Linqで表現するためのユーティリティクラス。
+    /// </summary>
+    public static class LinqUtilities {
+    }
+}

@@ -1,0 +1,67 @@
+using Alravex.eLiteMap.Geodatabase;
+using System;
+using System.ComponentModel;
+
+namespace ObriNo.CarryMap.Client.Desktop.ViewModels
+{
+    /// <summary>
+    /// Edits one attribute value and reports its validation error to WPF through IDataErrorInfo.
+    /// </summary>
+    public class AttributeEditorViewModel : ObriNo.Mvvm.ViewModels.ViewModelBase, IDataErrorInfo
+    {
+        #region Event Handler
+
+        public EventHandler ValueUpdated;
+
+        #endregion
+
+        #region Private Fields
+
+        object _initialValue;
+        object _value;
+        bool _ignoreValidation;
+        Field _field;
+        string _alias;
+        bool _isEditable;
+        bool _isValid;
+        bool _showName;
+        string _error;
+
+        #endregion
+
+        #region Properties
+
+        public bool IgnoreValidation { get => _ignoreValidation; set => _ignoreValidation = value; }
+
+        public Field Field { get => _field; private set => _field = value; }
+
+        public string Alias { get => _alias; private set => _alias = value; }
+
+        public bool IsEditable { get => _isEditable; set => _isEditable = value; }
+
+        public bool IsValid { get => _isValid; set => _isValid = value; }
+
+        public bool ShowName { get => _showName; set => _showName = value; }
+
+        public static string Watermark { get; }
+
+        /// <summary>
+        /// Compares with object.Equals, so a boxed value of the same number and type counts as
+        /// unchanged and null equals null.
+        /// </summary>
+        public bool IsChanged { get => !Equals(_initialValue, _value); }
+
+        public virtual object Value { get => _value; set => _value = value; }
+
+        public virtual string DisplayValue { get => Value?.ToString(); }
+
+        /// <summary>
+        /// Returns the same error for every column, since the editor holds a single value.
+        /// </summary>
+        public string this[string columnName] { get => Error; }
+
+        public string Error { get => _error; private set => _error = value; }
+
+        #endregion
+    }
+}

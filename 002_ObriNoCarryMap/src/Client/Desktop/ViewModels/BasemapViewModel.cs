@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.Windows.Media.Imaging;
+using Alravex.eLiteMap.Geometry;
+using ObriNo.CarryMap.Client.Desktop.Controls;
+using ObriNo.CarryMap.Client.Desktop.Project;
+using ObriNo.CarryMap.Engine.Common.Attributes;
+
+namespace ObriNo.CarryMap.Client.Desktop.ViewModels
+{
+    [NotObfuscated]
+    abstract class BasemapViewModel : AppViewModelBase, IMapParameters, IRendererSet
+    {
+        protected int Priority;
+
+        /// <summary>
+        /// Omitting init passes true, so a plain call asks for initialising renderers; pass false
+        /// to get the renderers without that.
+        /// </summary>
+        public abstract Task<IEnumerable<IRenderer>> GetRenderers(IMapViewLightApi mapView, bool init = true);
+
+        public abstract Task<IEnumerable<IRenderer>> GetRenderersByMapView(IMapViewLightApi mapView);
+
+
+        #region IMapParameters
+
+        public abstract Units Units { get; }
+
+        public abstract SpatialReference SpatialReference { get; }
+
+        public abstract Envelope Extent { get; }
+
+        public bool IsValidSource { get; }
+
+        #endregion
+
+
+        public abstract bool IsInit { get; set; }
+
+        public abstract string Name { get; }
+
+        public abstract bool IsVisible { get; set; }
+
+        public abstract bool IsActive { get; }
+
+        public abstract BitmapImage Preview { get; }
+
+        public abstract bool IsDeletable { get; }
+
+        public abstract string Url { get; }
+
+        /// <summary>
+        /// Starts the basemap on the given map view. Callers that pass no extent send null, and
+        /// keepScale is false unless asked for.
+        /// </summary>
+        public abstract void Init(IMapViewLightApi mapView, Envelope extent = null, bool keepScale = false);
+
+        /// <summary>
+        /// Validity is checked asynchronously, so callers must await the result before relying on
+        /// the source.
+        /// </summary>
+        public abstract Task<bool> IsValid();
+
+
+        /// <summary>
+        /// The settings saved with a project for this basemap.
+        /// </summary>
+        public abstract StoredBaseLayer StoredLayer { get; }
+        private EventHandler IsVisibleChanged;
+    }
+}

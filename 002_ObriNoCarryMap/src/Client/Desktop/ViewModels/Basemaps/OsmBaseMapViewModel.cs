@@ -1,0 +1,120 @@
+using System;
+using System.Windows.Media.Imaging;
+using Alravex.eLiteMap.Geometry;
+using Alravex.eLiteMap.Services;
+using ObriNo.CarryMap.Client.Desktop.Controls;
+using ObriNo.CarryMap.Client.Desktop.Project;
+using ObriNo.CarryMap.Client.Desktop.Utility;
+using ObriNo.CarryMap.Client.Desktop.ViewModels.Maps.Basemaps;
+
+namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps
+{
+    /// <summary>
+    /// OpenStreetMap basemap.
+    /// </summary>
+    internal sealed class OsmBaseMapViewModel : BasemapViewModel, IDisposable
+    {
+        private const string WorkspaceName = "OpenStreetMap";
+        private OsmTileService _osmTileService;
+        private bool _isVisible;
+        private readonly BitmapImage _preview;
+        private StoredBaseLayer _storedLayer;
+        private RendererInfo _rendererInfo;
+
+        /// <summary>
+        /// Cannot be removed from the base map list.
+        /// </summary>
+        public override bool IsDeletable
+        {
+            get { return false; }
+        }
+
+        public override SpatialReference SpatialReference
+        {
+            get
+            {
+                return OsmTileService.WebMercutorSR;
+            }
+        }
+
+        public override Envelope Extent
+        {
+            get
+            {
+                return OsmTileService.WebMercutorExtent;
+            }
+        }
+
+        public override bool IsInit
+        {
+            get;
+            set;
+        }
+
+        public override BitmapImage Preview
+        {
+            get { return _preview; }
+        }
+
+        public override string Name
+        {
+            get { return "OpenStreetMap"; }
+        }
+
+        public override bool IsVisible
+        {
+            get
+            {
+                return _isVisible;
+            }
+            set
+            {
+                if (_isVisible == value) return;
+
+                _isVisible = value;
+                base.OnBooleanPropertyChanged("IsVisible", "", 0);
+                // While active, a temporary renderer info is swapped in for the redraw and the
+                // saved one is restored afterwards, so the current renderer settings survive.
+                if (base.IsActive)
+                {
+                    RendererInfo rendererInfo = _rendererInfo;
+                    _rendererInfo = new RendererInfo();
+                    ShowMap(false);
+                    _rendererInfo = rendererInfo;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads from the tile service, so it throws while that service has not been created.
+        /// </summary>
+        public override Units Units
+        {
+            get { return _osmTileService.Units; }
+        }
+
+        public override StoredBaseLayer StoredLayer
+        {
+            get
+            {
+                return _storedLayer;
+            }
+        }
+
+        public override string Url
+        {
+            get { return _osmTileService.Url; }
+        }
+
+        /// <summary>
+        /// Active exactly when a stored layer is present.
+        /// </summary>
+        public override bool IsActive
+        {
+            get
+            {
+                return (_storedLayer != null);
+            }
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using ObriNo.CarryMap.Client.Desktop.Controls;
+using ObriNo.CarryMap.Client.Desktop.Project;
+using System.Windows.Media.Imaging;
+using Alravex.eLiteMap.Geometry;
+
+namespace ObriNo.CarryMap.Client.Desktop.ViewModels
+{
+	/// <summary>
+	/// View model для пустой карты.
+	/// </summary>
+	internal sealed class EmptyBasemapViewModel : BasemapViewModel
+	{
+		/// <summary>
+		/// A single shared instance; the class creates it itself.
+		/// </summary>
+		static readonly EmptyBasemapViewModel _emptyBasemapViewModel = new EmptyBasemapViewModel();
+
+		readonly BitmapImage _previewBitmap;
+
+		#region Properties
+		public override Units Units => Units.leUnknownUnits;
+		public override SpatialReference SpatialReference => default(SpatialReference);
+		public override Envelope Extent => default(Envelope);
+
+		/// <summary>
+		/// Always reports itself as initialised and ignores writes, so loading never runs for the
+		/// empty map.
+		/// </summary>
+		public override bool IsInit
+		{
+			get { return true; }
+			set { }
+		}
+
+		public override string Name => Properties.Resources.EmptyMapLayer_Name;
+
+		/// <summary>
+		/// Always hidden; the setter ignores writes.
+		/// </summary>
+		public override bool IsVisible
+		{
+			get { return false; }
+			set { }
+		}
+
+		public override BitmapImage Preview => _previewBitmap;
+		public override bool IsDeletable => false;
+
+		/// <summary>
+		/// Has no stored layer or URL, so code that persists or loads basemaps must allow for null.
+		/// </summary>
+		public override StoredBaseLayer StoredLayer => null;
+		public override string Url => null;
+
+		public override bool IsActive => true;
+		#endregion
+	}
+}

@@ -1,0 +1,84 @@
+namespace ObriNo.CarryMap.Client.Desktop.ViewModels
+{
+    /// <summary>
+    /// How labels are assigned: one label for the whole layer, or labels per class.
+    /// </summary>
+    public enum LableingMethod
+    {
+        OneLabel,
+        ByClass
+    }
+
+    /// <summary>
+    /// Kinds of graphic notes. The names match the note tools in MapTool.
+    /// </summary>
+    public enum GraphicNote
+    {
+        FreehandMark,
+        TextMark,
+        ArrowMark,
+        Unknown
+    }
+
+    public enum FieldValueType
+    {
+        Undefined,
+        Text,
+        Numeric,
+        CodeValue,
+        Date,
+        DateBetween
+    }
+
+    /// <summary>
+    /// IsNull and IsNotNull take no value. IsBetween and IsNotBetween take two values.
+    /// </summary>
+    public enum FilterOperation
+    {
+        Equal,
+        NotEqual,
+        IsNull,
+        IsNotNull,
+        ContainedIn,
+        NotContainedIn,
+        Like,
+        NotLike,
+        GreaterThan,
+        LessThan,
+        IsBetween,
+        IsNotBetween
+    }
+
+
+    /// <summary>
+    /// Undefined is the default value.
+    /// </summary>
+    public enum GeometryDrawingMethods
+    {
+        Undefined,
+        RightLine,
+        Freehand
+    }
+
+    /// <summary>
+    /// Undefined, the default value, means no tool is active.
+    /// </summary>
+    public enum MapTool
+    {
+        Undefined,
+        Print,
+        BookmarkList,
+        ImportData,
+        AreaMeasure,
+        DistanceMeasure,
+        AzimuthMeasure,
+        RadiusMeasure,
+        FreehandMark,
+        TextMark,
+        ArrowMark,
+        PointEditor,
+        PolylineEditor,
+        PolygonEditor,
+        PointByPhotoEditor
+    }
+}

@@ -1,0 +1,65 @@
+using Alravex.eLiteMap.Adapters;
+using Alravex.eLiteMap.Carto;
+using Alravex.eLiteMap.Geometry;
+using Alravex.eLiteMap.Search;
+using ObriNo.Mvvm.ViewModels;
+using Alravex.eLiteMap;
+using System.Linq;
+using System.Windows;
+
+namespace ObriNo.CarryMap.Client.Desktop.ViewModels
+{
+    /// <summary>
+    /// One row of identify results: a feature found under a click, with its layer, object id and
+    /// geometry.
+    /// </summary>
+    internal sealed class IdentifyRowViewModel : ViewModelBase, IdentifyRow, ISearchResultItem
+    {
+        #region Fields
+
+        private int _layerID;
+        /// <summary>
+        /// Nullable so a row without a feature object id can be told apart from id zero.
+        /// </summary>
+        private long? _oid;
+        private Geometry _geometry;
+        /// <summary>
+        /// Set once the row's lazy data has been loaded.
+        /// </summary>
+        private bool _isInitialized;
+        private SearchResult _result;
+        private readonly FileVersion _sourceVersion;
+        private readonly FeatureLayer _featureLayer;
+        #endregion
+
+        #region Properties
+
+        public bool IsEditable { get; private set; }
+
+        /// <summary>
+        /// Gets the search result that contains the identify result.
+        /// </summary>
+        public SearchResult Result { get; }
+
+        /// <summary>
+        /// Gets the version that the result came from.
+        /// </summary>
+        public FileVersion SourceVersion { get; }
+
+        public long OID { get; }
+        public string Caption { get; }
+
+        public FeatureLayer FeatureLayer { get; }
+
+        /// <summary>
+        /// Used with Distance to order rows in the result list.
+        /// </summary>
+        public int Priority { get; }
+
+        /// <summary>
+        /// Distance from the clicked location to the feature, used in ordering.
+        /// </summary>
+        public double Distance { get; }
+        #endregion
+    }
+}

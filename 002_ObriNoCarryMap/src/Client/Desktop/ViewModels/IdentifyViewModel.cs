@@ -1,0 +1,419 @@
+using Alravex.eLiteMap.Carto;
+using Alravex.eLiteMap.Geometry;
+using Alravex.eLiteMap.Identify;
+using ObriNo.CarryMap.Adapters.Common.Helpers;
+using ObriNo.CarryMap.Client.Desktop.Controls;
+using ObriNo.CarryMap.Client.Desktop.Controls.Window;
+using ObriNo.CarryMap.Client.Desktop.Helpers;
+using ObriNo.CarryMap.Client.Desktop.Project;
+using ObriNo.CarryMap.Engine.MVVM.Commands;
+using ObriNo.CarryMap.Export;
+using Microsoft.Win32;
+using PdfSharp.Drawing;
+using PdfSharp.Drawing.Layout;
+using PdfSharp.Pdf;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Windows.Input;
+using Alravex.eLiteMap.Geodatabase;
+using ObriNo.CarryMap.Client.Desktop.Helpers.Filter;
+using Alravex.eLiteMap.Geodatabase.Enums;
+using ObriNo.CarryMap.Client.Desktop.Properties;
+using CM.WpfApplication.Common;
+
+namespace ObriNo.CarryMap.Client.Desktop.ViewModels
+{
+	/// <summary>
+	/// Класс, реализующий View Model для карточки выбранного объекта (для инструмента 'Смотреть атрибуты').
+	/// </summary>
+	internal sealed class IdentifyViewModel : EditFeatureBaseViewModel
+	{
+		readonly object _locker = new object();
+		public IMapViewLightApi MapViewLightApi { get; }
+		public RootMapViewModel RootMapViewModel { get; }
+
+		public IdentifyViewModel()
+		{
+			// A config flag set to true hides the "show all features" option, so showing all
+			// features is the default unless that flag is on.
+			ShowAllFeatures = ConfigHelper.GetBoolParam("HideShowAllFeaturesForIdentifyTool", false) == false;
+
+			// The second flag is read only while showing is still on, so either flag alone turns
+			// it off.
+			if (ShowAllFeatures)
+				ShowAllFeatures = ConfigHelper.GetBoolParam("DefaultHideUnidentifiedFeatures", false) == false;
+
+			OnlyLocation = false;
+		}
+
+		/// <summary>
+		/// Chains to the default constructor, so the config-derived ShowAllFeatures is computed and
+		/// then replaced by the argument.
+		/// </summary>
+		public IdentifyViewModel(RootMapViewModel root, IMapViewLightApi viewLightApi, bool showAllFeatures, bool onlyLocation, bool canEdit)
+			: this()
+		{
+			RootMapViewModel = root;
+			MapViewLightApi = viewLightApi;
+			ShowAllFeatures = showAllFeatures;
+			// Writes the field directly instead of the property.
+			_onlyLocation = onlyLocation;
+			CanEdit = canEdit;
+		}
+		#region Свойства
+
+		/// <summary>
+		/// Событие, на которое подписывается класс для закрытия окна карточки атрибутов
+		/// </summary>
+		public event EventHandler CloseIdentifyWindowEvent;
+
+		public bool CanEdit { get; }
+		public bool ShowFeatureInfo => !OnlyLocation;
+
+		ISearchResultItem _identifiedFeature;
+
+		/// <summary>
+		/// Свойство <c>ISearchResultItem</c>, описывающее найденный для режима просмотра атрибутов объект.
+		/// </summary>
+		public ISearchResultItem IdentifiedFeature
+		{
+			get { return _identifiedFeature; }
+			set { _identifiedFeature = value; }
+		}
+
+		double _opacity;
+		public double LayerOpacity
+		{
+			get { return _opacity; }
+			set { _opacity = value; }
+		}
+
+		string _identifyUri;
+		/// <summary>
+		/// Свойство <c>Uri</c>, описывающее адрес страницы с атрибутами для просмотра при простой идентификации.
+		/// </summary>
+		public string IdentifyUri
+		{
+			get { return _identifyUri; }
+			set { _identifyUri = value; }
+		}
+
+		public override string DisplayValue => _identifiedFeature != null
+			? _identifiedFeature.DisplayValue
+			: string.Empty;
+
+		public int TotalCount => SearchResults != null ? SearchResults.Count : 0;
+
+		/// <summary>
+		/// Navigation needs at least two hits, and only while the identify tool is active;
+		/// RootMapViewModel must not be null here.
+		/// </summary>
+		public bool ShowNavigation => TotalCount > 1 && RootMapViewModel.IsIdentifyToolActive;
+		int _currentFeatureIndex;
+		/// <summary>
+		/// Свойство <c>int</c>, хранящее номер текущего вывода при вызове из панели окна атрибутов.
+		/// </summary>
+		public int CurrentFeatureIndex
+		{
+			get { return _currentFeatureIndex; }
+			set { _currentFeatureIndex = value; }
+		}
+
+		private ObservableCollection<ISearchResultItem> _searchResults;
+		/// <summary>
+		/// Список идентифицированных объектов
+		/// </summary>
+		public ObservableCollection<ISearchResultItem> SearchResults
+		{
+			get { return _searchResults; }
+			set { _searchResults = value; }
+		}
+
+		/// <summary>
+		/// A null result list, not an empty one, marks simple identification through IdentifyUri.
+		/// </summary>
+		public bool IsSimpleIdentify => _searchResults == null;
+
+		private bool _showAllFeatures;
+
+		public bool ShowAllFeatures
+		{
+			get { return _showAllFeatures; }
+			set { _showAllFeatures = value; }
+		}
+
+		bool _onlyLocation;
+
+		public bool OnlyLocation
+		{
+			get { return _onlyLocation; }
+			set { _onlyLocation = value; }
+		}
+		#endregion
+
+		#region IsChanged
+		protected override bool IsChanged
+		{
+			get
+			{
+				// Without geometry nothing counts as changed, which keeps saving disabled.
+				if (Geometry == null)
+					return false;
+				// Equals compares against the geometry captured before editing, so restoring the
+				// original shape turns the change flag off again.
+				return !Geometry.Equals(_initialGeometry);
+			}
+		}
+		#endregion
+
+		#region Команды
+
+		#region Комманда EditFeatureCommand
+
+		ICommand _editFeatureCommand;
+		/// <summary>
+		/// Команда <c>EditFeatureCommand</c>
+		/// </summary>
+		/// <remarks>
+		/// Выполняет переход из карточки классификатора атрибутов в выбранном режиме работы приложения в карточку редактирования
+		/// выбранного объекта.
+		/// </remarks>
+		public ICommand EditFeatureCommand
+		{
+			get { return _editFeatureCommand; }
+		}
+		#endregion // Команда EditFeatureFeatureCommand
+
+		#region Комманда IncreaseFeatureIndexCommand
+
+		ICommand _increaseFeatureIndexCommand;
+		/// <summary>
+		/// Команда <c>IncreaseFeatureIndexCommand</c>
+		/// </summary>
+		/// <remarks>
+		/// Выполняет переход к карточке следующего объекта среди вызванных курсором со всех слоев для информации об атрибутах.
+		/// </remarks>
+		public ICommand IncreaseFeatureIndexCommand
+		{
+			get { return _increaseFeatureIndexCommand; }
+		}
+		#endregion // Комманда IncreaseFeatureIndexCommand
+
+		#region Комманда DecreaseFeatureIndexCommand
+
+		ICommand _decreaseFeatureIndexCommand;
+		/// <summary>
+		/// Команда <c>DecreaseFeatureIndexCommand</c>
+		/// </summary>
+		/// <remarks>
+		/// Выполняет переход к карточке предыдущего объекта, если вызывать карточки атрибутов объектов со всех слоев.
+		/// </remarks>
+		public ICommand DecreaseFeatureIndexCommand
+		{
+			get { return _decreaseFeatureIndexCommand; }
+		}
+		#endregion // Комманда DecreaseFeatureIndexCommand
+
+
+		#region Команда BackCommand
+
+		ICommand _backCommand;
+		/// <summary>
+		/// Команда <c>BackCommand</c>
+		/// </summary>
+		/// <remarks>
+		/// Закрывает окно карточки атрибутов искомого объекта для режима просмотра.
+		/// </remarks>
+		public ICommand BackCommand
+		{
+			get { return _backCommand; }
+		}
+		#endregion // Команда BackCommand
+
+		#region Комманда ExportToPdfCommand
+		#region ExportToPdf
+
+		ICommand exportFeatureCommand;
+		/// <summary>
+		/// Export is enabled only once a feature has been identified; ExportToPdf reads its
+		/// attributes.
+		/// </summary>
+		public override bool CanExportFeature => IdentifiedFeature != null;
+		public ICommand ExportFeatureCommand
+		{
+			get { return exportFeatureCommand ?? (exportFeatureCommand = new RelayCommand(p => ExportToPdf(), p => CanExportFeature)); }
+		}
+		/// <summary>
+		/// получаем ImageSource для слоя
+		/// </summary>
+		internal static System.Windows.Media.ImageSource GetImageSource(Alravex.eLiteMap.Renderer.Symbology.Symbol renderObj, Alravex.eLiteMap.Display.Legend.SymbolConstructType type = Alravex.eLiteMap.Display.Legend.SymbolConstructType.Normal, string symbolText = null)
+		{
+			// Symbols are drawn into a 16x16 bitmap at 72 dpi, so every shape below is placed in
+			// that 16-unit square.
+			const int _defaultImageSize = 16;
+			Alravex.eLiteMap.Geometry.Size sizeImage = new Alravex.eLiteMap.Geometry.Size(_defaultImageSize, _defaultImageSize);
+			using (Alravex.eLiteMap.Display.Bitmap bitmap = Alravex.eLiteMap.Display.BitmapHelper.CreateBitmap(sizeImage, 72, Alravex.eLiteMap.Display.PixelFormat.Format32bppPArgb))
+			{
+				Alravex.eLiteMap.Display.Renderer renderer = new Alravex.eLiteMap.Display.Renderer(bitmap);
+				Alravex.eLiteMap.Geometry.Envelope bounds = new Alravex.eLiteMap.Geometry.Envelope(0, 0, sizeImage.Width, sizeImage.Height);
+				switch (type)
+				{
+					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.Polygon:
+						// Scaling the bounds by 0.75 keeps the swatch away from the edges, so the
+						// stroke is not clipped.
+						renderObj.Draw(renderer, Alravex.eLiteMap.Geometry.Polygon.FromRectangle(bounds.Scale(0.75, 0.75)));
+						break;
+					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.Line:
+						// With the 16-unit size this zigzag runs (0,8) to (9.6,4.8) to (16,8).
+						renderObj.Draw(renderer, new Polyline(new[] { new Point(0, sizeImage.Height * 0.5), new Point(0.6 * sizeImage.Width, 0.3 * sizeImage.Height),
+						new Point(sizeImage.Width, sizeImage.Height * 0.5) }));
+						break;
+					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.Label:
+						renderObj.DrawLabel(renderer, symbolText, bounds.Scale(0.75, 0.75));
+						break;
+					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.LegendPolygon:
+						renderObj.Draw(renderer, Polygon.FromRectangle(new Envelope(0, sizeImage.Height * 0.2, sizeImage.Width, sizeImage.Height * 0.9)));
+						break;
+					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.LegendLine:
+						{
+							// With size 16 the points are roughly (0.4,15.2), (5.3,4), (10.7,1.6),
+							// (13.3,12.8) and (15.2,12.8); width/3 uses double division on Size
+							// values.
+							var subpath = new[] {
+							new Point (sizeImage.Width * 0.1 / 4, sizeImage.Height - sizeImage.Height * 2 * 0.1 / 4),
+							new Point (sizeImage.Width / 3, sizeImage.Height / 4),
+							new Point (sizeImage.Width / 3 * 2, sizeImage.Height / 5 *2/ 4),
+							new Point (sizeImage.Width / 6 * 5,sizeImage.Height - sizeImage.Height * 8*0.1/ 4 ),
+							new Point (sizeImage.Width -sizeImage.Width* 2*0.1/ 4, sizeImage.Height - sizeImage.Height* 8*0.1/ 4)};
+							var polyline = new Polyline(subpath);
+
+							renderObj.Draw(renderer, polyline);
+						}
+						break;
+					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.LegendLabel:
+						// Draws a fixed sample text, because the legend label shows only the text
+						// style, not real content.
+						renderObj.DrawLabel(renderer, "test", bounds, textAlignment: Alravex.eLiteMap.Geometry.TextAlignment.leRelCC);
+						break;
+					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.InfoPolygon:
+						renderObj.Draw(renderer, Polygon.FromRectangle(bounds.Scale(0.9, 0.9)));
+						break;
+					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.InfoLine:
+						// Spans x from 3.2 to 12.8, keeping the outline off the left and right
+						// edges.
+						var polylineEnv = new Envelope(0.2*sizeImage.Width, 0, 0.8 * sizeImage.Width, sizeImage.Height);
+						renderObj.Draw(renderer, Polyline.FromRectangle(polylineEnv));
+						break;
+				}
+				// Save must run first so that ImageBytes holds the drawn pixels before they are
+				// converted.
+				bitmap.Save();
+				return Imaging.CreateBitmapFromByteArray(bitmap.ImageBytes);
+			}
+		}
+
+		struct FeatureValue
+		{
+			public string Name { get; set; }
+			public string DisplayValue { get; set; }
+		}
+
+		/// <summary>
+		/// создание Pdf для одного объекта при помощи PdFSharp
+		/// </summary>
+		void ExportToPdf()
+		{
+			// Builds one page holding the layer symbol, a title and name/value pairs for the
+			// identified feature.
+			PdfDocument pdfDocument = new PdfDocument();
+			PdfPage pdfPage = pdfDocument.AddPage();
+			List<FeatureValue> featureValues = new List<FeatureValue>();
+			var renderObj = RootMapViewModel.SelectedFeatureLayer.DrawingInfo.Renderer.DefaultSymbol;
+			// The first pair is the exported layer's display name and its internal name; the
+			// user-attribute pairs follow.
+			featureValues.Add(new FeatureValue() { Name = RootMapViewModel.ExportedLayer.DisplayName, DisplayValue = RootMapViewModel.ExportedLayer.Name });
+			foreach (var attr in RootMapViewModel.UserAtributesLayer)
+			{
+				featureValues.Add(new FeatureValue() { Name = attr.DisplayName, DisplayValue = IdentifiedFeature.GetAttribute(attr.Name).AsText() });
+			}
+			CommonExportService service = new CommonExportService();
+			string tempDir = System.IO.Path.GetTempPath();
+			var renderBmp = RootMapViewModel.GetElementElBitmap(renderObj, Alravex.eLiteMap.Display.Legend.SymbolConstructType.Polygon);
+			// XImage loads from a file, so the bitmap goes through a temp file that is removed
+			// straight after drawing.
+			var path = service.SaveBitmapToFile(tempDir, renderBmp);
+			var xImage = XImage.FromFile(path);
+			var xGR = XGraphics.FromPdfPage(pdfPage);
+			var mapKeyW = 40;
+			var mapKeyH = 40;
+			// A 40x40 symbol centred across the page, 40 points from the top.
+			xGR.DrawImage(xImage, pdfPage.Width / 2 - mapKeyW / 2, 2 * mapKeyH / 2, mapKeyW, mapKeyH);
+
+			// The image is disposed before the delete, because an open XImage keeps the file in
+			// use.
+			xImage.Dispose();
+			File.Delete(path);
+			// Text starts 80 points lower, below the symbol.
+			double lineCounter = 4 * mapKeyH / 2;
+			var paragraphWidth = pdfPage.Width - 30;
+			XFont font = new XFont("Times New Roman", 14);
+			XFont mapFactoryTitleFont = new XFont("Courier New", 26);
+			XFont boldTextFont = new XFont("Times New Roman", 14, XFontStyle.Bold);
+			var textFormatter = new XTextFormatter(xGR);
+			pdfPage.TrimMargins = new TrimMargins() { Right = 0, Left = 0 };
+			// The measured text is centred, so alignX comes out as the page centre whatever the
+			// text is.
+			CalculateParagraph(xGR,out double alignX, out double alignY, font, "MapFactory");
+			// With alignX at the page centre, X becomes 50 and the TopCenter format centres the
+			// title in the rectangle.
+			textFormatter.DrawString("MapFactory", mapFactoryTitleFont, XBrushes.Black, new XRect(alignX - (pdfPage.Width - alignX) + 50, 30, paragraphWidth, pdfPage.Height), XStringFormats.TopCenter);
+			foreach (var item in featureValues)
+			{
+				// The return is half the free space around the text on the page, so each row step
+				// depends on page height and line height.
+				double yPoint=CalculateParagraph(xGR,out alignX, out alignY, font, item.DisplayValue);
+				textFormatter.DrawString(item.Name, boldTextFont, XBrushes.Black, new XRect(alignX - (pdfPage.Width - alignX), 100+ lineCounter, paragraphWidth, pdfPage.Height), XStringFormats.TopCenter);
+				textFormatter.DrawString(item.DisplayValue, font, XBrushes.Black, new XRect(alignX - (pdfPage.Width - alignX), 130 + lineCounter, paragraphWidth, pdfPage.Height), XStringFormats.TopCenter);
+				// Each pair moves down by about a full page height less one text line, so only the
+				// first pair lands on the page.
+				lineCounter += yPoint*2;
+			}
+
+			SaveFileDialog dialog = new SaveFileDialog();
+			dialog.DefaultExt = ".pdf"; // Default file extension
+			dialog.Filter = "PDF (.pdf)|*.pdf"; // Filter files by extension
+
+			// Show save file dialog box
+			var result = dialog.ShowDialog();
+			// Process save file dialog box results
+			if (result != true) return;
+			pdfDocument.Save(dialog.FileName);
+			pdfDocument.Close();
+			// Opens the saved file in the system's default PDF handler.
+			System.Diagnostics.Process.Start(dialog.FileName);
+		}
+		/// <summary>
+		/// Centres the text on the page: alignX and alignY are the page centre, and the return is
+		/// the top gap above centred text.
+		/// </summary>
+		double CalculateParagraph(XGraphics gr,out double alignX,out double alignY, XFont font,string text)
+		{
+			var sizeParagraph = gr.MeasureString(text, font);
+			var xPoint = gr.PageSize.Width / 2 - sizeParagraph.Width / 2;
+			var yPoint = gr.PageSize.Height / 2 - sizeParagraph.Height / 2;
+			alignX = xPoint + sizeParagraph.Width / 2;
+			alignY = yPoint + sizeParagraph.Height / 2;
+			return yPoint;
+		}
+		#endregion
+		#endregion
+		#endregion // Команды
+
+		protected override string CloseQuestion
+		{
+			get { return Resources.AddFeature_SC1; }
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace ObriNo.CarryMap.Client.Desktop.ViewModels
+{
+    public enum LayerSourceEnum
+    {
+        CreateNew,
+        Select
+    }
+}

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using ObriNo.CarryMap.Engine.Common.Attributes;
+
+namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations
+{
+    /// <summary>
+    /// Root of all interface texts, one section per screen. Marked so its member names stay
+    /// unchanged, since bindings refer to them by name.
+    /// </summary>
+    [NotObfuscated]
+    internal sealed class LocalizationViewModel
+    {
+        private MainMenuLocalization _clientDesktop;
+        private Parts.Legend _legend;
+        private UpdateDialogLocalization _checkUpdate;
+        private ContextMenuLocalization _commonLocalization;
+        private SpatialReferenceStrings _selectCmf;
+        private FeatureStrings _options;
+        private AboutStrings _about;
+        private MapPropertiesLocalization _mapInfo;
+        private MapViewLocalization _mapTooltip;
+        private MapUnitStrings _measureLocalization;
+        private Parts.GeoPackage _geoPackage;
+        private Cmf2ConversionLocalization _convertUgd;
+        private Parts.Open _openLocalization;
+        private BasemapServiceLocalization _basemap;
+        private PrintMapStrings _print;
+        private SymbologyLocalization _properties;
+        private FeatureEditingLocalization _editGPKGLocalization;
+        private GpsTrackerStrings _gpsTrackerLocalization;
+        private BookmarksStrings _bookmarksLocalization;
+        private ImportExportLocalization _storedProjectLocalization;
+        /// <summary>
+        /// The current language selects which string table every section reads.
+        /// </summary>
+        private LanguageType _currentLanguage;
+        private EventHandler LanguageChanged;
+        /// <summary>
+        /// Static map from each language to its culture, shared by all instances and exposed
+        /// read-only.
+        /// </summary>
+        private static Dictionary<LanguageType, CultureInfo> _cultures;
+
+        public MainMenuLocalization ClientDesktop
+        {
+            get { return _clientDesktop; }
+        }
+
+        public Parts.Legend Legend
+        {
+            get { return _legend; }
+        }
+
+        public UpdateDialogLocalization CheckUpdate
+        {
+            get { return _checkUpdate; }
+        }
+
+        public ContextMenuLocalization CommonLocalization
+        {
+            get { return _commonLocalization; }
+        }
+
+        public FeatureStrings Options
+        {
+            get { return _options; }
+        }
+
+        public AboutStrings About
+        {
+            get { return _about; }
+        }
+
+        public MapPropertiesLocalization MapInfo
+        {
+            get { return _mapInfo; }
+        }
+
+        public MapViewLocalization MapTooltip
+        {
+            get { return _mapTooltip; }
+        }
+
+        public MapUnitStrings MeasureLocalization
+        {
+            get { return _measureLocalization; }
+        }
+
+        public Parts.GeoPackage GeoPackageLocalization
+        {
+            get { return _geoPackage; }
+        }
+
+        public Cmf2ConversionLocalization ConvertUgdLocalization
+        {
+            get { return _convertUgd; }
+        }
+
+        public Parts.Open OpenLocalization
+        {
+            get { return _openLocalization; }
+        }
+
+        public BasemapServiceLocalization BasemapLocalization
+        {
+            get { return _basemap; }
+        }
+
+        public PrintMapStrings PrintLocalization
+        {
+            get { return _print; }
+        }
+
+        public SymbologyLocalization Properties
+        {
+            get { return _properties; }
+        }
+
+        public FeatureEditingLocalization EditGPKG
+        {
+            get { return _editGPKGLocalization; }
+        }
+
+        public BookmarksStrings BookmarksLocalization
+        {
+            get { return _bookmarksLocalization; }
+        }
+
+        public ImportExportLocalization StoredProjectLocalization
+        {
+            get { return _storedProjectLocalization; }
+        }
+
+        /// <summary>
+        /// Raised so that views can rebind once texts are swapped for another language.
+        /// </summary>
+        public event EventHandler LocalizationChanged;
+
+        /// <summary>
+        /// Read-only view of the static culture map, so callers cannot add or remove cultures.
+        /// </summary>
+        private static IReadOnlyDictionary<LanguageType, CultureInfo> Cultures
+        {
+            get { return _cultures; }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System.Collections.ObjectModel;
+using System.Linq;
+using ObriNo.CarryMap.Client.Desktop.Resources.Localizable.Current;
+using ObriNo.CarryMap.Engine.Common.Attributes;
+
+namespace ObriNo.CarryMap.Client.Desktop.ViewModels
+{
+    [NotObfuscated]
+    internal sealed class SearchesViewModel : AppViewModelBase
+    {
+        private ObservableCollection<SearchResultViewModel> _searchResults;
+
+        public ObservableCollection<SearchResultViewModel> SearchResults => _searchResults;
+
+        private bool _isClear;
+        /// <summary>
+        /// признак, что ни разу не было запроса
+        /// </summary>
+        public bool IsNoResult => !_isClear && !_searchResults.Any();
+        /// <summary>
+        /// признак, что по данному запросу ничего не найдено
+        /// </summary>
+        public bool IsNoSearch => SearchResults != null && SearchResults.Count > 0 && !SearchResults.Any();
+        /// <summary>
+        /// сообщение
+        /// </summary>
+        public bool IsNoSearches => SearchResults == null || (SearchResults.Count == 0);
+    }
+}

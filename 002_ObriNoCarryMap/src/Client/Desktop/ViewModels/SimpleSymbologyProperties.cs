@@ -1,0 +1,83 @@
+using Alravex.eLiteMap.Carto;
+using Alravex.eLiteMap.Display;
+using Alravex.eLiteMap.Geodatabase;
+using Alravex.eLiteMap.Geometry;
+using ObriNo.CarryMap.Client.Desktop.Commands;
+using ObriNo.CarryMap.Client.Desktop.Extensions;
+using ObriNo.CarryMap.Client.Desktop.Tools;
+using ObriNo.CarryMap.Client.Desktop.ViewModels;
+using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Input;
+
+namespace ObriNo.CarryMap.Client.Desktop.ViewModels
+{
+    internal sealed partial class SimpleSymbologyProperties : AppViewModelBase, ISymbolAssignable
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Hides the base IsValid; it holds only when the current symbol layer is valid and
+        /// transparency is set and within 0 to 100 inclusive.
+        /// </summary>
+        public new bool IsValid
+        {
+            get
+            {
+                // A null transparency fails the check, so an empty input box makes the settings
+                // invalid.
+                if (CurrentSymbolSettings.IsValid && TransparencyPercent != null && 0 <= TransparencyPercent && TransparencyPercent <= 100)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+
+        #endregion
+
+        #region Private Fields
+
+        private GeometryType _targetType;
+
+        #endregion
+
+        #region Commands
+
+        ICommand _addLayerCommand;
+        ICommand _removeLayerCommand;
+        ICommand _upLayerCommand;
+        ICommand _downLayerCommand;
+
+        #endregion
+
+        #region Properties
+
+        public ICommand AddLayer { get; }
+        public bool CanRemove { get; }
+        public ICommand RemoveLayer { get; }
+        public ICommand UpLayer { get; }
+        public ICommand DownLayer { get; }
+
+        public byte[] Preview { get; }
+
+        MultiLayerSymbol _previewSymbol;
+
+        SymbolSettings _currentSymbolSettings;
+        public SymbolSettings CurrentSymbolSettings { get => _currentSymbolSettings; set { _currentSymbolSettings = value; NotifyPropertyChanged(nameof(CurrentSymbolSettings)); } }
+
+        /// <summary>
+        /// Nullable so an empty or unparsable entry can be told apart from zero percent.
+        /// </summary>
+        public int? TransparencyPercent { get; set; }
+
+        ObservableCollection<SymbolSettings> _symbolLayers;
+        /// <summary>
+        /// Replacing the collection raises no change, so views bound to the old list keep showing
+        /// it.
+        /// </summary>
+        public ObservableCollection<SymbolSettings> SymbolLayers { get => _symbolLayers; set => _symbolLayers = value; }
+        #endregion
+    }
+}

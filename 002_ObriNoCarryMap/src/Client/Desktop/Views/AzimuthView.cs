@@ -1,0 +1,8 @@
+using System.Windows.Controls;
+
+namespace ObriNo.CarryMap.Client.Desktop.Views
+{
+    public class AzimuthView : Control
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace ObriNo.CarryMap.Client.Desktop.Views
+{
+    public class CircleScaleMapView : Control
+    {
+        /// <summary>
+        /// Index of the current scale step.
+        /// </summary>
+        private int _currentIndex;
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Controls;
+
+namespace ObriNo.CarryMap.Client.Desktop.Views
+{
+    public class FeatureInfoControl : UserControl
+    {
+        private int counter;
+        internal StackPanel stackPanel;
+    }
+}

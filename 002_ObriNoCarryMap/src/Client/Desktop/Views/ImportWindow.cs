@@ -1,0 +1,8 @@
+using ObriNo.CarryMap.Client.Desktop.Controls.Window;
+
+namespace ObriNo.CarryMap.Client.Desktop.Views
+{
+    public class ImportWindow : ClientWindowBase
+    {
+    }
+}

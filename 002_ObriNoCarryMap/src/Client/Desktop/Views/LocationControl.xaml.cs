@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace ObriNo.CarryMap.Client.Desktop.Views
+{
+    public partial class LocationControl
+    {
+        /// <summary>
+        /// No default metadata is given, so OneLineMode starts as false, the bool default.
+        /// </summary>
+        public static readonly DependencyProperty OneLineModeProperty = DependencyProperty.Register("OneLineMode", typeof(bool), typeof(LocationControl));
+
+        public bool OneLineMode { get; set; }
+    }
+
+    public partial class LocationControl : Control
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Controls;
+using ObriNo.CarryMap.Client.Desktop.Controls.Window;
+
+namespace ObriNo.CarryMap.Client.Desktop.Views
+{
+    public class ObjectFilteringWindow : ClientWindowBase
+    {
+        internal DataGrid dataGrid;
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+using ObriNo.CarryMap.Client.Desktop.Controls;
+using ObriNo.CarryMap.Client.Desktop.Controls.Window;
+
+namespace ObriNo.CarryMap.Client.Desktop.Views
+{
+    public class PrintMapWindow : ClientWindowBase
+    {
+        private string _printTitle;
+        /// <summary>
+        /// Guards against repeating the initialization of the print preview.
+        /// </summary>
+        private bool _isInitialized;
+        internal MapViewLight MapViewLight;
+        internal ComboBox PrintComboBox;
+    }
+}

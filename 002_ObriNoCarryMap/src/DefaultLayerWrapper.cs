@@ -1,0 +1,18 @@
+using ObriNo.CarryMap.Adapters.Common.Carto;
+using ObriNo.CarryMap.Engine.Carto;
+
+namespace ObriNo.CarryMap
+{
+    /// <summary>
+    /// Adapts a DefaultLayer into the client layer hierarchy.
+    /// </summary>
+    internal sealed class DefaultLayerWrapper : LayerBase
+    {
+        private readonly DefaultLayer defaultLayer;
+
+        public override LayerType Type
+        {
+            get;
+        }
+    }
+}

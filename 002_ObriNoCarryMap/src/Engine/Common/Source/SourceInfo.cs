@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using ObriNo.CarryMap.Engine.Common.Attributes;
+
+namespace ObriNo.CarryMap.Engine.Common.Source
+{
+    /// <summary>
+    /// File extensions used to recognize sources. Each one includes the leading dot, so it compares
+    /// directly with what Path.GetExtension returns.
+    /// </summary>
+    public static class SourceExtension
+    {
+        /// <summary>
+        /// Extensions must keep the leading dot. Without it, a comparison with a value such as
+        /// ".cmf2" never matches.
+        /// </summary>
+        public const string CMF2_EXTENTION = ".cmf2";
+        public const string CMF_EXTENTION = ".cmf";
+        public const string EXE_EXTENTION = ".exe";
+        public const string CMPROJ_EXTENTION = ".cmproj";
+        public const string GPKG_EXTENTION = ".gpkg";
+        public const string KML_EXTENTION = ".kml";
+        public const string KMZ_EXTENTION = ".kmz";
+        public const string GPX_EXTENTION = ".gpx";
+        public const string SHP_EXTENTION = ".shp";
+        public const string CMPRJ_EXTENTION = ".cmprj";
+        public const string MBTILES_EXTENTION = ".mbtiles";
+
+        /// <summary>
+        /// Information about a data source, <see cref="ISourceInfo"/>
+        /// </summary>
+        public class SourceInfo : ISourceInfo
+        {
+            #region Properties
+
+            /// <summary>
+            /// Enumeration of file name contents
+            /// </summary>
+            public IEnumerable<string> ShapeFileNames { get; }
+
+
+            /// <summary>
+            /// File name or URL source
+            /// </summary>
+            public string Source { get; }
+
+
+            /// <summary>
+            /// The type of the source
+            /// </summary>
+            public SourceType SourceType { get; }
+
+            #endregion
+        }
+    }
+}

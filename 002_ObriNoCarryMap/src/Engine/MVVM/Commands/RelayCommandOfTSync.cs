@@ -1,0 +1,27 @@
+using System;
+using System.Linq.Expressions;
+using ObriNo.CarryMap.Engine.Common.Tools;
+
+namespace ObriNo.CarryMap.Engine.MVVM.Commands
+{
+    public abstract partial class RelayCommand
+    {
+        /// <summary>
+        /// A command whose sole purpose is to 
+        /// relay its functionality to other
+        /// objects by invoking Test, Execute and CanExecute delegates.
+        /// </summary>
+        /// <typeparam name="T"></typeparam>
+        private partial class GenericActionRelayCommand<T> : RelayCommand, IRelayCommand<T>
+        {
+            /// <summary>
+            /// Typed action that is run on Execute.
+            /// </summary>
+            private readonly Action<T> _execute = null;
+            /// <summary>
+            /// Optional typed test for CanExecute. The null default stands for "no test".
+            /// </summary>
+            private readonly Func<T, bool> _canExecute = null;
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using ObriNo.CarryMap.Engine.Carto;
+using ObriNo.CarryMap.Engine.Common.Imaging;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace ObriNo.CarryMap
+{
+    /// <summary>
+    /// Wraps an engine feature layer together with the source its legend comes from.
+    /// </summary>
+    internal sealed class FeatureLayerAdapter : LayerBase
+    {
+        private readonly Alravex.eLiteMap.Carto.FeatureLayer featureLayer;
+
+        private readonly string legendSource;
+
+        public override LayerType Type
+        {
+            get;
+        }
+
+        /// <summary>
+        /// The legend loads asynchronously, so callers await the task rather than block.
+        /// </summary>
+        public Task<IEnumerable<IBitmap>> Legend
+        {
+            get;
+        }
+    }
+}

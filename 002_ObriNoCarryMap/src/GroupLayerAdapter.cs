@@ -1,0 +1,35 @@
+using ObriNo.CarryMap.Engine.Carto;
+using ObriNo.CarryMap.Engine.Carto.Layer;
+using ObriNo.CarryMap.Engine.Common;
+using ObriNo.CarryMap.Engine.Common.Source;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace ObriNo.CarryMap
+{
+    /// <summary>
+    /// Group layer that is itself a layer collection, so nesting can recurse through ChildLayers.
+    /// </summary>
+    internal sealed class GroupLayerAdapter : LayerBase, ILayer, ISourceInfo, IIdentifiable, INotifyPropertyChanged, IDisposable, ILayerCollection, IEnumerable<ILayer>, IEnumerable
+    {
+        private readonly Alravex.eLiteMap.Carto.GroupLayer groupLayer;
+
+        /// <summary>
+        /// Child adapters are held as LayerBase, so groups can contain any adapter kind, including
+        /// other groups.
+        /// </summary>
+        private List<LayerBase> childLayers;
+
+        public override LayerType Type
+        {
+            get;
+        }
+
+        public IEnumerable<ILayer> ChildLayers
+        {
+            get;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+#region using
+
+using Alravex.eLiteMap.Search;
+#endregion
+
+namespace ObriNo.CarryMap
+{
+    /// <summary>
+    /// Search outcome pairing a search result with whether it may be edited.
+    /// </summary>
+    internal interface ISearchOutcome
+    {
+        bool IsEditable { get; }
+
+        SearchResult Result { get; }
+    }
+}

@@ -1,0 +1,142 @@
+using System.Collections.ObjectModel;
+using System.Windows.Media.Media3D;
+using Alravex.eLiteMap.Carto;
+using Alravex.eLiteMap.Geodatabase;
+using Alravex.eLiteMap.Geometry;
+using ObriNo.CarryMap.Engine.MVVM.Models;
+
+namespace ObriNo.CarryMap
+{
+    /// <summary>
+    /// class LayerModel.
+    /// </summary>
+    internal sealed class LayerModel:IModel
+    {
+        
+        /// <summary>
+        /// The label
+        /// </summary>
+        public LabelRenderer[] labelRenderers;
+
+        /// <summary>
+        /// The symbology
+        /// </summary>
+        public SymbologyRenderer[] symbologyRenderers;
+
+        /// <summary>
+        /// The layer
+        /// </summary>
+        private FeatureLayer _layer;
+
+        /// <summary>
+        /// The alias
+        /// </summary>
+        private string _alias;
+
+        /// <summary>
+        /// The fields
+        /// </summary>
+        private ObservableCollection<FieldInfo> _fields;
+
+        /// <summary>
+        /// The expression
+        /// </summary>
+        private FieldInfo _expression;
+
+        /// <summary>
+        /// The font size
+        /// </summary>
+        private double _fontSize;
+
+        /// <summary>
+        /// The Read only
+        /// </summary>
+        private bool _readonly;
+
+        /// <summary>
+        /// Holds a maximum scale for the layer.
+        /// </summary>
+        private double _maxScale;
+
+
+        /// <summary>
+        /// Gets the type of the geometry.
+        /// </summary>
+        /// <value>The type of the geometry.</value>
+        public GeometryType GeometryType
+        {
+            // Getter-only, so the geometry type can only be set in a constructor.
+            get;
+        }
+
+        /// <summary>
+        /// Gets or sets the lay.
+        /// </summary>
+        /// <value>The lay.</value>
+        public FeatureLayer Layer
+        {
+            // Layer and Alias are auto-properties, so assigning them does not change the _layer
+            // and _alias fields or raise any change notification.
+            get;set;
+        }
+
+        /// <summary>
+        /// Gets or sets the alias.
+        /// </summary>
+        /// <value>The alias.</value>
+        public string Alias
+        {
+            get;set;
+        }
+
+        /// <summary>
+        /// Define si una capa esta lista para modificarse
+        /// </summary>
+        /// <value><c>true</c> if x can write; otherwise, <c>false</c>.</value>
+        public bool HasWritePermission { get; }
+
+        /// <summary>
+        /// Gets the name.
+        /// </summary>
+        /// <value>The name.</value>
+        public string Name
+        {
+            // Getter-only, like SpatialReference and NameSpatialReference below, so these cannot
+            // change after construction.
+            get;
+        }
+
+        /// <summary>
+        /// Gets the spatial reference.
+        /// </summary>
+        /// <value>The spatial reference.</value>
+        public SpatialReference SpatialReference { get; }
+
+        /// <summary>
+        /// Gets the name spatial reference.
+        /// </summary>
+        /// <value>The name spatial reference.</value>
+        public string NameSpatialReference { get; }
+
+        /// <summary>
+        /// Gets the fields.
+        /// </summary>
+        /// <value>The fields.</value>
+        public ObservableCollection<FieldInfo> Fields
+        {
+            // The collection can only be replaced inside this class, but items can still be added
+            // or removed through it by any caller.
+            get;private set;
+        }
+
+        /// <summary>
+        /// Gets or sets the size of the font.
+        /// </summary>
+        /// <value>The size of the font.</value>
+        public double FontSize
+        {
+            // FontSize is an auto-property and does not use the _fontSize field.
+            get;set;
+        }
+    }
+}

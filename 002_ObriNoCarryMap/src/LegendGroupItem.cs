@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using ObriNo.CarryMap.Client.Desktop.ViewModels;
+using ObriNo.CarryMap.Engine.Carto;
+
+namespace ObriNo.CarryMap
+{
+    internal sealed partial class LegendGroupItem : LegendItem, IEnumerable<LegendItem>, ILegendVisualProperties
+    {
+        private LegendItem _legendItem;
+        private ObservableCollection<LegendItem> _items;
+        private bool _isValid;
+
+        public event EventHandler IsValidChanged;
+
+        public override bool IsExpanded { get; set; }
+
+        /// <summary>
+        /// Reports _isValid. Listeners learn of changes through IsValidChanged.
+        /// </summary>
+        public bool IsValidExtent => _isValid;
+
+        public bool CanExpand { get; }
+    }
+}

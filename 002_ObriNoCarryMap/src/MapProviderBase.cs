@@ -1,0 +1,53 @@
+using ObriNo.CarryMap.Adapters.Common.Carto;
+using ObriNo.CarryMap.Engine.Carto.Layer;
+using ObriNo.CarryMap.Engine.Common.Source;
+using System;
+using System.Collections.Generic;
+
+namespace ObriNo.CarryMap
+{
+    /// <summary>
+    /// Base for maps backed by an engine map; the layer adapter type is fixed by TLayer.
+    /// </summary>
+    internal abstract class MapProviderBase<TLayer> : DynamicMap, IMapProvider where TLayer : LayerBase
+    {
+        private readonly Alravex.eLiteMap.Carto.Map map;
+
+        private readonly ISourceInfo sourceInfo;
+
+        /// <summary>
+        /// Resources released along with the map when it is disposed.
+        /// </summary>
+        private readonly IDisposable[] disposables;
+
+        /// <summary>
+        /// Adapters for the top-level layers; ChildLayers exposes them as ILayer.
+        /// </summary>
+        private readonly List<TLayer> layers;
+
+        public override Guid Uid
+        {
+            get;
+        }
+
+        public override string Name
+        {
+            get;
+        }
+
+        public override IEnumerable<ILayer> ChildLayers
+        {
+            get;
+        }
+
+        public override string Source
+        {
+            get;
+        }
+
+        public override SourceType SourceType
+        {
+            get;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace ObriNo.CarryMap
+{
+    /// <summary>
+    /// Attribute holding the key for a localized name.
+    /// </summary>
+    internal sealed class NameTextAttribute : Attribute
+    {
+        private readonly string _key;
+
+        public string Name
+        {
+            get
+            {
+                return this._key;
+            }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using ObriNo.CarryMap.Engine.Carto;
+
+namespace ObriNo.CarryMap
+{
+    /// <summary>
+    /// Adapts an engine raster layer into the client layer hierarchy.
+    /// </summary>
+    internal sealed class RasterLayerAdapter : LayerBase
+    {
+        private readonly Alravex.eLiteMap.Carto.RasterLayer rasterLayer;
+
+        public override LayerType Type
+        {
+            get;
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using ObriNo.CarryMap.Client.Desktop.ViewModels.Legend;
+
+namespace ObriNo.CarryMap
+{
+    /// <summary>
+    /// Legend layer that keeps the current scale together with an item of type T. The scale can be
+    /// set only inside this class.
+    /// </summary>
+    internal abstract class ScaledLayerViewModelBase<T> : LayerViewModelBase
+    {
+        private double scaleValue;
+        private readonly T item;
+
+        protected double Scale
+        {
+            get
+            {
+                return scaleValue;
+            }
+            private set
+            {
+                scaleValue = value;
+            }
+        }
+    }
+}

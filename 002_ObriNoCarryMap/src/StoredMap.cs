@@ -1,0 +1,49 @@
+using ObriNo.CarryMap.Client.Desktop.Project;
+using ObriNo.CarryMap.Engine.Carto;
+using ObriNo.CarryMap.Engine.Common;
+using ObriNo.CarryMap.Engine.Common.Source;
+using ObriNo.CarryMap.Engine.Geodatabase;
+using System;
+
+namespace ObriNo.CarryMap
+{
+    /// <summary>
+    /// A map restored from storage; it holds a single stored layer instead of an engine map.
+    /// </summary>
+    internal sealed class StoredMap : IMap, ISourceInfo, IIdentifiable, IDisposable
+    {
+        private StoredLayer storedLayer;
+
+        /// <summary>
+        /// Source and name are captured once at construction and never change afterwards.
+        /// </summary>
+        private readonly string source;
+
+        private readonly string name;
+
+        public string Source
+        {
+            get;
+        }
+
+        public SourceType SourceType
+        {
+            get;
+        }
+
+        public string Name
+        {
+            get;
+        }
+
+        public Guid Uid
+        {
+            get;
+        }
+
+        public CarryMapWorkspaceState OpenState
+        {
+            get;
+        }
+    }
+}

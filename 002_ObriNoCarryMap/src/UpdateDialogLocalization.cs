@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
+
+namespace ObriNo.CarryMap
+{
+	/// <summary>
+	/// Caption table for the update dialog: the reminder checkbox, the download button and Ok.
+	/// </summary>
+	internal sealed class UpdateDialogLocalization : LocalizedViewModel
+	{
+		private readonly Dictionary<LanguageType, Dictionary<string, string>> _data;
+
+		private readonly Dictionary<string, string> _ru;
+
+		#region Properties
+
+		public string WindowUpdateTextCheckbox => GetTranslate();
+
+		public string DownloadUpdateButton => GetTranslate();
+
+		public string OkButton => GetTranslate();
+
+		#endregion
+
+		protected override Dictionary<LanguageType, Dictionary<string, string>> StringTablesByLanguage => _data;
+
+		protected override Dictionary<string, string> StringTable => _ru;
+
+		/// <summary>
+		/// Fills the same three keys into both tables.
+		/// </summary>
+		public UpdateDialogLocalization()
+		{
+			#region Dictionary initialization
+
+			_data = new Dictionary<LanguageType, Dictionary<string, string>>();
+
+			#region Русский
+
+			var ru = new Dictionary<string, string>
+			{
+				{"WindowUpdateTextCheckbox", "Do not remind about the update again"},
+				{"DownloadUpdateButton", "Download Update"},
+				{"OkButton", "Ok"},
+			};
+
+			#endregion
+
+			// Russian entry, stored by indexer.
+			_data[LanguageType.Russian] = ru;
+
+			#endregion
+
+			var tr = new Dictionary<string, string>
+			{
+				{"WindowUpdateTextCheckbox", "Do not remind about the update again"},
+				{"DownloadUpdateButton", "Download Update"},
+				{"OkButton", "Ok"},
+			};
+
+			_ru = tr;
+		}
+	}
+}
