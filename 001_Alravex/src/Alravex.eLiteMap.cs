@@ -110,7 +110,7 @@ internal sealed class DynamicDelegateFactory
 		iLGenerator2.Emit(System.Reflection.Emit.OpCodes.Ret);
 		// The constructor arguments must follow the emitted order: method first, then delegate
 		// type.
-		return System.Activator.CreateInstance(typeBuilder.CreateType(), method, delegateType);
+		return System.Activator.CreateInstance(typeBuilder.CreateTypeInfo(), method, delegateType);
 	}
 
 	private System.Type DefineDelegateType(string name, System.Type returnType, System.Type[] parameterTypes)
@@ -124,7 +124,7 @@ internal sealed class DynamicDelegateFactory
 			typeof(System.IntPtr)
 		}).SetImplementationFlags(System.Reflection.MethodImplAttributes.Runtime);
 		typeBuilder.DefineMethod("Invoke", System.Reflection.MethodAttributes.Public | System.Reflection.MethodAttributes.Virtual | System.Reflection.MethodAttributes.HideBySig | System.Reflection.MethodAttributes.NewSlot, returnType, parameterTypes).SetImplementationFlags(System.Reflection.MethodImplAttributes.Runtime);
-		return typeBuilder.CreateType();
+		return typeBuilder.CreateTypeInfo();
 	}
 
 	private static string BuildSignatureKey(System.Type returnType, System.Type[] parameterTypes)

@@ -17,7 +17,7 @@ internal static class AssemblyFingerprint
 }
 
 // Subtractive pseudo-random number generator
-internal class RandomSource
+internal partial class RandomSource
 {
     //Ref: Numerical recipes in C, Second Edition, Press et.al
     const int MBig = 2147483647;

@@ -25,14 +25,14 @@ internal class AttachmentTable : RefCountedNativeObject
   private Table Table => NativeRuntime.GetBridge().AttachmentTable_getTable(this).CastTable();
 
   /// <summary>
-  /// Writes the attachment and stores the new row id back into attachment.OriginOid before
+  /// Writes the attachment and stores the new row id back into attachment.Id before
   /// returning it.
   /// </summary>
   public long AddAttachment(Attachment attachment)
   {
     // A native stream is passed by handle; any other data goes through ContentWrapper instead.
-    var stream = attachment.Data as NativeStream;
-    var keywords = attachment.Keywords;
+    var stream = attachment.Content as NativeStream;
+    var keywords = attachment.Attributes;
     IEnumerable<object> keywordValues = null;
     // Null keywords are sent as null, not as an empty set.
     if (keywords != null)
@@ -41,15 +41,15 @@ internal class AttachmentTable : RefCountedNativeObject
     }
     if (stream != null)
     {
-      attachment.OriginOid = NativeRuntime.GetBridge().AttachmentTable_addRowFromStream(this, attachment.OriginClassOid, attachment.ContentType, attachment.Name, attachment.Size, ContentHandleGetter.GetHandle(stream), keywordValues);
+      attachment.Id = NativeRuntime.GetBridge().AttachmentTable_addRowFromStream(this, attachment.ParentId, attachment.ContentType, attachment.Name, attachment.Size, ContentHandleGetter.GetHandle(stream), keywordValues);
       // Keeps the stream reachable until the native call that uses its handle has returned.
       GC.KeepAlive(stream);
     }
     else
     {
-      attachment.OriginOid = NativeRuntime.GetBridge().AttachmentTable_addRow(this, attachment.OriginClassOid, attachment.ContentType, attachment.Name, attachment.Size, ContentWrapper.Wrap(attachment.Data), keywordValues);
+      attachment.Id = NativeRuntime.GetBridge().AttachmentTable_addRow(this, attachment.ParentId, attachment.ContentType, attachment.Name, attachment.Size, ContentWrapper.Wrap(attachment.Content), keywordValues);
     }
-    return attachment.OriginOid;
+    return attachment.Id;
   }
 
   /// <summary>
@@ -140,17 +140,17 @@ internal class AttachmentTable : RefCountedNativeObject
         Index = cursor.FindField(i.Name),
         i.Name
       }).ToArray();
-      while (cursor.Next())
+      while (cursor.MoveNext())
       {
         var a = new Attachment();
-        a.OriginOid = Convert.ToInt64(cursor.GetValue(oidIndex));
-        a.OriginClassOid = Convert.ToInt64(cursor.GetValue(relObjectIdIndex));
-        a.OriginGlobalId = includeGlobalId ? ComUtils.ConvertValue(cursor.GetValue(globalIdIndex)) : null;
+        a.Id = Convert.ToInt64(cursor.GetValue(oidIndex));
+        a.ParentId = Convert.ToInt64(cursor.GetValue(relObjectIdIndex));
+        a.OriginGlobalId = includeGlobalId ? cursor.GetValue(globalIdIndex)?.ToString() : null;
         a.Name = (string)cursor.GetValue(attachmentNameIndex);
         a.ContentType = (string)cursor.GetValue(contentTypeIndex);
         a.Size = Convert.ToInt64(cursor.GetValue(dataSizeIndex));
         // A new dictionary per row, so each Attachment owns its own keywords.
-        a.Keywords = keywordValueIndices.ToDictionary(i => i.Name, i => cursor.GetValue(i.Index));
+        a.Attributes = keywordValueIndices.ToDictionary(i => i.Name, i => cursor.GetValue(i.Index));
         yield return a;
       }
     }

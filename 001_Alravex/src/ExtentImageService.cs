@@ -14,7 +14,7 @@ internal class ExtentImageService : ImageMapService
     /// The extent is passed as four separate coordinates plus its spatial reference, so a null
     /// extent throws before the native call is made.
     /// </summary>
-    public ExtentImageService(Envelope extent, string url) : this(NativeMethods.InternetImageCreateExtentService(Runtime.Handle, extent.XMin, extent.YMin, extent.XMax, extent.YMax, extent.SpatialReference, url)) { }
+    public ExtentImageService(Envelope extent, string url) : this(NativeMethods.InternetImageCreateExtentService(NativeRuntime.GetBridge(), extent.XMin, extent.YMin, extent.XMax, extent.YMax, extent.SpatialReference, url)) { }
 
     internal ExtentImageService(IntPtr service) : base(service) { }
     #endregion

@@ -1,4 +1,11 @@
+using System;
+
 /// <summary>
 /// The static field starts null, and nothing in this type assigns it.
 /// </summary>
-sealed class InstanceHolder02 { internal static InstanceHolder02 Instance; }
+sealed class InstanceHolder02
+{
+    internal static InstanceHolder02 Instance;
+
+    internal static IntPtr Invoke(NativeEngineBridge.QueryHandleFn fn, IntPtr self) => fn(self);
+}

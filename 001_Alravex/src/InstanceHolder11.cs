@@ -1,4 +1,11 @@
+using System;
+
 /// <summary>
 /// The static field starts null, and nothing in this type assigns it.
 /// </summary>
-sealed class InstanceHolder11 { internal static InstanceHolder11 Instance; }
+sealed class InstanceHolder11
+{
+    internal static InstanceHolder11 Instance;
+
+    internal static IntPtr Invoke(NativeEngineBridge.ReadHandleWithHandleFn fn, IntPtr self, IntPtr handle, IntPtr value) => fn(self, handle, value);
+}

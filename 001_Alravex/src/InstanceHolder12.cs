@@ -1,4 +1,11 @@
+using System;
+
 /// <summary>
 /// The static field starts null, and nothing in this type assigns it.
 /// </summary>
-sealed class InstanceHolder12 { internal static InstanceHolder12 Instance; }
+sealed class InstanceHolder12
+{
+    internal static InstanceHolder12 Instance;
+
+    internal static void Invoke(NativeEngineBridge.BindHandleFn fn, IntPtr self, IntPtr handle, IntPtr value) => fn(self, handle, value);
+}

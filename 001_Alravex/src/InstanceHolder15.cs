@@ -1,4 +1,11 @@
+using System;
+
 /// <summary>
 /// The static field starts null, and nothing in this type assigns it.
 /// </summary>
-sealed class InstanceHolder15 { internal static InstanceHolder15 Instance; }
+sealed class InstanceHolder15
+{
+    internal static InstanceHolder15 Instance;
+
+    internal static void Invoke(NativeEngineBridge.BindBoolFn fn, IntPtr self, IntPtr handle, bool value) => fn(self, handle, value);
+}

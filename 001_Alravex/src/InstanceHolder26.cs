@@ -1,4 +1,11 @@
+using System;
+
 /// <summary>
 /// The static field starts null, and nothing in this type assigns it.
 /// </summary>
-sealed class InstanceHolder26 { internal static InstanceHolder26 Instance; }
+sealed class InstanceHolder26
+{
+    internal static InstanceHolder26 Instance;
+
+    internal static IntPtr Invoke(NativeEngineBridge.ReadHandleFn fn, IntPtr self, IntPtr handle) => fn(self, handle);
+}

@@ -1,4 +1,11 @@
+using System;
+
 /// <summary>
 /// The static field starts null, and nothing in this type assigns it.
 /// </summary>
-sealed class InstanceHolder40 { internal static InstanceHolder40 Instance; }
+sealed class InstanceHolder40
+{
+    internal static InstanceHolder40 Instance;
+
+    internal static void Invoke(NativeEngineBridge.ExecuteFn fn, IntPtr self, IntPtr handle) => fn(self, handle);
+}

@@ -1,4 +1,11 @@
+using System;
+
 /// <summary>
 /// The static field starts null, and nothing in this type assigns it.
 /// </summary>
-sealed class InstanceHolder49 { internal static InstanceHolder49 Instance; }
+sealed class InstanceHolder49
+{
+    internal static InstanceHolder49 Instance;
+
+    internal static double Invoke(NativeEngineBridge.ReadDoubleFn fn, IntPtr self, IntPtr handle) => fn(self, handle);
+}

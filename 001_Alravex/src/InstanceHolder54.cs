@@ -1,4 +1,11 @@
+using System;
+
 /// <summary>
 /// The static field starts null, and nothing in this type assigns it.
 /// </summary>
-sealed class InstanceHolder54 { internal static InstanceHolder54 Instance; }
+sealed class InstanceHolder54
+{
+    internal static InstanceHolder54 Instance;
+
+    internal static void Invoke(NativeEngineBridge.ExecuteFn fn, IntPtr self, IntPtr handle) => fn(self, handle);
+}

@@ -1,4 +1,11 @@
+using System;
+
 /// <summary>
 /// The static field starts null, and nothing in this type assigns it.
 /// </summary>
-sealed class InstanceHolder57 { internal static InstanceHolder57 Instance; }
+sealed class InstanceHolder57
+{
+    internal static InstanceHolder57 Instance;
+
+    internal static void Invoke(NativeEngineBridge.BindDoubleIntFn fn, IntPtr self, IntPtr handle, double value1, int value2) => fn(self, handle, value1, value2);
+}

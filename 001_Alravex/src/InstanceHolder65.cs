@@ -1,4 +1,11 @@
+using System;
+
 /// <summary>
 /// The static field starts null, and nothing in this type assigns it.
 /// </summary>
-sealed class InstanceHolder65 { internal static InstanceHolder65 Instance; }
+sealed class InstanceHolder65
+{
+    internal static InstanceHolder65 Instance;
+
+    internal static void Invoke(NativeEngineBridge.BindHandleFn fn, IntPtr self, IntPtr handle, IntPtr value) => fn(self, handle, value);
+}

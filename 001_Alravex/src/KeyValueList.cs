@@ -10,7 +10,7 @@ using System.Linq;
 /// fresh native call.
 /// </summary>
 [TypeCodeAttribute(1500)]
-internal class NativePropertyBag : StreamSerialize, IDictionary<string, object>
+internal partial class NativePropertyBag : StreamSerialize, IDictionary<string, object>
 {
     /// <summary>
     /// Values stored under this key are converted by ItemCheck on both read and write.

@@ -22,7 +22,7 @@ internal class LayerCollection : StreamSerialize, IList<Layer>
     {
         // Each call wraps the native item again and attaches it, so reading by index may give a
         // different managed instance for the same native layer.
-        return AttachToNativeObject(HandleExtensions.ToObject<Layer>(NativeLayerCollection.Item(Controller, this, idx)));
+        return AttachToNativeObject(HandleExtensions.ToObject<Layer>(NativeLayerCollection.Item(NativeRuntime.GetBridge(), this, idx)));
     }
     /// <summary>
     /// The constructor for internal use. 
@@ -39,7 +39,7 @@ internal class LayerCollection : StreamSerialize, IList<Layer>
     /// <param name="item">Layer</param>
     public void Add(Layer item)
     {
-        NativeLayerCollection.Add(Controller, this, item);
+        NativeLayerCollection.Add(NativeRuntime.GetBridge(), this, item);
         AttachToNativeObject(item);
     }
 
@@ -48,7 +48,7 @@ internal class LayerCollection : StreamSerialize, IList<Layer>
     /// </summary>
     public void Clear()
     {
-        NativeLayerCollection.Clear(Controller, this);
+        NativeLayerCollection.Clear(NativeRuntime.GetBridge(), this);
     }
 
     /// <summary>
@@ -60,7 +60,7 @@ internal class LayerCollection : StreamSerialize, IList<Layer>
     {
         // Matches on the native instance, not on object identity, because indexing builds new
         // wrappers. Scans every item, each a native call, so this is O(n).
-        return this.Any(layer => layer.Instance == item.Instance);
+        return this.Any(layer => layer.Handle == item.Handle);
     }
 
     /// <summary>
@@ -83,7 +83,7 @@ internal class LayerCollection : StreamSerialize, IList<Layer>
     /// </summary>
     public int Count
     {
-        get { return NativeLayerCollection.Count(Controller, this); }
+        get { return NativeLayerCollection.Count(NativeRuntime.GetBridge(), this); }
     }
 
     /// <summary>
@@ -105,8 +105,8 @@ internal class LayerCollection : StreamSerialize, IList<Layer>
         {
             return false;
         }
-        NativeLayerCollection.Remove(Controller, this, item);
-        DetachFromNativeObject(item.Instance);
+        NativeLayerCollection.Remove(NativeRuntime.GetBridge(), this, item);
+        DetachFromNativeObject(item.Handle);
         return true;
     }
 
@@ -164,7 +164,7 @@ internal class LayerCollection : StreamSerialize, IList<Layer>
         {
             index = Count;
         }
-        NativeLayerCollection.Insert(Controller, this, item, index);
+        NativeLayerCollection.Insert(NativeRuntime.GetBridge(), this, item, index);
         AttachToNativeObject(item);
     }
 
@@ -200,6 +200,6 @@ internal class LayerCollection : StreamSerialize, IList<Layer>
     /// <param name="obj">Native representation of current layer.</param>
     protected override bool OnDestroy(IntPtr obj)
     {
-        return Native.LayerCollection.Destroy(this, obj);
+        return base.OnDestroy(obj);
     }
 }

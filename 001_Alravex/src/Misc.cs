@@ -32,14 +32,14 @@ internal class TriggerFactoryHandle
         {
             var director = NativeHandles.GetGCHandle<TriggerFactoryHandle>(directorHandle);
             var table = tableHandle.ToObject<Table>();
-            var trigger = director.Factory.Create(table);
+            var trigger = director.Factory.CreateTrigger(table);
 
             if (trigger != null)
                 return InteropService.ReferenceCount(new TriggerHandle(trigger));
 
 
-            // When no trigger is created, the table wrapper is handed to the collector here.
-            GarbageCollector.Collect(table);
+            // When no trigger is created, the table wrapper is released here.
+            table.Dispose();
             return IntPtr.Zero;
         }
         catch (Exception ex)
@@ -53,7 +53,7 @@ internal class TriggerFactoryHandle
     /// The order of callbacks must match the slots the native factory calls.
     /// </summary>
     static IntPtr s_callbacks = Callback.CallbackHolder
-        .AddCallback(new NativeCreateTrigger(CreateTrigger));
+        .AddCallback(new NativeCreateTrigger(CreateTrigger)).Build();
 
 
     [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
@@ -87,9 +87,9 @@ internal class TriggerHandle
             var director = NativeHandles.GetGCHandle<TriggerHandle>(directorHandle);
             var op = TriggerRowOperation.FromNative(opHandle);
 
-            director._trigger.OnInsert(op);
+            director._trigger.OnSelect(op);
 
-            // OnComplete is cleared for inserts, so a handler's completion callback is never
+            // OnComplete is cleared for selects, so a handler's completion callback is never
             // registered and no GC handle is allocated.
             op.OnComplete = null;
             return op.ToNative();
@@ -108,7 +108,7 @@ internal class TriggerHandle
             var director = NativeHandles.GetGCHandle<TriggerHandle>(directorHandle);
             var op = TriggerRowOperation.FromNative(opHandle);
 
-            director._trigger.OnUpdate(op);
+            director._trigger.OnInsert(op);
 
             return op.ToNative();
         }
@@ -164,7 +164,7 @@ internal class TriggerHandle
         {
             var director = NativeHandles.GetGCHandle<TriggerHandle>(handle);
 
-            director._trigger.AfterInsert();
+            director._trigger.OnBeginTransaction();
         }
         catch (Exception ex)
         {
@@ -178,7 +178,7 @@ internal class TriggerHandle
         {
             var director = NativeHandles.GetGCHandle<TriggerHandle>(handle);
 
-            director._trigger.AfterUpdate();
+            director._trigger.OnCommitTransaction();
         }
         catch (Exception ex)
         {
@@ -192,7 +192,7 @@ internal class TriggerHandle
         {
             var director = NativeHandles.GetGCHandle<TriggerHandle>(handle);
 
-            director._trigger.AfterDelete();
+            director._trigger.OnRollbackTransaction();
         }
         catch (Exception ex)
         {
@@ -201,8 +201,8 @@ internal class TriggerHandle
     }
 
     /// <summary>
-    /// The order of registration must match the slots the native trigger calls: row events first,
-    /// then the notifications.
+    /// The order of registration must match the slots the native trigger calls, which is the order
+    /// of ITrigger: select, insert, update and delete, then the transaction notifications.
     /// </summary>
     static IntPtr s_callbacks = Callback.CallbackHolder
            .AddCallback(new NativeRowCallback(OnInsert))
@@ -211,7 +211,7 @@ internal class TriggerHandle
            .AddCallback(new NativeRowCallback(OnDelete))
            .AddCallback(new NativeNotifyCallback(AfterInsert))
            .AddCallback(new NativeNotifyCallback(AfterUpdate))
-           .AddCallback(new NativeNotifyCallback(AfterDelete));
+           .AddCallback(new NativeNotifyCallback(AfterDelete)).Build();
 
 
     [UnmanagedFunctionPointer(CallingConvention.ThisCall)]

@@ -11,7 +11,7 @@ internal class NativeCallbackBridge
     /// Created once and kept in a static field so the native side can call Qualify for as long as
     /// any qualifier handle exists.
     /// </summary>
-    private static readonly IntPtr qualifyCallback = NativeHandles.CreateFunctionPointer(new NativeCallback(Qualify));
+    private static readonly IntPtr qualifyCallback = NativeHandles.CreateFunctionPointer(new NativeCallback(Qualify)).Build();
 
     private static IntPtr Qualify(IntPtr qualifierHandle, IntPtr name, IntPtr properties)
     {
@@ -22,14 +22,14 @@ internal class NativeCallbackBridge
             // result goes back.
             using (NativePropertyBag propertyBag = HandleExtensions.ToObject<NativePropertyBag>(properties))
             {
-                return HandleExtensions.GetHandle(qualifier.Qualify(NativeStringReader.Read(name), propertyBag));
+                return NativeMarshaller.ToNativeString(qualifier.Qualify(NativeStringReader.Read(name), propertyBag));
             }
         }
         catch (Exception e)
         {
             // Native code gets IntPtr.Zero when qualifying fails, because the exception cannot be
             // thrown across the boundary.
-            elExceptionRaise(e);
+            ExceptionReporter.Report(NativeRuntime.GetBridge(), e);
             return IntPtr.Zero;
         }
     }

@@ -126,7 +126,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return GetNativeHandleCall.Invoke(getNativeHandleFn, nativeHandle);
+            return GetNativeHandleCall.Invoke(getNativeHandle2Fn, nativeHandle);
         }
         finally
         {

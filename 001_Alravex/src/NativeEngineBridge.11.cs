@@ -109,7 +109,7 @@ internal partial class NativeEngineBridge
 	{
 		try
 		{
-			return GetItemHandleCall.Invoke(getItemHandleProc, nativeHandle, NativeHandleConverter.ToHandle(item), index);
+			return GetItemHandleCall.Invoke(getItemHandle2Proc, nativeHandle, NativeHandleConverter.ToHandle(item), index);
 		}
 		finally
 		{
@@ -1086,7 +1086,7 @@ internal partial class NativeEngineBridge
 	{
 		try
 		{
-			SetSlotCall.Invoke(setSlotProc, nativeHandle, NativeHandleConverter.ToHandle(item), index, enabled);
+			SetSlotCall.Invoke(setSlot2Proc, nativeHandle, NativeHandleConverter.ToHandle(item), index, enabled);
 		}
 		finally
 		{
@@ -1382,7 +1382,7 @@ internal partial class NativeEngineBridge
 
 	public long GetLongValue(IntPtr handle)
 	{
-		return GetLongValueCall.Invoke(getLongValueProc, nativeHandle, handle);
+		return GetLongValueCall.Invoke(getLongValue3Proc, nativeHandle, handle);
 	}
 
 	public string GetStringA(IntPtr handle)

@@ -1167,6 +1167,7 @@ internal partial class NativeEngineBridge
     public void SetLocked2( Alravex.eLiteMap.Engine.NativeObject obj, bool value )
     {
         try {
+            Slot226.Invoke(setLocked2Proc,nativeHandle,NativeHandleConverter.ToHandle(obj),value);
         } finally {
             CallScopeReleaser.Release(this);
             System.GC.KeepAlive(obj);

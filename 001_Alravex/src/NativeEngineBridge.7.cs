@@ -5,7 +5,7 @@ internal partial class NativeEngineBridge
   /// convert the target to its handle, call native, then release the scope and keep the target
   /// alive.
   /// </summary>
-  public void SetIntValue(Alravex.eLiteMap.Engine.NativeObject target, int value)
+  public void SetIntValue17(Alravex.eLiteMap.Engine.NativeObject target, int value)
   {
     try
     {
@@ -48,7 +48,7 @@ internal partial class NativeEngineBridge
       System.GC.KeepAlive((object) target);
     }
   }
-  public void SetHandleValue(Alravex.eLiteMap.Engine.NativeObject target, nint handle)
+  public void SetHandleValue2(Alravex.eLiteMap.Engine.NativeObject target, nint handle)
   {
     try
     {
@@ -124,7 +124,7 @@ internal partial class NativeEngineBridge
       System.GC.KeepAlive((object) target);
     }
   }
-  public string GetLabel(Alravex.eLiteMap.Engine.NativeObject target)
+  public string GetLabel5(Alravex.eLiteMap.Engine.NativeObject target)
   {
     try
     {
@@ -148,7 +148,7 @@ internal partial class NativeEngineBridge
       System.GC.KeepAlive((object) target);
     }
   }
-  public int GetFlags(Alravex.eLiteMap.Engine.NativeObject target)
+  public int GetFlags3(Alravex.eLiteMap.Engine.NativeObject target)
   {
     try
     {
@@ -175,7 +175,7 @@ internal partial class NativeEngineBridge
   /// <summary>
   /// Unlike most methods, this one has no try/finally, so no call scope is released here.
   /// </summary>
-  public nint GetDefaultHandle()
+  public nint GetDefaultHandle3()
   {
     return NativeGetDefaultHandle.aerk(nud, nativeHandle);
   }
@@ -254,7 +254,7 @@ internal partial class NativeEngineBridge
       System.GC.KeepAlive((object) target);
     }
   }
-  public bool IsEnabled(Alravex.eLiteMap.Engine.NativeObject target)
+  public bool IsEnabled4(Alravex.eLiteMap.Engine.NativeObject target)
   {
     try
     {
@@ -513,7 +513,7 @@ internal partial class NativeEngineBridge
       System.GC.KeepAlive((object) target);
     }
   }
-  public nint GetHandleFromPointer(nint pointer)
+  public nint GetHandleFromPointer2(nint pointer)
   {
     try
     {
@@ -536,7 +536,7 @@ internal partial class NativeEngineBridge
       System.GC.KeepAlive((object) target);
     }
   }
-  public string[] SetStringArray(Alravex.eLiteMap.Engine.NativeObject target, string[] values)
+  public string[] SetStringArray3(Alravex.eLiteMap.Engine.NativeObject target, string[] values)
   {
     try
     {
@@ -708,7 +708,7 @@ internal partial class NativeEngineBridge
       System.GC.KeepAlive((object) count);
     }
   }
-  public nint GetCurrentHandle()
+  public nint GetCurrentHandle2()
   {
     try
     {
@@ -735,7 +735,7 @@ internal partial class NativeEngineBridge
   /// There is no scope release and no target to keep alive; the method returns the native result as
   /// is.
   /// </summary>
-  public nint GetRootHandle()
+  public nint GetRootHandle4()
   {
     return NativeGetRootHandle.aevg(nwb, nativeHandle);
   }
@@ -799,7 +799,7 @@ internal partial class NativeEngineBridge
       System.GC.KeepAlive((object) target);
     }
   }
-  public int GetIntByIndex(Alravex.eLiteMap.Engine.NativeObject target, int index)
+  public int GetIntByIndex2(Alravex.eLiteMap.Engine.NativeObject target, int index)
   {
     try
     {
@@ -823,7 +823,7 @@ internal partial class NativeEngineBridge
       System.GC.KeepAlive((object) target);
     }
   }
-  public void SetIntPair(Alravex.eLiteMap.Engine.NativeObject target, int first, int second)
+  public void SetIntPair2(Alravex.eLiteMap.Engine.NativeObject target, int first, int second)
   {
     try
     {
@@ -1140,7 +1140,7 @@ internal partial class NativeEngineBridge
       System.GC.KeepAlive((object) target);
     }
   }
-  public double GetDoubleValue(Alravex.eLiteMap.Engine.NativeObject target)
+  public double GetDoubleValue19(Alravex.eLiteMap.Engine.NativeObject target)
   {
     try
     {
@@ -1417,7 +1417,7 @@ internal partial class NativeEngineBridge
       CallScopeReleaser.abwm(this);
     }
   }
-  public string GetStringAt(Alravex.eLiteMap.Engine.NativeObject target, int index)
+  public string GetStringAt5(Alravex.eLiteMap.Engine.NativeObject target, int index)
   {
     try
     {

@@ -3,8 +3,8 @@ using System;
 internal partial class NativeEngineBridge
 {
     /// <summary>
-    /// Opaque engine handle passed to the entry points below. It stays IntPtr.Zero until something
-    /// in the class assigns it.
+    /// Opaque engine handle passed to the entry points below: the platform object the constructor
+    /// receives.
     /// </summary>
     private IntPtr nativeHandle;
 

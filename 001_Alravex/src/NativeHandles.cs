@@ -90,6 +90,10 @@ internal static class NativeHandles
             return this;
         }
 
+        public FunctionPointerBuilder Add<T>(T handler) => AddDelegate(handler);
+
+        public FunctionPointerBuilder AddCallback<T>(T handler) => AddDelegate(handler);
+
         public IntPtr Build()
         {
             // The caller owns this block and must free it with FreeHGlobal; pointers are stored in

@@ -594,17 +594,17 @@ internal static class NativeMarshaller
         }
         if (obj is Geometry geometry) {
             bw.Write((int)NativeValueKind.Handle);
-            bw.Write((long)geometry.GetPointer());
+            bw.Write((long)geometry.Handle);
             return;
         }
         if (obj is NativeStream nativeStream) {
-            nativeStream.ToStringArray().Write(bw);
+            nativeStream.NativeObject.Write(bw);
             return;
         }
 
         if (obj is Stream ms) {
             bw.Write(EmbeddedArrayLoader.GetInt32(227));
-            bw.Write((long)ms.Pointer());
+            bw.Write((long)StreamInterop.GetStreamHandle(ms));
             return;
         }
 
@@ -651,7 +651,7 @@ internal static class NativeMarshaller
 
         if (obj is RefCountedNativeObject nativeObject) {
             bw.Write(EmbeddedArrayLoader.GetInt32(27));
-            bw.Write((long)RefObjectPointerPool.GetPointer(NativeRuntime.GetInstance(), nativeObject.GetPointer(), 1));
+            bw.Write((long)NativeRuntime.GetInstance().QueryOffset(nativeObject.Handle, 1));
             return;
         }
 
@@ -748,13 +748,13 @@ internal static class NativeMarshaller
             case NativeValueKind.Int32Array: {
                 IntPtr handle = Marshal.ReadIntPtr(ptr);
                 ptr += IntPtr.Size;
-                return StreamWrapper.Create(handle, true, new int[] { EmbeddedArrayLoader.GetInt32(13) });
+                return HandleExtensions.ToObjectAsFromCandidates(handle, true, new int[] { EmbeddedArrayLoader.GetInt32(13) });
             }
 
             case NativeValueKind.Handle: {
                 IntPtr handle = Marshal.ReadIntPtr(ptr);
                 ptr += IntPtr.Size;
-                return RefObjectPointerPool.GetObject(handle);
+                return NativeObjectResolver.ResolveObject(handle);
             }
 
             default:

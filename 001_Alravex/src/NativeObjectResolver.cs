@@ -77,6 +77,8 @@ internal static class NativeObjectResolver
         }
     }
 
+    public static object Resolve(nint handle) => ResolveObject(handle);
+
     /// <summary>
     /// Resolves a handle when the caller already knows the type code. A zero handle, an unknown
     /// code, or a failed conversion returns null and leaves the handle untouched, so the caller
@@ -184,7 +186,7 @@ internal static class NativeObjectResolver
         [EmbeddedArrayLoader.GetInt32(181)] = h => jnp.ahba(h),
         [EmbeddedArrayLoader.GetInt32(182)] = h => jnq.ahbc(h),
         [EmbeddedArrayLoader.GetInt32(183)] = h => jnr.ahbe(h),
-        [EmbeddedArrayLoader.GetInt32(184)] = h => Marker008.zms(h),
+        [EmbeddedArrayLoader.GetInt32(184)] = h => new Alravex.eLiteMap.Display.TextBackground(h),
         [EmbeddedArrayLoader.GetInt32(185)] = h => jns.ahbg(h),
         [EmbeddedArrayLoader.GetInt32(186)] = h => jnt.ahbi(h),
         [EmbeddedArrayLoader.GetInt32(187)] = h => jnu.ahbk(h),

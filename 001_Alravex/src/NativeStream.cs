@@ -46,7 +46,7 @@ internal class NativeStream : Stream
 
     public override void Flush()
     {
-        Implementation.StreamWrapImp.NativeMethods.Flush(NativeRuntime.Current(), _savePtr);
+        NativeRuntime.Current.ResetObject3(_savePtr);
     }
 
     public override long Length
@@ -61,7 +61,7 @@ internal class NativeStream : Stream
     {
         get
         {
-            return Implementation.StreamWrapImp.NativeMethods.get_Position(NativeRuntime.Current(), _savePtr);
+            return NativeRuntime.Current.GetObjectSlot(_savePtr);
         }
         set
         {
@@ -74,7 +74,7 @@ internal class NativeStream : Stream
     /// </summary>
     public override int Read(byte[] buffer, int offset, int count)
     {
-        byte[] data = Implementation.StreamWrapImp.NativeMethods.Read(NativeRuntime.Current(), _savePtr, count);
+        byte[] data = NativeRuntime.Current.ReadObjectBytes(_savePtr, count);
         Array.Copy(data, 0, buffer, offset, data.Length);
         return data.Length;
     }
@@ -91,7 +91,7 @@ internal class NativeStream : Stream
 
     public override void Write(byte[] buffer, int offset, int count)
     {
-        Implementation.StreamWrapImp.NativeMethods.Write(NativeRuntime.Current(), _savePtr, buffer, offset, count);
+        NativeRuntime.Current.WriteObjectBytes(_savePtr, buffer, offset, count);
     }
 
     /// <summary>

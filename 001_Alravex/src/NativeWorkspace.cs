@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Alravex.eLiteMap.Core.Extensions;
 using Alravex.eLiteMap.Geodatabase;
 using N = Core.Engine.Geodatabase.Native;
 using Geometry = Alravex.eLiteMap.Geometry;

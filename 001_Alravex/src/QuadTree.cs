@@ -30,6 +30,8 @@ internal class QuadTree
     {
         public long Key { get; set; }
 
+        public long ObjectId { get { return Key; } set { Key = value; } }
+
         public Point Location { get; set; }
     }
 
@@ -72,6 +74,8 @@ internal class QuadTree
 
         public int Depth { get { return depth; } }
 
+        public int Level { get { return Depth; } }
+
         /// <summary>
         /// Count the number of features held by this node and all of its sub-nodes
         /// </summary>
@@ -90,6 +94,15 @@ internal class QuadTree
         public QuadTreeNode[] Children { get { return children; } private set { children = value; } }
 
         public Envelope Bounds { get { return bounds; } }
+
+        public Envelope Extent { get { return Bounds; } }
+
+        public int TotalCount { get { return SubtreeCount; } }
+
+        public bool Add(QuadTreeItem item)
+        {
+            return Insert(item);
+        }
 
         /// <summary>
         /// Gets a boolean flag denoting whether or not the feature was added

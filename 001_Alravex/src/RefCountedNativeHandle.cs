@@ -1,6 +1,6 @@
 using Alravex.eLiteMap.Engine;
 
-internal class RefCountedNativeHandle : RefCountedNativeObject
+internal partial class RefCountedNativeHandle : RefCountedNativeObject
 {
     public RefCountedNativeHandle() : base(elRefCountedObjectCreate()) { }
 

@@ -100,10 +100,10 @@ internal static class SequenceExtensions
         foreach (var layer in source)
         {
             // A skipped group layer also skips all of its children.
-            if ((!layer.ShowInTOC) & skipInvisible)
+            if ((!layer.IsVisible) & skipInvisible)
                 continue;
 
-            if ((!layer.Selectable) & skipUnscaled)
+            if ((!layer.IsValid) & skipUnscaled)
                 continue;
 
             if (layer is T matched)
@@ -131,7 +131,7 @@ internal static class SequenceExtensions
         if (rhs == null)
             return lhs;
 
-        return new SpatialReferenceContext(lhs, rhs);
+        return lhs.Join(rhs);
     }
 
     public static T PopLast<T>(this List<T> list)
@@ -157,4 +157,22 @@ internal static class SequenceExtensions
 
         return array;
     }
+}
+
+/// <summary>
+/// Other names of the array casts above.
+/// </summary>
+internal static class ArrayConverter
+{
+    public static int[] ToSigned(uint[] array) => array.ToIntArray();
+
+    public static uint[] ToUnsigned(int[] array) => array.ToUIntArray();
+}
+
+/// <summary>
+/// Another name of the throttled WhenAll above.
+/// </summary>
+internal static class TaskUtilities
+{
+    public static Task WhenAll(IEnumerable<Task> source, int threadCount) => source.WhenAll(threadCount);
 }

@@ -55,6 +55,11 @@ internal partial class SerialWriter
 			_firstElement = false;
 		}
 
+		public WriteScope Add()
+		{
+			return BeginObject();
+		}
+
 		public ListWriter BeginArray()
 		{
 			if (!_firstElement)
@@ -112,6 +117,11 @@ internal partial class SerialWriter
 			_ser._stream.WriteByte((byte)EmbeddedArrayLoader.GetInt32(50));
 			_firstElement = false;
 			return new ListWriter(_ser);
+		}
+
+		public WriteScope OpenMap(string name)
+		{
+			return BeginObject(name);
 		}
 
 		public WriteScope BeginObject(string name)

@@ -1,7 +1,7 @@
 using System;
 
 // Block hash whose constants are read from the embedded constant table.
-internal static class Sha1Hasher
+internal static partial class Sha1Hasher
 {
     // round constants
     static uint[] RoundConstants;

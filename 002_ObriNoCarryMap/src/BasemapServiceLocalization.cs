@@ -55,7 +55,7 @@ namespace ObriNo.CarryMap
 
 			_data = new Dictionary<LanguageType, Dictionary<string, string>>();
 
-			#region Русский
+			#region English
 
 			var ru = new Dictionary<string, string>
 			{
@@ -74,8 +74,8 @@ namespace ObriNo.CarryMap
 
 			#endregion
 
-			// Russian entry, stored by indexer.
-			_data[LanguageType.Russian] = ru;
+			// English entry, stored by indexer.
+			_data[LanguageType.English] = ru;
 
 			#endregion
 

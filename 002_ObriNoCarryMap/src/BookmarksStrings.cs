@@ -37,11 +37,11 @@ namespace ObriNo.CarryMap
             { "EnterNewBookmarkName", "Enter a new name for bookmark"}
         };
 
-        public string EnterNewBookmarkName { get; }
-        public string SaveBookmark { get; }
-        public string ShowAll { get; }
-        public string ShowOnlyAvailable { get; }
-        public string Title { get; }
+        public string EnterNewBookmarkName => GetTranslate();
+        public string SaveBookmark => GetTranslate();
+        public string ShowAll => GetTranslate();
+        public string ShowOnlyAvailable => GetTranslate();
+        public string Title => GetTranslate();
 
         protected override Dictionary<LanguageType, Dictionary<string, string>> StringTablesByLanguage => _localements;
         protected override Dictionary<string, string> StringTable => _default;

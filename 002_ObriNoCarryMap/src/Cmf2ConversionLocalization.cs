@@ -39,7 +39,7 @@ namespace ObriNo.CarryMap
 
 			_data = new Dictionary<LanguageType, Dictionary<string, string>>();
 
-			#region Русский
+			#region English
 
 			var ru = new Dictionary<string, string>
 			{
@@ -52,8 +52,8 @@ namespace ObriNo.CarryMap
 
 			#endregion
 
-			// Russian entry, stored by indexer.
-			_data[LanguageType.Russian] = ru;
+			// English entry, stored by indexer.
+			_data[LanguageType.English] = ru;
 
 			#endregion
 

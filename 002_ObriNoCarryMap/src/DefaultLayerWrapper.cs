@@ -12,7 +12,7 @@ namespace ObriNo.CarryMap
 
         public override LayerType Type
         {
-            get;
+            get { return LayerType.Feature; }
         }
     }
 }

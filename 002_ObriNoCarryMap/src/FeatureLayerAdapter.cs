@@ -16,7 +16,7 @@ namespace ObriNo.CarryMap
 
         public override LayerType Type
         {
-            get;
+            get { return LayerType.Feature; }
         }
 
         /// <summary>

@@ -24,12 +24,25 @@ namespace ObriNo.CarryMap
 
         public override LayerType Type
         {
-            get;
+            get { return LayerType.Group; }
         }
 
         public IEnumerable<ILayer> ChildLayers
         {
-            get;
+            get
+            {
+                return this.childLayers;
+            }
+        }
+
+        public IEnumerator<ILayer> GetEnumerator()
+        {
+            return this.ChildLayers.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return this.GetEnumerator();
         }
     }
 }

@@ -8,7 +8,7 @@ namespace ObriNo.CarryMap
     /// <summary>
     /// Search outcome pairing a search result with whether it may be edited.
     /// </summary>
-    internal interface ISearchOutcome
+    internal interface ISearchResultItem
     {
         bool IsEditable { get; }
 

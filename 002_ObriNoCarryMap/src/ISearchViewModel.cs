@@ -3,18 +3,15 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using Alravex.eLiteMap;
-using Alravex.eLiteMap.Carto.CoordinateSystems;
-using Alravex.eLiteMap.Carto.Data.DataSources;
 
 using ObriNo.CarryMap.Adapters.Common.Carto;
-using ObriNo.CarryMap.Client.Desktop.Controls.Flyout;
 using ObriNo.CarryMap.Client.Desktop.Properties;
 using ObriNo.CarryMap.Client.Desktop.ViewModels;
 using System.Collections.ObjectModel;
 
 namespace ObriNo.CarryMap
 {
-  internal interface ISearchViewModel
+  internal interface ISearchHistoryHolder
   {
     string SearchText { get; set; }
     /// <summary>

@@ -23,12 +23,26 @@ namespace ObriNo.CarryMap
 
         public string Source
         {
-            get;
+            get
+            {
+                return this.sourceInfo.Source;
+            }
+        }
+
+        public string FileName
+        {
+            get
+            {
+                return this.sourceInfo.FileName;
+            }
         }
 
         public SourceType SourceType
         {
-            get;
+            get
+            {
+                return this.sourceInfo.SourceType;
+            }
         }
 
         public Guid Uid
@@ -38,7 +52,10 @@ namespace ObriNo.CarryMap
 
         public string Name
         {
-            get;
+            get
+            {
+                return this.layer.Name;
+            }
         }
 
         /// <summary>
@@ -46,8 +63,15 @@ namespace ObriNo.CarryMap
         /// </summary>
         public bool IsVisible
         {
-            get;
-            set;
+            get
+            {
+                return this.layer.IsVisible;
+            }
+            set
+            {
+                this.layer.IsVisible = value;
+                this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(IsVisible)));
+            }
         }
 
         public bool IsOnline
@@ -64,5 +88,10 @@ namespace ObriNo.CarryMap
         /// Raised so bound views can follow changes such as a visibility toggle.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
+
+        public virtual void Dispose()
+        {
+            this.layer.Dispose();
+        }
     }
 }

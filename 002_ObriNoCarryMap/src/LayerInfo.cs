@@ -2,9 +2,6 @@ namespace ObriNo.CarryMap
 {
     using System.Runtime.Serialization.Json;
     using System.Security.Cryptography.X509Certificates;
-    using ObriNo.CarryMap.Engine.Api.Exceptions.Resources;
-    using ObriNo.CarryMap.Engine.Api.Resources.Container;
-    using ObriNo.CarryMap.Engine.Api.Resources.IO;
 
     /// <summary>
     /// Describes a GeoPackage layer by its name, alias and display name.
@@ -21,14 +18,22 @@ namespace ObriNo.CarryMap
 
         public string Name
         {
-            set; get;
+            set { _layerName = value; }
+            get { return _layerName; }
         }
 
         public string Alias
         {
-            set; get;
+            set { _aliasName = value; }
+            get { return _aliasName; }
         }
 
         public string UILayerName { get; }
+
+        public string Id { get; set; }
+
+        public string GPKGPath { get; set; }
+
+        public bool IsCreated { get; set; }
     }
 }

@@ -22,5 +22,25 @@ namespace ObriNo.CarryMap
         public bool IsValidExtent => _isValid;
 
         public bool CanExpand { get; }
+
+        public override void Expand()
+        {
+            IsExpanded = true;
+        }
+
+        public override void Collapse()
+        {
+            IsExpanded = false;
+        }
+
+        public IEnumerator<LegendItem> GetEnumerator()
+        {
+            return _items.GetEnumerator();
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
     }
 }

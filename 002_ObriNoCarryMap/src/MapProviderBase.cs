@@ -3,6 +3,7 @@ using ObriNo.CarryMap.Engine.Carto.Layer;
 using ObriNo.CarryMap.Engine.Common.Source;
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 
 namespace ObriNo.CarryMap
 {
@@ -27,27 +28,41 @@ namespace ObriNo.CarryMap
 
         public override Guid Uid
         {
-            get;
+            get { return this.map.Uid; }
         }
 
         public override string Name
         {
-            get;
+            get { return this.map.Name; }
         }
 
         public override IEnumerable<ILayer> ChildLayers
         {
-            get;
+            get { return this.layers; }
         }
 
         public override string Source
         {
-            get;
+            get { return this.sourceInfo.Source; }
         }
 
         public override SourceType SourceType
         {
-            get;
+            get { return this.sourceInfo.SourceType; }
+        }
+
+        public Task<Alravex.eLiteMap.Carto.Map> GetMap()
+        {
+            return Task.FromResult(this.map);
+        }
+
+        public override void Dispose()
+        {
+            foreach (var disposable in this.disposables)
+            {
+                disposable.Dispose();
+            }
+            this.map.Dispose();
         }
     }
 }

@@ -9,6 +9,11 @@ namespace ObriNo.CarryMap
     {
         private readonly string _key;
 
+        public NameTextAttribute(string key)
+        {
+            this._key = key;
+        }
+
         public string Name
         {
             get

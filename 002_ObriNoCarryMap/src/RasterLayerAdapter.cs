@@ -11,7 +11,7 @@ namespace ObriNo.CarryMap
 
         public override LayerType Type
         {
-            get;
+            get { return LayerType.Raster; }
         }
     }
 }

@@ -67,7 +67,7 @@ namespace ObriNo.CarryMap
         /// Gets or sets the selected geometry drawing method.
         /// </summary>
         /// <value>The selected geometry drawing method.</value>
-        public string SelectedGeometryDrawingMethod { get; set; }
+        public string SelectedGeometryDrawingMethod { get { return _selectedGeometryDrawingMethod; } set { _selectedGeometryDrawingMethod = value; } }
         /// <summary>
         /// The selected geometry drawing method key
         /// </summary>
@@ -77,7 +77,7 @@ namespace ObriNo.CarryMap
         /// Gets or sets whether identify is switched.
         /// </summary>
         /// <value>The identify switched value.</value>
-        public string IsIdentifySwitched { get; set; }
+        public string IsIdentifySwitched { get { return _isIdentifySwitched; } set { _isIdentifySwitched = value; } }
 
         /// <summary>
         /// The is identify switched key

@@ -35,12 +35,27 @@ namespace ObriNo.CarryMap
         /// <summary>
         /// Getter - Area units of measure.
         /// </summary>
-        public string AreaUnits { get; }
+        public string AreaUnits => GetTranslate();
 
         /// <summary>
         /// Getter - The brief name of the North direction.
         /// </summary>
-        public string North { get; }
+        public string North => GetTranslate();
+
+        /// <summary>
+        /// Getter - The brief name of the East direction.
+        /// </summary>
+        public string East => GetTranslate();
+
+        /// <summary>
+        /// Getter - The brief name of the South direction.
+        /// </summary>
+        public string South => GetTranslate();
+
+        /// <summary>
+        /// Getter - The brief name of the West direction.
+        /// </summary>
+        public string West => GetTranslate();
 
         #endregion
 
@@ -101,71 +116,71 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
         /// <summary>
         /// Getter - Small description of "Browse" button. Ex. "Browse".
         /// </summary>
-        public string Browse { get; }
+        public string Browse => GetTranslate();
 
         /// <summary>
         /// Getter - A small description of the "Delete" button. Ex. "Delete".
         /// </summary>
-        public string Delete { get; }
+        public string Delete => GetTranslate();
 
         /// <summary>
         /// Getter - A short description of the "Last Opened" tab.
         /// Ex. "Last opened".
         /// </summary>
-        public string LastOpened { get; }
+        public string LastOpened => GetTranslate();
 
         /// <summary>
         /// Getter - Small description of the column "Name".
         /// It's just the word "Name" to describe the column of the same name.
         /// This word can change depending on the adopted language.
         /// </summary>
-        public string Name { get; }
+        public string Name => GetTranslate();
 
         /// <summary>
         /// Getter - Brief description of the message "Name contains ivalid characters".
         /// Ex. "Name contains ivalid characters".
         /// </summary>
-        public string NameContainsIvalidCharacters { get; }
+        public string NameContainsIvalidCharacters => GetTranslate();
 
         /// <summary>
         /// Getter - Header text of the modal "Project Open" window.
         /// Ex. "Open Project".
         /// </summary>
-        public string OpenTitle { get; }
+        public string OpenTitle => GetTranslate();
 
         /// <summary>
         /// Getter - Short description of the word "Project". In different languages this word gets denotated from 1 to 6 endings.
         /// </summary>
-        public string Project { get; }
+        public string Project => GetTranslate();
 
         /// <summary>
         /// Getter - Brief description of the "Recent" tab.
         /// Ex. "Recent".
         /// </summary>
-        public string Recent { get; }
+        public string Recent => GetTranslate();
 
         /// <summary>
         /// Getter - Brief description of the "Rename" command.
         /// Ex. "Rename".
         /// </summary>
-        public string Rename { get; }
+        public string Rename => GetTranslate();
 
         /// <summary>
         /// Getter - Brief description of the column "Size" (file size).
         /// </summary>
-        public string Size { get; }
+        public string Size => GetTranslate();
 
         /// <summary>
         /// Getter - Brief description of the message "You have no project".
         /// Ex. "You have no projects...".
         /// </summary>
-        public string YouHaveNoProject { get; }
+        public string YouHaveNoProject => GetTranslate();
 
         /// <summary>
         /// Getter - Brief description of the message "You have no recent".
         /// Ex. "You have no recent projects...".
         /// </summary>
-        public string YouHaveNoRecent { get; }
+        public string YouHaveNoRecent => GetTranslate();
 
         #endregion
 
@@ -225,97 +240,97 @@ namespace ObriNo.CarryMap
         /// Getter - "CircularRuler" decode string for language key.
         /// Ex. "Circular ruler"
         /// </summary>
-        public string CircularRuler { get; }
+        public string CircularRuler => GetTranslate();
 
         /// <summary>
         /// Getter - "Creating geographic features" decode string for language key.
         /// Ex. "Creating geographic features".
         /// </summary>
-        public string CreatingFeatures { get; }
+        public string CreatingFeatures => GetTranslate();
 
         /// <summary>
         /// Getter - "DeviceId" decode string for language key.
         /// Ex. "DeviceId"
         /// </summary>
-        public string DeviceID { get; }
+        public string DeviceID => GetTranslate();
 
         /// <summary>
         /// Getter - "FeatureCard" decode string for language key.
         /// Ex. "Feature Card"
         /// </summary>
-        public string FeatureCard { get; }
+        public string FeatureCard => GetTranslate();
 
         /// <summary>
         /// Getter - "Freehand" decode string for language key.
         /// Ex. "Freehand"
         /// </summary>
-        public string Freehand { get; }
+        public string Freehand => GetTranslate();
 
         /// <summary>
         /// Getter - "Language" decode string for language key.
         /// Ex. "Language"
         /// </summary>
-        public string Language { get; }
+        public string Language => GetTranslate();
 
         /// <summary>
         /// Getter - "MeasurementUnits" decode string for language key.
         /// Ex. "Measurements"
         /// </summary>
-        public string MeasurementUnits { get; }
+        public string MeasurementUnits => GetTranslate();
 
         /// <summary>
         /// Getter - "NotDefined" decode string for language key.
         /// Ex. "not defined".
         /// </summary>
-        public string NotDefined { get; }
+        public string NotDefined => GetTranslate();
 
         /// <summary>
         /// Getter - "Options" dialog modal window title decode string for language key.
         /// Ex. "Options".
         /// </summary>
-        public string OptionsTitle { get; }
+        public string OptionsTitle => GetTranslate();
 
         /// <summary>
         /// Getter - "PinFeatureCard" decode string for language key.
         /// Ex. "Pin feature card"
         /// </summary>
-        public string PinFeatureCard { get; }
+        public string PinFeatureCard => GetTranslate();
 
         /// <summary>
         /// Getter - "RadiusUnits" decode string for language key.
         /// Ex. "Radius"
         /// </summary>
-        public string RadiusUnits { get; }
+        public string RadiusUnits => GetTranslate();
 
         /// <summary>
         /// Getter - "SelectShapeOfCreated" decode string for language key.
         /// Ex. "Select the shape of newly created objects:"
         /// </summary>
-        public string SelectShapeOfCreated { get; }
+        public string SelectShapeOfCreated => GetTranslate();
 
         /// <summary>
         /// Getter - "ShapeOfPolylineAndPolygonFeatures" decode string for language key.
         /// Ex. "Shape of polyline and polygon features"
         /// </summary>
-        public string ShapeOfPolylineAndPolygonFeatures { get; }
+        public string ShapeOfPolylineAndPolygonFeatures => GetTranslate();
 
         /// <summary>
         /// Getter - "Show circular ruler" decode string for language key.
         /// Ex. "Show circular ruler"
         /// </summary>
-        public string ShowCircularRuler { get; }
+        public string ShowCircularRuler => GetTranslate();
 
         /// <summary>
         /// Getter - "StraightLine" decode string for language key.
         /// Ex. "Straight line"
         /// </summary>
-        public string StraightLine { get; }
+        public string StraightLine => GetTranslate();
 
         /// <summary>
         /// Getter - "UseByDefault" decode string for language key.
         /// Ex. "Use by default"
         /// </summary>
-        public string UseByDefault { get; }
+        public string UseByDefault => GetTranslate();
 
         #endregion
 
@@ -375,105 +390,105 @@ namespace ObriNo.CarryMap
         /// Getter - Small description of the button "Cancel".
         /// Ex. "Cancel".
         /// </summary>
-        public string CancelButton { get; }
+        public string CancelButton => GetTranslate();
 
         /// <summary>
         ///  Getter - Abbreviation of "Customize" string for Print Map dialog window. Ex. "Customize".
         /// </summary>
-        public string CustomizeLegend { get; }
+        public string CustomizeLegend => GetTranslate();
 
         /// <summary>
         ///  Getter - Abbreviation of "EnterMapName" string for Print Map dialog window. Ex. "Enter the map name".
         /// </summary>
-        public string EnterMapName { get; }
+        public string EnterMapName => GetTranslate();
 
         /// <summary>
         /// Getter - Abbreviation of "Landscape" string for Print Map dialog window. Ex. "Landscape".
         /// </summary>
-        public string Landscape { get; }
+        public string Landscape => GetTranslate();
 
         /// <summary>
         /// Getter - Abbreviation of "Legend of the map" string for Print Map dialog window. Ex. "Legend of the Map".
         /// </summary>
-        public string LegendOfMap { get; }
+        public string LegendOfMap => GetTranslate();
 
         /// <summary>
         /// Getter - Abbreviation of "Map legend" string for Print Map mode selection list.
         /// Ex. "Map legend".
         /// </summary>
-        public string MapLegend { get; }
+        public string MapLegend => GetTranslate();
 
         /// <summary>
         ///  Getter - Abbreviation of "Map name" string for Print Map dialog window. Ex. "Map name".
         /// </summary>
-        public string MapName { get; }
+        public string MapName => GetTranslate();
 
         /// <summary>
         ///  Getter -Abbreviation of "MapPages" string for Print Map dialog window. Ex. "Map pages".
         /// </summary>
-        public string MapPages { get; }
+        public string MapPages => GetTranslate();
 
         /// <summary>
         ///  Getter -Abbreviation of "Multiple pages" string for Print Map dialog window. Ex. "Multiple pages".
         /// </summary>
-        public string MultiplePages { get; }
+        public string MultiplePages => GetTranslate();
 
         /// <summary>
         ///  Getter - Abbreviation of "OnlyLegend" string for Print Map dialog window. Ex. "Legend only".
         /// </summary>
-        public string OnlyLegend { get; }
+        public string OnlyLegend => GetTranslate();
 
         /// <summary>
         ///  Getter - Abbreviation of "OnlyMap" string for Print Map dialog window. Ex. "Map only".
         /// </summary>
-        public string OnlyMap { get; }
+        public string OnlyMap => GetTranslate();
 
         /// <summary>
         /// Getter - Abbreviation of "Orientation" string for Print Map dialog window. Ex. "Orientation of Paper".
         /// </summary>
-        public string Orientation { get; }
+        public string Orientation => GetTranslate();
 
         /// <summary>
         ///  Getter - Abbreviation of "Paper size" string for Print Map dialog window. Ex. "Paper size".
         /// </summary>
-        public string PaperSize { get; }
+        public string PaperSize => GetTranslate();
 
         /// <summary>
         ///  Getter - Abbreviation of "Portrait" string for Print Map dialog window. Ex. "Portrait".
         /// </summary>
-        public string Portrait { get; }
+        public string Portrait => GetTranslate();
 
         /// <summary>
         ///  Getter - Abbreviation of "PrintMap" string for Print Map dialog window. Ex. "Print map".
         /// </summary>
-        public string PrintMap { get; }
+        public string PrintMap => GetTranslate();
 
         /// <summary>
         /// Getter - Abbreviation of the name of the button "Print map" in Print Map dialog window. Ex. "Print map".
         /// </summary>
-        public string PrintMapButton { get; }
+        public string PrintMapButton => GetTranslate();
 
         /// <summary>
         ///  Getter - Abbreviation of "PrintOf" string for Print Map dialog window. Ex. "Print Of".
         /// </summary>
-        public string PrintOf { get; }
+        public string PrintOf => GetTranslate();
 
         /// <summary>
         ///  Getter - Abbreviation of "PrintScale" string for Print Map dialog window. Ex. "Print scale".
         /// </summary>
-        public string PrintScale { get; }
+        public string PrintScale => GetTranslate();
 
         /// <summary>
         ///  Getter - Abbreviation of "SaveAsPDF" string for Print Map dialog window.
         ///  Ex. "Save as PDF file".
         /// </summary>
-        public string SaveAsPDF { get; }
+        public string SaveAsPDF => GetTranslate();
 
         /// <summary>
         ///  Getter - Abbreviation of "SelectLayers" string for Print Map dialog window.
         ///  Ex. "Select layers".
         /// </summary>
-        public string SelectLayers { get; }
+        public string SelectLayers => GetTranslate();
 
         #endregion
 
@@ -534,7 +549,7 @@ namespace ObriNo.CarryMap
         /// <summary>
         /// Getter - string of localized message shown when the map has no spatial reference.
         /// </summary>
-        public string MapAndHasMapNoSpatialReference { get; }
+        public string MapAndHasMapNoSpatialReference => GetTranslate();
 
         #endregion
 

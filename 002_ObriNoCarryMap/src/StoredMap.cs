@@ -23,7 +23,18 @@ namespace ObriNo.CarryMap
 
         public string Source
         {
-            get;
+            get
+            {
+                return this.source;
+            }
+        }
+
+        public string FileName
+        {
+            get
+            {
+                return System.IO.Path.GetFileName(this.source);
+            }
         }
 
         public SourceType SourceType
@@ -33,7 +44,10 @@ namespace ObriNo.CarryMap
 
         public string Name
         {
-            get;
+            get
+            {
+                return this.name;
+            }
         }
 
         public Guid Uid
@@ -44,6 +58,13 @@ namespace ObriNo.CarryMap
         public CarryMapWorkspaceState OpenState
         {
             get;
+        }
+
+        /// <summary>
+        /// A stored map holds no engine objects, so there is nothing to release.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 }

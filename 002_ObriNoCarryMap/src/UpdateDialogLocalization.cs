@@ -20,6 +20,18 @@ namespace ObriNo.CarryMap
 
 		public string OkButton => GetTranslate();
 
+		public string MandatoryTitle => GetTranslate();
+
+		public string AvailableTitle => GetTranslate();
+
+		public string MandatoryText => GetTranslate();
+
+		public string AvailableText => GetTranslate();
+
+		public string InstalationFailed => GetTranslate();
+
+		public string InstalationSuccessfully => GetTranslate();
+
 		#endregion
 
 		protected override Dictionary<LanguageType, Dictionary<string, string>> StringTablesByLanguage => _data;
@@ -35,19 +47,25 @@ namespace ObriNo.CarryMap
 
 			_data = new Dictionary<LanguageType, Dictionary<string, string>>();
 
-			#region Русский
+			#region English
 
 			var ru = new Dictionary<string, string>
 			{
 				{"WindowUpdateTextCheckbox", "Do not remind about the update again"},
 				{"DownloadUpdateButton", "Download Update"},
 				{"OkButton", "Ok"},
+				{"MandatoryTitle", "Mandatory update"},
+				{"AvailableTitle", "Available update"},
+				{"MandatoryText", "A mandatory update is available"},
+				{"AvailableText", "An update is available"},
+				{"InstalationFailed", "The update could not be installed."},
+				{"InstalationSuccessfully", "The update has been installed."},
 			};
 
 			#endregion
 
-			// Russian entry, stored by indexer.
-			_data[LanguageType.Russian] = ru;
+			// English entry, stored by indexer.
+			_data[LanguageType.English] = ru;
 
 			#endregion
 
@@ -56,6 +74,12 @@ namespace ObriNo.CarryMap
 				{"WindowUpdateTextCheckbox", "Do not remind about the update again"},
 				{"DownloadUpdateButton", "Download Update"},
 				{"OkButton", "Ok"},
+				{"MandatoryTitle", "Mandatory update"},
+				{"AvailableTitle", "Available update"},
+				{"MandatoryText", "A mandatory update is available"},
+				{"AvailableText", "An update is available"},
+				{"InstalationFailed", "The update could not be installed."},
+				{"InstalationSuccessfully", "The update has been installed."},
 			};
 
 			_ru = tr;

@@ -24,12 +24,32 @@ namespace ObriNo.CarryMap
         /// Gets the last version.
         /// </summary>
         /// <value>The last version.</value>
+        /// <summary>
+        /// Where the new version is downloaded from.
+        /// </summary>
+        private string _downloadUrl;
+
         public Version LastVersion
         {
-            // LastVersion can only be set inside this class; the _lastVersion field is separate
-            // from it.
-            get;
-            private set;
+            // LastVersion can only be set inside this class.
+            get { return _lastVersion; }
+            private set { _lastVersion = value; }
+        }
+
+        /// <summary>
+        /// The notes of the new version.
+        /// </summary>
+        public string Description
+        {
+            get { return _notes; }
+        }
+
+        /// <summary>
+        /// Opens the download address in the browser.
+        /// </summary>
+        public void OpenDownloadUrl()
+        {
+            System.Diagnostics.Process.Start(_downloadUrl);
         }
 
     }

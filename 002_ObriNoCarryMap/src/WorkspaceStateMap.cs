@@ -14,7 +14,10 @@ namespace ObriNo.CarryMap
 
         public override CarryMapWorkspaceState OpenState
         {
-            get;
+            get
+            {
+                return this.openState;
+            }
         }
     }
 }

@@ -33,6 +33,12 @@ namespace ObriNo.CarryMap
 		private System.Exception exception;
 		private ObriNo.CarryMap.Engine.Geodatabase.CarryMapWorkspaceState state;
 		private ObriNo.CarryMap.Adapters.CMF.Related.CmfRows.CmfMetadata metadata;
+
+		public void Dispose()
+		{
+			map?.Dispose();
+			catalog?.Dispose();
+		}
 	}
 	internal abstract partial class MapAdapterBase : ObriNo.CarryMap.Client.Desktop.Adapters.IAdapter
 	{
@@ -47,18 +53,34 @@ namespace ObriNo.CarryMap
 		/// supply the actual source handling; the base class only declares the contract.
 		/// </summary>
 		protected abstract ObriNo.CarryMap.Engine.Carto.IMap OpenMap(WorkspaceSession workspace, ObriNo.CarryMap.Engine.Common.Source.ISourceInfo sourceInfo, ObriNo.CarryMap.Engine.Geodatabase.CarryMapWorkspaceState openState);
+
+		public abstract System.Threading.Tasks.Task<bool> IsAppropriate(ObriNo.CarryMap.Engine.Common.Source.ISourceInfo sourceInfo);
+
+		public abstract System.Threading.Tasks.Task<ObriNo.CarryMap.Engine.Carto.IMap> GetMap(ObriNo.CarryMap.Engine.Common.Source.ISourceInfo sourceInfo);
+
+		public abstract void Reset();
 	}
 	internal sealed partial class ObservableValue : ObriNo.CarryMap.Engine.MVVM.Models.IModel
 	{
-		private ProjectLayerSource value;
+		private LayerSourceEnum value;
 		/// <summary>
 		/// Receives old and new values as one argument when the value changes.
 		/// </summary>
-		private System.Action<ObriNo.CarryMap.Engine.Common.ValueChangedEventArgs<ProjectLayerSource>> valueChanged;
+		private System.Action<ObriNo.CarryMap.Engine.Common.ValueChangedEventArgs<LayerSourceEnum>> valueChanged;
 	}
 	internal sealed partial class FieldValidationRule : System.Windows.Controls.ValidationRule
 	{
 		private bool isRequired;
+
+		/// <summary>
+		/// A required field is invalid while it is empty; anything else passes.
+		/// </summary>
+		public override System.Windows.Controls.ValidationResult Validate(object value, System.Globalization.CultureInfo cultureInfo)
+		{
+			if (isRequired && string.IsNullOrWhiteSpace(value as string))
+				return new System.Windows.Controls.ValidationResult(false, null);
+			return System.Windows.Controls.ValidationResult.ValidResult;
+		}
 	}
 	/// <summary>
 	/// Tab contract adding refresh and save to the tab view model.

@@ -32,8 +32,8 @@ namespace Alravex.eLiteMap
             Digest256 response = DigestMixer.Combine(ByteConverter.ToDigest256(result), assemblyDigest);
             // The license is marked valid and activated only when the response matches the
             // transformed challenge; otherwise both flags are set to false.
-            LicenseState.IsValid = LicenseState.IsActivated = Digest256Comparer.AreEqual(ChallengeTransform.Apply(challenge), response);
-            LicenseState.ResultSize = (uint)resultSize;
+            Licensing.HasAccess = Licensing.AuthorizationPending = Digest256Comparer.AreEqual(ChallengeTransform.Apply(challenge), response);
+            Licensing._platformLicense = (uint)resultSize;
         }
 
 

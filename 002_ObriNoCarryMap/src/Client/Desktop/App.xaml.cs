@@ -1,10 +1,12 @@
 using ObriNo.CarryMap.Client.Desktop.ViewModels;
+using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
 using ObriNo.CarryMap.Client.Desktop.Views;
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
+using System.Threading.Tasks;
 using System.Windows.Threading;
 
 namespace ObriNo.CarryMap.Client.Desktop
@@ -45,6 +47,62 @@ namespace ObriNo.CarryMap.Client.Desktop
         public static string DeviceID
         {
             get;
+        }
+
+        /// <summary>
+        /// The running application.
+        /// </summary>
+        public static App Provider
+        {
+            get { return instance; }
+        }
+
+        internal static MapsViewModel MapsViewModel
+        {
+            get { return appViewModel.MapsViewModel; }
+        }
+
+        internal static OptionsViewModel OptionsViewModel
+        {
+            get { return appViewModel.OptionsViewModel; }
+        }
+
+        /// <summary>
+        /// The root view model; the same one <see cref="MapsViewModel"/> reads.
+        /// </summary>
+        internal static AppViewModel bu()
+        {
+            return appViewModel;
+        }
+
+        /// <summary>
+        /// The strings of the current language.
+        /// </summary>
+        internal LocalizationViewModel Localization
+        {
+            get;
+            set;
+        }
+
+        public App()
+        {
+            instance = this;
+        }
+
+        /// <summary>
+        /// Runs the action on the UI thread; the task ends when it has run.
+        /// </summary>
+        public static Task UIThreadInvoke(Action action)
+        {
+            return uiDispatcher.InvokeAsync(action).Task;
+        }
+
+        /// <summary>
+        /// Runs the action on the UI thread and waits for it.
+        /// </summary>
+        public static void UIThreadInvokeSync(Action action)
+        {
+            uiDispatcher.Invoke(action);
         }
 
         [STAThread]

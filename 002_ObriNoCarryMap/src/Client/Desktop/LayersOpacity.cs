@@ -33,8 +33,8 @@ namespace ObriNo.CarryMap.Client.Desktop
 
             public Guid LayerUID
             {
-                get;
-                set;
+                get { return layerUid; }
+                set { layerUid = value; }
             }
         }
     }

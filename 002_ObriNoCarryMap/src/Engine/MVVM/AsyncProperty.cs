@@ -70,6 +70,11 @@ namespace ObriNo.CarryMap.Engine.MVVM
 	{
 		private Exception _failureException;
 
+		public ExecutionFailedEventArgs(Exception failureException)
+		{
+			_failureException = failureException;
+		}
+
 		public Exception FailureException
 		{
 			get { return _failureException; }

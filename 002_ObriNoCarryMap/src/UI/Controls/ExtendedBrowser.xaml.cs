@@ -12,14 +12,12 @@ namespace ObriNo.CarryMap.UI.Controls
     /// Excluded from renaming so the type name stays stable for XAML and reflection lookups.
     /// </summary>
     [NotObfuscated]
-    public class ExtendedBrowser : System.Windows.Controls.UserControl
+    public partial class ExtendedBrowser : System.Windows.Controls.UserControl
     {
         /// <summary>
         /// Static and readonly, so one service identifier is shared by every browser instance.
         /// </summary>
         private static readonly Guid serviceGuid;
-
-        private readonly System.Windows.Controls.WebBrowser webBrowser;
 
         /// <summary>
         /// Holds the COM browser object behind the hosted WPF control.
@@ -30,8 +28,8 @@ namespace ObriNo.CarryMap.UI.Controls
 
         public string Uri
         {
-            get;
-            set;
+            get { return (string)GetValue(UriProperty); }
+            set { SetValue(UriProperty, value); }
         }
     }
 }

@@ -52,7 +52,7 @@ namespace Alravex.eLiteMap.Adapters
         /// <summary>
         /// Each access creates a new Workspace wrapper.
         /// </summary>
-        public Workspace Workspace => HandleExtensions.ToCreatedObject(NativeLoader.Api.MapCatalog_GetWorkspace(this), ptr => new Workspace(ptr));
+        public Workspace Workspace => HandleExtensions.ToCreatedObject(NativeLoader.Api.MapCatalog_GetWorkspace(this), ptr => new NativeWorkspace(ptr));
 
         /// <summary>
         /// Opens a search workspace for the <paramref name="mapIndex"/>.
@@ -83,14 +83,14 @@ namespace Alravex.eLiteMap.Adapters
             {
                 // Ownership of the qualifier passes to a native handle, and that handle is
                 // released in finally whether or not the load succeeds.
-                propertyQualifierHandle = Marker190.TakeOwnership(propertyQualifier);
+                propertyQualifierHandle = NativeCallbackBridge.CreateHandle(propertyQualifier);
                 var mapHandle = NativeLoader.Api.MapCatalog_loadMap(this, mapIndex, propertyQualifierHandle, lang);
                 // The Map wrapper is created before the temporary qualifier handle is released.
                 return HandleExtensions.ToCreatedObject(mapHandle, ptr => new Map(ptr));
             }
             finally
             {
-                Marker192.releaseHandle(propertyQualifierHandle);
+                NativeCallbackBridge.FreeHandle(propertyQualifierHandle);
             }
         }
 

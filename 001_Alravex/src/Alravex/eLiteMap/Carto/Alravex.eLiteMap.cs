@@ -3,7 +3,6 @@ namespace Alravex.eLiteMap.Carto
     using System;                                                                           
     using System.Collections.Generic;                                                       
     using System.Linq;                                                                      
-    using Alravex.eLiteMap.Carto.Serialization;                                             
     using Alravex.eLiteMap.Display;                                                         
     using Alravex.eLiteMap.Drawing;                                                         
     using Alravex.eLiteMap.Geodatabase;                                                     
@@ -170,17 +169,16 @@ namespace Alravex.eLiteMap.Carto
             }                                                                                   
             set                                                                                 
             {                                                                                   
-                // The setter writes each chart as the value count, then the include-other flag,
-                // then the expression, then the values. This header order is not the same as the
-                // one the getter reads.
+                // The setter writes each chart as the expression, then the include-other flag,
+                // then the value count, then the values: the header order the getter reads.
                 var objs = new List<object>();                                                  
                 // A null list throws here, before anything reaches the engine. An empty list
                 // passes an empty array.
                 foreach (var chart in value)                                                    
                 {                                                                               
-                    objs.Add(chart.Values.Count);                                                   
-                    objs.Add(chart.IncludeOtherValues);                                             
                     objs.Add(chart.Expression);                                                     
+                    objs.Add(chart.IncludeOtherValues);                                             
+                    objs.Add(chart.Values.Count);                                                   
                     objs.AddRange(chart.Values);                                                    
                 }                                                                               
                 ClusterRendererEx.SetCharts(this.PtrObject, objs.ToArray());                    
@@ -421,7 +419,7 @@ namespace Alravex.eLiteMap.Carto
     public class LegendRasterRenderer : RasterRenderer, ILegendInfo                         
     {                                                                                       
         public Int32 ItemCount                                                              
-            => SingleBandRasterRendererEx.LegendRasterRenderer_GetItemCount(this.PtrObject);
+            => LegendRasterRendererEx.GetItemCount(this.PtrObject);
                                                                                             
         internal LegendRasterRenderer(IntPtr p) : base(p)                                   
         {                                                                                   
@@ -429,7 +427,7 @@ namespace Alravex.eLiteMap.Carto
                                                                                             
         public Symbol GetItemSymbol(Int32 index)                                            
             => HandleExtensions.ToObject<Symbol>(                                           
-                SingleBandRasterRendererEx.LegendRasterRenderer_GetItemSymbol(this.PtrObject, index));
+                LegendRasterRendererEx.GetItemSymbol(this.PtrObject, index));
                                                                                             
         public string GetItemLabel(Int32 index)                                             
             => LegendRasterRendererEx.GetItemLabel(this.PtrObject, index);                  
@@ -441,7 +439,7 @@ namespace Alravex.eLiteMap.Carto
         public Bitmap GetThumbnail(Int32 dpi, Int32 itemHeight, Int32 itemGap, Color backgroundColor,
             Boolean reverseOrder)                                                           
             => HandleExtensions.ToCreatedObject<Bitmap>(
-                SingleBandRasterRendererEx.LegendRasterRenderer_GetThumbnail(this.PtrObject,
+                LegendRasterRendererEx.GetThumbnail(this.PtrObject,
                     dpi, itemHeight, itemGap, backgroundColor.Rgba, reverseOrder),          
                 p => BitmapFactory.FromHandle(p));                                          
     }                                                                                       
@@ -667,6 +665,8 @@ namespace Alravex.eLiteMap.Carto
         internal RasterRenderer(IntPtr p) : base(p)                                         
         {                                                                                   
         }                                                                                   
+
+        internal Alravex.eLiteMap.Engine.NativeObject PtrObject => this;
                                                                                             
         /// <summary>
         /// Each read builds a new BandTransformation. Changing its properties has no effect until

@@ -6,7 +6,7 @@ namespace Alravex.eLiteMap.Carto
     /// <summary>
     /// 标注层一个标注实例的边框绘制信息。
     /// </summary>
-    public abstract class Callout : StreamSerialize
+    public abstract partial class Callout : StreamSerialize
     {
         /// <summary>
         /// Both the getter and the setter pass this object to the line callout functions.

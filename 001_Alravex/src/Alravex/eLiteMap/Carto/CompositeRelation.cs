@@ -20,7 +20,7 @@ namespace Alravex.eLiteMap.Carto
             {
                 // The old table is detached before the new one is set, so no table stays attached
                 // twice.
-                elDetach(elCompositeRelationGetRelationTable(this), this);
+                DetachFromNativeObject(elCompositeRelationGetRelationTable(this), true);
                 elCompositeRelationSetRelationTable(this, value);
                 this.AttachToNativeObject<DisplayTable>(value);
             }

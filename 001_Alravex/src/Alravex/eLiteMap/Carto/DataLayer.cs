@@ -3,7 +3,7 @@ using System;
 
 namespace Alravex.eLiteMap.Carto
 {
-    public class DataLayer : Layer
+    public partial class DataLayer : Layer
     {
         internal DataLayer(IntPtr handle) : base(handle) { }
 

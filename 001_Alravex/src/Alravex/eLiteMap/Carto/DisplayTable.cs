@@ -114,7 +114,7 @@ namespace Alravex.eLiteMap.Carto
 				Marker124.zvq(NativeRuntime.snv(), this, value);
 				// Passes the native table that is current after the assignment, so the wrapper
 				// stays tied to the new table.
-				Marker103.zua(this, Marker123.zvo(NativeRuntime.snv(), this), true);
+				DetachFromNativeObject(Marker123.zvo(NativeRuntime.snv(), this), true);
 			}
 		}
 
@@ -381,8 +381,8 @@ namespace Alravex.eLiteMap.Carto
 				// Narrows to object IDs allowed by both sets. For example, a definition of {1,2,3}
 				// and a filter of {2,5} give {2}. When the filter has no IDs, the whole definition
 				// set is used.
-				long[] array = (filter.ObjectIDs != null && filter.ObjectIDs.Length != 0) ? Enumerable.ToArray<long>(Enumerable.Intersect<long>(DefinitionSelectionSet, filter.ObjectIDs)) : DefinitionSelectionSet;
-				filter.ObjectIDs = array;
+				long[] array = (filter.OIDs != null && filter.OIDs.Length != 0) ? Enumerable.ToArray<long>(Enumerable.Intersect<long>(DefinitionSelectionSet, filter.OIDs)) : DefinitionSelectionSet;
+				filter.OIDs = array;
 			}
 			Marker151.zxs(filter, Marker150.zxq(this));
 		}
@@ -397,7 +397,7 @@ namespace Alravex.eLiteMap.Carto
 			{
 				// Releases the currently attached attachments table before the new one is attached
 				// and assigned.
-				Marker103.zua(this, Marker152.zxu(NativeRuntime.snv(), this), true);
+				DetachFromNativeObject(Marker152.zxu(NativeRuntime.snv(), this), true);
 				AttachToNativeObject<DisplayTable>(value);
 				Marker153.zxw(NativeRuntime.snv(), this, value);
 			}
@@ -488,8 +488,8 @@ namespace Alravex.eLiteMap.Carto
 			}
 			Alravex.eLiteMap.Geodatabase.QueryFilter queryFilter = new Alravex.eLiteMap.Geodatabase.QueryFilter();
 			// Requests every field of the table, so the returned row carries all attributes.
-			queryFilter.SubFields = Enumerable.ToArray<string>(Enumerable.Select<Field, string>(csb.tkf(Table), field => ctd.tmj(field)));
-			queryFilter.ObjectIDs = new long[] { oid };
+			queryFilter.Fields = Enumerable.ToArray<string>(Enumerable.Select<Field, string>(csb.tkf(Table), field => ctd.tmj(field)));
+			queryFilter.OIDs = new long[] { oid };
 			// Returns null when no row has this object ID.
 			return Enumerable.FirstOrDefault<DisplayRow>(Search(queryFilter, true));
 		}

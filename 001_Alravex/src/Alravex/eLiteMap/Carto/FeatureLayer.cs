@@ -79,7 +79,7 @@ namespace Alravex.eLiteMap.Carto
       // then returns null rather than throwing.
       if (coPtr != IntPtr.Zero)
       {
-        FeatureLayer featureLayer = cpp_swig_smart_ptr<FeatureLayer>.GetCoObject(coPtr);
+        FeatureLayer featureLayer = HandleExtensions.ToObject<FeatureLayer>(coPtr);
         // Ties the feature class to the new layer's wrapper so the two managed objects stay
         // linked.
         featureLayer.AttachToNativeObject(featureClass);
@@ -134,7 +134,7 @@ namespace Alravex.eLiteMap.Carto
     {
       // A native object that is not a FeatureClass yields null through the "as" cast instead of an
       // exception.
-      get { return AttachToNativeObject(cpp_swig_smart_ptr.GetCoObject(CartoPINVOKE.FeatureLayer_feature_class_getter(this)) as FeatureClass); }
+      get { return AttachToNativeObject(HandleExtensions.ToObject(CartoPINVOKE.FeatureLayer_feature_class_getter(this)) as FeatureClass); }
       // Null is rejected before the native setter runs, and the new class is attached only after
       // the native side has accepted it.
       set { this.ShouldNotBeNull(value, "Class can not be null."); CartoPINVOKE.FeatureLayer_feature_class_setter(this, value); AttachToNativeObject(value); }
@@ -288,7 +288,7 @@ namespace Alravex.eLiteMap.Carto
       // below.
       CartoPINVOKE.FeatureLayer_UpdateFilterForSymbol(this, queryFilter);
       // A filter with no field names gives an empty array, so callers never get null.
-      var names = queryFilter.FieldNames ?? new string [0];
+      var names = queryFilter.Fields ?? new string [0];
       // With no feature class every name is kept; otherwise names with no matching field in the
       // class are dropped.
       if (featureClass != null)

@@ -16,6 +16,8 @@ namespace Alravex.eLiteMap.Carto
     {
     }
 
+    internal Alravex.eLiteMap.Engine.NativeObject PtrObject => this;
+
     /// <summary>
     /// Gets/Sets MaximumScale.
     /// </summary>

@@ -4,7 +4,6 @@ namespace Alravex.eLiteMap.Carto
   using System.Collections.Generic;
   using System.Runtime.InteropServices;
 
-  using Alravex.eLiteMap.Collections;
 
   /// <summary>
   /// <para>

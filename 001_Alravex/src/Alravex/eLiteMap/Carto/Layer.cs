@@ -40,6 +40,10 @@ namespace Alravex.eLiteMap.Carto
         internal Layer(IntPtr obj) : base(obj)
         {
         }
+
+        // The engine instance the native layer entries take first.
+        private static NativeEngineBridge Controller => NativeRuntime.GetBridge();
+
         /// <summary>
         /// Gets or sets the name of the layer.
         /// </summary>
@@ -122,7 +126,7 @@ namespace Alravex.eLiteMap.Carto
                 IntPtr intPtr = NativeLayer.Properties(Controller, this);
                 // A zero native handle means the layer has no property store and yields null, so
                 // callers must check for null before indexing.
-                return intPtr != IntPtr.Zero ? Marshaling.ObjectFromDictionary(intPtr) : null;
+                return intPtr != IntPtr.Zero ? new NativePropertyBag(intPtr) : null;
 	        }
         }
 
@@ -210,10 +214,10 @@ namespace Alravex.eLiteMap.Carto
         {
             // The context is created up front so the registration below can release it when the
             // token is cancelled, which lets the native import stop while it is still running.
-            RefCountedNativeHandle context = ContextFactory.Create();
+            RefCountedNativeHandle context = new RefCountedNativeHandle();
             // If the token is already cancelled, Register runs the release at once on this thread,
             // before the task is queued.
-            cancellationToken.Register(() => ContextCleanup.Release(context));
+            cancellationToken.Register(() => context.ReleaseHandle4());
             // Passing the token to StartNew also keeps the task from starting when it is cancelled
             // before being scheduled.
             return Task.Factory.StartNew(() => 
@@ -270,7 +274,7 @@ namespace Alravex.eLiteMap.Carto
             // KML export is done at map level, so a temporary map is built with this layer's
             // spatial reference so that output coordinates match the layer.
             Map map = Map.Create();
-            map.SpatialReference = SpatialReference;
+            map.SpatialReference = (this as IGeoLayer)?.SpatialReference;
             // Adding the layer to the temporary map also attaches it to that map's collection.
             map.Layers.Add(this);
             return map.ToKmlAsync(fileName, queryParameters);
@@ -286,7 +290,7 @@ namespace Alravex.eLiteMap.Carto
         public Task<Int32> ToKmlAsync(string fileName, IReadOnlyDictionary<String, Object> queryParameters, CancellationToken cancellationToken)
         {
             Map map = Map.Create();
-            map.SpatialReference = SpatialReference;
+            map.SpatialReference = (this as IGeoLayer)?.SpatialReference;
             map.Layers.Add(this);
             return map.ToKmlAsync(fileName, queryParameters, cancellationToken);
         }

@@ -17,6 +17,9 @@ namespace Alravex.eLiteMap.Carto
         {
         }
 
+        // The engine instance the native legend entries take first.
+        private static NativeEngineBridge Controller => NativeRuntime.GetBridge();
+
         /// <summary>
         /// Gets the number of legend items.
         /// </summary>
@@ -69,7 +72,7 @@ namespace Alravex.eLiteMap.Carto
         public Bitmap GetThumbnail(int dpi, int itemHeight, int itemGap, Color backgroundColor, bool reverseOrder)
         {
             // ReSharper disable once ConvertClosureToMethodGroup
-            return HandleExtensions.ToCreatedObject(NativeLayerLegendInfo.LayerLegendThumbnailCreate(Controller, this, dpi, itemHeight, itemGap, backgroundColor.Rgba, reverseOrder), payload => Bitmap.FromPayload(payload));
+            return HandleExtensions.ToCreatedObject(NativeLayerLegendInfo.LayerLegendThumbnailCreate(Controller, this, dpi, itemHeight, itemGap, backgroundColor.Rgba, reverseOrder), payload => BitmapFactory.FromHandle(payload));
         }
     }
 }

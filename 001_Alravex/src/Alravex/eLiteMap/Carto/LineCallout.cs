@@ -7,7 +7,7 @@ namespace Alravex.eLiteMap.Carto
     /// <summary>
     /// 引出线标注边框信息。
     /// </summary>
-    public abstract class LineCallout : Callout
+    public abstract partial class LineCallout : Callout
     {
         internal LineCallout(IntPtr handle) : base(handle) { }
 

@@ -38,12 +38,19 @@ namespace Alravex.eLiteMap.Carto
     {
     }
 
+    internal static Map Create() => new Map();
+
+    // Without a stored extent the map's full extent is used.
+    private Envelope GetDefaultExtent() => FullExtent;
+
+    private Envelope GetDefaultInitialExtent() => FullExtent;
+
     public Map(Guid guid)
       : this()
     {
       // The native map is created first by the chained constructor, so the guid is applied to an
       // object that already exists.
-      MapSetGuid(this, guid);
+      CartoPINVOKE.RefCountedNativeObject_SetGuid(this, guid.ToString());
     }
 
     #region Private constants
@@ -64,7 +71,7 @@ namespace Alravex.eLiteMap.Carto
         // native side has none, so callers below would throw on a map without a property set.
         nint pPropertySet = NativeRuntime.Current.MapGetProperties(this);
         if (pPropertySet != IntPtr.Zero)
-          return NativePMetadata.PropertySetToDictionary(pPropertySet);
+          return new NativePropertyBag(pPropertySet);
         else
           return null;
       }
@@ -153,7 +160,7 @@ namespace Alravex.eLiteMap.Carto
         nint instance = NativeRuntime.Current.MapGetSpatialReference(this);
         // A zero native handle means no spatial reference and maps to null.
         if (instance != IntPtr.Zero)
-          return SpatialReference.Wrap(instance);
+          return new SpatialReference(instance);
         else
           return null;
       }
@@ -343,10 +350,10 @@ namespace Alravex.eLiteMap.Carto
     public Task<int> ToKmlAsync(string fileName, IReadOnlyDictionary<string, object> queryParameters, CancellationToken cancellationToken)
     {
       // The native handle lets a managed cancellation reach the running export.
-      RefCountedNativeHandle kmlOperation = ContextFactory.CreateCancellationHandle();
+      RefCountedNativeHandle kmlOperation = new RefCountedNativeHandle();
       // The registration is not disposed, so the callback stays registered with the token after
       // the export ends.
-      cancellationToken.Register(() => ContextCleanup.Cancel(kmlOperation));
+      cancellationToken.Register(() => kmlOperation.ReleaseHandle4());
 
       // Passing the token as well means a cancellation before the task starts skips MapToKml
       // entirely and the task ends as cancelled.
@@ -364,7 +371,7 @@ namespace Alravex.eLiteMap.Carto
     {
       // A null kmlOperation means the export cannot be cancelled; queryParameters is converted to
       // native form on the worker thread.
-      return NativeRuntime.Current.MapToKml(fileName, this, kmlOperation, queryParameters.AsNative());
+      return NativeRuntime.Current.MapToKml(fileName, this, kmlOperation, queryParameters.ToPropertyBag());
     }
     #endregion
 
@@ -399,7 +406,7 @@ namespace Alravex.eLiteMap.Carto
     internal bool RemoveRelation(Relation value)
     {
       // Relations are validated against this map before the native removal.
-      ValidateAggrRelation(this, value.GetNativeHandle(), false);
+      DetachFromNativeObject(value.GetHandle(), false);
       return NativeRuntime.Current.MapRemoveRelation(this, value);
     }
 
@@ -408,7 +415,7 @@ namespace Alravex.eLiteMap.Carto
       // Every relation is validated before the native list is cleared, while their handles can
       // still be read by index.
       for (int relationIndex = 0, relationCount = NativeRuntime.Current.MapGetRelationCount(this); relationIndex < relationCount; relationIndex++)
-        ValidateAggrRelation(this, NativeRuntime.Current.MapGetRelation(this, relationIndex), true);
+        DetachFromNativeObject(NativeRuntime.Current.MapGetRelation(this, relationIndex), true);
       NativeRuntime.Current.MapRelationClear(this);
     }
 
@@ -526,7 +533,7 @@ namespace Alravex.eLiteMap.Carto
         {
           nint pHitLayer = NativeRuntime.Current.Native3dHitGetFeatureLayer(_native3dHitsCollection, _native3dHitIndex);
           // A zero handle means the hit has no feature layer.
-          return (pHitLayer != IntPtr.Zero) ? FeatureLayer.Wrap(pHitLayer) : null;
+          return (pHitLayer != IntPtr.Zero) ? new FeatureLayer(pHitLayer) : null;
         }
       }
 

@@ -14,5 +14,9 @@ namespace Alravex.eLiteMap.Carto {
     A3_Landscape,
     A2_Portrait,
     A2_Landscape,
+    A1_Portrait,
+    A1_Landscape,
+    A0_Portrait,
+    A0_Landscape,
   }
 }

@@ -4,7 +4,6 @@ namespace Alravex.eLiteMap.Carto
   using Alravex.eLiteMap.Geodatabase;
   using Alravex.eLiteMap.Geometry;
   using Alravex.eLiteMap.Engine;
-  using Alravex.eLiteMap.Requests;
   using System;
 
   /// <summary>
@@ -30,13 +29,17 @@ namespace Alravex.eLiteMap.Carto
       : this()
     {
       // The layer is created natively first; the guid is passed to the native call in string form.
-      NetfLayerSetGuid(this, guid.ToString());
+      CartoPINVOKE.RefCountedNativeObject_SetGuid(this, guid.ToString());
     }
 
     internal RasterLayer(nint instance)
       : base(instance)
     {
     }
+
+    // The layer's data source is its related object under the same code FeatureLayer and
+    // MapServiceLayer read their spatial reference and extent through.
+    private static int DataSourceRelationIndex => EmbeddedArrayLoader.GetInt32(134);
     #endregion
 
     #region Public properties
@@ -53,7 +56,7 @@ namespace Alravex.eLiteMap.Carto
         return this.ExecuteWithRelatedResult<SpatialReference>(DataSourceRelationIndex,
           source => HandleExtensions.ToCreatedObject<SpatialReference>(
             NativeRuntime.Current.DataSourceGetSpatialReference(source),
-            instance => SpatialReference.Wrap(instance)));
+            instance => new SpatialReference(instance)));
       }
     }
 
@@ -74,7 +77,7 @@ namespace Alravex.eLiteMap.Carto
     /// </value>
     public Name DatasetName
     {
-      get { return NativeRuntime.Current.NetfLayerGetLocation(this).AsManaged() as Name; }
+      get { return HandleExtensions.ToObject(NativeRuntime.Current.NetfLayerGetLocation(this)) as Name; }
       set { NativeRuntime.Current.NetfLayerSetLocation(this, value); }
     }
 
@@ -85,12 +88,12 @@ namespace Alravex.eLiteMap.Carto
     public RasterDataset Dataset
     {
       // The wrapper is tied to this layer, so the dataset stays alive with the layer.
-      get { return this.AttachToNativeObject(NativeRuntime.Current.NetfLayerGetRasterDataset(this).AsManaged<RasterDataset>()); }
+      get { return this.AttachToNativeObject(NativeRuntime.Current.NetfLayerGetRasterDataset(this).ToRasterDataset()); }
 
       set
       {
         // The current dataset is validated before it is replaced.
-        ValidateAggrRelation(this, NativeRuntime.Current.NetfLayerGetRasterDataset(this), true);
+        DetachFromNativeObject(NativeRuntime.Current.NetfLayerGetRasterDataset(this), true);
 
         // The native dataset is replaced before the new managed value is attached, so both sides
         // agree once the setter returns.
@@ -106,7 +109,7 @@ namespace Alravex.eLiteMap.Carto
     /// <value>The <see cref="RasterRenderer"/> used to display the layer.</value>
     public RasterRenderer Renderer
     {
-      get { return NativeRuntime.Current.NetfLayerGetRasterRenderer(this).AsManaged() as RasterRenderer; }
+      get { return HandleExtensions.ToObject(NativeRuntime.Current.NetfLayerGetRasterRenderer(this)) as RasterRenderer; }
       set { NativeRuntime.Current.NetfLayerSetRasterRenderer(this, value); }
     }
 
@@ -148,8 +151,8 @@ namespace Alravex.eLiteMap.Carto
 
     private Envelope GetDataSourceExtent(RefCountedNativeObject source)
     {
-      // The extent is read and converted in this layer's spatial reference context.
-      return NativeRuntime.Current.DataSourceGetExtent(source, SpatialReferenceContext).ToEnvelope(SpatialReferenceContext);
+      // The extent is read and converted in this layer's spatial reference.
+      return cqd.tgj(NativeRuntime.Current.DataSourceGetExtent(source, SpatialReference), SpatialReference);
     }
 
     #endregion

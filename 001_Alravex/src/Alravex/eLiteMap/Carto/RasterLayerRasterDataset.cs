@@ -30,10 +30,10 @@ namespace Alravex.eLiteMap.Carto
                 return HandleExtensions.ToObject<NativePixelBlockCursor>(SearchNative(null));
             }
 
-            // The request is sized with this dataset's maximum block size. The using block
+            // The request is made in this dataset's spatial reference. The using block
             // disposes it as soon as the native search returns, so the cursor must not depend on
             // it afterwards.
-            using (NativeObject nativeObject = NativeInterop.CreateRequestObject(filter, NativeInterop.CalculateMaximumRasterBlockSize(this)))
+            using (NativeObject nativeObject = filter.CreateNativeFilter(this.SpatialReference))
             {
                 return HandleExtensions.ToCreatedObject<NativePixelBlockCursor>(SearchNative(nativeObject), handle => new NativePixelBlockCursor(handle));
             }

@@ -98,7 +98,7 @@ internal partial class RelationCollection : ICollection<Alravex.eLiteMap.Carto.R
     public int Count
     {
         // Each read asks the native map, so the value reflects changes made elsewhere.
-        get { return RelationCollection_GetCount(_map); }
+        get { return _map.RelationCount; }
     }
 
     public bool IsReadOnly
@@ -113,12 +113,12 @@ internal partial class RelationCollection : ICollection<Alravex.eLiteMap.Carto.R
 
     public void Add(Alravex.eLiteMap.Carto.Relation item)
     {
-        RelationCollection_Add(_map, item);
+        _map.AddRelation(item);
     }
 
     public void Clear()
     {
-        RelationCollection_Clear(_map);
+        _map.ClearRelations();
     }
 
     public bool Contains(Alravex.eLiteMap.Carto.Relation item)
@@ -167,17 +167,17 @@ internal partial class RelationCollection : ICollection<Alravex.eLiteMap.Carto.R
     {
         // The count is read once when enumeration starts, so relations added or removed mid-loop
         // are not reflected in how many indexes are visited.
-        int count = RelationCollection_GetCount(_map);
+        int count = _map.RelationCount;
         for (int i = 0; i < count; i++)
         {
-            yield return RelationCollection_GetAt(_map, i);
+            yield return _map.GetRelation(i);
         }
     }
 
     public bool Remove(Alravex.eLiteMap.Carto.Relation item)
     {
         // The result comes from the native remove. False means nothing was removed.
-        return RelationCollection_Remove(_map, item);
+        return _map.RemoveRelation(item);
     }
 
     IEnumerator IEnumerable.GetEnumerator()

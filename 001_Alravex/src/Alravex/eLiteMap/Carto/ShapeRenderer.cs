@@ -1,6 +1,4 @@
 using System.Linq;
-using Alravex.eLiteMap.Carto.FeatureRenderers;
-using Alravex.eLiteMap.Carto.LegendSymbology;
 using Alravex.eLiteMap.Drawing;
 
 namespace Alravex.eLiteMap.Carto

@@ -6,7 +6,7 @@ namespace Alravex.eLiteMap.Carto
     /// <summary>
     /// 简单的引出线标注边框绘制信息。
     /// </summary>
-    public class SimpleLineCallout : LineCallout
+    public partial class SimpleLineCallout : LineCallout
     {
         internal SimpleLineCallout(IntPtr handle) : base(handle) { }
 
@@ -26,14 +26,14 @@ namespace Alravex.eLiteMap.Carto
         /// <value>
         /// The vertical anchor.
         /// </value>
-        public new VerticalAnchor VerticalAnchor { get => (VerticalAnchor)elSimpleLineCalloutGetAnchors(this); set => elSimpleLineCalloutSetAnchors(this, (int)value); }
+        public new VerticalAnchor VerticalAnchor { get => (VerticalAnchor)elSimpleLineCalloutGetVerticalAnchor(this); set => elSimpleLineCalloutSetVerticalAnchor(this, (int)value); }
         /// <summary>
         /// 获取或设置要素的尺寸的水平锚点。
         /// </summary>
         /// <value>
         /// The horizontal anchor.
         /// </value>
-        public new HorizontalAnchor HorizontalAnchor { get => (HorizontalAnchor)elSimpleLineCalloutGetAnchors(this); set => elSimpleLineCalloutSetAnchors(this, (int)value); }
+        public new HorizontalAnchor HorizontalAnchor { get => (HorizontalAnchor)elSimpleLineCalloutGetHorizontalAnchor(this); set => elSimpleLineCalloutSetHorizontalAnchor(this, (int)value); }
         #endregion
     }
 }

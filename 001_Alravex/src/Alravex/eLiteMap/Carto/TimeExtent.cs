@@ -9,5 +9,7 @@ namespace Alravex.eLiteMap.Carto
     {
         public DateTime? From;
         public DateTime? To;
+
+        internal static TimeExtent Create() => new TimeExtent();
     }
 }

@@ -158,7 +158,7 @@ namespace Alravex.eLiteMap.Carto
         {
             var result = new EntrySet()
             {
-                FieldNames = Enumerable.Range(0, NativeLoader.Api.UniqueValueSymbolAssigner_GetfieldsizeByIndex(this)).Select(i => NativeLoader.Api.UniqueValueSymbolAssigner_GetfieldnameByIndex(this, i)).ToList()
+                FieldNames = Enumerable.Range(0, NativeLoader.Api.UniqueValueSymbolAssigner_GetFieldCount(this)).Select(i => NativeLoader.Api.UniqueValueSymbolAssigner_GetfieldnameByIndex(this, i)).ToList()
             };
             // Uses the field names already read so that the value lists come out keyed in the same
             // field order.

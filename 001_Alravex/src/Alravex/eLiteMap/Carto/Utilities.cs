@@ -9,10 +9,10 @@ namespace Alravex.eLiteMap.Carto
     {
         public static void ExportQgisProject(this Map map, Stream output, bool isQgz, bool relativePaths = true)
         {
-            // The stream is first passed through ContentWrapper.StreamAdvancePosition and the
+            // The stream is first wrapped as an engine stream through ContentWrapper.Wrap and the
             // result goes to the native export; isQgz picks between the archived and the plain
             // project format.
-            NativeLoader.Api.Map_ExportQgisProject(map, ContentWrapper.StreamAdvancePosition(output), isQgz, relativePaths);
+            NativeLoader.Api.Map_ExportQgisProject(map, ContentWrapper.Wrap(output), isQgz, relativePaths);
         }
 
         public static void ExportQgisProject(this Map map, string fileName, bool isQgz, bool relativePaths = true)

@@ -9,7 +9,7 @@ using System.Threading;
 
 namespace Alravex.eLiteMap.Clusters
 {
-    public class ClusterCollection : IReadOnlyList<Cluster>
+    public partial class ClusterCollection : IReadOnlyList<Cluster>
     {
         private readonly Clusterizer clusterizer;
 
@@ -35,7 +35,7 @@ namespace Alravex.eLiteMap.Clusters
             return GetEnumerator();
         }
     }
-    public class Clusterizer : RefCountedNativeObject
+    public partial class Clusterizer : RefCountedNativeObject
     {
         private readonly SpatialReference spatialReference;
         private ClusterCollection clusters;
@@ -91,7 +91,7 @@ namespace Alravex.eLiteMap.Clusters
 
 namespace Alravex.eLiteMap.Clusters
 {
-    public class Cluster : NativeObject
+    public partial class Cluster : NativeObject
     {
         private readonly Clusterizer clusterizer;
         private ClusterFeature[] features;

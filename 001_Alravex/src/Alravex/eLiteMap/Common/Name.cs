@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace Alravex.eLiteMap.Common
 {
     [TypeCodeAttribute(1501)]
-    public class Name : StreamSerialize
+    public partial class Name : StreamSerialize
     {
         internal Name(IntPtr handle) : base(handle) { }
 
@@ -15,7 +15,7 @@ namespace Alravex.eLiteMap.Common
 
 namespace Alravex.eLiteMap.Common
 {
-    public static class ThreadPool
+    public static partial class ThreadPool
     {
         public static void Resize(int size) { elThreadPoolResize(size); }
         public static void SetApartmentState(ApartmentState apartmentState) { elThreadPoolSetApartmentState((int)apartmentState); }

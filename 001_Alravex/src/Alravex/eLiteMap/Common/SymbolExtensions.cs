@@ -13,9 +13,8 @@ namespace Alravex.eLiteMap.Common
             {
                 using (var ms = new MemoryStream())
                 {
-                    // Runs on a pool thread; the image is 80 units and is drawn as a polygon
-                    // symbol.
-                    symbol.ToImage(width, height, 80, GeometryType.Polygon).Save(ms, Drawing.ImageFormat.Png, 10);
+                    // Runs on a pool thread; the thumbnail is drawn at 80 dpi as a polygon symbol.
+                    symbol.GetThumbnail(width, height, 80, GeometryType.Polygon).SaveTo(ms, Drawing.ImageFormat.Png, 10);
                     return ms.ToArray();
                 }
             });

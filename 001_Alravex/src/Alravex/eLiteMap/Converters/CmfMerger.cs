@@ -63,7 +63,7 @@ namespace Alravex.eLiteMap.Converters
             if (Marker019.Invoke(this) != null)
             {
                 // Converts the raw native handle before resolving it to a managed Map.
-                a = NativeHandleConverter.Convert(NativeRuntime.GetContext(), a, EmbeddedArrayLoader.GetInt32(131));
+                a = a.GetChildHandle(EmbeddedArrayLoader.GetInt32(131), false);
                 // If the handle resolves to something other than a Map, the decorator is invoked
                 // with null.
                 Alravex.eLiteMap.Carto.Map b = (NativeObjectResolver.Resolve(a)) as Alravex.eLiteMap.Carto.Map;

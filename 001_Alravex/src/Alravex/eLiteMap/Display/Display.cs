@@ -1,7 +1,6 @@
 using Alravex.eLiteMap.Drawing;
+using Alravex.eLiteMap.Geometry;
 using System;
-using System.Drawing;
-using System.Drawing.Imaging;
 
 namespace Alravex.eLiteMap.Display
 {
@@ -33,15 +32,14 @@ namespace Alravex.eLiteMap.Display
         /// <returns>Instance of the <see cref="Display"/> object.</returns>
         public static Display CreateSimpleDisplay(Int32 width, Int32 height)
         {
-            // Frame mode is turned off so the transformation uses the device frame and bounds
-            // given here.
-            DisplayTransformation dt = new DisplayTransformation();
-            dt.FrameMode = false;
-            dt.DeviceFrame = new Rect(0, 0, width, height);
+            // The transformation has no spatial reference; it uses the device rectangle and
+            // visible extent given here, at the engine-wide resolution.
+            DisplayTransformation dt = new DisplayTransformation(DisplayProperties.Dpi, Units.Unknown);
+            dt.DeviceRect = new Rect(0, 0, width, height);
             // The visible bounds start at 1 while the device frame starts at 0; for a 100 by 50
             // display this gives a frame of 0,0 to 100,50 and bounds of 1,1 to 100,50.
-            dt.VisibleBounds = new Envelope(1, 1, width, height);
-            return new Display(new Bitmap(width, height, PixelFormat.Format32bppArgb), dt);
+            dt.SetVisibleExtent(new Envelope(1, 1, width, height));
+            return new Display(new Bitmap(width, height, PixelFormat.Format32bppRgba), dt);
         }
 
         /// <summary>

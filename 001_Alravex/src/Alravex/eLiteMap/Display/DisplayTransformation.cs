@@ -89,6 +89,11 @@ namespace Alravex.eLiteMap.Display
 			callbackRegistration = flj.ywy(NativeRuntime.snv(), this, selfHandle);
 		}
 
+		internal static DisplayTransformation Create(IntPtr handle)
+		{
+			return new DisplayTransformation(handle);
+		}
+
 		protected override bool OnDestroy(IntPtr handle)
 		{
 			// Unregister before freeing the GC handle, so no event can arrive for a handle that is

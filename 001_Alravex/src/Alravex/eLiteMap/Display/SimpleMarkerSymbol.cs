@@ -59,7 +59,7 @@ namespace Alravex.eLiteMap.Display
         /// Returns null when the marker has no fill or the fill has no outline. Throws when either
         /// one exists but is of an unexpected type.
         /// </summary>
-        private static LineSymbol GetOutlineLineSymbol(this SimpleMarkerSymbol simpleMarkerSymbol)
+        internal static LineSymbol GetOutlineLineSymbol(this SimpleMarkerSymbol simpleMarkerSymbol)
         {
             FillSymbol fillSymbol = MarkerFillSymbolGetter.Invoke(simpleMarkerSymbol) as FillSymbol;
             if (fillSymbol != null)

@@ -2,6 +2,7 @@ namespace Alravex.eLiteMap.Display
 {
     using System;
     using System.IO;
+    using Alravex.eLiteMap.Geometry;
 
     /// <summary>Base class of the symbol objects. Defines how geometries are drawn.</summary>
     public class Symbol : Alravex.eLiteMap.IO.StreamSerialize

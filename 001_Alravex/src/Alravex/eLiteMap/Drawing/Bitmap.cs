@@ -134,7 +134,7 @@ namespace Alravex.eLiteMap.Drawing
                 handle =>
                 {
                     // The geometry takes the spatial reference of the extent it was traced into.
-                    var geometry = Geometry.Geometry.Create(handle);
+                    var geometry = GeometryEngine.CreateGeometryFromNativePointer(handle);
                     geometry.SpatialReference = extent.SpatialReference;
                     return geometry;
                 });

@@ -200,7 +200,7 @@ internal static class HandleExtensions
 
 namespace Alravex.eLiteMap.Engine
 {
-    public abstract class NativeObject : CriticalFinalizerObject, IDisposable
+    public abstract partial class NativeObject : CriticalFinalizerObject, IDisposable
     {
         private IntPtr _handle;
         private System.Collections.Generic.Dictionary<IntPtr, NativeObject> _attachedObjects;

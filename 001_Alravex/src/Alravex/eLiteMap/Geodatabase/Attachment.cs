@@ -90,6 +90,11 @@ namespace Alravex.eLiteMap.Geodatabase
             }
         }
 
+        /// <summary>
+        /// The global ID of the row the attachment belongs to; null when it was not read.
+        /// </summary>
+        public string OriginGlobalId { get; set; }
+
         public IReadOnlyDictionary<string, object> Attributes
         {
             get

@@ -125,7 +125,7 @@ namespace Alravex.eLiteMap.Geodatabase
             }
 
             static void Destroy(IntPtr handle) =>
-                GarbageCollector.FreeGcHandle(handle);
+                NativeHandles.FreeHandle(handle);
 
             /// <summary>
             /// The callbacks are registered in this order, which has to match the slots the native
@@ -133,10 +133,11 @@ namespace Alravex.eLiteMap.Geodatabase
             /// </summary>
             static readonly IntPtr s_callbacks = NativeHandles
                 .CreateFunctionPointer(new NativeUpdateFilter(OnUpdateFilter))
-                .AddCallback(new NativeCreateContext(Begin))
-                .AddCallback(new NativeCalculate(CalculateFieldValue))
-                .AddCallback(new NativeDisposeContext(End))
-                .AddCallback(new NativeRelease(Destroy));
+                .AddDelegate(new NativeCreateContext(Begin))
+                .AddDelegate(new NativeCalculate(CalculateFieldValue))
+                .AddDelegate(new NativeDisposeContext(End))
+                .AddDelegate(new NativeRelease(Destroy))
+                .Build();
 
             [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
             internal delegate void NativeUpdateFilter(IntPtr director, IntPtr filter);

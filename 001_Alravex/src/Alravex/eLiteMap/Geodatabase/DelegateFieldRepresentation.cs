@@ -31,7 +31,7 @@ namespace Alravex.eLiteMap.Geodatabase
             _calculateHandler((INamedTuple)context);
 
         protected override void DisposeContext(object context) =>
-            ((CursorRow)context).Dispose();
+            ((CursorRow)context).Close();
 
         public delegate object CalculateHandler(INamedTuple row);
 

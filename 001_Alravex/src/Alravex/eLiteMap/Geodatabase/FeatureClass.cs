@@ -22,7 +22,7 @@ namespace Alravex.eLiteMap.Geodatabase
       get
       {
         var h = NativeRuntime.GetBridge().FeatureClass_getSpatialReference(this);
-        return h != IntPtr.Zero ? CoreObjectFactory.GetObject(h) : null;
+        return h != IntPtr.Zero ? HandleExtensions.ToObject<SpatialReference>(h) : null;
       }
     }
 
@@ -31,7 +31,7 @@ namespace Alravex.eLiteMap.Geodatabase
     /// <summary>
     /// The extent is tagged with this class's spatial reference, which may be null.
     /// </summary>
-    public Envelope Extent => Envelope.CreateObject(NativeRuntime.GetBridge().FeatureClass_getEnvelope(this), SpatialReference);
+    public Envelope Extent => NativeRuntime.GetBridge().FeatureClass_getEnvelope(this).ToEnvelope(SpatialReference);
 
     /// <summary>
     /// Null when the row is missing or is not a Feature.
@@ -54,7 +54,7 @@ namespace Alravex.eLiteMap.Geodatabase
     /// </summary>
     protected override Row CreateRow(IReadOnlyDictionary<string, int> index, object[] values)
     {
-      return new Feature(FindChildClass(), Workspace, index, values);
+      return new Feature(OIDFieldName, ShapeFieldName, index, values);
     }
 
     public GeometryType GeometryType => (GeometryType)NativeRuntime.GetBridge().FeatureClass_getGeometryType(this);

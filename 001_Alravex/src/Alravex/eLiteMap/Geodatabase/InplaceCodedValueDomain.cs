@@ -50,7 +50,7 @@ namespace Alravex.eLiteMap.Geodatabase
     public string ConvertValue(object value)
     {
       using (RefCountedNativeObject vf = NativeWrapperFactory.Wrap(NativeRuntime.GetBridge().ValueFormatter_create(Handle, EmbeddedArrayLoader.GetInt32(98))))
-        return ValueConverter.ConvertValue(NativeRuntime.GetBridge(), vf, value);
+        return ValueConverter.Convert(NativeRuntime.GetBridge(), vf, value);
     }
   }
 }

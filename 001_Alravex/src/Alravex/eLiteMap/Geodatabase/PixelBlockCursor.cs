@@ -64,14 +64,14 @@ namespace Alravex.eLiteMap.Geodatabase
 			// them.
 			switch (Raster.PixelFormat.BandType)
 			{
-				case BandType.SignedInteger32:
-				case BandType.SingleFloatingPoint:
+				case BandType.Int:
+				case BandType.Float when Raster.PixelFormat.BitsPerBand == 32:
 					// With 196608 Int32 or Single samples this adds 786432 bytes, for 786484 in
 					// total.
 					numberOfBytes += bands * 4;
 					break;
 
-				case BandType.DoubleFloatingPoint:
+				case BandType.Float when Raster.PixelFormat.BitsPerBand == 64:
 					numberOfBytes += bands * 8;
 					break;
 			}
@@ -110,7 +110,7 @@ namespace Alravex.eLiteMap.Geodatabase
 
 			// Prepare result.
 			var result = new PixelBlock();
-			result.Extent = new Geometry.Envelope(extent, null);
+			result.Extent = Geometry.Envelope.FromArray(extent, null);
 
 			// Fill up header data.
 			int pixelBlockWidth = pixelData.ReadInt32();
@@ -130,15 +130,15 @@ namespace Alravex.eLiteMap.Geodatabase
 			// below.
 			switch (result.Raster.PixelFormat.BandType)
 			{
-				case BandType.SignedInteger32:
+				case BandType.Int:
 					result.Raster.Int32Pixels = pixelData.ReadInt32s(bands);
 					break;
 
-				case BandType.SingleFloatingPoint:
+				case BandType.Float when result.Raster.PixelFormat.BitsPerBand == 32:
 					result.Raster.SinglePixels = pixelData.ReadSingles(bands);
 					break;
 
-				case BandType.DoubleFloatingPoint:
+				case BandType.Float when result.Raster.PixelFormat.BitsPerBand == 64:
 					result.Raster.DoublePixels = pixelData.ReadDoubles(bands);
 					break;
 			}
@@ -260,6 +260,14 @@ namespace Alravex.eLiteMap.Geodatabase
             }
         }
 
+        /// <summary>
+        /// Takes the handle of the native cursor created for this managed one.
+        /// </summary>
+        private void SetNativePointer(IntPtr handle)
+        {
+            Handle = handle;
+        }
+
         #region Methods
 
         /// <summary>
@@ -285,7 +293,7 @@ namespace Alravex.eLiteMap.Geodatabase
                 ? null
                 : (N.Geodatabase.TypeIdentityGet(NativeRuntime.GetBridge(), swigCPtr))
                   == N.Geodatabase.TypeIdentityPixelBlockCursor
-                      ? CreateNativeObject(swigCPtr) as PixelBlockCursor
+                      ? HandleExtensions.ToObject(swigCPtr) as PixelBlockCursor
                       : new NativePixelBlockCursor(swigCPtr);
         }
 

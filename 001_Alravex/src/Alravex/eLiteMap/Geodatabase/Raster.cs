@@ -39,6 +39,27 @@ namespace Alravex.eLiteMap.Geodatabase
             get { return this.data; }
             private set { this.data = value; }
         }
+
+        /// <summary>
+        /// The pixels of a 32-bit integer raster, interleaved; null for other band types.
+        /// </summary>
+        internal int[] Int32Pixels
+        {
+            get { return this.data as int[]; }
+            set { this.Data = value; }
+        }
+
+        internal float[] SinglePixels
+        {
+            get { return this.data as float[]; }
+            set { this.Data = value; }
+        }
+
+        internal double[] DoublePixels
+        {
+            get { return this.data as double[]; }
+            set { this.Data = value; }
+        }
         #endregion
 
         #region Constructors
@@ -77,7 +98,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         private void ValidateBands<T>(T[] pixels)
         {
-            if (pixels.Length != this.PixelFormat.BandCount() * this.Width * this.Height)
+            if (pixels.Length != this.PixelFormat.BandCount * this.Width * this.Height)
             {
                 throw new ArgumentException("The interleaved pixels has invalid count.");
             }

@@ -56,6 +56,11 @@ namespace Alravex.eLiteMap.Geodatabase
 
             return nativeRasterFilter;
         }
+
+        /// <summary>
+        /// The same native filter as <see cref="CreateNativeFilter"/>, under the name the cursors use.
+        /// </summary>
+        internal NativeObject CreateNativeObjectHandle(SpatialReference spatialReference) => CreateNativeFilter(spatialReference);
         #endregion
     }
 }

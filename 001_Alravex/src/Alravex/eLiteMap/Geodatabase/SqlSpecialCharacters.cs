@@ -50,6 +50,19 @@ namespace Alravex.eLiteMap.Geodatabase
         #endregion
 
         #region Methods
+        /// <summary>
+        /// The slots of the characters, in the order of the constructor's parameters.
+        /// </summary>
+        private static class Indices
+        {
+            public const int IdentifierPrefix = 0;
+            public const int IdentifierSuffix = 1;
+            public const int WildcardMultiple = 2;
+            public const int WildcardSingle = 3;
+            public const int EscapeKeyPrefix = 4;
+            public const int EscapeKeySuffix = 5;
+        }
+
         internal byte[] ToBytes()
         {
             // Each char is cast down to one byte, which drops its high bits, so characters above

@@ -68,7 +68,7 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             // The stored bounds are combined with the view's spatial reference to produce the
             // envelope.
-            get { return this.GetNativeHandle().GetExtent().Union(this.SpatialReference); }
+            get { return this.GetNativeHandle().GetExtent().ToEnvelope(this.SpatialReference); }
             set
             {
                 // Setting an envelope also takes over its spatial reference, so the extent and its

@@ -376,6 +376,14 @@ namespace Alravex.eLiteMap.Geodatabase
         }
 
         /// <summary>
+        /// Puts the filter into the spatial reference it is searched in, before the search.
+        /// </summary>
+        internal void ValidateFilter(Alravex.eLiteMap.Geometry.SpatialReference targetSR)
+        {
+            ResolveSpatialReference(targetSR);
+        }
+
+        /// <summary>
         /// Builds the managed wrapper for a cloned native handle. The postId value chooses between
         /// two wrapper factories.
         /// </summary>
@@ -443,7 +451,7 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             // Width, height and the native format code are all derived from the same PixelFormat
             // before they reach the native call.
-            ewl.xtc(this, name, workspace, resX, resY, extent, epa.xeg(format), enz.xce(format), (int)eoc.xck(format), noData);
+            Initialize(name, workspace, resX, resY, extent, epa.xeg(format), enz.xce(format), (int)eoc.xck(format), noData);
         }
 
         /// <summary>

@@ -6,5 +6,10 @@ namespace Alravex.eLiteMap.Geometry {
     public int degrees;
     public int minutes;
     public double seconds;
+
+    /// <summary>
+    /// Splits decimal degrees into degrees, minutes and seconds, as UnitConverter does.
+    /// </summary>
+    public static Degrees FromDouble(double decimalDegrees) => UnitConverter.TranslateDecimalDegrees(decimalDegrees);
   }
 }

@@ -99,7 +99,7 @@ namespace Alravex.eLiteMap.Geometry
 
             // When this box is null, it takes the other box's corners and reference instead of
             // growing.
-            if (IsNull())
+            if (this.IsNull())
             {
                 XMin = envelope2.XMin;
                 YMax = envelope2.YMax;
@@ -171,7 +171,7 @@ namespace Alravex.eLiteMap.Geometry
             {
                 envelope = envelope.Project(SpatialReference);
             }
-            if (IsNull() || envelope.IsNull()) return true;
+            if (this.IsNull() || envelope.IsNull()) return true;
 
             // Only strict gaps count, so boxes that just touch at an edge or corner are not
             // disjoint.
@@ -321,8 +321,8 @@ namespace Alravex.eLiteMap.Geometry
             if (left == null) throw new ArgumentNullException("left");
             if (right == null) throw new ArgumentNullException("right");
 
-            var surface = left.GetSURFACE();
-            var surface2 = right.GetSURFACE();
+            var surface = left.Area;
+            var surface2 = right.Area;
             if (surface.Equal(surface2))
             {
                 if (left.XMin < right.XMin)
@@ -360,10 +360,10 @@ namespace Alravex.eLiteMap.Geometry
 
         public void Expand(Point point)
         {
-            if (point.IsNull()) return;
+            if (point.IsEmpty()) return;
 
             // A null box takes the point as both corners, which gives a zero-size box.
-            if (IsNull())
+            if (this.IsNull())
             {
                 XMin = point.X;
                 YMax = point.Y;
@@ -423,13 +423,13 @@ namespace Alravex.eLiteMap.Geometry
 
         public Geometry ToGeometry()
         {
-            var geometry = Geometry.CreateByType(GeometryType.Polygon, SpatialReference, false, false);
+            var geometry = new Geometry(GeometryType.Polygon, SpatialReference, false, false);
             // The polygon ring holds five points, because the first corner is repeated to close
             // it.
-            geometry.SetExtent(new [] { 5 });
+            geometry.SetParts(new [] { 5 });
             // The corners run from XMin,YMin to XMax,YMin, then XMax,YMax, then XMin,YMax, and
             // back to the start.
-            geometry.SetRectangle(new []
+            geometry.SetPoints(new []
 	            {
 	                new Point(XMin, YMin), new Point(XMax, YMin), new Point(XMax, YMax),
 	                new Point(XMin, YMax), new Point(XMin, YMin)

@@ -3,19 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
-using Alravex.eLiteMap.Core;
-using Alravex.eLiteMap.Core.Interop;
-using Alravex.eLiteMap.Core.SpatialReferenceExt;
-using Alravex.eLiteMap.Data;
-using Alravex.eLiteMap.Data.Client;
-using Alravex.eLiteMap.Data.Engine;
 using Alravex.eLiteMap.Drawing;
-using Alravex.eLiteMap.Drawing.Native;
 using Alravex.eLiteMap.Engine;
-using Alravex.eLiteMap.FileFormat;
 using Alravex.eLiteMap.Geodatabase;
-using Alravex.eLiteMap.Geometry.Native;
-using Alravex.eLiteMap.Mercator;
 using Alravex.eLiteMap.Rendering;
 using Alravex.eLiteMap.Storage.CMF;
 using System.Collections;
@@ -332,6 +322,46 @@ namespace Alravex.eLiteMap.Geometry
         }
 
         /// <summary>
+        /// Sets <see cref="SpatialReference"/> and returns this geometry, for use in expressions.
+        /// </summary>
+        internal Geometry SetSpatialReference(SpatialReference spatialReference)
+        {
+            spref = spatialReference;
+            return this;
+        }
+
+        internal SpatialReference GetSpatialReference() => spref;
+
+        // The names the geometry helpers call these members by.
+        internal Point[] Points => GetPoints();
+
+        internal Point[] ToPointArray() => GetPoints();
+
+        internal int[] GetPartIndices() => GetParts();
+
+        internal int[] PartCounts() => GetParts();
+
+        internal double[] GetZValues() => GetZs();
+
+        internal double[] ZValues() => GetZs();
+
+        internal void SetZValues(double[] zs) => SetZs(zs);
+
+        internal bool IsZAware => HasZs;
+
+        internal GeometryType GeometryType => Type;
+
+        /// <summary>
+        /// After the engine has changed the coordinates in place, the managed reference is set to
+        /// the one they are now in; null leaves it as it is.
+        /// </summary>
+        internal void CorrectOrdination(SpatialReference spatialReference)
+        {
+            if (spatialReference != null)
+                spref = spatialReference;
+        }
+
+        /// <summary>
         /// Gets the extent of the geometry. (Projected.)
         /// </summary>
         public Envelope Extent
@@ -374,7 +404,7 @@ namespace Alravex.eLiteMap.Geometry
 		{
 			// When the references are equal, this instance itself is returned rather than a copy.
 			// Callers that change the result then change the original.
-			if (this.spref.EqualTo(spref))
+			if (this.spref == spref)
 				return this;
 
 			Geometry g = this.Clone();
@@ -458,12 +488,12 @@ namespace Alravex.eLiteMap.Geometry
 				// A geometry without Zs gives a default EnvelopeZ instead of asking the native
 				// side.
 				if (!HasZs)
-					return EnvelopeZ.Create();
+					return new EnvelopeZ();
 
 				// extrema[0] is the minimum and extrema[1] is the maximum. The flag false selects
 				// Z.
 				var extrema = NativeImport.geometry_get_extent_extrema(this, false);
-				EnvelopeZ extent = EnvelopeZ.Create();
+				EnvelopeZ extent = new EnvelopeZ();
 				extent.ZMin = extrema[0];
 				extent.ZMax = extrema[1];
 				return extent;
@@ -511,10 +541,10 @@ namespace Alravex.eLiteMap.Geometry
 			get
 			{
 				if (!HasMs)
-					return EnvelopeM.Create();
+					return new EnvelopeM();
 
 				var extrema = NativeImport.geometry_get_extent_extrema(this, true);
-				EnvelopeM extent = EnvelopeM.Create();
+				EnvelopeM extent = new EnvelopeM();
 				extent.MMin = extrema[0];
 				extent.MMax = extrema[1];
 				return extent;
@@ -837,7 +867,7 @@ namespace Alravex.eLiteMap.Geometry
         public string ToWkt()
         {
             // An undefined geometry has no text form and yields null rather than an exception.
-            if (Type == GeometryType.Undefined)
+            if (Type == GeometryType.Null)
                 return null;
 
             int[] parts = GetParts();
@@ -926,7 +956,7 @@ namespace Alravex.eLiteMap.Geometry
             if (z)
             {
                 if (typeText == " z")
-                    return Formations.Geometry(GeometryType.Undefined,
+                    return Formations.Geometry(GeometryType.Null,
                                                null,
                                                false, false);
                 
@@ -1214,12 +1244,12 @@ namespace Alravex.eLiteMap.Geometry
                 for (int currentPos = start; currentPos < partSize + start - 1; ++currentPos)
                 {
                     Point delta = pts[currentPos + 1]
-                        .Delta(
-                        pts[currentPos]);
+                        -
+                        pts[currentPos];
 
                     // delta is turned into a unit vector so that Scale(currentInterval) moves
                     // exactly currentInterval linear units along the segment.
-                    double length = delta.Norm();
+                    double length = delta.Magnitude;
                     delta.X /= length;
                     delta.Y /= length;
 
@@ -1229,7 +1259,7 @@ namespace Alravex.eLiteMap.Geometry
                     // next segment as zero.
                     while (length > currentInterval)
                     {
-                        Point ip = from.Add(delta.Scale(currentInterval));
+                        Point ip = from + delta * currentInterval;
                         yield return ip;
 
                         length -= currentInterval;

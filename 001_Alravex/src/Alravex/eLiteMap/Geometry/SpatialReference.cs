@@ -24,6 +24,24 @@ namespace Alravex.eLiteMap.Geometry
             get { return _wgs84.Value; }
         }
 
+        private static Lazy<SpatialReference> _webMercator = new Lazy<SpatialReference>(() => FromWkid((int)WellKnownNumber.WebMercator), true);
+
+        /// <summary>
+        /// The spherical Mercator of web tiles; null when the code cannot be exported.
+        /// </summary>
+        public static SpatialReference WebMercator
+        {
+            get { return _webMercator.Value; }
+        }
+
+        /// <summary>
+        /// A missing or released reference.
+        /// </summary>
+        internal static bool IsNullOrEmpty(SpatialReference spatialReference)
+        {
+            return (object)spatialReference == null || spatialReference.IsReleased;
+        }
+
         /// <summary>
         /// Constructors cannot return null, so a failed proj4 parse is reported as an exception
         /// here, while FromWkid returns null instead.
@@ -64,6 +82,8 @@ namespace Alravex.eLiteMap.Geometry
         {
             get { return Geometries.ToEsriWKT(this);}
         }
+
+        internal static SpatialReference Wrap(IntPtr ptr) => FromHandle(ptr);
 
         internal static SpatialReference FromHandle(IntPtr ptr)
         { 
@@ -145,7 +165,7 @@ namespace Alravex.eLiteMap.Geometry
 
         public static SpatialReference FromStream(Stream stream)
         {
-            return new SpatialReference(Geometries.FromStream(new ContentWrapper(stream)));
+            return new SpatialReference(Geometries.FromStream(ContentWrapper.Wrap(stream)));
         }
 
         public override bool Equals(object other)
@@ -157,7 +177,7 @@ namespace Alravex.eLiteMap.Geometry
             // Equality compares the native handles. Two references built separately from the same
             // definition may be unequal, even though GetHashCode, which uses the EPSG code or
             // proj4 text, gives them the same hash.
-            return ((IntPtr)this) == ((IntPtr)right);
+            return this.Handle == right.Handle;
         }
 
         public override int GetHashCode()
@@ -258,6 +278,23 @@ namespace Alravex.eLiteMap.Geometry
         public string Name
         {
             get { return Geometries.GetName(this); }
+        }
+
+        /// <summary>
+        /// Whether this reference is a rotation or an inversion of another one, its
+        /// <see cref="Inverse"/>; the two are then linked by a computed operation.
+        /// </summary>
+        public bool IsRotateOrInverse
+        {
+            get { return NativeRuntime.GetBridge().SpatialReferenceIsRotateOrInverse(this); }
+        }
+
+        /// <summary>
+        /// The reference this one rotates or inverts; null when it is neither.
+        /// </summary>
+        public SpatialReference Inverse
+        {
+            get { return FromHandle(NativeRuntime.GetBridge().SpatialReferenceGetInverse(this)); }
         }
     }
 }

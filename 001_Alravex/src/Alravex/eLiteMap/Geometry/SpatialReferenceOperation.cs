@@ -62,10 +62,10 @@ namespace Alravex.eLiteMap.Geometry
                 return NativeMethods.proj_get_area_of_use(NativeRuntime.GetContext(), this) is object[] extent
                     ? new AreaOfUse
                       {
-                          WestLongitude = (double)extent[0],
-                          SouthLatitude = (double)extent[1],
-                          EastLongitude = (double)extent[2],
-                          NorthLatitude = (double)extent[3],
+                          West = (double)extent[0],
+                          South = (double)extent[1],
+                          East = (double)extent[2],
+                          North = (double)extent[3],
                           Name = (string)extent[4]
                       }
                     : null;

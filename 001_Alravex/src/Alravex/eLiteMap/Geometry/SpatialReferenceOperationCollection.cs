@@ -31,16 +31,16 @@ namespace Alravex.eLiteMap.Geometry
 
             foreach (SpatialReferenceOperation possibility in this)
             {
-                if (possibility.From.EquivalentTo(a) && possibility.To.EquivalentTo(b))
+                if (possibility.Source.Equals(a) && possibility.Target.Equals(b))
                 {
                     foundDirect = true;
                     yield return new SpatialReferenceOperation[] { possibility };
                 }
 
-                if (possibility.To.EquivalentTo(a) && possibility.From.EquivalentTo(b))
+                if (possibility.Target.Equals(a) && possibility.Source.Equals(b))
                 {
                     foundDirect = true;
-                    yield return new SpatialReferenceOperation[] { possibility.Reverse };
+                    yield return new SpatialReferenceOperation[] { possibility.Inv };
                 }
             }
 
@@ -77,9 +77,9 @@ namespace Alravex.eLiteMap.Geometry
         {
             // A rotate-or-inverse pair is closed with a single computed step instead of searching
             // the stored operations, and nothing further is explored from here.
-            if ((a.IsRotateOrInverse && a.Inverse.EquivalentTo(b)) || (b.IsRotateOrInverse && b.Inverse.EquivalentTo(a)))
+            if ((a.IsRotateOrInverse && a.Inverse.Equals(b)) || (b.IsRotateOrInverse && b.Inverse.Equals(a)))
             {
-                previousList.Add(a.DifferenceTo(b));
+                previousList.Add(new SpatialReferenceOperation(a, b));
                 // Yields a copy because previousList keeps being modified as the search
                 // backtracks; the caller's array must not change afterwards.
                 yield return previousList.ToArray();
@@ -95,13 +95,13 @@ namespace Alravex.eLiteMap.Geometry
             {
                 previousList.Add(possibility);
 
-                if (possibility.To.EquivalentTo(b))
+                if (possibility.Target.Equals(b))
                 {
                     yield return previousList.ToArray();
                 }
                 else
                 {
-                    foreach (SpatialReferenceOperation[] discoveredPath in FindTransformationChains(possibility.To, b, previousList, previousWkt))
+                    foreach (SpatialReferenceOperation[] discoveredPath in FindTransformationChains(possibility.Target, b, previousList, previousWkt))
                     {
                         yield return discoveredPath;
                     }
@@ -119,7 +119,7 @@ namespace Alravex.eLiteMap.Geometry
         {
             foreach (SpatialReference alreadyInList in inList)
             {
-                if (alreadyInList.EquivalentTo(containing))
+                if (alreadyInList.Equals(containing))
                     return true;
             }
 
@@ -130,7 +130,7 @@ namespace Alravex.eLiteMap.Geometry
         {
             foreach (SpatialReferenceOperation possibility in StartingFrom(a))
             {
-                if (ContainsSpatialReference(possibility.To, previousWkt) == false)
+                if (ContainsSpatialReference(possibility.Target, previousWkt) == false)
                     yield return possibility;
             }
         }
@@ -140,16 +140,16 @@ namespace Alravex.eLiteMap.Geometry
             // The step to a's own inverse comes before the stored operations, so it is tried
             // first.
             if (a.IsRotateOrInverse)
-                yield return a.DifferenceTo(a.Inverse);
+                yield return new SpatialReferenceOperation(a, a.Inverse);
 
             foreach (SpatialReferenceOperation possibility in this)
             {
-                if (a.EquivalentTo(possibility.From))
+                if (a.Equals(possibility.Source))
                     yield return possibility;
 
                 // Operations stored in the opposite direction are also usable, via their Reverse.
-                if (a.EquivalentTo(possibility.To))
-                    yield return possibility.Reverse;
+                if (a.Equals(possibility.Target))
+                    yield return possibility.Inv;
             }
         }
     }

@@ -2,7 +2,6 @@ using Alravex.eLiteMap.Geometry;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TGenFusek;
 
 namespace Alravex.eLiteMap.Geometry
 {
@@ -51,7 +50,7 @@ namespace Alravex.eLiteMap.Geometry
             var xy_centroid = geometry.Centroid();
             if (xy_centroid == null)
                 return null;
-            if (geometry.HasZs() == false)
+            if (geometry.HasZs == false)
                 return new Point3(xy_centroid.Value, 0.0);
             // Geometries that carry Z values but have a single vertex cannot form a segment, so
             // the Z of that vertex is taken as it stands.
@@ -267,6 +266,22 @@ namespace Alravex.eLiteMap.Geometry
         /// Calculates the area of a polygon Geometry
         /// </summary>
         /// <remarks>For a Polyline or other geometries returns 0. The area is calculated always in the Planar Method. The value is signed, meaning that clock wise will return a positive value while counter clockwise returns negative on geographic and mathematical coordinate system.</remarks>
+        /// <summary>
+        /// The length on WGS84, in meters, for a geometry without a spatial reference.
+        /// </summary>
+        private static double GeodeticDistanceOnWGS84Ex(Geometry geometry)
+        {
+            return NativeMethods.TopologicalOperator.GeodesicLength(NativeRuntime.GetId(), geometry, SpatialReference.WGS84, (int)Units.Meters);
+        }
+
+        /// <summary>
+        /// The area on WGS84, in square meters, for a geometry without a spatial reference.
+        /// </summary>
+        private static double GeodeticAreaOnWGS84Ex(Geometry geometry)
+        {
+            return NativeMethods.TopologicalOperator.GeodesicArea(NativeRuntime.GetId(), geometry, SpatialReference.WGS84, (int)AreaUnits.SquareMeters);
+        }
+
         public static double Area(this Geometry geometry)
         {
             return NativeMethods.TopologicalOperator.Area(NativeRuntime.GetId(), geometry);

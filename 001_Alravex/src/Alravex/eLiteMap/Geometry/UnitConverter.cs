@@ -1,5 +1,4 @@
 using Alravex.eLiteMap.Geometry;
-using TGenFusek;
 
 namespace Alravex.eLiteMap.Geometry
 {

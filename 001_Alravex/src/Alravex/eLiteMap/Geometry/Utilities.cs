@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Alravex.eLiteMap.Geometry;
-using eLiteMap.Shared.Graphics;
 using System.Linq;
-using TGenFusek;
 
 namespace Alravex.eLiteMap.Geometry
 {

@@ -131,6 +131,14 @@ namespace Alravex.eLiteMap.IO
         }
 
         /// <summary>
+        /// Watching stops on both paths, so the native watcher never outlives this object.
+        /// </summary>
+        protected virtual void Dispose(bool disposing)
+        {
+            this.EnableRaisingEvents = false;
+        }
+
+        /// <summary>
         /// Each accessor adds or removes handlers with a compare-exchange loop that retries until
         /// no other thread changed the field in between, so concurrent subscribers are not lost.
         /// </summary>
@@ -324,6 +332,6 @@ namespace Alravex.eLiteMap.IO
         /// Stored in a static field so the function pointer stays valid for every watcher for the
         /// life of the process.
         /// </summary>
-        private static IntPtr s_nativeCallback = NativeHandles.CreateFunctionPointer(new NativeWatcherCallback(OnNativeCallback));
+        private static IntPtr s_nativeCallback = NativeHandles.CreateFunctionPointer(new NativeWatcherCallback(OnNativeCallback)).Build();
     }
 }

@@ -15,7 +15,7 @@ namespace Alravex.eLiteMap.IO
         /// Creates a new engine object on the current runtime and wraps its handle.
         /// </summary>
         public NumericFormat()
-                : this(Implementation.NumericFormatImp.Create(NativeRuntime.Current()))
+                : this(Implementation.NumericFormatImp.Create(NativeRuntime.Current))
         {
         }
 
@@ -36,11 +36,11 @@ namespace Alravex.eLiteMap.IO
         {
             get
             {
-                return (NumericAlignment)Implementation.NumericFormatImp.NativeMethods.get_AlignmentOption(NativeRuntime.Current(), this);
+                return (NumericAlignment)Implementation.NumericFormatImp.NativeMethods.get_AlignmentOption(NativeRuntime.Current, this);
             }
             set
             {
-                Implementation.NumericFormatImp.NativeMethods.set_AlignmentOption(NativeRuntime.Current(), this, (int)value);
+                Implementation.NumericFormatImp.NativeMethods.set_AlignmentOption(NativeRuntime.Current, this, (int)value);
             }
         }
 
@@ -48,11 +48,11 @@ namespace Alravex.eLiteMap.IO
         {
             get
             {
-                return Implementation.NumericFormatImp.NativeMethods.get_AlignmentWidth(NativeRuntime.Current(), this);
+                return Implementation.NumericFormatImp.NativeMethods.get_AlignmentWidth(NativeRuntime.Current, this);
             }
             set
             {
-                Implementation.NumericFormatImp.NativeMethods.set_AlignmentWidth(NativeRuntime.Current(), this, value);
+                Implementation.NumericFormatImp.NativeMethods.set_AlignmentWidth(NativeRuntime.Current, this, value);
             }
         }
 
@@ -60,11 +60,11 @@ namespace Alravex.eLiteMap.IO
         {
             get
             {
-                return (RoundingOption)Implementation.NumericFormatImp.NativeMethods.get_RoundingOption(NativeRuntime.Current(), this);
+                return (RoundingOption)Implementation.NumericFormatImp.NativeMethods.get_RoundingOption(NativeRuntime.Current, this);
             }
             set
             {
-                Implementation.NumericFormatImp.NativeMethods.set_RoundingOption(NativeRuntime.Current(), this, (int)value);
+                Implementation.NumericFormatImp.NativeMethods.set_RoundingOption(NativeRuntime.Current, this, (int)value);
             }
         }
 
@@ -72,11 +72,11 @@ namespace Alravex.eLiteMap.IO
         {
             get
             {
-                return Implementation.NumericFormatImp.NativeMethods.get_RoundingValue(NativeRuntime.Current(), this);
+                return Implementation.NumericFormatImp.NativeMethods.get_RoundingValue(NativeRuntime.Current, this);
             }
             set
             {
-                Implementation.NumericFormatImp.NativeMethods.set_RoundingValue(NativeRuntime.Current(), this, value);
+                Implementation.NumericFormatImp.NativeMethods.set_RoundingValue(NativeRuntime.Current, this, value);
             }
         }
 
@@ -84,11 +84,11 @@ namespace Alravex.eLiteMap.IO
         {
             get
             {
-                return Implementation.NumericFormatImp.NativeMethods.get_ShowPlusSign(NativeRuntime.Current(), this);
+                return Implementation.NumericFormatImp.NativeMethods.get_ShowPlusSign(NativeRuntime.Current, this);
             }
             set
             {
-                Implementation.NumericFormatImp.NativeMethods.set_ShowPlusSign(NativeRuntime.Current(), this, value);
+                Implementation.NumericFormatImp.NativeMethods.set_ShowPlusSign(NativeRuntime.Current, this, value);
             }
         }
 
@@ -96,11 +96,11 @@ namespace Alravex.eLiteMap.IO
         {
             get
             {
-                return Implementation.NumericFormatImp.NativeMethods.get_UseSeparator(NativeRuntime.Current(), this);
+                return Implementation.NumericFormatImp.NativeMethods.get_UseSeparator(NativeRuntime.Current, this);
             }
             set
             {
-                Implementation.NumericFormatImp.NativeMethods.set_UseSeparator(NativeRuntime.Current(), this, value);
+                Implementation.NumericFormatImp.NativeMethods.set_UseSeparator(NativeRuntime.Current, this, value);
             }
         }
 
@@ -108,11 +108,11 @@ namespace Alravex.eLiteMap.IO
         {
             get
             {
-                return Implementation.NumericFormatImp.NativeMethods.get_ZeroPad(NativeRuntime.Current(), this);
+                return Implementation.NumericFormatImp.NativeMethods.get_ZeroPad(NativeRuntime.Current, this);
             }
             set
             {
-                Implementation.NumericFormatImp.NativeMethods.set_ZeroPad(NativeRuntime.Current(), this, value);
+                Implementation.NumericFormatImp.NativeMethods.set_ZeroPad(NativeRuntime.Current, this, value);
             }
         }
 
@@ -121,7 +121,7 @@ namespace Alravex.eLiteMap.IO
         /// </summary>
         public string ConvertValue(object value)
         {
-            return ValueConverter.Convert(NativeRuntime.Current(), this, value);
+            return ValueConverter.Convert(NativeRuntime.Current, this, value);
         }
     }
 
@@ -132,7 +132,7 @@ namespace Alravex.eLiteMap.IO
     public class FractionFormat : StreamSerialize, IValueFormat
     {
         public FractionFormat()
-                : this(Implementation.FractionFormatImp.Create(NativeRuntime.Current()))
+                : this(Implementation.FractionFormatImp.Create(NativeRuntime.Current))
         {
         }
 
@@ -145,11 +145,11 @@ namespace Alravex.eLiteMap.IO
         {
             get
             {
-                return (FractionOption)Implementation.FractionFormatImp.NativeMethods.get_FractionOption(NativeRuntime.Current(), this);
+                return (FractionOption)Implementation.FractionFormatImp.NativeMethods.get_FractionOption(NativeRuntime.Current, this);
             }
             set
             {
-                Implementation.FractionFormatImp.NativeMethods.set_FractionOption(NativeRuntime.Current(), this, (int)value);
+                Implementation.FractionFormatImp.NativeMethods.set_FractionOption(NativeRuntime.Current, this, (int)value);
             }
         }
 
@@ -157,17 +157,17 @@ namespace Alravex.eLiteMap.IO
         {
             get
             {
-                return Implementation.FractionFormatImp.NativeMethods.get_FractionFactor(NativeRuntime.Current(), this);
+                return Implementation.FractionFormatImp.NativeMethods.get_FractionFactor(NativeRuntime.Current, this);
             }
             set
             {
-                Implementation.FractionFormatImp.NativeMethods.set_FractionFactor(NativeRuntime.Current(), this, value);
+                Implementation.FractionFormatImp.NativeMethods.set_FractionFactor(NativeRuntime.Current, this, value);
             }
         }
 
         public string ConvertValue(object value)
         {
-            return ValueConverter.Convert(NativeRuntime.Current(), this, value);
+            return ValueConverter.Convert(NativeRuntime.Current, this, value);
         }
     }
 
@@ -178,7 +178,7 @@ namespace Alravex.eLiteMap.IO
     public class ScientificFormat : StreamSerialize, IValueFormat
     {
         public ScientificFormat()
-                : this(Implementation.ScientificFormatImp.Create(NativeRuntime.Current()))
+                : this(Implementation.ScientificFormatImp.Create(NativeRuntime.Current))
         {
         }
 
@@ -191,17 +191,17 @@ namespace Alravex.eLiteMap.IO
         {
             get
             {
-                return Implementation.ScientificFormatImp.NativeMethods.get_DecimalPlaces(NativeRuntime.Current(), this);
+                return Implementation.ScientificFormatImp.NativeMethods.get_DecimalPlaces(NativeRuntime.Current, this);
             }
             set
             {
-                Implementation.ScientificFormatImp.NativeMethods.set_DecimalPlaces(NativeRuntime.Current(), this, value);
+                Implementation.ScientificFormatImp.NativeMethods.set_DecimalPlaces(NativeRuntime.Current, this, value);
             }
         }
 
         public string ConvertValue(object value)
         {
-            return ValueConverter.Convert(NativeRuntime.Current(), this, value);
+            return ValueConverter.Convert(NativeRuntime.Current, this, value);
         }
     }
 
@@ -213,7 +213,7 @@ namespace Alravex.eLiteMap.IO
     public class PercentageFormat : NumericFormat
     {
         public PercentageFormat()
-                : this(Implementation.PercentageFormatImp.Create(NativeRuntime.Current()))
+                : this(Implementation.PercentageFormatImp.Create(NativeRuntime.Current))
         {
         }
 
@@ -226,11 +226,11 @@ namespace Alravex.eLiteMap.IO
         {
             get
             {
-                return Implementation.PercentageFormatImp.NativeMethods.get_AdjustPercentage(NativeRuntime.Current(), this);
+                return Implementation.PercentageFormatImp.NativeMethods.get_AdjustPercentage(NativeRuntime.Current, this);
             }
             set
             {
-                Implementation.PercentageFormatImp.NativeMethods.set_AdjustPercentage(NativeRuntime.Current(), this, value);
+                Implementation.PercentageFormatImp.NativeMethods.set_AdjustPercentage(NativeRuntime.Current, this, value);
             }
         }
     }
@@ -243,7 +243,7 @@ namespace Alravex.eLiteMap.IO
     public class RateFormat : NumericFormat
     {
         public RateFormat()
-                : this(Implementation.RateFormatImp.Create(NativeRuntime.Current()))
+                : this(Implementation.RateFormatImp.Create(NativeRuntime.Current))
         {
         }
 
@@ -256,11 +256,11 @@ namespace Alravex.eLiteMap.IO
         {
             get
             {
-                return Implementation.RateFormatImp.NativeMethods.get_RateFactor(NativeRuntime.Current(), this);
+                return Implementation.RateFormatImp.NativeMethods.get_RateFactor(NativeRuntime.Current, this);
             }
             set
             {
-                Implementation.RateFormatImp.NativeMethods.set_RateFactor(NativeRuntime.Current(), this, value);
+                Implementation.RateFormatImp.NativeMethods.set_RateFactor(NativeRuntime.Current, this, value);
             }
         }
 
@@ -268,11 +268,11 @@ namespace Alravex.eLiteMap.IO
         {
             get
             {
-                return Implementation.RateFormatImp.NativeMethods.get_RateString(NativeRuntime.Current(), this);
+                return Implementation.RateFormatImp.NativeMethods.get_RateString(NativeRuntime.Current, this);
             }
             set
             {
-                Implementation.RateFormatImp.NativeMethods.set_RateString(NativeRuntime.Current(), this, value);
+                Implementation.RateFormatImp.NativeMethods.set_RateString(NativeRuntime.Current, this, value);
             }
         }
     }

@@ -12,11 +12,11 @@ namespace Alravex.eLiteMap.IO
         {
             get
             {
-                return Implementation.SerializationContextImp.NativeMethods.get_BasePath(NativeRuntime.Current());
+                return Implementation.SerializationContextImp.NativeMethods.get_BasePath(NativeRuntime.Current);
             }
             set
             {
-                Implementation.SerializationContextImp.NativeMethods.set_BasePath(NativeRuntime.Current(), value);
+                Implementation.SerializationContextImp.NativeMethods.set_BasePath(NativeRuntime.Current, value);
             }
         }
     }

@@ -30,14 +30,14 @@ namespace Alravex.eLiteMap.IO
             NativeStream nativeStream = stream as NativeStream;
             if (nativeStream != null)
             {
-                Implementation.StreamSerializeImp.NativeMethods.Save(NativeRuntime.Current(), this, ContentHandleGetter.GetHandle(nativeStream));
+                Implementation.StreamSerializeImp.NativeMethods.Save(NativeRuntime.Current, this, ContentHandleGetter.GetHandle(nativeStream));
                 // Keeps the wrapper alive until the native call returns, so its handle cannot be
                 // released mid-call.
                 GC.KeepAlive(nativeStream);
             }
             else
             {
-                Implementation.StreamSerializeImp.NativeMethods.Save(NativeRuntime.Current(), this, ContentWrapper.Wrap(stream));
+                Implementation.StreamSerializeImp.NativeMethods.Save(NativeRuntime.Current, this, ContentWrapper.Wrap(stream));
             }
         }
 
@@ -46,12 +46,12 @@ namespace Alravex.eLiteMap.IO
             NativeStream nativeStream = stream as NativeStream;
             if (nativeStream != null)
             {
-                Implementation.StreamSerializeImp.NativeMethods.Load(NativeRuntime.Current(), this, ContentHandleGetter.GetHandle(nativeStream));
+                Implementation.StreamSerializeImp.NativeMethods.Load(NativeRuntime.Current, this, ContentHandleGetter.GetHandle(nativeStream));
                 GC.KeepAlive(nativeStream);
             }
             else
             {
-                Implementation.StreamSerializeImp.NativeMethods.Load(NativeRuntime.Current(), this, ContentWrapper.Wrap(stream));
+                Implementation.StreamSerializeImp.NativeMethods.Load(NativeRuntime.Current, this, ContentWrapper.Wrap(stream));
             }
         }
 
@@ -60,12 +60,12 @@ namespace Alravex.eLiteMap.IO
             NativeStream nativeStream = stream as NativeStream;
             if (nativeStream != null)
             {
-                Implementation.StreamSerializeImp.NativeMethods.Serialize(NativeRuntime.Current(), this, ContentHandleGetter.GetHandle(nativeStream));
+                Implementation.StreamSerializeImp.NativeMethods.Serialize(NativeRuntime.Current, this, ContentHandleGetter.GetHandle(nativeStream));
                 GC.KeepAlive(nativeStream);
             }
             else
             {
-                Implementation.StreamSerializeImp.NativeMethods.Serialize(NativeRuntime.Current(), this, ContentWrapper.Wrap(stream));
+                Implementation.StreamSerializeImp.NativeMethods.Serialize(NativeRuntime.Current, this, ContentWrapper.Wrap(stream));
             }
         }
 
@@ -80,14 +80,14 @@ namespace Alravex.eLiteMap.IO
             {
                 try
                 {
-                    return HandleExtensions.ToObject<StreamSerialize>(Implementation.StreamSerializeImp.NativeMethods.Deserialize(NativeRuntime.Current(), ContentHandleGetter.GetHandle(nativeStream)));
+                    return HandleExtensions.ToObject<StreamSerialize>(Implementation.StreamSerializeImp.NativeMethods.Deserialize(NativeRuntime.Current, ContentHandleGetter.GetHandle(nativeStream)));
                 }
                 finally
                 {
                     GC.KeepAlive(nativeStream);
                 }
             }
-            return HandleExtensions.ToObject<StreamSerialize>(Implementation.StreamSerializeImp.NativeMethods.Deserialize(NativeRuntime.Current(), ContentWrapper.Wrap(stream)));
+            return HandleExtensions.ToObject<StreamSerialize>(Implementation.StreamSerializeImp.NativeMethods.Deserialize(NativeRuntime.Current, ContentWrapper.Wrap(stream)));
         }
 
         /// <summary>

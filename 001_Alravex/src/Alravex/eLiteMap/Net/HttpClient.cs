@@ -22,7 +22,7 @@ namespace Alravex.eLiteMap.Net
     /// Свойства HTTP запроса позволяют задать HTTP метод в свойстве Method, путь в Uri, а также набор необходимых HTTP заголовков.
     /// <seealso href="http://www.w3.org/Protocols/rfc2616/rfc2616-sec5.html">Спецификация HTTP запроса</seealso>.
     /// </remarks>
-    public class HttpClient : RefCountedNativeObject
+    public partial class HttpClient : RefCountedNativeObject
     {
         /// <summary>
         /// Создает экземпляр класса HttpClient.

@@ -11,7 +11,7 @@ namespace Alravex.eLiteMap.Net
    /// Позволяет задать HTTP метод в свойстве Method, путь в Uri, а также набор необходимых HTTP заголовков.
    /// <seealso href="http://www.w3.org/Protocols/rfc2616/rfc2616-sec5.html">Спецификация HTTP запроса</seealso>
    /// </remarks>
-   public class HttpRequest : RefCountedNativeObject
+   public partial class HttpRequest : RefCountedNativeObject
    {
         /// <summary>
         /// Created lazily on first access to Headers and then reused.

@@ -41,7 +41,7 @@ namespace Alravex.eLiteMap.Net
                 var nativeStream = value as NativeStream;
                 if (nativeStream != null)
                 {
-                    Module.JNI.HttpResponse__SetContentNative(this, nativeStream.NativePointer);
+                    Module.JNI.HttpResponse__SetContentNative(this, nativeStream.Handle);
                     // Keeps the managed stream reachable until the native call has taken its
                     // pointer.
                     GC.KeepAlive(nativeStream);

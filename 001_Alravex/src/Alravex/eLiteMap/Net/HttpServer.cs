@@ -50,7 +50,7 @@ namespace Alravex.eLiteMap.Net
             {
                 // The handler's response goes back as its native pointer; a null response makes
                 // this line throw.
-                return handler(JString.Get(s), JString.Get(su), new HttpRequest(r)).NativePointer;
+                return handler(JString.Get(s), JString.Get(su), new HttpRequest(r)).Handle;
             };
 
             IntPtr nativeCallback = Marshal.GetFunctionPointerForDelegate(callback);

@@ -5,7 +5,7 @@ namespace Alravex.eLiteMap.Rendering
     /// <summary>
     /// Базовый класс для всех механизмов отрисовки.
     /// </summary>
-    public class Renderer : RefCountedNativeObject
+    public partial class Renderer : RefCountedNativeObject
     {
         /// <summary>
         /// Internal, so only this assembly wraps native renderer handles.

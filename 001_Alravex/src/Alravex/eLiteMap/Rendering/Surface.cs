@@ -8,7 +8,7 @@ namespace Alravex.eLiteMap.Rendering
     /// <summary>
     /// Поверхность, на которую осуществляется отрисовка объектов.
     /// </summary>
-    public class Surface : RefCountedNativeObject
+    public partial class Surface : RefCountedNativeObject
     {
         /// <summary>
         /// Возникает, когда поверхность требует перерисовки.
@@ -68,7 +68,7 @@ namespace Alravex.eLiteMap.Rendering
             // A weak handle keeps the callback from holding the surface alive on its own.
             onNeedRefreshHandlerHandle = NativeHandles.AllocateHandle(this, onNeedRefreshHandler, GCHandleType.Weak);
             // The registration id is kept so OnDestroy can unregister exactly this callback.
-            renderSurfaceOnNeedRefreshRegId = ImageServiceRenderer_Surface_SetOnNeedRefresh(NativeRuntime.GetBridge(), this, onNeedRefreshHandlerHandle);
+            renderSurfaceOnNeedRefreshRegId = Surface_SetOnNeedRefresh(NativeRuntime.GetBridge(), this, onNeedRefreshHandlerHandle);
         }
 
         /// <summary>
@@ -79,11 +79,11 @@ namespace Alravex.eLiteMap.Rendering
         {
             // Unregister before freeing the handle so native code cannot call back with a freed
             // handle.
-            ImageServiceRenderer_Surface_RemoveOnNeedRefresh(NativeRuntime.GetBridge(), this, renderSurfaceOnNeedRefreshRegId);
+            Surface_RemoveOnNeedRefresh(NativeRuntime.GetBridge(), this, renderSurfaceOnNeedRefreshRegId);
             // Frees the weak handle only after the callback is gone, then destroys the native
             // object.
             GcHandleReleaser.Release(onNeedRefreshHandlerHandle);
-            return RefCountedObjectDestroyer.Destroy(this, handle);
+            return base.OnDestroy(handle);
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace Alravex.eLiteMap.Search
 		private long _oid;
 		private string _caption;
 		private string _layerCaption;
-		private Point _labelPoint;
+		private Point? _labelPoint;
 		private SpatialReference _spatialReference;
 		private FeatureLayer _layer;
 		
@@ -43,12 +43,12 @@ namespace Alravex.eLiteMap.Search
 		{
 			// The spatial reference and layer caption come from the identified row's layer rather
 			// than the row itself.
-			SpatialReference = identifyRow.Layer.SpatialReference;
-			Layer = identifyRow.Layer;
-			Oid = identifyRow.Oid;
+			SpatialReference = identifyRow.FeatureLayer.SpatialReference;
+			Layer = identifyRow.FeatureLayer;
+			Oid = identifyRow.OID;
 			Caption = identifyRow.Caption;
-			LayerCaption = identifyRow.Layer.Caption;
-			LabelPoint = identifyRow.LabelPoint;
+			LayerCaption = identifyRow.FeatureLayer.Name;
+			LabelPoint = identifyRow.ClosestPoint;
 		}
 
 		/// <summary>
@@ -63,8 +63,8 @@ namespace Alravex.eLiteMap.Search
 			Oid = oid;
 			// The caption falls back to the layer caption, so Caption and LayerCaption are equal
 			// for results built this way.
-			Caption = featureLayer.Caption;
-			LayerCaption = featureLayer.Caption;
+			Caption = featureLayer.Name;
+			LayerCaption = featureLayer.Name;
 			Layer = featureLayer;
 		}
 
@@ -116,7 +116,7 @@ namespace Alravex.eLiteMap.Search
 		/// <summary>
 		/// TCX.14529.8: Gets the label point of the row represented by the search result.
 		/// </summary>
-		public Point LabelPoint
+		public Point? LabelPoint
 		{
 			get
 			{
@@ -179,7 +179,7 @@ namespace Alravex.eLiteMap.Search
 		{
 			// The current row is released before the cursor itself is unreferenced.
 			NativeSearch.Api.EltWSltEnd(NativeRuntime.EngineHandle, _self);
-			return NativeSearch.Api.EltWSltUnref(this, handle);
+			return base.OnDestroy(handle);
 		}
 
 		/// <summary>

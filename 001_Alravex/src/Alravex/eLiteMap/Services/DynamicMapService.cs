@@ -60,7 +60,7 @@ namespace Alravex.eLiteMap.Services
         protected override Renderer CreateRendererBase(MapView mapView)
         {
             var renderer = new DynamicMapRenderer(mapView);
-            renderer.Map = this.Map;
+            renderer.AddMap(this.Map);
             return renderer;
         }
 

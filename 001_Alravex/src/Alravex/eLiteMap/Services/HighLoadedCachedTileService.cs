@@ -7,9 +7,6 @@ using System.Threading.Tasks;
 using Alravex.eLiteMap.Geodatabase;
 using Alravex.eLiteMap.Geometry;
 using Alravex.eLiteMap.Storage.CMF;
-using Alravex.eLiteMap.Text;
-using Alravex.eLiteMap.Toolkit;
-using eLiteMap.Shared.Engine;
 
 namespace Alravex.eLiteMap.Services {
     /// <summary>
@@ -62,13 +59,13 @@ namespace Alravex.eLiteMap.Services {
         /// <param name="level">The level to invalidate.</param>
         public void Invalidate(Envelope extent, Int32 level) {
             // An empty extent returns before any clipping or native call.
-            if (extent.IsEmpty) {
+            if (extent.Incorrect()) {
                 return;
             }
 
             // Clipping to the service extent keeps the coordinates sent to the native call inside
             // the tiled area.
-            extent = extent.Intersect(this.Extent, null);
+            extent = extent.Intersect(this.FullExtent);
 
             NativeHighLoadedCachedTileService_Invalidate(this, extent.XMin, extent.YMin, extent.XMax, extent.YMax, level);
         }
@@ -142,7 +139,7 @@ namespace Alravex.eLiteMap.Services {
             // Each task is expanded to one snapped extent per level, then grouped by level so a
             // batch only ever holds a single level. Batches hold up to 10240 extents, and each
             // batch becomes one Task.Run.
-            foreach (var group in tasks.SelectMany(this.SplitInvalidationTask).GroupBy(e => e.First)) {
+            foreach (var group in tasks.SelectMany(this.SplitInvalidationTask).GroupBy(e => e.Key)) {
                 foreach (var batch in group.Batch(10240)) {
                     // Cancellation is only checked between batches. A batch that is already
                     // running still sees the token inside InvalidateInternal.
@@ -150,7 +147,7 @@ namespace Alravex.eLiteMap.Services {
                         yield break;
                     }
 
-                    yield return this.InvalidateAsync(batch.Select(e => e.Second), group.Key, cancellationToken);
+                    yield return this.InvalidateAsync(batch.Select(e => e.Value), group.Key, cancellationToken);
                 }
             }
         }
@@ -164,7 +161,7 @@ namespace Alravex.eLiteMap.Services {
         private void InvalidateInternal(IEnumerable<Envelope> extents, Int32 level, CancellationToken cancellationToken) {
             // The batch's extents are united so overlapping snapped extents are not invalidated
             // twice.
-            var extent = extents.Select(e => e.CreateGeometry()).Unite();
+            var extent = extents.Select(e => e.ToGeometry()).Union();
 
             // Every distinct vertex Y becomes a slice boundary. Slicing the union into horizontal
             // bands turns it into rectangle-like parts whose envelopes can be sent to Invalidate.
@@ -175,12 +172,12 @@ namespace Alravex.eLiteMap.Services {
             // With fewer than two distinct Y values there are no bands, so nothing is invalidated.
             for (var i = 0; i < intervals.Length - 1 && !cancellationToken.IsCancellationRequested; ++i) {
                 var quad = new Envelope(bounds.XMin, intervals[i], bounds.XMax, intervals[i + 1], bounds.SpatialReference);
-                var clippedExtent = extent.Intersect(quad.CreateGeometry());
+                var clippedExtent = extent.Intersect(quad.ToGeometry());
 
-                // Only MultiPolygon results are walked. A band that clips to any other geometry
-                // type is skipped.
-                if (clippedExtent != null && clippedExtent.GeometryType == GeometryType.MultiPolygon) {
-                    foreach (var part in clippedExtent.Parts) {
+                // Only polygon results are walked, part by part. A band that clips to any other
+                // geometry type is skipped.
+                if (clippedExtent != null && clippedExtent.Type == GeometryType.Polygon) {
+                    foreach (var part in clippedExtent.Explode()) {
                         if (cancellationToken.IsCancellationRequested) {
                             return;
                         }
@@ -192,21 +189,21 @@ namespace Alravex.eLiteMap.Services {
         }
 
         private Envelope GetTileKeyExtent(Envelope extent, Int32 level) {
-            extent = extent.Intersect(this.Extent, null);
+            extent = extent.Intersect(this.FullExtent);
 
             // Left and top are clamped to the origin because column and row indices are measured
             // from it. Space left of or above the origin has no tile keys.
             extent.XMin = Math.Max(extent.XMin, this.Origin.X);
             extent.YMax = Math.Min(extent.YMax, this.Origin.Y);
 
-            // One key cell spans a block of InvalidatorDilution tiles, each tile being IntervalX
+            // One key cell spans a block of InvalidatorDilution tiles, each tile being TileWidth
             // pixels at the level's resolution. Snapping to these cells makes nearby extents on
             // one level share exact bounds.
-            var xSize = this.Levels[level].Resolution * this.IntervalX * this.InvalidatorDilution;
-            var ySize = this.Levels[level].Resolution * this.IntervalY * this.InvalidatorDilution;
+            var xSize = this.Levels[level].Resolution * this.TileWidth * this.InvalidatorDilution;
+            var ySize = this.Levels[level].Resolution * this.TileHeight * this.InvalidatorDilution;
 
             // The check comes after the clamps, so an extent clamped to nothing also returns null.
-            if (extent.IsEmpty) {
+            if (extent.Incorrect()) {
                 return null;
             }
 
@@ -228,6 +225,13 @@ namespace Alravex.eLiteMap.Services {
             result.YMax = this.Origin.Y - ySize * maxRow;
 
             return result;
+        }
+
+        /// <summary>
+        /// The number of tiles along each side of an invalidation key cell.
+        /// </summary>
+        internal virtual Int32 InvalidatorDilution {
+            get { return 1; }
         }
 
         internal override Int32 MaxConcurrency {
@@ -265,8 +269,8 @@ namespace Alravex.eLiteMap.Services {
         /// GetTileKeyExtent returns null when the clipped extent is empty, and that null is passed
         /// through as the pair's second value.
         /// </summary>
-        private IEnumerable<Pair<Int32, Envelope>> SplitInvalidationTask(InvalidateTask task) {
-            return task.Levels.Select(i => new Pair<Int32, Envelope>(i, this.GetTileKeyExtent(task.Extent, i)));
+        private IEnumerable<KeyValuePair<Int32, Envelope>> SplitInvalidationTask(InvalidateTask task) {
+            return task.Levels.Select(i => new KeyValuePair<Int32, Envelope>(i, this.GetTileKeyExtent(task.Extent, i)));
         }
     }
 }

@@ -35,10 +35,10 @@ namespace Alravex.eLiteMap.Services
         {
             // Width and height are checked before any native work, so a zero or negative size
             // throws ArgumentException instead of reaching the native call.
-            if (parameters.Width <= 0)
+            if (parameters.ImageWidth <= 0)
                 throw new ArgumentException(msgs.ERR_IMAGE_WIDTH_NOT_VALID);
 
-            if (parameters.Height <= 0)
+            if (parameters.ImageHeight <= 0)
                 throw new ArgumentException(msgs.ERR_IMAGE_HEIGHT_NOT_VALID);
 
             NativeEngineBridge m_km = NativeRuntime.GetBridge();
@@ -48,11 +48,11 @@ namespace Alravex.eLiteMap.Services
             double maxY = parameters.Extent.YMax;
             IntPtr iRef;
             SpatialReference sref = parameters.Extent.SpatialReference;
-            int dpi = parameters.DpiOfOutput;
-            int width = parameters.Width;
-            int height = parameters.Height;
-            int[] infoLayerIds = parameters.VisibleMapLayerIndices;
-            IDictionary<int, QueryFilter> definitionFilterQueries = parameters.LayerQueries;
+            int dpi = parameters.Dpi;
+            int width = parameters.ImageWidth;
+            int height = parameters.ImageHeight;
+            int[] infoLayerIds = parameters.LayerIds;
+            IDictionary<int, QueryFilter> definitionFilterQueries = parameters.LayerDefs;
             // Layer queries are passed as native objects keyed by layer index; a null dictionary
             // stays null rather than becoming an empty one.
             Dictionary<int, NativeObject> nativeDefinitionFilterQueries = definitionFilterQueries == null

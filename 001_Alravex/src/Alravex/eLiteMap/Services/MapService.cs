@@ -14,7 +14,7 @@ namespace Alravex.eLiteMap.Services
 	/// Base for map services backed by a native handle. The constructor is internal, so only this
 	/// assembly can derive from it and supply CreateRendererBase.
 	/// </summary>
-	public abstract class MapService : RefCountedNativeObject
+	public abstract partial class MapService : RefCountedNativeObject
 	{
 		protected abstract Rendering.Renderer CreateRendererBase (UI.MapView mapView);
 
@@ -24,13 +24,13 @@ namespace Alravex.eLiteMap.Services
 
 		public Envelope FullExtent {
 			get {
-				return Envelope.FromNative (MapServiceFullExtent (NativeRuntime.NativeHandle (), this), Handle);
+				return Envelope.FromArray (MapServiceFullExtent (NativeRuntime.NativeHandle (), this), SpatialReference);
 			}
 		}
 
 		public Envelope InitialExtent {
 			get {
-				return Envelope.FromNative (MapServiceInitialExtent (NativeRuntime.NativeHandle (), this), Handle);
+				return Envelope.FromArray (MapServiceInitialExtent (NativeRuntime.NativeHandle (), this), SpatialReference);
 			}
 		}
 
@@ -131,11 +131,11 @@ namespace Alravex.eLiteMap.Services
 			// Geometry and map extent must share one spatial reference, because only the
 			// geometry's reference is passed to the native call and the extent's coordinates are
 			// passed as raw numbers.
-			if (parameters.Geometry.SpatialReference != parameters.MapExtent.SpatialReference) {
+			if (parameters.Geometry.SpatialReference != parameters.Extent.SpatialReference) {
 				throw new ArgumentException (ResourceTableLoader.GetEntry (27443));
 			}
 
-			var layerDefinitions = parameters.LayerDefinitions;
+			var layerDefinitions = parameters.LayerDefs;
 			var dynamicLayers = parameters.DynamicLayers;
 			var timeExtent = parameters.TimeExtent;
 
@@ -147,35 +147,35 @@ namespace Alravex.eLiteMap.Services
 				this,
 				parameters.Geometry,
 				parameters.Geometry.SpatialReference,
-				parameters.MapExtent.XMin,
-				parameters.MapExtent.YMin,
-				parameters.MapExtent.XMax,
-				parameters.MapExtent.YMax,
-				parameters.Width,
-				parameters.Height,
+				parameters.Extent.XMin,
+				parameters.Extent.YMin,
+				parameters.Extent.XMax,
+				parameters.Extent.YMax,
+				parameters.DisplayWidth,
+				parameters.DisplayHeight,
 				parameters.Dpi,
 				parameters.Tolerance,
 				parameters.ReturnGeometry,
 				parameters.LayerIds,
 				layerDefinitions == null ? null : layerDefinitions.ToDictionary (pair => pair.Key, pair => (NativeObject)pair.Value),
 				dynamicLayers == null ? null : dynamicLayers.Cast<NativeObject> ().ToArray (),
-				(int)parameters.LayerOption,
+				(int)parameters.Layers,
 				recycling,
-				parameters.ReturnZ,
-				parameters.ReturnM,
+				parameters.IncludeClusterFeatures,
+				parameters.IncludeClusterOids,
 				context,
 				timeExtent == null ? (DateTime?)null : timeExtent.From,
 				timeExtent == null ? (DateTime?)null : timeExtent.To,
-				parameters.MaxAllowableOffset,
-				parameters.GeodatabaseVersion))) {
+				parameters.OutputSpatialReference,
+				parameters.ReturnSymbol))) {
 				// A null accessor yields an empty sequence rather than throwing.
 				if (accessor == null) {
 					yield break;
 				}
 
-				// Reads until NextFeature returns null. Leaving the loop early still disposes the
+				// Reads until GetFeature returns null. Leaving the loop early still disposes the
 				// accessor through the using block.
-				for (var feature = accessor.NextFeature (); feature != null; feature = accessor.NextFeature ()) {
+				for (var feature = accessor.GetFeature (); feature != null; feature = accessor.GetFeature ()) {
 					yield return feature;
 				}
 			}
@@ -217,15 +217,15 @@ namespace Alravex.eLiteMap.Services
 		/// </summary>
 		private IEnumerable<MapServiceFeature> FindCore (FindParameters parameters, bool recycling, RefCountedNativeHandle context)
 		{
-			var layerDefinitions = parameters.LayerDefinitions;
+			var layerDefinitions = parameters.LayerDefs;
 			var dynamicLayers = parameters.DynamicLayers;
 			var timeExtent = parameters.TimeExtent;
 
 			using (var accessor = HandleExtensions.ToObject<FeatureAccessor> (MapServiceFind (
 				NativeRuntime.NativeHandle (),
 				this,
-				parameters.SearchText,
-				parameters.SpatialReference,
+				parameters.Text,
+				parameters.OutputSpatialReference,
 				parameters.Contains,
 				parameters.ReturnGeometry,
 				parameters.LayerIds,
@@ -236,13 +236,13 @@ namespace Alravex.eLiteMap.Services
 				context,
 				timeExtent == null ? (DateTime?)null : timeExtent.From,
 				timeExtent == null ? (DateTime?)null : timeExtent.To,
-				parameters.MaxAllowableOffset,
-				parameters.GeodatabaseVersion))) {
+				parameters.Scale,
+				parameters.ReturnSymbol))) {
 				if (accessor == null) {
 					yield break;
 				}
 
-				for (var feature = accessor.NextFeature (); feature != null; feature = accessor.NextFeature ()) {
+				for (var feature = accessor.GetFeature (); feature != null; feature = accessor.GetFeature ()) {
 					yield return feature;
 				}
 			}

@@ -76,7 +76,7 @@ namespace Alravex.eLiteMap.Services
 		/// A wrapper is created from the native handle on every access. Nothing is cached on the
 		/// managed side.
 		/// </summary>
-		private IDictionary<string, object> Properties { get { return HandleExtensions.ToCreatedObject<NativePropertyBag>(cwz.tuc(NativeRuntime.snv(), this), handle => crf.tin(handle)); } }
+		internal IDictionary<string, object> Properties { get { return HandleExtensions.ToCreatedObject<NativePropertyBag>(cwz.tuc(NativeRuntime.snv(), this), handle => crf.tin(handle)); } }
 
 		/// <summary>
 		/// These are the plain attribute names for the settings above.

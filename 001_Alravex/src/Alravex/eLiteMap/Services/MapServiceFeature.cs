@@ -34,7 +34,7 @@ namespace Alravex.eLiteMap.Services
 			var geometry = _geometry;
 			if (geometry != null) NativeResources.tug (geometry);
 
-			return cir.srk (this, handle);
+			return base.OnDestroy (handle);
 		}
 
 		/// <summary>

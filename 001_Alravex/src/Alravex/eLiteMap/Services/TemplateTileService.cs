@@ -67,7 +67,7 @@ namespace Alravex.eLiteMap.Services
         /// </summary>
         static Units DefaultUnits
         {
-            get { return Units.Meter; }
+            get { return Units.Meters; }
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace Alravex.eLiteMap.Services
         static double[] CreateScales(int tileSize, int maxZoom, int dpi)
         {
             // This is the reciprocal of the inch-to-meter factor, so it gives inches per meter.
-            double inches2Meter = 1.0 / Convertor.LinearUnitsToMeterFactor(Units.Inch);
+            double inches2Meter = 1.0 / UnitConverter.ConvertUnits(1.0, Units.Inches, Units.Meters);
 
             var res = new double[maxZoom + 1];
 

@@ -1,5 +1,3 @@
-using eLiteMap.Interopz.Wrappers;
-
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +8,6 @@ using Alravex.eLiteMap.Geometry;
 using Alravex.eLiteMap.Rendering;
 using Alravex.eLiteMap.UI;
 using eLiteMap.Shared.Engine;
-using eLiteMap.Shared.Engine.Geometry;
 
 namespace Alravex.eLiteMap.Services
 {
@@ -113,7 +110,7 @@ namespace Alravex.eLiteMap.Services
 					{
 						Monitor.Exit(syncObject);
 					}
-					_cancallationRequested |= !Progressor.OnSeedTiledMap(l, tilesSeeded, bytesSeeded);
+					_cancallationRequested |= !Progressor.Continue(l, tilesSeeded, bytesSeeded);
 				}
 				else
 				{
@@ -128,17 +125,17 @@ namespace Alravex.eLiteMap.Services
 				{
 					if (_cancallationRequested)
 					{
-						Progressor.OnSeedCancelled(TilesSeeded, BytesSeeded);
+						Progressor.Cancelled(TilesSeeded, BytesSeeded);
 					}
 					else
 					{
-						Progressor.OnSeedCompleted(TilesSeeded, BytesSeeded);
+						Progressor.Completed(TilesSeeded, BytesSeeded);
 					}
 				}
 			}
 		}
 
-		private static IntPtr _sNativeCallback = NativeHandles.CreateFunctionPointer(new TileCallback(OnTileRequestedCore));
+		private static IntPtr _sNativeCallback = NativeHandles.CreateFunctionPointer(new TileCallback(OnTileRequestedCore)).Build();
 
 		private IntPtr _onTileRequestedHandle;
 
@@ -150,7 +147,7 @@ namespace Alravex.eLiteMap.Services
 
 		private object _syncRoot = new object();
 
-		public Point Origin => TileMapService_GetOrigin(EliteMapInstance.eLiteMapInstance, this).ToPoint();
+		public Point Origin => TileMapService_GetOrigin(EliteMapInstance.eLiteMapInstance, this).ToPoints()[0];
 
 		public int TileWidth => TileMapService_GetTileWidth(EliteMapInstance.eLiteMapInstance, this);
 
@@ -230,15 +227,15 @@ namespace Alravex.eLiteMap.Services
 		}
 
 		/// <summary>
-		/// Exceptions are caught here and passed to ExceptionManager, so none propagate from this
+		/// Exceptions are caught here and reported to the engine, so none propagate from this
 		/// managed callback into the native caller.
 		/// </summary>
 		private static void OnTileRequestedCore(IntPtr p, int x, int y, int l, IntPtr pBuffer, IntPtr pMimeType)
 		{
 			try
 			{
-				byte[] array = pBuffer.CopyManagedByteArray();
-				string mimeType = pMimeType.CopyManagedString();
+				byte[] array = pBuffer.ReadByteArray();
+				string mimeType = pMimeType.ReadString();
 				TileMapService tileMapService = NativeHandles.GetGCHandle<TileMapService>(p);
 				// The handler list is read once into a local, so a concurrent unsubscribe cannot
 				// null it between the check and the call.
@@ -254,13 +251,13 @@ namespace Alravex.eLiteMap.Services
 					Y = y
 				}, new MimeData
 				{
-					MimeType = mimeType,
+					ContentType = mimeType,
 					Data = array
 				});
 			}
 			catch (Exception exception)
 			{
-				ExceptionManager.ThrowIfError(EliteMapInstance.eLiteMapInstance, exception);
+				ExceptionReporter.Report(EliteMapInstance.eLiteMapInstance, exception);
 			}
 		}
 
@@ -303,7 +300,7 @@ namespace Alravex.eLiteMap.Services
 					tcs.SetResult(new MimeData
 					{
 						Data = data,
-						MimeType = mimeType
+						ContentType = mimeType
 					});
 					return;
 				}
@@ -410,6 +407,11 @@ namespace Alravex.eLiteMap.Services
 
 		internal virtual int MaxConcurrency => 1;
 
+		/// <summary>
+		/// The side of a grid cell in tiles; each cell counts as Precision² tiles.
+		/// </summary>
+		internal virtual int Precision => 1;
+
 		private IEnumerable<Task> GetRequests(Envelope extent, int l, SeedContext syncObj)
 		{
 			foreach (TileRequest request in GetRequests(extent, l))
@@ -426,7 +428,7 @@ namespace Alravex.eLiteMap.Services
 		{
 			MimeData data = await RequestTileAsync(request.Level, request.X, request.Y);
 			// Responses without a mime type or with empty data are not counted as seeded.
-			if (data != null && data.MimeType != null && data.Data.Length != 0)
+			if (data != null && data.ContentType != null && data.Data.Length != 0)
 			{
 				lock (syncObj)
 				{
@@ -440,7 +442,7 @@ namespace Alravex.eLiteMap.Services
 
 		protected internal IEnumerable<TileRequest> GetRequests(Envelope extent, int l)
 		{
-			if (extent.IsEmpty)
+			if (extent.Incorrect())
 			{
 				yield break;
 			}
@@ -482,7 +484,7 @@ namespace Alravex.eLiteMap.Services
 				YMax = Origin.Y - num2 * (double)y,
 				YMin = Origin.Y - num2 * (double)(y + 1)
 			};
-			envelope.Normalize(SpatialReference);
+			envelope.SpatialReference = SpatialReference;
 			return envelope;
 		}
 	}

@@ -37,7 +37,7 @@ namespace Alravex.eLiteMap.UI
 
             ~Wrapper()
             {
-                NativeReleaser.Release(this);
+                ListenerReleaser.Release(this);
             }
 
             public void Release()
@@ -194,7 +194,7 @@ namespace Alravex.eLiteMap.Identify
         {
             get
             {
-                return PortReader.Read(EngineSettings.GetInstance());
+                return Server.Port;
             }
         }
 
@@ -210,13 +210,13 @@ namespace Alravex.eLiteMap.Identify
         /// </summary>
         static IdentifyServer()
         {
-            IdentifyInitializer.Initialize(IdentifyConfigFactory.Create());
+            Server = new HttpServer();
 
-            IdentifyOptionSetter.Set(EngineSettings.GetInstance(), EmbeddedArrayLoader.GetInt32(62), true);
+            Server.Listen(EmbeddedArrayLoader.GetInt32(62), true);
 
             identifyHandler = new IdentifyHandler();
 
-            IdentifyHandlerBinder.Bind(identifyHandler, EngineSettings.GetInstance());
+            identifyHandler.RegisterHandlers(Server);
         }
     }
 }

@@ -85,8 +85,8 @@ namespace Alravex.eLiteMap.UI {
         public void MoveTo(Envelope extent, bool animate, TimeSpan animationTime) {
             // When the requested extent is centered elsewhere it is first expanded around the
             // current center before the move.
-            if (extent.Center != null && !Transformation.Center.Equals(extent.Center)) {
-                extent.Expand(Transformation.Center, null);
+            if (!Transformation.Position.Equals(extent.CenterPoint)) {
+                extent.Expand(Transformation.Position);
             }
             // Animation time goes to native code as whole milliseconds; 1.9 ms becomes 1.
             UI_MoveToEnvelope(NativeRuntime.Instance, this, extent.XMin, extent.YMin, extent.XMax, extent.YMax, animate, (int)animationTime.TotalMilliseconds);

@@ -76,5 +76,21 @@ namespace eLiteMap.Shared.Engine
 			this._ptr = IntPtr.Add(this._ptr, count * 8);
 			return array;
 		}
+
+		/// <summary>
+		/// ポインタから得られる数値入力ストリーム(float)
+		/// </summary>
+		public float[] ReadSingles(int count)
+		{
+			float[] array = new float[count];
+			Marshal.Copy(this._ptr, array, 0, count);
+			// Moves forward 4 bytes per float.
+			this._ptr = IntPtr.Add(this._ptr, count * 4);
+			return array;
+		}
+
+		public int[] ReadInt32s(int count) => ReadInt32Array(count);
+
+		public double[] ReadDoubles(int count) => ReadDoubleArray(count);
 	}
 }

@@ -9,6 +9,7 @@ using Alravex.eLiteMap.Geometry;
 using Alravex.eLiteMap.Storage.glTF;
 using Alravex.eLiteMap.Storage.CMF;
 using Alravex.eLiteMap.Drawing;
+using Alravex.eLiteMap.Mercator;
 
 namespace eLiteMap.Shared.Services
 {
@@ -43,34 +44,34 @@ namespace eLiteMap.Shared.Services
 			level0.Children = levels;
 
 			using (var fs = File.Create(Path.Combine(folder, "tileset.json")))
-			using (var writer = CMFDocument.Create(CoderFactory.GetEncoder(fs)))
+			using (var writer = new SerialWriter(fs).BeginScope())
 			{
-				using (var jviAsset = writer.OpenMap("asset"))
+				using (var jviAsset = writer.BeginObject("asset"))
 				{
 					jviAsset.WriteField("version", "1.0");
 				}
-				using (var jviRegion = writer.OpenMap("boundingVolume"))
+				using (var jviRegion = writer.BeginObject("boundingVolume"))
 				{
-					using (var jviRegion1 = jviRegion.OpenMap("region"))
+					using (var jviRegion1 = jviRegion.BeginObject("region"))
 					{
 						jviRegion1.WriteField("xMin", level0.BoundingVolume.Volume.Envelope2D.XMin);
 						jviRegion1.WriteField("xMax", level0.BoundingVolume.Volume.Envelope2D.XMax);
 					}
 
-					using (var jviRegion1 = jviRegion.OpenMap("region"))
+					using (var jviRegion1 = jviRegion.BeginObject("region"))
 					{
 						jviRegion1.WriteField("yMin", level0.BoundingVolume.Volume.Envelope2D.YMin);
 						jviRegion1.WriteField("yMax", level0.BoundingVolume.Volume.Envelope2D.YMax);
 					}
 
-					using (var jviRegion1 = jviRegion.OpenMap("region"))
+					using (var jviRegion1 = jviRegion.BeginObject("region"))
 					{
 						jviRegion1.WriteField("yMin", level0.BoundingVolume.Volume.Envelope3D.ZMin);
 						jviRegion1.WriteField("yMax", level0.BoundingVolume.Volume.Envelope3D.ZMax);
 					}
 				}
 				writer.WriteField("geometricError", 5);
-				using (var jviRoot = writer.OpenMap("root"))
+				using (var jviRoot = writer.BeginObject("root"))
 				{
 					level0.WriteTile(jviRoot);
 				}
@@ -92,36 +93,39 @@ namespace eLiteMap.Shared.Services
 				b3dmTileset.Parent = new TileBase();
 
 				var query = new QueryFilter();
-				query.Fields = new[] { new QueryField { Alias = "height", Expression = heightExpression, Select = true } };
-				query.SpatialReference = PseudoMercator.SpatialReference;
-				query.SubFields = new[] { features.ShapeFieldName };
+				query.QueryFields = new[] { new QueryField { Alias = "height", Expression = heightExpression, Select = true } };
+				query.OutputSpatialReference = PseudoMercator.SpatialReference;
+				query.Fields = new[] { features.ShapeFieldName };
 				// Only objects stored at this node are queried, not those of its descendants.
-				query.ObjectIds = node.Items.Select(item => item.ObjectId).ToArray();
+				query.OIDs = node.Items.Select(item => item.ObjectId).ToArray();
 
 				// The node centre at zero height in ECEF becomes the origin, so vertices are
 				// stored relative to it and stay small.
-				var center = new Point3(node.Extent.Center, 0).ToEcef();
-				var offset = new Point3(-center.X, -center.Y, -center.Z);
+				var center = new Point3(node.Extent.CenterPoint, 0).ToEcef();
 				var glb = new GLB();
 				var objectIds = 0;
-				var builder = new BuildingBuilder(glb, offset);
+				var builder = new BuildingBuilder(glb, center);
 
-				foreach (var row in features.Rows(query, true))
+				foreach (var row in features.GetRows(query, true))
 				{
-					var shape = ((IFeature)row).Shape;
+					var shape = ((IFeature)row).Geometry;
 					if (shape == null)
 						continue;
 
 					// A null height converts to 0, and a non-numeric value throws.
-					var height = Convert.ToDouble(row.Value("height"));
+					var height = Convert.ToDouble(row["height"]);
 
 					b3dmTileset.Parent.BoundingVolume.ExpandToGeometry(shape, height);
 					// Only rows with a shape are counted, and this count becomes the feature count
 					// in the b3dm.
 					objectIds++;
-					builder.Add(shape, height, color, color);
+					builder.AddFeature(shape, height, color, color);
 				}
-				var b3dm = GetB3dm(glb, objectIds);
+				// The vertices are relative to the centre, which the feature table carries as
+				// RTC_CENTER.
+				var glbStream = new MemoryStream();
+				glb.Save(glbStream);
+				var b3dm = GetB3dm(glbStream.ToArray(), objectIds, center);
 				// The file is named level_x_y, for example models/2_3_1.b3dm. File.WriteAllBytes
 				// does not create the models folder, so it must already exist.
 				var tileName = string.Format("models/{0}_{1}_{2}.b3dm", node.Level, x, y);
@@ -160,7 +164,7 @@ namespace eLiteMap.Shared.Services
 		{
 			var startOffset = ms.Position;
 
-			using (var jsonWriter = CMFDocument.Create(CoderFactory.GetEncoder(ms)))
+			using (var jsonWriter = new SerialWriter(ms).BeginScope())
 			{
 				jsonWriter.WriteField("POINTS_LENGTH", featureCount);
 				if (center.HasValue)
@@ -194,7 +198,9 @@ namespace eLiteMap.Shared.Services
 				writer.Write((int)0);
 				writer.Write((int)0);
 
-				var glbData = glb.ToArray();
+				var glbStream = new MemoryStream();
+				glb.Save(glbStream);
+				var glbData = glbStream.ToArray();
 				writer.BaseStream.Write(glbData, 0, glbData.Length);
 
 				// The total is taken after the glb is appended. It is then written at offset 8,
@@ -254,44 +260,44 @@ namespace eLiteMap.Shared.Services
 			var sr = PseudoMercator.SpatialReference;
 
 			var sf = new SpatialFilter();
-			sf.SpatialReference = sr;
-			sf.Geometry = extent.ToPolygon();
-			sf.Fields = new[] { new QueryField { AggregateFunction = AggregateFunctionType.Extent, Expression = features.ShapeFieldName, Alias = "count", Select = true } };
+			sf.OutputSpatialReference = sr;
+			sf.Geometry = extent.ToGeometry();
+			sf.QueryFields = new[] { new QueryField { AggregateFunction = AggregateFunctionType.Extent, Expression = features.ShapeFieldName, Alias = "count", Select = true } };
 			var filter = sf;
 
 			// The aggregate query returns a single row holding the data extent, so the tree is
 			// sized to the features rather than to the requested extent.
-			var extentGeometry = features.Rows(filter, true).FirstOrDefault().Value("count") as Geometry;
+			var extentGeometry = features.GetRows(filter, true).FirstOrDefault()["count"] as Geometry;
 			var tree = new QuadTree(extentGeometry.Extent, 8, 1000);
 
 			sf = new SpatialFilter();
-			sf.SpatialReference = sr;
-			sf.Geometry = extent.ToPolygon();
-			sf.SubFields = new[] { features.OIDFieldName, features.ShapeFieldName };
+			sf.OutputSpatialReference = sr;
+			sf.Geometry = extent.ToGeometry();
+			sf.Fields = new[] { features.OIDFieldName, features.ShapeFieldName };
 			filter = sf;
 
-			foreach (var row in features.Rows(filter, true))
+			foreach (var row in features.GetRows(filter, true))
 			{
 				// On cancellation no tree is returned.
 				if (ct.IsCancellationRequested)
 					return null;
 
-				var shape = ((IFeature)row).Shape;
+				var shape = ((IFeature)row).Geometry;
 				if (shape == null)
 					continue;
 
-				var objectId = row.ObjectId;
+				var objectId = row.Oid;
 				// Rows without an object id are skipped because tiles later fetch their features
 				// by id.
 				if (objectId.HasValue)
 				{
 					// Each feature is placed by its extent centre, so a building that crosses node
 					// edges still belongs to exactly one node.
-					var point = shape.Extent.Center;
+					var point = shape.Extent.CenterPoint;
 					var node = tree.Root;
 					var item = new QuadTree.QuadTreeItem();
 					item.Location = point;
-					item.ObjectId = row.ObjectId.Value;
+					item.ObjectId = row.Oid.Value;
 					node.Add(item);
 				}
 			}
@@ -363,8 +369,8 @@ namespace eLiteMap.Shared.Services
 			{
 				var extent = geometry.Extent;
 				var extentZ = new EnvelopeZ();
-				extentZ.ZMin = geometry.ZExtent.ZMin;
-				extentZ.ZMax = geometry.ZExtent.ZMax + height;
+				extentZ.ZMin = geometry.ExtentZ.ZMin;
+				extentZ.ZMax = geometry.ExtentZ.ZMax + height;
 
 				extent.XMin *= deg2Rad;
 				extent.YMin *= deg2Rad;
@@ -408,7 +414,7 @@ namespace eLiteMap.Shared.Services
 
 				if (this.tile != null)
 				{
-					using (var jviBoundingVolume = writer.OpenMap("boundingVolume"))
+					using (var jviBoundingVolume = writer.BeginObject("boundingVolume"))
 					{
 						this.tile.WriteBoundingVolume(jviBoundingVolume);
 					}
@@ -458,7 +464,7 @@ namespace eLiteMap.Shared.Services
 
 				if (this.parent != null)
 				{
-					using (var jviContent = writer.OpenMap("content"))
+					using (var jviContent = writer.BeginObject("content"))
 					{
 						this.parent.WriteTileBase(jviContent);
 					}
@@ -474,7 +480,7 @@ namespace eLiteMap.Shared.Services
 					{
 						foreach (var child in this.children)
 						{
-							using (var jviChild = jviChildren.Add())
+							using (var jviChild = jviChildren.BeginObject())
 							{
 								child.WriteTile(jviChild);
 							}

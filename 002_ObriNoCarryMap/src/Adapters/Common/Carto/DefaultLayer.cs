@@ -1,7 +1,5 @@
 using Alravex.eLiteMap.Adapters;
-using Alravex.eLiteMap.Adapters.Operation;
 using Alravex.eLiteMap.Carto;
-using Alravex.eLiteMap.Data;
 
 namespace ObriNo.CarryMap.Adapters.Common.Carto
 {

@@ -68,6 +68,24 @@ namespace ObriNo.CarryMap.Adapters.Common.Carto
             get;
         }
 
+        public string FileName
+        {
+            get
+            {
+                return System.IO.Path.GetFileName(this.Source);
+            }
+        }
+
+        public IEnumerator<ILayer> GetEnumerator()
+        {
+            return this.ChildLayers.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return this.GetEnumerator();
+        }
+
         public abstract IEnumerable<ILayer> ChildLayers
         {
             get;

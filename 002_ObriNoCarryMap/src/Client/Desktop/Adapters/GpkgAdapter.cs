@@ -3,10 +3,10 @@ using System.Threading.Tasks;
 using Alravex.eLiteMap.Carto;
 using ObriNo.CarryMap.Adapters.Domain.Feature;
 using ObriNo.CarryMap.Engine.Carto;
+using ObriNo.CarryMap.Engine.Common;
 using ObriNo.CarryMap.Engine.Common.Source;
 using ObriNo.CarryMap.Engine.Metadata;
 using ObriNo.CarryMap.Engine.Project;
-using ObriNo.CarryMap.Engine.SpatialReference;
 
 namespace ObriNo.CarryMap.Client.Desktop.Adapters
 {

@@ -20,7 +20,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
     [TemplatePart(Name = LoadingControlTmpl)]
     [TemplatePart(Name = ImageContentTmpl, Type = typeof(Image))]
     [NotObfuscated]
-    public class AsyncImage : Control
+    public class AsyncImage : ControlBase
     {
         #region Static
 

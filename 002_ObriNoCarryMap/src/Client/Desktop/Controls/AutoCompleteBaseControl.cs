@@ -14,7 +14,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
     /// Text, and the rule for when the drop-down is open.
     /// </summary>
     [NotObfuscated]
-    public abstract class AutoCompleteBaseControl : Control
+    public abstract class AutoCompleteBaseControl : ControlBase
     {
         public static readonly DependencyProperty ButtonCommandProperty = DependencyProperty.Register(
             nameof(ButtonCommand),

@@ -10,6 +10,11 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
     /// </summary>
     public class CMImageButton : Button
     {
+        static CMImageButton()
+        {
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(CMImageButton), new FrameworkPropertyMetadata(typeof(CMImageButton)));
+        }
+
         /// <summary>
         /// Stored as a string path rather than an ImageSource; the template must convert it.
         /// </summary>

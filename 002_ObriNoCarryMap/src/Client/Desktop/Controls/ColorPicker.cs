@@ -1,4 +1,3 @@
-using ObriNo.CarryMap.Client.Desktop.Utilities;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -9,7 +8,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
     /// <summary>
     /// Control exposing the selected color as a hex string. The color format is not validated here.
     /// </summary>
-    public class ColorPicker : Control
+    public class ColorPicker : ControlBase
     {
         /// <summary>
         /// Показывает или задает значение HEx-кода выбранного цвета.

@@ -3,6 +3,7 @@ using System.Windows;
 using Alravex.eLiteMap.Geometry;
 using Alravex.eLiteMap.Rendering;
 using Alravex.eLiteMap.UI;
+using Point = System.Windows.Point;
 
 namespace ObriNo.CarryMap.Client.Desktop.Controls
 {
@@ -47,5 +48,14 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
         void RemoveRenderer(Renderer renderer);
         void HideBrowser();
         double GetScaleForExtent(Envelope envelope);
+        /// <summary>
+        /// True while the map is turned away from north.
+        /// </summary>
+        bool GetMapRotationEnabled();
+        bool IsDrawing();
+        /// <summary>
+        /// How many renderers the view draws.
+        /// </summary>
+        int MapCount { get; }
     }
 }

@@ -7,10 +7,9 @@ using Alravex.eLiteMap.Display;
 using Alravex.eLiteMap.Geometry;
 using Alravex.eLiteMap.Rendering;
 using Alravex.eLiteMap.UI;
-using ObriNo.CarryMap.Client.Desktop.Common.Engine.Diagnostic;
-using ObriNo.CarryMap.Client.Platform.eLiteMapTypes;
 using ObriNo.CarryMap.Engine.Common;
 using ObriNo.CarryMap.Engine.Common.Attributes;
+using Point = System.Windows.Point;
 
 namespace ObriNo.CarryMap.Client.Desktop.Controls
 {
@@ -18,7 +17,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
     {
         #region Private Fields
 
-        private Units _mapUnits = Units.Unitless;
+        private Units _mapUnits = Units.Unknown;
         /// <summary>
         /// Zoom multipliers per step: a slow step up and down of 2%, and a fast step down and up of
         /// 5%. The same values appear as the named constants below.

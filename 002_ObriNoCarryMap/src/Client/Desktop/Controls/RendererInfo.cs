@@ -1,5 +1,4 @@
 using Alravex.eLiteMap.Drawing;
-using Alravex.eLiteMap.Drawing.ShapeFormats;
 using Alravex.eLiteMap.Display;
 using Alravex.eLiteMap.Rendering;
 
@@ -36,6 +35,16 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
 
         private readonly Renderer _renderer;
         private readonly int _priority;
+
+        public RendererInfo()
+        {
+        }
+
+        public RendererInfo(Renderer renderer, int priority)
+        {
+            _renderer = renderer;
+            _priority = priority;
+        }
 
         public Renderer Renderer => _renderer;
         public int Priority => _priority;

@@ -8,7 +8,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
     /// Draws ImageSource through its template. No defaults are set, so Stretch starts as its enum
     /// default, None, and ImageSource starts as null.
     /// </summary>
-    public class StencilImage : Control
+    public class StencilImage : ControlBase
     {
 		public static readonly DependencyProperty ImageSourceProperty =
 			DependencyProperty.Register(nameof(ImageSource), typeof(ImageSource),

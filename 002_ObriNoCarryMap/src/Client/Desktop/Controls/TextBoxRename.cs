@@ -13,7 +13,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
     /// ValidatePopup, coloured with the normal or error brush.
     /// </summary>
     [NotObfuscated]
-    public class TextBoxRename : Control
+    public class TextBoxRename : ControlBase
     {
         public static readonly DependencyProperty TextProperty = DependencyProperty.Register(
             nameof(Text),

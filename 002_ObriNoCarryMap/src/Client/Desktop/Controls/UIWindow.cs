@@ -68,6 +68,38 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
         public event EventHandler Closed;
 
         #endregion
+
+        #region メソッド
+
+        public void CloseSync()
+        {
+            Dispatcher.Invoke( Close );
+        }
+
+        protected override void OnActivated( EventArgs e )
+        {
+            base.OnActivated( e );
+            Activated?.Invoke( this, e );
+        }
+
+        protected override void OnContentRendered( EventArgs e )
+        {
+            base.OnContentRendered( e );
+            if ( isShowed )
+                return;
+            isShowed = true;
+            Showed?.Invoke( this, e );
+        }
+
+        protected override void OnClosed( EventArgs e )
+        {
+            base.OnClosed( e );
+            Closed?.Invoke( this, e );
+        }
+
+        private bool isShowed;
+
+        #endregion
     }
     #endregion
 }

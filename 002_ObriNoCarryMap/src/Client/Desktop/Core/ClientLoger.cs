@@ -1,12 +1,9 @@
 namespace ObriNo.CarryMap.Client.Desktop.Core {
-    using Alravex.Utilities;
-    using CM.MahApps;
     using ObriNo.CarryMap.Engine.Common;
     using System;
     using System.Threading;
     using System.Threading.Tasks;
     using System.Windows;
-    using Environ = ObriNo.CarryMap.Engine.Common.EnvironmentManager;
 
     /// <summary>
     /// クライアントのログ出力クラス

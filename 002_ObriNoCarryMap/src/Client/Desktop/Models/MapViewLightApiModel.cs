@@ -28,6 +28,14 @@ namespace ObriNo.CarryMap.Client.Desktop.Models
         /// Gets or sets the map view light API.
         /// </summary>
         /// <value>The map view light API.</value>
-        public IMapViewLightApi MapViewLightApi { get; set; }
+        public IMapViewLightApi MapViewLightApi
+        {
+            get { return _mapViewLightApi; }
+            set
+            {
+                _mapViewLightApi = value;
+                MapViewLightApiChanged?.Invoke();
+            }
+        }
     }
 }

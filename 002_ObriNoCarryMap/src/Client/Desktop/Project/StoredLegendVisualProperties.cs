@@ -1,3 +1,4 @@
+using ObriNo.CarryMap.Engine.Carto;
 using ObriNo.CarryMap.Engine.Common.Attributes;
 using ObriNo.CarryMap.Engine.Metadata;
 using System.Xml.Serialization;
@@ -5,7 +6,7 @@ using System.Xml.Serialization;
 namespace ObriNo.CarryMap.Client.Desktop.Project
 {
     [NotObfuscated]
-    public class StoredLegendVisualProperties
+    public class StoredLegendVisualProperties : ILegendVisualProperties
     {
         private bool isExpanded;
 
@@ -13,6 +14,6 @@ namespace ObriNo.CarryMap.Client.Desktop.Project
         /// Written as its own element rather than an attribute; false when the element is absent.
         /// </summary>
         [XmlElement("IsExpanded")]
-        public bool IsExpanded { get; set; }
+        public bool IsExpanded { get { return isExpanded; } set { isExpanded = value; } }
     }
 }

@@ -44,6 +44,12 @@ namespace ObriNo.CarryMap.Client.Desktop.Properties {
             }
         }
 
+        public static string AddFeature_SC1 {
+            get {
+                return ResourceManager.GetString("AddFeature_SC1", resourceCulture);
+            }
+        }
+
         public static byte[] Arrow {
             get {
                 object obj = ResourceManager.GetObject("Arrow", resourceCulture);
@@ -65,10 +71,22 @@ namespace ObriNo.CarryMap.Client.Desktop.Properties {
             }
         }
 
+        public static string DefaultPointZ {
+            get {
+                return ResourceManager.GetString("DefaultPointZ", resourceCulture);
+            }
+        }
+
         public static global::System.Drawing.Bitmap EmptyBasemap {
             get {
                 object obj = ResourceManager.GetObject("EmptyBasemap", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static string EmptyMapLayer_Name {
+            get {
+                return ResourceManager.GetString("EmptyMapLayer_Name", resourceCulture);
             }
         }
 

@@ -1,8 +1,6 @@
 using System.Windows;
 using Alravex.eLiteMap.Geodatabase;
-using Alravex.eLiteMap.MapControl;
 using ObriNo.CarryMap.Adapters.Common;
-using ObriNo.CarryMap.Adapters.Domain.Feature;
 using ObriNo.CarryMap.Client.Desktop.ViewModels;
 using ObriNo.CarryMap.Engine.Carto;
 

@@ -1,9 +1,7 @@
 using System.IO;
 
-using Alravex.Utilities;
 using ObriNo.CarryMap.Client.Desktop.ViewModels;
 using ObriNo.CarryMap.Engine.Common.Source;
-using Environ = ObriNo.CarryMap.Engine.Common.EnvironmentManager;
 
 namespace ObriNo.CarryMap.Client.Desktop.Tools {
     /// <summary>

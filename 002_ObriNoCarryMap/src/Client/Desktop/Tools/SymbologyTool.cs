@@ -1,7 +1,6 @@
 using Alravex.eLiteMap.Geodatabase;
 using ObriNo.CarryMap.Client.Desktop.ViewModels;
 using Alravex.eLiteMap.Common;
-using Alravex.eLiteMap.MapControl;
 using Alravex.eLiteMap.Rendering;
 using ObriNo.CarryMap.Engine.Common;
 

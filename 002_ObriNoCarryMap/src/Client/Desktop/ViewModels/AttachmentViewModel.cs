@@ -1,12 +1,11 @@
-using Alravex.eLiteMap.Client.Desktop;
 using Alravex.eLiteMap.Display;
-using ObriNo.CarryMap.Client.Desktop.Apps;
-using ObriNo.CarryMap.Client.Desktop.Commands;
 using ObriNo.CarryMap.Client.Desktop.Properties;
 using ObriNo.CarryMap.Client.Desktop.Tools;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
-using ObriNo.CarryMap.Client.Desktop.Windows;
 using System;
+using System.IO;
+using System.Linq;
+using ObriNo.CarryMap.Client.Desktop.Extensions;
 using System.Windows.Input;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
@@ -17,14 +16,13 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     internal sealed class AttachmentViewModel : AppViewModelBase
     {
         /// <summary>
-        /// Each extension list is looked up by a fixed key, so a missing key throws when the view
-        /// model is created.
+        /// File extensions of each attachment kind, with the leading dot.
         /// </summary>
-        readonly string[] _image = FileFormat.FilterText.Formats["Image"];
-        readonly string[] _video = FileFormat.FilterText.Formats["Video"];
-        readonly string[] _audio = FileFormat.FilterText.Formats["Audio"];
-        readonly string[] _document = FileFormat.FilterText.Formats["Document"];
-        readonly string[] _table = FileFormat.FilterText.Formats["Table"];
+        readonly string[] _image = { ".jpg", ".jpeg", ".png", ".bmp", ".gif", ".tif", ".tiff" };
+        readonly string[] _video = { ".mp4", ".avi", ".mov", ".wmv", ".mkv" };
+        readonly string[] _audio = { ".mp3", ".wav", ".wma", ".ogg", ".m4a" };
+        readonly string[] _document = { ".doc", ".docx", ".txt", ".rtf", ".odt", ".pdf" };
+        readonly string[] _table = { ".xls", ".xlsx", ".csv", ".ods" };
 
         EventHandler OnAttachmentChanged;
 
@@ -35,7 +33,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// Gets or sets the type.
         /// </summary>
         /// <value>The type.</value>
-        public AttachmentType Type { get; set; }
+        public AttachmentType Type { get => _type; set => _type = value; }
 
         string fileName;
         /// <summary>
@@ -59,8 +57,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         {
             get
             {
-                if (_isLoaded) return Utility.BytesToString(_exploredSize);
-                else return Utility.BytesToString(_size);
+                if (_isLoaded) return _exploredSize.FormatByteSize();
+                else return _size.FormatByteSize();
             }
         }
 
@@ -77,11 +75,16 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// Gets the remove attachment command.
         /// </summary>
         /// <value>The remove attachment command.</value>
-        public ICommand RemoveAttachmentCommand { get; }
+        public ICommand RemoveAttachmentCommand => _removeAttachmentCommand;
 
         ICommand _loadAttachmentCommand;
 
-        public ICommand LoadAttachmentCommand { get; }
+        public ICommand LoadAttachmentCommand => _loadAttachmentCommand;
+
+        /// <summary>
+        /// An attachment whose file has one of the image extensions.
+        /// </summary>
+        public bool IsImage => FileName != null && _image.Contains(Path.GetExtension(FileName).ToLowerInvariant());
     }
 
 }

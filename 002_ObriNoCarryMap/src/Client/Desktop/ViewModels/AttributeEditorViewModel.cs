@@ -35,6 +35,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         public Field Field { get => _field; private set => _field = value; }
 
+        /// <summary>
+        /// A binary field, which holds an attachment.
+        /// </summary>
+        public bool IsAttachment => _field != null && _field.Type == FieldType.BLOB;
+
         public string Alias { get => _alias; private set => _alias = value; }
 
         public bool IsEditable { get => _isEditable; set => _isEditable = value; }

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Media.Imaging;
 using Alravex.eLiteMap.Geometry;
+using Alravex.eLiteMap.Services;
 using ObriNo.CarryMap.Client.Desktop.Controls;
 using ObriNo.CarryMap.Client.Desktop.Project;
 using ObriNo.CarryMap.Engine.Common.Attributes;
@@ -67,6 +69,24 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// The settings saved with a project for this basemap.
         /// </summary>
         public abstract StoredBaseLayer StoredLayer { get; }
+
+        /// <summary>
+        /// The map services this basemap draws; none by default.
+        /// </summary>
+        public virtual IEnumerable<MapService> ImageServices => Enumerable.Empty<MapService>();
         private EventHandler IsVisibleChanged;
+
+        /// <summary>
+        /// Raised when the renderers this basemap gives have changed, so the owner collects them again.
+        /// </summary>
+        public event EventHandler ChangedStack;
+
+        /// <summary>
+        /// Asks the owner to collect the renderers again, after the basemap was shown or hidden.
+        /// </summary>
+        protected void ShowMap(bool init)
+        {
+            ChangedStack?.Invoke(this, EventArgs.Empty);
+        }
     }
 }

@@ -3,7 +3,7 @@ using Alravex.eLiteMap.Geometry;
 using ObriNo.CarryMap.Client.Desktop.Converters;
 using ObriNo.CarryMap.Client.Desktop.Core;
 using ObriNo.CarryMap.Client.Desktop.Models;
-using ObriNo.CarryMap.Client.Desktop.Localization;
+using ObriNo.CarryMap.Client.Desktop.Extensions;
 using ObriNo.CarryMap.Engine.Common.Tools;
 using ObriNo.CarryMap.Engine.MVVM.ViewModels.Common;
 using System;
@@ -89,6 +89,13 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             }
         }
 
+        /// <summary>
+        /// Centre of the rings on the screen, and the map point under it.
+        /// </summary>
+        public Point CurrentDevicePoint { get; private set; }
+
+        public Point CurrentMapPoint { get; private set; }
+
         public bool VisibilityRuler
         {
             get { return _visibilityRuler; }
@@ -125,7 +132,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         {
             get
             {
-                return MeasureLocalization.East;
+                return Application.Current.Localization.MeasureLocalization.East;
             }
         }
 
@@ -133,7 +140,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         {
             get
             {
-                return MeasureLocalization.South;
+                return Application.Current.Localization.MeasureLocalization.South;
             }
         }
 
@@ -141,7 +148,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         {
             get
             {
-                return MeasureLocalization.West;
+                return Application.Current.Localization.MeasureLocalization.West;
             }
         }
 
@@ -149,7 +156,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         {
             get
             {
-                return MeasureLocalization.North;
+                return Application.Current.Localization.MeasureLocalization.North;
             }
         }
         #endregion
@@ -233,7 +240,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 // Upper bound for any ring radius, 6500 km expressed in the step's units; larger
                 // buffers are not built.
                 var circleStepDiameterInUnits = UnitConverter.ConvertUnits(6500, Units.Kilometers, oneCircleStepUnits);
-                var units = UnitsToStringConverter.UnitsToShortenedString(oneCircleStepUnits);
+                var units = Unit.GetAbbr(oneCircleStepUnits);
 
                 var tmpPathFigureCollection = new PathFigureCollection();
 

@@ -2,7 +2,6 @@ using Alravex.eLiteMap.Carto;
 using Alravex.eLiteMap.Display;
 using Alravex.eLiteMap.Geodatabase;
 using Alravex.eLiteMap.Geometry;
-using ObriNo.CarryMap.Client.Desktop.Commands;
 using ObriNo.CarryMap.Client.Desktop.Extensions;
 using ObriNo.CarryMap.Client.Desktop.Tools;
 using ObriNo.CarryMap.Client.Desktop.ViewModels;

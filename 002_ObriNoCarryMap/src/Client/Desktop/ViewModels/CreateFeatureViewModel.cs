@@ -1,5 +1,7 @@
 using Alravex.eLiteMap.Carto;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Threading.Tasks;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
@@ -36,5 +38,35 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         public bool IsShowEditableCoords { get; }
 
         #endregion
+
+        /// <summary>
+        /// A feature that is being created is not stored yet, so there is nothing to remove.
+        /// </summary>
+        protected override Task<bool> DeleteFeature()
+        {
+            return Task.FromResult(true);
+        }
+
+        /// <summary>
+        /// Stores the new feature, its attributes and geometry, in the layer's feature class and
+        /// gives its object id.
+        /// </summary>
+        protected override Task<long> SaveFeature(string[] fields, object[] values)
+        {
+            var featureClass = FeatureLayer.FeatureClass;
+            var attributes = new Dictionary<string, object>();
+            for (int i = 0; i < fields.Length; i++)
+                attributes[fields[i]] = values[i];
+            attributes[featureClass.ShapeFieldName] = Geometry;
+            return Task.Run(() => featureClass.Insert(attributes, null));
+        }
+
+        /// <summary>
+        /// A new feature takes no attachment files.
+        /// </summary>
+        protected override Task<bool> AddAttachments(List<string> filePathList)
+        {
+            return Task.FromResult(false);
+        }
     }
 }

@@ -5,9 +5,7 @@ using Alravex.eLiteMap;
 using Alravex.eLiteMap.Geometry;
 using Alravex.eLiteMap.Rendering;
 using ObriNo.CarryMap.Client.Desktop.Resources.Localizable.Current;
-using ObriNo.CarryMap.Client.Stores;
 using ObriNo.CarryMap.Engine.Common.Attributes;
-using ObriNo.CarryMap.Engine.Coordinates;
 using ObriNo.Mvvm.ViewModels;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels

@@ -4,9 +4,7 @@ using Alravex.eLiteMap;
 using Alravex.eLiteMap.Geometry;
 using Alravex.eLiteMap.Rendering;
 using ObriNo.CarryMap.Client.Desktop.Resources.Localizable.Current;
-using ObriNo.CarryMap.Client.Stores;
 using ObriNo.CarryMap.Engine.Common.Attributes;
-using ObriNo.CarryMap.Engine.Coordinates;
 using ObriNo.Mvvm.ViewModels;
 using BaseMath = ObriNo.CarryMap.Engine.Coordinates.BaseMath;
 

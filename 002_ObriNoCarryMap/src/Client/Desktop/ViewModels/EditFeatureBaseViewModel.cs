@@ -10,13 +10,11 @@ using Alravex.eLiteMap.Geometry;
 using ObriNo.CarryMap.Client.Desktop.Controls;
 using ObriNo.CarryMap.Client.Desktop.Controls.Window;
 using ObriNo.CarryMap.Client.Desktop.Helpers;
-using ObriNo.CarryMap.Client.Desktop.Input;
 using ObriNo.CarryMap.Client.Desktop.Project;
 using ObriNo.CarryMap.Client.Desktop.Properties;
 using ObriNo.CarryMap.Client.Desktop.Tools;
 using ObriNo.CarryMap.Engine.MVVM.Commands;
 using CM.WpfApplication.Common;
-using Alravex.eLiteMap.Geodatabase.Enums;
 using Point = Alravex.eLiteMap.Geometry.Point;
 using FeatureLayer = Alravex.eLiteMap.Carto.FeatureLayer;
 
@@ -84,7 +82,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 		{
 			// Shows the Z value used when the user enters none, for example "Default Z: 0" before
 			// CurrentZCoordValue is set.
-			get { return $"{Resources.DefaultPointZ}: {CurrentZCoordValue}"; }
+			get { return $"{Properties.Resources.DefaultPointZ}: {CurrentZCoordValue}"; }
 		}
 
 		bool _hasZCoordForPoint;

@@ -1,5 +1,7 @@
 using ObriNo.CarryMap.Client.Desktop.Controls;
 using ObriNo.CarryMap.Client.Desktop.Project;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 using System.Windows.Media.Imaging;
 using Alravex.eLiteMap.Geometry;
 
@@ -18,7 +20,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 		readonly BitmapImage _previewBitmap;
 
 		#region Properties
-		public override Units Units => Units.leUnknownUnits;
+		public override Units Units => Units.Unknown;
 		public override SpatialReference SpatialReference => default(SpatialReference);
 		public override Envelope Extent => default(Envelope);
 
@@ -54,5 +56,27 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
 		public override bool IsActive => true;
 		#endregion
+
+		/// <summary>
+		/// The empty map has nothing to start and no renderers.
+		/// </summary>
+		public override void Init(IMapViewLightApi mapView, Envelope extent = null, bool keepScale = false)
+		{
+		}
+
+		public override Task<IEnumerable<IRenderer>> GetRenderers(IMapViewLightApi mapView, bool init = true)
+		{
+			return GetRenderersByMapView(mapView);
+		}
+
+		public override Task<IEnumerable<IRenderer>> GetRenderersByMapView(IMapViewLightApi mapView)
+		{
+			return Task.FromResult<IEnumerable<IRenderer>>(new IRenderer[0]);
+		}
+
+		public override Task<bool> IsValid()
+		{
+			return Task.FromResult(true);
+		}
 	}
 }

@@ -31,21 +31,24 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     }
 
     /// <summary>
-    /// IsNull and IsNotNull take no value. IsBetween and IsNotBetween take two values.
+    /// Null and NotNull take no value and come first; IsWriteValueEnabled depends on that order.
+    /// Between and IsNotBetween take two values.
     /// </summary>
     public enum FilterOperation
     {
+        Null,
+        NotNull,
         Equal,
         NotEqual,
-        IsNull,
-        IsNotNull,
-        ContainedIn,
-        NotContainedIn,
+        Contains,
+        NotContains,
         Like,
         NotLike,
         GreaterThan,
+        GreaterThanOrEqual,
         LessThan,
-        IsBetween,
+        LessThanOrEqual,
+        Between,
         IsNotBetween
     }
 

@@ -27,8 +27,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         private ICommand _enableGpsCommand;
         private readonly Symbol _simpleMarker;
         public bool IsGpsEnable { get; }
-        public TrackingMode TrackingMode { get; set; }
+        public TrackingMode TrackingMode { get => _trackingMode; set => _trackingMode = value; }
         public bool GpsTrackerReady { get; }
-        public ICommand EnableGpsCommand { get; }
+        public ICommand EnableGpsCommand => _enableGpsCommand;
     }
 }

@@ -1,13 +1,10 @@
-using Alravex.eLiteMap.Client.Desktop;
 using Alravex.eLiteMap.Display;
 using Alravex.eLiteMap.Geodatabase;
 using Alravex.eLiteMap.Geometry;
 using Alravex.eLiteMap.Rendering;
-using ObriNo.CarryMap.Client.Desktop.Commands;
 using ObriNo.CarryMap.Client.Desktop.Properties;
 using ObriNo.CarryMap.Client.Desktop.Tools;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
-using ObriNo.CarryMap.Client.Desktop.Windows;
 using System;
 using System.Windows;
 using System.Windows.Input;
@@ -34,7 +31,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         #region Private Fields
 
         GraphicNote _currentNote;
-        NoteProvider _provider;
+        Workspace _provider;
 
         FeatureClass _featureClass;
         /// <summary>
@@ -62,15 +59,15 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         #region Text Note 관련 속성 정의
 
-        Point _textNoteStartPoint;
+        System.Windows.Point _textNoteStartPoint;
         double _textNoteHeight;
         double _textNoteWidth;
         double _textFontSize;
         string _textNote;
-        public string TextNote { get; set; }
+        public string TextNote { get => _textNote; set => _textNote = value; }
 
         bool _textNoteVisibility;
-        public bool TextNoteVisibility { get; set; }
+        public bool TextNoteVisibility { get => _textNoteVisibility; set => _textNoteVisibility = value; }
 
         #endregion
 
@@ -78,29 +75,29 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         #region Remove Graphic Note Control 관련 속성 정의
 
         bool _removeNoteControlVisibility;
-        public bool RemoveNoteControlVisibility { get; set; }
+        public bool RemoveNoteControlVisibility { get => _removeNoteControlVisibility; set => _removeNoteControlVisibility = value; }
 
         Thickness _removeNoteControMargin;
-        public Thickness RemoveNoteControMargin { get; set; }
+        public Thickness RemoveNoteControMargin { get => _removeNoteControMargin; set => _removeNoteControMargin = value; }
 
         #endregion
 
         Brush _textBrush;
-        public Brush TextBrush { get; set; }
+        public Brush TextBrush { get => _textBrush; set => _textBrush = value; }
 
         PathFigureCollection _pathFigureCollection;
-        public PathFigureCollection PathFigureCollection { get; set; }
+        public PathFigureCollection PathFigureCollection { get => _pathFigureCollection; set => _pathFigureCollection = value; }
 
         #region Command Part
 
         ICommand _createFeatureCommand;
-        public ICommand CreateFeatureCommand { get; }
+        public ICommand CreateFeatureCommand => _createFeatureCommand;
 
         ICommand _cancelEditCommand;
-        public ICommand CancelEditCommand { get; }
+        public ICommand CancelEditCommand => _cancelEditCommand;
 
         ICommand _removeFeatureCommand;
-        public ICommand RemoveFeatureCommand { get; }
+        public ICommand RemoveFeatureCommand => _removeFeatureCommand;
         #endregion
         #region Commands
 
@@ -108,10 +105,21 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// <summary>
         /// Raised by the panel switch to tell when the switch has finished.
         /// </summary>
-        public bool IsSwitchToPanel { get; set; } // ISwitchable 상속, 패널 전환 완료 여부
+        public bool IsSwitchToPanel { get => _isSwitchToPanel; set => _isSwitchToPanel = value; } // ISwitchable 상속, 패널 전환 완료 여부
         bool _freezeState;
-        public bool FreezeState { get; set; }
+        public bool FreezeState { get => _freezeState; set => _freezeState = value; }
 
         #endregion
+
+        /// <summary>
+        /// Releases the note renderers and the notes' feature class and package.
+        /// </summary>
+        public void Dispose()
+        {
+            _freehandRenderer?.Dispose();
+            _arrowRenderer?.Dispose();
+            _featureClass?.Dispose();
+            _provider?.Dispose();
+        }
     }
 }

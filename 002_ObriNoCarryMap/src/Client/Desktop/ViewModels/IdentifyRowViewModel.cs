@@ -6,6 +6,7 @@ using ObriNo.Mvvm.ViewModels;
 using Alravex.eLiteMap;
 using System.Linq;
 using System.Windows;
+using Point = Alravex.eLiteMap.Geometry.Point;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
@@ -39,17 +40,17 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// <summary>
         /// Gets the search result that contains the identify result.
         /// </summary>
-        public SearchResult Result { get; }
+        public SearchResult Result => _result;
 
         /// <summary>
         /// Gets the version that the result came from.
         /// </summary>
-        public FileVersion SourceVersion { get; }
+        public FileVersion SourceVersion => _sourceVersion;
 
         public long OID { get; }
         public string Caption { get; }
 
-        public FeatureLayer FeatureLayer { get; }
+        public FeatureLayer FeatureLayer => _featureLayer;
 
         /// <summary>
         /// Used with Distance to order rows in the result list.
@@ -60,6 +61,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// Distance from the clicked location to the feature, used in ordering.
         /// </summary>
         public double Distance { get; }
+
+        /// <summary>
+        /// The point of the feature closest to the clicked location.
+        /// </summary>
+        public Point ClosestPoint { get; }
         #endregion
     }
 }

@@ -1,13 +1,11 @@
 using Alravex.eLiteMap.Carto;
 using Alravex.eLiteMap.Geometry;
 using Alravex.eLiteMap.Identify;
-using ObriNo.CarryMap.Adapters.Common.Helpers;
 using ObriNo.CarryMap.Client.Desktop.Controls;
 using ObriNo.CarryMap.Client.Desktop.Controls.Window;
 using ObriNo.CarryMap.Client.Desktop.Helpers;
 using ObriNo.CarryMap.Client.Desktop.Project;
 using ObriNo.CarryMap.Engine.MVVM.Commands;
-using ObriNo.CarryMap.Export;
 using Microsoft.Win32;
 using PdfSharp.Drawing;
 using PdfSharp.Drawing.Layout;
@@ -16,10 +14,10 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
+using System.Threading.Tasks;
+using System.Linq;
 using System.Windows.Input;
 using Alravex.eLiteMap.Geodatabase;
-using ObriNo.CarryMap.Client.Desktop.Helpers.Filter;
-using Alravex.eLiteMap.Geodatabase.Enums;
 using ObriNo.CarryMap.Client.Desktop.Properties;
 using CM.WpfApplication.Common;
 
@@ -101,7 +99,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 		}
 
 		public override string DisplayValue => _identifiedFeature != null
-			? _identifiedFeature.DisplayValue
+			? _identifiedFeature.Result.Caption
 			: string.Empty;
 
 		public int TotalCount => SearchResults != null ? SearchResults.Count : 0;
@@ -243,38 +241,38 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 		public override bool CanExportFeature => IdentifiedFeature != null;
 		public ICommand ExportFeatureCommand
 		{
-			get { return exportFeatureCommand ?? (exportFeatureCommand = new RelayCommand(p => ExportToPdf(), p => CanExportFeature)); }
+			get { return exportFeatureCommand ?? (exportFeatureCommand = new CM.WpfApplication.Common.RelayCommand(p => ExportToPdf(), p => CanExportFeature)); }
 		}
 		/// <summary>
 		/// получаем ImageSource для слоя
 		/// </summary>
-		internal static System.Windows.Media.ImageSource GetImageSource(Alravex.eLiteMap.Renderer.Symbology.Symbol renderObj, Alravex.eLiteMap.Display.Legend.SymbolConstructType type = Alravex.eLiteMap.Display.Legend.SymbolConstructType.Normal, string symbolText = null)
+		internal static System.Windows.Media.ImageSource GetImageSource(Alravex.eLiteMap.Display.Symbol renderObj, Alravex.eLiteMap.Display.Legend.SymbolConstructType type = Alravex.eLiteMap.Display.Legend.SymbolConstructType.Normal, string symbolText = null)
 		{
-			// Symbols are drawn into a 16x16 bitmap at 72 dpi, so every shape below is placed in
-			// that 16-unit square.
+			// Symbols are drawn into a 16x16 bitmap, so every shape below is placed in that
+			// 16-unit square.
 			const int _defaultImageSize = 16;
-			Alravex.eLiteMap.Geometry.Size sizeImage = new Alravex.eLiteMap.Geometry.Size(_defaultImageSize, _defaultImageSize);
-			using (Alravex.eLiteMap.Display.Bitmap bitmap = Alravex.eLiteMap.Display.BitmapHelper.CreateBitmap(sizeImage, 72, Alravex.eLiteMap.Display.PixelFormat.Format32bppPArgb))
+			System.Windows.Size sizeImage = new System.Windows.Size(_defaultImageSize, _defaultImageSize);
+			using (Alravex.eLiteMap.Display.Display renderer = Alravex.eLiteMap.Display.Display.CreateSimpleDisplay(_defaultImageSize, _defaultImageSize))
 			{
-				Alravex.eLiteMap.Display.Renderer renderer = new Alravex.eLiteMap.Display.Renderer(bitmap);
+				Alravex.eLiteMap.Drawing.Bitmap bitmap = renderer.Surface;
 				Alravex.eLiteMap.Geometry.Envelope bounds = new Alravex.eLiteMap.Geometry.Envelope(0, 0, sizeImage.Width, sizeImage.Height);
 				switch (type)
 				{
 					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.Polygon:
 						// Scaling the bounds by 0.75 keeps the swatch away from the edges, so the
 						// stroke is not clipped.
-						renderObj.Draw(renderer, Alravex.eLiteMap.Geometry.Polygon.FromRectangle(bounds.Scale(0.75, 0.75)));
+						renderObj.Draw(renderer, Alravex.eLiteMap.Geometry.Geometry.FromEnvelope(Scaled(bounds, 0.75, 0.75)));
 						break;
 					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.Line:
 						// With the 16-unit size this zigzag runs (0,8) to (9.6,4.8) to (16,8).
-						renderObj.Draw(renderer, new Polyline(new[] { new Point(0, sizeImage.Height * 0.5), new Point(0.6 * sizeImage.Width, 0.3 * sizeImage.Height),
+						renderObj.Draw(renderer, new Alravex.eLiteMap.Geometry.Geometry(GeometryType.Polyline, new[] { new Point(0, sizeImage.Height * 0.5), new Point(0.6 * sizeImage.Width, 0.3 * sizeImage.Height),
 						new Point(sizeImage.Width, sizeImage.Height * 0.5) }));
 						break;
 					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.Label:
-						renderObj.DrawLabel(renderer, symbolText, bounds.Scale(0.75, 0.75));
+						DrawLabel(renderObj, renderer, symbolText, Scaled(bounds, 0.75, 0.75));
 						break;
 					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.LegendPolygon:
-						renderObj.Draw(renderer, Polygon.FromRectangle(new Envelope(0, sizeImage.Height * 0.2, sizeImage.Width, sizeImage.Height * 0.9)));
+						renderObj.Draw(renderer, Alravex.eLiteMap.Geometry.Geometry.FromEnvelope(new Envelope(0, sizeImage.Height * 0.2, sizeImage.Width, sizeImage.Height * 0.9)));
 						break;
 					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.LegendLine:
 						{
@@ -287,31 +285,60 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 							new Point (sizeImage.Width / 3 * 2, sizeImage.Height / 5 *2/ 4),
 							new Point (sizeImage.Width / 6 * 5,sizeImage.Height - sizeImage.Height * 8*0.1/ 4 ),
 							new Point (sizeImage.Width -sizeImage.Width* 2*0.1/ 4, sizeImage.Height - sizeImage.Height* 8*0.1/ 4)};
-							var polyline = new Polyline(subpath);
+							var polyline = new Alravex.eLiteMap.Geometry.Geometry(GeometryType.Polyline, subpath);
 
 							renderObj.Draw(renderer, polyline);
 						}
 						break;
 					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.LegendLabel:
-						// Draws a fixed sample text, because the legend label shows only the text
-						// style, not real content.
-						renderObj.DrawLabel(renderer, "test", bounds, textAlignment: Alravex.eLiteMap.Geometry.TextAlignment.leRelCC);
+						// Draws a fixed sample text, centred, because the legend label shows only the
+						// text style, not real content.
+						DrawLabel(renderObj, renderer, "test", bounds);
 						break;
 					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.InfoPolygon:
-						renderObj.Draw(renderer, Polygon.FromRectangle(bounds.Scale(0.9, 0.9)));
+						renderObj.Draw(renderer, Alravex.eLiteMap.Geometry.Geometry.FromEnvelope(Scaled(bounds, 0.9, 0.9)));
 						break;
 					case Alravex.eLiteMap.Display.Legend.SymbolConstructType.InfoLine:
 						// Spans x from 3.2 to 12.8, keeping the outline off the left and right
 						// edges.
 						var polylineEnv = new Envelope(0.2*sizeImage.Width, 0, 0.8 * sizeImage.Width, sizeImage.Height);
-						renderObj.Draw(renderer, Polyline.FromRectangle(polylineEnv));
+						renderObj.Draw(renderer, new Alravex.eLiteMap.Geometry.Geometry(GeometryType.Polyline, Alravex.eLiteMap.Geometry.Geometry.FromEnvelope(polylineEnv).GetPoints()));
 						break;
 				}
-				// Save must run first so that ImageBytes holds the drawn pixels before they are
-				// converted.
-				bitmap.Save();
-				return Imaging.CreateBitmapFromByteArray(bitmap.ImageBytes);
+				// The drawn pixels are encoded as PNG and decoded into a frozen WPF image.
+				var image = new System.Windows.Media.Imaging.BitmapImage();
+				using (var stream = new MemoryStream(bitmap.SaveTo(Alravex.eLiteMap.Drawing.ImageFormat.Png, 0)))
+				{
+					image.BeginInit();
+					image.CacheOption = System.Windows.Media.Imaging.BitmapCacheOption.OnLoad;
+					image.StreamSource = stream;
+					image.EndInit();
+				}
+				image.Freeze();
+				return image;
 			}
+		}
+
+		/// <summary>
+		/// A copy of the envelope scaled about its centre.
+		/// </summary>
+		static Envelope Scaled(Envelope envelope, double xScale, double yScale)
+		{
+			var scaled = envelope.Clone();
+			scaled.Scale(xScale, yScale);
+			return scaled;
+		}
+
+		/// <summary>
+		/// A text symbol is drawn with the given text at the centre of the bounds; other symbols
+		/// have no text to show.
+		/// </summary>
+		static void DrawLabel(Alravex.eLiteMap.Display.Symbol renderObj, Alravex.eLiteMap.Display.Display renderer, string text, Envelope bounds)
+		{
+			if (!(renderObj is Alravex.eLiteMap.Display.TextSymbol textSymbol))
+				return;
+			textSymbol.Text = text;
+			textSymbol.Draw(renderer, Alravex.eLiteMap.Geometry.Geometry.CreatePoint(bounds.CenterPoint));
 		}
 
 		struct FeatureValue
@@ -330,24 +357,26 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 			PdfDocument pdfDocument = new PdfDocument();
 			PdfPage pdfPage = pdfDocument.AddPage();
 			List<FeatureValue> featureValues = new List<FeatureValue>();
-			var renderObj = RootMapViewModel.SelectedFeatureLayer.DrawingInfo.Renderer.DefaultSymbol;
-			// The first pair is the exported layer's display name and its internal name; the
-			// user-attribute pairs follow.
-			featureValues.Add(new FeatureValue() { Name = RootMapViewModel.ExportedLayer.DisplayName, DisplayValue = RootMapViewModel.ExportedLayer.Name });
-			foreach (var attr in RootMapViewModel.UserAtributesLayer)
-			{
-				featureValues.Add(new FeatureValue() { Name = attr.DisplayName, DisplayValue = IdentifiedFeature.GetAttribute(attr.Name).AsText() });
-			}
-			CommonExportService service = new CommonExportService();
-			string tempDir = System.IO.Path.GetTempPath();
-			var renderBmp = RootMapViewModel.GetElementElBitmap(renderObj, Alravex.eLiteMap.Display.Legend.SymbolConstructType.Polygon);
-			// XImage loads from a file, so the bitmap goes through a temp file that is removed
-			// straight after drawing.
-			var path = service.SaveBitmapToFile(tempDir, renderBmp);
-			var xImage = XImage.FromFile(path);
-			var xGR = XGraphics.FromPdfPage(pdfPage);
 			var mapKeyW = 40;
 			var mapKeyH = 40;
+			var featureLayer = IdentifiedFeature.Result.Layer;
+			var renderObj = featureLayer.GetSymbolByOid(IdentifiedFeature.Result.Oid);
+			// The first pair is the identified feature's layer caption and its internal name; the
+			// attribute pairs follow, the shape field left out.
+			featureValues.Add(new FeatureValue() { Name = IdentifiedFeature.Result.LayerCaption, DisplayValue = featureLayer.Name });
+			var row = featureLayer.FeatureClass.GetRow(IdentifiedFeature.Result.Oid);
+			foreach (var attr in featureLayer.FeatureClass.Fields.Where(field => field.Type != FieldType.Geometry))
+			{
+				featureValues.Add(new FeatureValue() { Name = attr.Name, DisplayValue = Convert.ToString(row[attr.Name]) });
+			}
+			string tempDir = System.IO.Path.GetTempPath();
+			var renderBmp = renderObj.GetThumbnail(mapKeyW, mapKeyH, 96, GeometryType.Polygon);
+			// XImage loads from a file, so the bitmap goes through a temp file that is removed
+			// straight after drawing.
+			var path = Path.Combine(tempDir, Path.GetRandomFileName() + ".png");
+			renderBmp.SaveTo(path, Alravex.eLiteMap.Drawing.ImageFormat.Png, 0);
+			var xImage = XImage.FromFile(path);
+			var xGR = XGraphics.FromPdfPage(pdfPage);
 			// A 40x40 symbol centred across the page, 40 points from the top.
 			xGR.DrawImage(xImage, pdfPage.Width / 2 - mapKeyW / 2, 2 * mapKeyH / 2, mapKeyW, mapKeyH);
 
@@ -360,7 +389,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 			var paragraphWidth = pdfPage.Width - 30;
 			XFont font = new XFont("Times New Roman", 14);
 			XFont mapFactoryTitleFont = new XFont("Courier New", 26);
-			XFont boldTextFont = new XFont("Times New Roman", 14, XFontStyle.Bold);
+			XFont boldTextFont = new XFont("Times New Roman", 14, XFontStyleEx.Bold);
 			var textFormatter = new XTextFormatter(xGR);
 			pdfPage.TrimMargins = new TrimMargins() { Right = 0, Left = 0 };
 			// The measured text is centred, so alignX comes out as the page centre whatever the
@@ -411,9 +440,51 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 		#endregion
 		#endregion // Команды
 
+		/// <summary>
+		/// Removes the identified feature from its layer's feature class.
+		/// </summary>
+		protected override Task<bool> DeleteFeature()
+		{
+			var result = IdentifiedFeature.Result;
+			return Task.Run(() =>
+			{
+				var filter = new QueryFilter();
+				filter.AddOID(result.Oid);
+				result.Layer.FeatureClass.Delete(filter);
+				return true;
+			});
+		}
+
+		/// <summary>
+		/// Writes the edited attributes and the geometry back to the identified feature.
+		/// </summary>
+		protected override Task<long> SaveFeature(string[] fields, object[] values)
+		{
+			var result = IdentifiedFeature.Result;
+			var featureClass = result.Layer.FeatureClass;
+			var attributes = new Dictionary<string, object>();
+			for (int i = 0; i < fields.Length; i++)
+				attributes[fields[i]] = values[i];
+			if (Geometry != null)
+				attributes[featureClass.ShapeFieldName] = Geometry;
+			return Task.Run(() =>
+			{
+				featureClass.Update(result.Oid, attributes, null);
+				return result.Oid;
+			});
+		}
+
+		/// <summary>
+		/// The feature card takes no new attachment files.
+		/// </summary>
+		protected override Task<bool> AddAttachments(List<string> filePathList)
+		{
+			return Task.FromResult(false);
+		}
+
 		protected override string CloseQuestion
 		{
-			get { return Resources.AddFeature_SC1; }
+			get { return Properties.Resources.AddFeature_SC1; }
 		}
 	}
 }

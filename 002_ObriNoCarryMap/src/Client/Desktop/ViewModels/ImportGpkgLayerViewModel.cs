@@ -1,12 +1,8 @@
-using Alravex.eLiteMap.Client.Desktop;
 using Alravex.eLiteMap.Geodatabase;
 using Alravex.eLiteMap.Geometry;
-using ObriNo.CarryMap.Client.Desktop.Apps;
-using ObriNo.CarryMap.Client.Desktop.Commands;
 using ObriNo.CarryMap.Client.Desktop.Tools;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
 using ObriNo.CarryMap.Engine;
-using ObriNo.CarryMap.Engine.Asyncs;
 using ObriNo.CarryMap.Engine.MVVM.ViewModels.Common;
 using System;
 using System.Collections.ObjectModel;
@@ -32,14 +28,20 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// <summary>
         /// Every layer row shares the single localization instance.
         /// </summary>
-        public LocalizationViewModel Localization { get => Localization<LocalizationViewModel>.Instance; }
+        public LocalizationViewModel Localization { get => Application.Current.Localization; }
 
-        public GeometryType ShapeType { get; private set; }
+        public GeometryType ShapeType { get => _shapeType; private set => _shapeType = value; }
 
         public string FeatureClassName { get => _featureClassName; }
         public string FeatureCount { get => _featureCount; }
 
-        public string TargetFeatureClassName { get; }
+        public string TargetFeatureClassName { get; private set; }
+
+        void SetTargetFeatureClassName(string targetFeatureClassName)
+        {
+            TargetFeatureClassName = targetFeatureClassName;
+            NotifyPropertyChanged(nameof(TargetFeatureClassName));
+        }
 
         ObservableCollection<string> _targetFeatureClasses;
         public ObservableCollection<string> TargetFeatureClasses
@@ -87,7 +89,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         {
             get
             {
-                return (_parentViewModel.ImportType == ImportType.Table) || !CreateNew;
+                return (_parentViewModel.ImportType == ImportLayerType.Table) || !CreateNew;
             }
 
         }

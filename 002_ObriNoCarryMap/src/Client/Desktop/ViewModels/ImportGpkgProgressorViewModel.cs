@@ -1,4 +1,3 @@
-using ObriNo.CarryMap.Client.Desktop.Commands;
 using ObriNo.CarryMap.Client.Desktop.Tools;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
 

@@ -1,17 +1,10 @@
-using Alravex.eLiteMap.Client.Desktop;
 using Alravex.eLiteMap.Geodatabase;
 using Alravex.eLiteMap.Geometry;
-using Alravex.eLiteMap.IO.GeoPackage;
-using ObriNo.CarryMap.Client.Desktop.Apps;
-using ObriNo.CarryMap.Client.Desktop.Commands;
 using ObriNo.CarryMap.Client.Desktop.Properties;
 using ObriNo.CarryMap.Client.Desktop.Tools;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
 using ObriNo.CarryMap.Client.Desktop.Views;
-using ObriNo.CarryMap.Client.Desktop.Windows;
 using ObriNo.CarryMap.Engine;
-using ObriNo.CarryMap.Engine.Asyncs;
-using ObriNo.CarryMap.Engine.Geodatabases;
 using ObriNo.CarryMap.Engine.MVVM.ViewModels.Common;
 using ObriNo.Mvvm.ViewModels;
 using System;
@@ -80,6 +73,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// </summary>
         public bool ImportEnabled { get => (AllCreateNew) || ((SelectedItems != null) && (SelectedItems.Count > 0)); }
 
+        /// <summary>
+        /// The single localization instance the layer rows share too.
+        /// </summary>
+        public LocalizationViewModel Localization { get => Application.Current.Localization; }
+
         public string TitleWindow
         {
             get
@@ -88,19 +86,19 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 // table title.
                 switch (ImportType)
                 {
-                    case ImportType.Point:
+                    case ImportLayerType.Point:
                         return Localization.T("Import Point layers");
-                    case ImportType.Line:
+                    case ImportLayerType.Line:
                         return Localization.T("Import Line layers");
-                    case ImportType.Polygon:
+                    case ImportLayerType.Polygon:
                         return Localization.T("Import Polygon layers");
-                    case ImportType.Surface:
+                    case ImportLayerType.Surface:
                         return Localization.T("Import Surface layers");
-                    case ImportType.Road:
+                    case ImportLayerType.Road:
                         return Localization.T("Import Road layers");
-                    case ImportType.Railroad:
+                    case ImportLayerType.Railroad:
                         return Localization.T("Import Railroad layers");
-                    case ImportType.ScanMap:
+                    case ImportLayerType.ScanMap:
                         return Localization.T("Import IndoorMap layers");
                     default:
                         return Localization.T("Import Table");
@@ -109,7 +107,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         }
         #region ImportCommand
         ICommand _importCommand;
-        public ICommand ImportCommand { get; }
+        public ICommand ImportCommand => _importCommand;
 
         bool _isCanceled;
 
@@ -117,7 +115,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         #region CancelCommand
         ICommand _cancelCommand;
-        public ICommand CancelCommand { get; }
+        public ICommand CancelCommand => _cancelCommand;
         #endregion
 
         IList _selectedItems;
@@ -130,13 +128,12 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         bool _isAddToProject;
 
         /// <summary>
-        /// Raises ImportEnabled rather than its own name, so bindings to IsAddToProject itself are
-        /// not refreshed.
+        /// Raises its own name and ImportEnabled.
         /// </summary>
-        public bool IsAddToProject { get => _isAddToProject; set { _isAddToProject = value; NotifyPropertyChanged(nameof(ImportEnabled)); } }
+        public bool IsAddToProject { get => _isAddToProject; set { _isAddToProject = value; NotifyPropertyChanged(nameof(IsAddToProject)); NotifyPropertyChanged(nameof(ImportEnabled)); } }
 
-        ImportType _importType;
-        public ImportType ImportType { get => _importType; set => _importType = value; }
+        ImportLayerType _importType;
+        public ImportLayerType ImportType { get => _importType; set => _importType = value; }
 
         bool _isImporting;
         private bool _isValidate;

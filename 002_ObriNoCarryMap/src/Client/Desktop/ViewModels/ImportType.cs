@@ -9,4 +9,19 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         Save,
         Merge
     }
+
+    /// <summary>
+    /// Kind of layer being imported; it picks the import window's title.
+    /// </summary>
+    public enum ImportLayerType
+    {
+        Point,
+        Line,
+        Polygon,
+        Surface,
+        Road,
+        Railroad,
+        ScanMap,
+        Table
+    }
 }

@@ -22,12 +22,21 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         #endregion
 
+        protected MapApiViewModelBase()
+        {
+        }
+
+        protected MapApiViewModelBase(MapViewLightApiModel mapViewLightApiModel)
+        {
+            MapViewLightApiModel = mapViewLightApiModel;
+        }
+
         #region Properties
 
         /// <summary>
         /// Access to the map view; may be null before a map is open.
         /// </summary>
-        protected IMapViewLightApi MapViewLightApi { get; }
+        protected IMapViewLightApi MapViewLightApi => MapViewLightApiModel?.MapViewLightApi;
         #endregion
     }
 }

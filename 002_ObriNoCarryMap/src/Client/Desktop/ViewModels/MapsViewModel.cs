@@ -1,33 +1,16 @@
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
     using ObriNo.CarryMap.Client.Desktop.Controls;
-    using ObriNo.CarryMap.Client.Desktop.Interfaces;
-    using ObriNo.CarryMap.Client.Desktop.Locator;
-    using ObriNo.CarryMap.Client.Desktop.MapTools;
     using ObriNo.CarryMap.Client.Desktop.Models;
     using ObriNo.CarryMap.Client.Desktop.Tools;
     using ObriNo.CarryMap.Client.Desktop.Views;
-    using ObriNo.CarryMap.Engine.Api;
-    using ObriNo.CarryMap.Engine.Api.Arguments.Geometry;
-    using ObriNo.CarryMap.Engine.Api.Arguments.LynxResource;
-    using ObriNo.CarryMap.Engine.Api.Arguments.MapServer;
-    using ObriNo.CarryMap.Engine.Api.Resources;
-    using ObriNo.CarryMap.Engine.Api.Responses.MapServer;
     using ObriNo.CarryMap.Engine.Carto;
-    using ObriNo.CarryMap.Engine.Carto.ResourceMaps;
-    using ObriNo.CarryMap.Engine.Geometry;
     using ObriNo.CarryMap.Engine.MVVM.ViewModels.Common;
-    using ObriNo.CarryMap.Engine.Map;
-    using ObriNo.CarryMap.Engine.Render;
-    using ObriNo.CarryMap.Engine.Render.Device;
-    using ObriNo.CarryMap.Engine.Utility;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Windows.Input;
     using UsedRenderer = Alravex.eLiteMap.Rendering.Renderer;
     using ObriNo.CarryMap.Engine.Common;
-    using ObriNo.CarryMap.Client.Desktop.Common;
-    using ObriNo.CarryMap.Engine.Render.Symbology;
     using ObriNo.CarryMap.Client.Desktop.Resources.LocalResources;
     using ObriNo.CarryMap.Client.Desktop.Extensions;
     using System.Collections.ObjectModel;
@@ -36,7 +19,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     /// View-model for the main map screen; it keeps the measuring and editing mode flags and builds
     /// the readout row shown while measuring.
     /// </summary>
-    internal sealed class MapsViewModel : AppViewModelBase
+    internal sealed partial class MapsViewModel : AppViewModelBase
     {
         #region Private Fields
 
@@ -93,7 +76,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         #region Public Properties
 
-        public RootMapViewModel RootMapViewModel { get; private set; }
+        public RootMapViewModel RootMapViewModel { get => _rootMapViewModel; private set => _rootMapViewModel = value; }
 
         /// <summary>
         /// When this is null, coordinates, measuring and printing are all unavailable, as the
@@ -368,8 +351,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 OnPropertyChanged(new PropertyChangedEventArgs("RadiusMeasuredValueString"));
             }
         }
-        Alravex.eLiteMap.Geometry.Units _radiusUnitMeasure = Alravex.eLiteMap.Geometry.Units.Meter;
-        Alravex.eLiteMap.Geometry.AreaUnits _areaUnitMeasure = Alravex.eLiteMap.Geometry.AreaUnits.SquareMeter;
+        Alravex.eLiteMap.Geometry.Units _radiusUnitMeasure = Alravex.eLiteMap.Geometry.Units.Meters;
+        Alravex.eLiteMap.Geometry.AreaUnits _areaUnitMeasure = Alravex.eLiteMap.Geometry.AreaUnits.SquareMeters;
 
         public string RadiusUnitMeasureString
         {

@@ -37,7 +37,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         private EventHandler OnRequestCloseWindow;
         private ICommand _addRowCommand;
         private ICommand _deleteRowsCommand;
-        public bool IsChanged { get; private set; }
+        public bool IsChanged { get => _isChanged; private set => _isChanged = value; }
         public FieldInfo[] Fields { get; private set; }
         /// <summary>
         /// Операторы выбора
@@ -195,11 +195,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             private DateTime? _endDate;
             private FieldValueType _fieldValueType;
             /// <summary>
-            /// Depends on FilterOperation being declared so that members after Null need a value.
+            /// Depends on FilterOperation being declared so that members after NotNull need a value.
             /// Reordering the enum changes which operators show an input box. It throws while
             /// SelectedOperation is null.
             /// </summary>
-            public bool IsWriteValueEnabled => SelectedOperation.MathOperation > FilterOperation.Null;
+            public bool IsWriteValueEnabled => SelectedOperation.MathOperation > FilterOperation.NotNull;
             /// <summary>
             /// Операторы для выбора
             /// </summary>

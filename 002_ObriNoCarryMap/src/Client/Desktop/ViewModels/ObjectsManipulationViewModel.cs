@@ -5,7 +5,6 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     using System.Text.RegularExpressions;
     using System.Threading;
     using AlravexGeodatabase = Alravex.eLiteMap.Geodatabase;
-    using ObriNo.CarryMap.Client.Desktop.Commands;
     using ObriNo.CarryMap.Client.Desktop.Models;
     using ObriNo.CarryMap.Client.Desktop.Views;
     using Microsoft.Win32;
@@ -14,13 +13,9 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
-    using ObriNo.CarryMap.Client.Desktop.Locator;
     using ObriNo.CarryMap.Client.Desktop.Resources.LocalResources;
-    using ObriNo.CarryMap.Engine.Geometry;
     using AlravexGeometry = Alravex.eLiteMap.Geometry;
-    using ObriNo.CarryMap.Client.Desktop.Common;
     using System.Windows;
-    using ObriNo.CarryMap.Engine.Map;
     using System.Runtime.CompilerServices;
     using ObriNo.CarryMap.Client.Desktop.Extensions;
 
@@ -78,18 +73,17 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         bool _firstSetNewLayerName = true;
 
         /// <summary>
-        /// Reads and writes the same field as OutputGpkgFilePath, so both properties always hold
-        /// the same value.
+        /// The path of a new package file; DefaultGPKGPath reads the same field.
         /// </summary>
         public string NewGpkgFilePath
         {
             get
             {
-                return _outputGpkgFilePath;
+                return _newGpkgFilePath;
             }
             set
             {
-                _outputGpkgFilePath = value;
+                _newGpkgFilePath = value;
             }
         }
 
@@ -135,8 +129,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         }
 
         /// <summary>
-        /// Source switching is off while a load is running or the caches are empty, and always off
-        /// on a mobile context.
+        /// Source switching is off while a load is running or the caches are empty.
         /// </summary>
         public bool IsSourcesEnabled
         {
@@ -146,13 +139,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                     _cachedSelectedGPKGLayerNames != null &&
                         _cancelTokenSource == null)
                 {
-                    switch (AltHelpers.GetContextPDAType(Application.MapsViewModel.RootMapViewModel))
-                    {
-                        case ContextPDAType.Mobile:
-                            return false;
-                        default:
-                            return true;
-                    }
+                    // The desktop client is never a mobile context.
+                    return true;
                 }
                 else
                 {
@@ -216,7 +204,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         string _newGpkgFilePath;
 
         /// <summary>
-        /// Backed by _newGpkgFilePath, not by NewGpkgFilePath, despite the similar name.
+        /// Backed by _newGpkgFilePath, the field of NewGpkgFilePath.
         /// </summary>
         public string DefaultGPKGPath
         {
@@ -436,6 +424,40 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         public bool HasErrors
         {
             get { return _validationErrors != null && _validationErrors.Count > 0; }
+        }
+
+        /// <summary>
+        /// Checks a new layer name against the name rule and the layers of the chosen package, and
+        /// records the error of NewLayerName, or clears it.
+        /// </summary>
+        protected void ValidateNewLayerName(string layerName)
+        {
+            var localization = App.Provider.Localization.GeoPackageLocalization;
+            var layers = IsMapLayers ? _cachedProjectGPKGLayerNames : _cachedSelectedGPKGLayerNames;
+            string error = null;
+            if (!pattern.IsMatch(layerName ?? string.Empty))
+                error = localization.InvalidLayerName;
+            else if (layers != null && layers.Any(layer => string.Equals(layer.Name, layerName, StringComparison.OrdinalIgnoreCase)))
+                error = localization.LayerNameExists;
+
+            if (_validationErrors == null)
+                _validationErrors = new Dictionary<string, IEnumerable<string>>();
+            if (error == null)
+                _validationErrors.Remove(nameof(NewLayerName));
+            else
+                _validationErrors[nameof(NewLayerName)] = new[] { error };
+            ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(nameof(NewLayerName)));
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(HasErrors)));
+        }
+
+        /// <summary>
+        /// The errors recorded for the property; null when it has none.
+        /// </summary>
+        public System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            if (_validationErrors == null || string.IsNullOrEmpty(propertyName) || !_validationErrors.ContainsKey(propertyName))
+                return null;
+            return _validationErrors[propertyName];
         }
     }
 }

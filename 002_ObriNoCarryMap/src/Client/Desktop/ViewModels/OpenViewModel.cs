@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Input;
 using ObriNo.CarryMap.Client.Desktop.Project;
-using Alravex.eLiteMap.IO.Serialization;
 using ObriNo.CarryMap.Client.Desktop.Resources.Localizable.Current;
 using ObriNo.CarryMap.Engine.Common.Attributes;
 using ObriNo.CarryMap.Client.Desktop.Extensions;
@@ -16,7 +15,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     {
         private bool _isReset;
         public RecentsViewModel RecentsViewModel { get; }
-        public List<ProjectVM> Projects { get; }
+        public List<ProjectVM> Projects => _projects;
         private List<ProjectVM> _projects;
 
         /// <summary>
@@ -57,9 +56,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 else
                     return;
 
-                // Raises Projects, not IsProjects, so bindings to IsProjects are not told of the
-                // change.
-                NotifyChanged("Projects");
+                // Raised only when the flag becomes true, as for IsRecent.
+                NotifyChanged("IsProjects");
             }
         }
 

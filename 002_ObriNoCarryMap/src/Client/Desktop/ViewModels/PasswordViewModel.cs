@@ -47,5 +47,13 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         }
 
         public event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
+
+        /// <summary>
+        /// While the entered password is wrong, the password field shows the prompt to enter it.
+        /// </summary>
+        public System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            return _hasError ? new[] { Application.Current.Localization.ClientDesktop.EnterPassword } : null;
+        }
     }
 }

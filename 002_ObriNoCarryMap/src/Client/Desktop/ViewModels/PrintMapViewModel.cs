@@ -13,7 +13,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
     internal sealed class PrintMapViewModel : AppViewModelBase
     {
-        private PageGenerator _generator;
+        private DocumentPaginator _generator;
         private RootMapViewModel _rootMapViewModel;
         /// <summary>
         /// Cancels page generation that is running. The same operation is offered through

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Windows.Input;
-using Alravex.eLiteMap.IO.Serialization;
 using ObriNo.CarryMap.Client.Desktop.Controls;
 using ObriNo.CarryMap.Client.Desktop.Project;
 using ObriNo.CarryMap.Client.Desktop.Resources.Localizable.Current;
-using ObriNo.CarryMap.Engine.Common.MapDocument;
 using ObriNo.CarryMap.Engine.Common.Source;
 using ObriNo.Mvvm.ViewModels;
 
@@ -18,7 +16,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// <summary>
         /// Полный путь в ФС
         /// </summary>
-        public string PathString => $"{_path}{System.IO.Path.DirectorySeparatorChar}{Name}{Defaults.ProjectExtension}";
+        public string PathString => $"{_path}{System.IO.Path.DirectorySeparatorChar}{Name}{SourceExtension.CMPROJ_EXTENTION}";
 
         public int MaxLenghtFileName { get; }
 

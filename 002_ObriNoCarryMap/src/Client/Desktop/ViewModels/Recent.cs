@@ -5,9 +5,9 @@ using System.IO;
 using System.IO.Compression;
 using System.Windows;
 using ObriNo.CarryMap.Client.Desktop.Resources.Localizable.Current;
+using ObriNo.CarryMap.Client.Desktop.Extensions;
 using ObriNo.CarryMap.Engine.Common.Attributes;
 using ObriNo.CarryMap.Engine.Common.Source;
-using ObriNo.CarryMap.Engine.Licensing.Models;
 using ObriNo.Mvvm.ViewModels;
 using Path = System.IO.Path;
 
@@ -18,7 +18,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// <summary>
         /// Полный путь в ФС
         /// </summary>
-        public string PathString => $"{_path}{System.IO.Path.DirectorySeparatorChar}{Name}{Defaults.ProjectExtension}";
+        public string PathString => $"{_path}{System.IO.Path.DirectorySeparatorChar}{Name}{SourceExtension.CMPROJ_EXTENTION}";
         public bool CanEdit
         {
             get => _canEdit;

@@ -19,7 +19,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// </summary>
         public string Error { get; }
         public bool IsValid { get; }
-        public RootMapViewModel RootMapViewModel { get; set; }
+        public RootMapViewModel RootMapViewModel { get => _rootMapViewModel; set => _rootMapViewModel = value; }
         /// <summary>
         /// Title shown on the tab header.
         /// </summary>

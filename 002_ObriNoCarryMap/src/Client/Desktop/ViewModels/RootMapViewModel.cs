@@ -13,17 +13,10 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using Alravex.eLiteMap.Carto;
 using Alravex.eLiteMap.Geometry;
-using Alravex.eLiteMap.Renderers;
 using Alravex.eLiteMap.Rendering;
-using Alravex.eLiteMap.Rendering.Symbols;
 using Alravex.eLiteMap.Services;
 using Alravex.eLiteMap.Services.AGS;
 using ObriNo.CarryMap.Adapters.Common.Carto;
-using ObriNo.CarryMap.Adapters.Common.Compassing;
-using ObriNo.CarryMap.Adapters.Common.Search;
-using ObriNo.CarryMap.Client.Desktop.Common.Attributes;
-using ObriNo.CarryMap.Client.Desktop.Common.Commands;
-using ObriNo.CarryMap.Client.Desktop.Common.ViewModels.MarkPoint;
 using ObriNo.CarryMap.Client.Desktop.Controls;
 using ObriNo.CarryMap.Client.Desktop.Helpers;
 using ObriNo.CarryMap.Client.Desktop.Models;
@@ -31,22 +24,13 @@ using ObriNo.CarryMap.Client.Desktop.Models.ContentModel;
 using ObriNo.CarryMap.Client.Desktop.Project;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Legend;
-using ObriNo.CarryMap.Client.Desktop.ViewModels.MarkPoint;
-using ObriNo.CarryMap.Client.Desktop.ViewModels.MARKS;
-using ObriNo.CarryMap.Client.Desktop.ViewModels.Project;
 using ObriNo.CarryMap.Engine.Carto;
 using ObriNo.CarryMap.Engine.Common;
 using ObriNo.CarryMap.Engine.Common.Attributes;
-using ObriNo.CarryMap.Engine.Common.CMPackages;
 using ObriNo.CarryMap.Engine.Common.Collection;
-using ObriNo.CarryMap.Engine.Common.Latlong;
-using ObriNo.CarryMap.Engine.Common.Renderer;
-using ObriNo.CarryMap.Engine.Common.Threading;
 using ObriNo.CarryMap.Engine.Common.Tools;
-using ObriNo.CarryMap.Engine.Compassing.DTO;
 using ObriNo.CarryMap.Engine.Metadata;
-using ObriNo.Client.Desktop.Controls;
-using eSMAUtilities;
+using ObriNo.CarryMap.Engine.Project;
 using Geometry = Alravex.eLiteMap.Geometry.Geometry;
 using MessageBox = System.Windows.MessageBox;
 using Point = Alravex.eLiteMap.Geometry.Point;
@@ -93,8 +77,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// </summary>
         private const double FREEHAND_WIDTH = 0.6;
         private Geometry _userEditGeometry;
-        private GeometryType _userEditGeometryType = GeometryType.Unknown;
-        private GeometryEditRenderer _editRenderer;
+        private GeometryType _userEditGeometryType = GeometryType.Null;
+        private GraphicsRenderer _editRenderer;
         private FreehandRenderer _freehandRenderer;
         private bool _isDrawing;
         private bool _isValid;
@@ -212,7 +196,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                     // user only gets a notice, and the old selection stays in place.
                     if (mapViewModel != null && mapViewModel.IsContainVectorLayer)
                     {
-                        MessageBoxResult resultEditMode = await ApplicationHelper.Instance.Fast(MessageBox.Show(LanguageHelper.Instance.GetCaption("055_Invalid_Basemap"), AppResource.Instance.ApplicationName, MessageBoxButton.OK));
+                        MessageBoxResult resultEditMode = MessageBox.Show(Application.Current.Localization.Legend.InvalidBasemap, Application.Current.Localization.Legend.Basemap, MessageBoxButton.OK);
                         return;
                     }
 
@@ -224,7 +208,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                         && (old == null || old.SpatialReference == null || !old.SpatialReference.Equals(value.SpatialReference));
                     if (isNeedChangeUnits == true)
                     {
-                        MessageBoxResult result = await ApplicationHelper.Instance.Fast(MessageBox.Show(LanguageHelper.Instance.GetCaption("022_Warning_Change_Basemap"), AppResource.Instance.ApplicationName, MessageBoxButton.OKCancel));
+                        MessageBoxResult result = MessageBox.Show(Application.Current.Localization.Legend.ChangeBasemapWarning, Application.Current.Localization.Legend.Basemap, MessageBoxButton.OKCancel);
                         // Any answer other than OK leaves the selection, the core maps and the
                         // extent unchanged.
                         if(result != MessageBoxResult.OK)
@@ -234,10 +218,10 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                     // If the outgoing base map has editable services, the loaded project's maps
                     // are written to XML before that base map is removed, so pending edits are
                     // persisted first.
-                    bool hasEditLayer = old != null && old.ImageServices.Any(item => item is IEditableMapService);
+                    bool hasEditLayer = old != null && old.ImageServices.Any(item => item is DynamicMapService);
                     if (hasEditLayer)
                     {
-                        eLiteMaps maps = Project.AppViewModel.Instance.Model.LoadedProject.Maps;
+                        var maps = CarryProject.Current.Maps;
                         if(maps != null)
                             maps.WriteXML();
                     }
@@ -249,10 +233,10 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                     if (old != null)
                     {
                         _coreMaps.Remove(old);
-                        // Removing a base map that has tile services rebuilds the legend tool. The
-                        // await keeps that rebuild ahead of the new map's insertion.
-                        if (old.ImageServices.OfType<AgsTileService>().Any())
-                            await ApplicationHelper.Instance.Fast(ApplicationHelper.Instance.InitLegendTool());
+                        // Removing a base map that has tile services makes the legend tab rebind,
+                        // ahead of the new map's insertion.
+                        if (old.ImageServices.OfType<TileMapService>().Any())
+                            OnPropertyChanged(nameof(RootLegendViewModel));
                     }
 
                     // The backing field is set before RootMap is assigned to the project and
@@ -266,7 +250,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                         _selectedBaseMap.ChangedStack += new EventHandler(ViewModel.OnMapsChanged);
                     }
 
-                    await ApplicationHelper.Instance.Fast(() => { Project.VectorLayer = RootMap; });
+                    CarryProject.Current.VectorLayer = RootMap;
                     
                     // Index 0 keeps the base map as the first entry in the core maps, ahead of the
                     // open layers.
@@ -279,15 +263,18 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                     if (IsInit)
                         await ChangeRoot();
 
-                    // The saved extent is rescaled around the logic centre with the project units
-                    // scale, because the new base map may use other units.
+                    // The saved extent is rescaled around its centre with the project units scale,
+                    // because the new base map may use other units.
                     if (value != null && oldExtend != null)
-                         ActiveMapViewModel.VisibleExtent = oldExtend.GetEnvelopeScale(LogicCenterTool, Project.UnitsScale);
+                    {
+                        oldExtend.Scale(CarryProject.Current.UnitsScale, CarryProject.Current.UnitsScale);
+                        ActiveMapViewModel.VisibleExtent = oldExtend;
+                    }
 
                     // The choice is stored in the project only when the active map is a project
                     // and a project is loaded.
-                    if (mapViewModel.IsProject && Project.AppViewModel.Instance.Model.LoadedProject != null)
-                        Project.AppViewModel.Instance.Model.LoadedProject.SaveBaseLayer(SelectedBaseMap);
+                    if (mapViewModel.IsProject && CarryProject.Current != null)
+                        CarryProject.Current.BaseMap = SelectedBaseMap?.StoredLayer;
 
                 });
             }
@@ -297,16 +284,14 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         {
             get
             {
-                int branchID = ViewModel.BranchSet.SelectedBranchID;
-                // The branch set is indexed with the selected branch ID, which must be a valid
-                // key. Reading this property in freehand mode also refreshes command status as a
-                // side effect.
-                if ((bool)ViewModel.BranchSet.GeometryDrawingMethodVMs[branchID].IsFreehand)
+                // Reading this property in freehand mode also refreshes command status as a side
+                // effect.
+                if (ViewModel.GeometryDrawingMethodViewModel.IsFreehand)
                 {
                     ViewModel.UpdateCommandStatus();
                 }
 
-                return ViewModel.BranchSet.GeometryDrawingMethodVMs[branchID];
+                return ViewModel.GeometryDrawingMethodViewModel;
             }
         }
 
@@ -320,7 +305,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         public SpatialReference SpatialReference { get { return ActiveMapViewModel.SpatialReference; } }
 
-        public Envelope Extent { get { return ActiveMapViewModel.ActiveMap.Extent; } }
+        public Envelope Extent { get { return ActiveMapViewModel.ActiveMap.FullExtent; } }
         public ScaleMapViewModel ScaleMapViewModel { get { return _scaleMapViewModel; } }
         public CircleScaleMapViewModel CircleScaleMapViewModel { get { return _circleScaleMapViewModel; } }
 
@@ -433,7 +418,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         {
             public string HeadName
             {
-                get { return LanguageHelper.Instance.GetCaption("TAB03_NM_001"); }
+                get { return Application.Current.Localization.Legend.IdentifyTab; }
             }
 
             public bool IsValid

@@ -4,15 +4,11 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Input;
 using Alravex.eLiteMap.Geometry;
-using Alravex.eLiteMap.IO.Exceptions;
-using Alravex.eLiteMap.Names;
 using Alravex.eLiteMap.Rendering;
 using ObriNo.CarryMap.Client.Desktop.Resources.Localizable.Current;
 using ObriNo.CarryMap.Engine.Common;
 using ObriNo.CarryMap.Engine.Common.Attributes;
 using ObriNo.CarryMap.Client.Desktop.Extensions;
-using ObriNo.CarryMap.Engine.Coordinates;
-using ObriNo.CarryMap.Engine.Interop.MapAPI;
 using ObriNo.Mvvm.ViewModels;
 using SRResult = Alravex.eLiteMap.Search.SearchResult;
 
@@ -53,9 +49,9 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         private readonly int _maxSearchLength;
 
         /// <summary>
-        /// Признак, что формат координат совпадает с выбранным
+        /// Признак, что у карты есть система координат, в которой ищутся координаты
         /// </summary>
-        public bool IsValid => _rootMapViewModel.BaseCRSManager.BaseCRSDecorator.ValidateFileDecorator() is null;
+        public bool IsValid => _rootMapViewModel.SpatialReference != null;
 
         public bool IsSearching
         {

@@ -1,12 +1,9 @@
 #region Using Directives
 using ObriNo.CarryMap.Client.Desktop.ViewModels;
-using ObriNo.CarryMap.Engine.Api.Resources;
-using ObriNo.CarryMap.Engine.Geometry;
 using ObriNo.CarryMap.Engine.MVVM.ViewModels.Common;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
-using ObriNo.CarryMap.Client.Desktop.Common;
 using ObriNo.CarryMap.Client.Desktop.Resources.LocalResources;
 #endregion
 
@@ -39,7 +36,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         public long NumValue => this._numValue;
 
-        public string Value { get; set; }
+        public string Value { get => _value; set => _value = value; }
     }
 
     /// <summary>
@@ -48,7 +45,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     internal sealed class ScaleMapViewModelEdt : BindableBase, IValueCell
     {
 
-        public long NumValue { get; private set; }
+        public long NumValue { get => _numValue; private set => _numValue = value; }
 
         public string Value { get; set; }
 
@@ -65,18 +62,18 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     internal sealed class ScaleMapViewModel : MapApiViewModelBase
     {
 
-        public ObservableCollection<object> Levels { get; }
+        public ObservableCollection<object> Levels => _levels;
 
 
-        public int SelectLevelIndex { get; set; }
+        public int SelectLevelIndex { get => _selectLevelIndex; set => _selectLevelIndex = value; }
 
-        public bool IsScaleValid { get; set; }
+        public bool IsScaleValid { get => _isScaleValid; set => _isScaleValid = value; }
 
         public string ScaleMeterMetersLengthString { get; }
 
-        public double ScaleMeterDeviceLength { get; set; }
+        public double ScaleMeterDeviceLength { get => _scaleMeterDeviceLength; set => _scaleMeterDeviceLength = value; }
 
-        public double Scale { get; set; }
+        public double Scale { get => _scale; set => _scale = value; }
 
         public string ScaleString { get; }
 
@@ -89,6 +86,17 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         private double _scale;
         private readonly ObservableCollection<object> _levels;
         private Alravex.eLiteMap.Geometry.Units _outUnits;
+
+        /// <summary>
+        /// Snaps a length down to 1, 2 or 5 times a power of ten, the steps a scale bar shows.
+        /// For example 7.3 gives 5 and 0.24 gives 0.2.
+        /// </summary>
+        public static double FindClosestScale(double value)
+        {
+            double power = System.Math.Pow(10, System.Math.Floor(System.Math.Log10(value)));
+            double mantissa = value / power;
+            return (mantissa >= 5 ? 5 : mantissa >= 2 ? 2 : 1) * power;
+        }
     }
 
 }

@@ -5,7 +5,6 @@ using Alravex.eLiteMap.Rendering;
 using Alravex.eLiteMap.Search;
 using ObriNo.CarryMap.Client.Desktop.Extensions;
 using ObriNo.CarryMap.Engine.Common.Attributes;
-using ObriNo.CarryMap.Engine.Common.Layers;
 using SearchResult = Alravex.eLiteMap.Search.SearchResult;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels

@@ -2,7 +2,6 @@ using Alravex.eLiteMap.Carto;
 using Alravex.eLiteMap.Display;
 using Alravex.eLiteMap.Geodatabase;
 using Alravex.eLiteMap.Geometry;
-using ObriNo.CarryMap.Client.Desktop.Commands;
 using ObriNo.CarryMap.Client.Desktop.Extensions;
 using ObriNo.CarryMap.Client.Desktop.Tools;
 using ObriNo.CarryMap.Client.Desktop.ViewModels;
@@ -79,5 +78,20 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// </summary>
         public ObservableCollection<SymbolSettings> SymbolLayers { get => _symbolLayers; set => _symbolLayers = value; }
         #endregion
+
+        /// <summary>
+        /// One symbol for every feature: the symbol layers stacked in list order, with the
+        /// transparency applied as opacity.
+        /// </summary>
+        public SymbolAssigner ApplyAssigner(SymbolAssigner symbolAssigner)
+        {
+            var symbol = new MultiLayerSymbol();
+            foreach (var symbolLayer in SymbolLayers)
+                symbol.AddLayer(symbolLayer.Symbol);
+            symbol.Opacity = (100 - TransparencyPercent.GetValueOrDefault()) / 100f;
+            var assigner = symbolAssigner as SimpleSymbolAssigner ?? new SimpleSymbolAssigner();
+            assigner.Symbol = symbol;
+            return assigner;
+        }
     }
 }

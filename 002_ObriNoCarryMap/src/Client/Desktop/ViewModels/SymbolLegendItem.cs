@@ -1,11 +1,9 @@
 using System;
 using ObriNo.CarryMap.Engine.Carto;
-using ObriNo.CarryMap.Engine.Carto.Rendering;
 using ObriNo.CarryMap.Engine.Common;
 using ObriNo.CarryMap.Engine.Common.Attributes;
 using ObriNo.CarryMap.Client.Desktop.Extensions;
 using ObriNo.Mvvm.ViewModels;
-using ObriNo.Utils;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
@@ -40,5 +38,15 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         public bool IsValidExtent => _isValid;
 
         public bool CanExpand { get; }
+
+        public override void Expand()
+        {
+            IsExpanded = true;
+        }
+
+        public override void Collapse()
+        {
+            IsExpanded = false;
+        }
     }
 }

@@ -1,8 +1,6 @@
 using Alravex.eLiteMap.Carto;
 using Alravex.eLiteMap.Display;
 using Alravex.eLiteMap.Geometry;
-using ObriNo.CarryMap.Client.Desktop.Apps;
-using ObriNo.CarryMap.Client.Desktop.Commands;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -60,7 +58,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         public Tuple<SymbolType, string>[] SymbolTypes { get => _symbolTypes; }
         public MarkerSymbol MarkerSymbol { get; }
-        public LineSymbol LineSymbol { get; }
+        public LineSymbol LineSymbol => _lineSymbol;
         public bool ShowLineStyle { get; }
         /// <summary>
         /// Nullable style and size values let the editor show a blank when a value does not apply
@@ -109,6 +107,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         public double? OutlineSize { get; set; }
 
         public byte[] Preview { get; }
+
+        /// <summary>
+        /// A symbol is set and its kind is one the settings can edit.
+        /// </summary>
+        public bool IsValid => _symbol != null && !IsUnsupported;
 
         #endregion
 

@@ -2,7 +2,6 @@ using Alravex.eLiteMap.Carto;
 using Alravex.eLiteMap.Display;
 using Alravex.eLiteMap.Geodatabase;
 using Alravex.eLiteMap.Geometry;
-using ObriNo.CarryMap.Client.Desktop.Commands;
 using ObriNo.CarryMap.Client.Desktop.Tools;
 using ObriNo.CarryMap.Client.Desktop.ViewModels;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
@@ -28,8 +27,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         ICommand _addRowCommand;
         ICommand _deleteRowsCommand;
 
-        public ICommand AddRowCommand { get; }
-        public ICommand DeleteRowsCommand { get; }
+        public ICommand AddRowCommand => _addRowCommand;
+        public ICommand DeleteRowsCommand => _deleteRowsCommand;
 
         #endregion
 
@@ -82,7 +81,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             public bool IsChecked { get => _ischecked; set => _ischecked = value; }
 
             AttributeEditorViewModel _attributeEditor;
-            public AttributeEditorViewModel AttributeEditor { get; private set; }
+            public AttributeEditorViewModel AttributeEditor { get => _attributeEditor; private set => _attributeEditor = value; }
         }
         #endregion
         int _fieldItemSelectedIndex;

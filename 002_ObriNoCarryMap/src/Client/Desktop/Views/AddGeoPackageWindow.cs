@@ -4,7 +4,7 @@ using ObriNo.CarryMap.Client.Desktop.Tools;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class AddGeoPackageWindow : ClientWindowBase
+    public partial class AddGeoPackageWindow : ClientWindowBase
     {
         /// <summary>
         /// The three flags record whether the point, line and polygon filters are switched on.
@@ -14,13 +14,5 @@ namespace ObriNo.CarryMap.Client.Desktop.Views
         private bool _isPointFilter;
         private bool _isLineFilter;
         private bool _isPolygonFilter;
-        internal TextBox TextBoxForFiltering;
-        internal Button PointFilterButton;
-        internal Button LineFilterButton;
-        internal Button PolygonFilterButton;
-        internal Button SelectAllButton;
-        internal Button DeselectButton;
-        internal Button InvertSelectionButton;
-        internal ItemsControl ItemsControl;
     }
 }

@@ -16,7 +16,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Views
         /// </summary>
         private bool isValidChoose;
 
-        public object SelectedBaseMap { get; set; }
+        public object SelectedBaseMap { get => GetValue(SelectedBaseMapProperty); set => SetValue(SelectedBaseMapProperty, value); }
 
         /// <summary>
         /// Returns True, if dialog window closed by click on save button.

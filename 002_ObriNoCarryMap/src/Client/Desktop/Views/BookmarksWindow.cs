@@ -3,8 +3,7 @@ using ObriNo.CarryMap.Client.Desktop.Controls.Window;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class BookmarksWindow : ClientWindowBase
+    public partial class BookmarksWindow : ClientWindowBase
     {
-        internal ListBox listBookmarks;
     }
 }

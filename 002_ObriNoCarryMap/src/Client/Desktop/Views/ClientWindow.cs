@@ -5,15 +5,12 @@ using ObriNo.CarryMap.Client.Desktop.Controls.Window;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class ClientWindow : ClientWindowBase
+    public partial class ClientWindow : ClientWindowBase
     {
         /// <summary>
         /// Timer that hides the toast message. System.Timers.Timer fires on a pool thread, so UI
         /// updates must be dispatched.
         /// </summary>
         private Timer _messageTimer;
-        internal Popup PopupMessage;
-        internal Border TostMessage;
-        internal TextBlock TostTextBlock;
     }
 }

@@ -5,32 +5,31 @@ using System.Windows.Input;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views 
 {
-    public partial class EditableLocationControl : Control
+    public partial class EditableLocationControl : Controls.ControlBase
     {
         /// <summary>
-        /// Registered with LocationControl as owner type, so this property is attached to that
-        /// class's metadata rather than to EditableLocationControl.
+        /// Command that creates the point.
         /// </summary>
-        public static readonly DependencyProperty CreateCommandProperty = DependencyProperty.Register("CreateCommand", typeof(ICommand), typeof(LocationControl), new PropertyMetadata(null));
+        public static readonly DependencyProperty CreateCommandProperty = DependencyProperty.Register("CreateCommand", typeof(ICommand), typeof(EditableLocationControl), new PropertyMetadata(null));
 
         /// <summary>
         /// Changes to YX, Text and DDVisible all go through the same OnLocationTextChanged
         /// callback, so any of them triggers one shared refresh.
         /// </summary>
-        public static readonly DependencyProperty YXProperty = DependencyProperty.Register("YX", typeof(string), typeof(LocationControl), new PropertyMetadata(null, OnLocationTextChanged));
+        public static readonly DependencyProperty YXProperty = DependencyProperty.Register("YX", typeof(string), typeof(EditableLocationControl), new PropertyMetadata(null, OnLocationTextChanged));
 
         /// <summary>
         /// Defaults to an empty string, not null, so readers of Text get a non-null value until it
         /// is set.
         /// </summary>
-        public static readonly DependencyProperty TextProperty = DependencyProperty.Register("Text", typeof(string), typeof(LocationControl), new PropertyMetadata(string.Empty, OnLocationTextChanged));
+        public static readonly DependencyProperty TextProperty = DependencyProperty.Register("Text", typeof(string), typeof(EditableLocationControl), new PropertyMetadata(string.Empty, OnLocationTextChanged));
 
-        public static readonly DependencyProperty ClearCommandProperty = DependencyProperty.Register("ClearCommand", typeof(ICommand), typeof(LocationControl), new PropertyMetadata(null));
+        public static readonly DependencyProperty ClearCommandProperty = DependencyProperty.Register("ClearCommand", typeof(ICommand), typeof(EditableLocationControl), new PropertyMetadata(null));
 
         /// <summary>
         /// DDVisible starts as false.
         /// </summary>
-        public static readonly DependencyProperty DDVisibleProperty = DependencyProperty.Register("DDVisible", typeof(bool), typeof(LocationControl), new PropertyMetadata(false, OnLocationTextChanged));
+        public static readonly DependencyProperty DDVisibleProperty = DependencyProperty.Register("DDVisible", typeof(bool), typeof(EditableLocationControl), new PropertyMetadata(false, OnLocationTextChanged));
 
         private int threshold;
         private int delayTime;
@@ -49,18 +48,18 @@ namespace ObriNo.CarryMap.Client.Desktop.Views
         /// <summary>
         /// Команда создания точки
         /// </summary>
-        public ICommand CreateCommand { get; set; }
+        public ICommand CreateCommand { get => (ICommand)GetValue(CreateCommandProperty); set => SetValue(CreateCommandProperty, value); }
 
         /// <summary>
         /// Окно ввода координат  X Y/n
         /// </summary>
-        public string Coordinates { get; set; }
+        public string YX { get => (string)GetValue(YXProperty); set => SetValue(YXProperty, value); }
 
-        public string Text { get; set; }
+        public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
 
-        public ICommand ClearCommand { get; set; }
+        public ICommand ClearCommand { get => (ICommand)GetValue(ClearCommandProperty); set => SetValue(ClearCommandProperty, value); }
 
-        public bool DDVisible { get; set; }
+        public bool DDVisible { get => (bool)GetValue(DDVisibleProperty); set => SetValue(DDVisibleProperty, value); }
 
         /// <summary>
         /// Дельта смещения координаты курсора и левого верхнего угла иконки, в пикселях, при котором начинается таймаут

@@ -2,9 +2,8 @@ using System.Windows.Controls;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class FeatureInfoControl : UserControl
+    public partial class FeatureInfoControl : UserControl
     {
         private int counter;
-        internal StackPanel stackPanel;
     }
 }

@@ -33,20 +33,20 @@ namespace ObriNo.CarryMap.Client.Desktop.Views
         /// <summary>
         ///     The DropFiles command property
         /// </summary>
-        public IRelayCommand<DropFilesCommandParameter> DropFilesCommand { get; set; }
+        public IRelayCommand<DropFilesCommandParameter> DropFilesCommand { get => (IRelayCommand<DropFilesCommandParameter>)GetValue(DropFilesCommandProperty); set => SetValue(DropFilesCommandProperty, value); }
 
 
-        public double TabHeadHeight { get; set; }
+        public double TabHeadHeight { get => (double)GetValue(TabHeadHeightProperty); set => SetValue(TabHeadHeightProperty, value); }
 
 
-        public object TabContent { get; set; }
+        public object TabContent { get => GetValue(TabContentProperty); set => SetValue(TabContentProperty, value); }
     }
 
     /// <summary>
     /// Interaction logic for LeftMapsControlView.xaml
     /// </summary>
     [NotObfuscated]
-    public partial class LeftMapsControlView : Control
+    public partial class LeftMapsControlView : Controls.ControlBase
     {
     }
 }

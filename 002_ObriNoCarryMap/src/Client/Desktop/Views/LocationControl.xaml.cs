@@ -10,10 +10,10 @@ namespace ObriNo.CarryMap.Client.Desktop.Views
         /// </summary>
         public static readonly DependencyProperty OneLineModeProperty = DependencyProperty.Register("OneLineMode", typeof(bool), typeof(LocationControl));
 
-        public bool OneLineMode { get; set; }
+        public bool OneLineMode { get => (bool)GetValue(OneLineModeProperty); set => SetValue(OneLineModeProperty, value); }
     }
 
-    public partial class LocationControl : Control
+    public partial class LocationControl : Controls.ControlBase
     {
     }
 }

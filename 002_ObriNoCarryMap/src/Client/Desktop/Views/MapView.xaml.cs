@@ -1,16 +1,12 @@
 using System.Windows;
 using System.Windows.Controls;
 using ObriNo.CarryMap.Client.Desktop.Common;
-using ObriNo.CarryMap.Client.Desktop.Helpers.ExceptionsBase;
-using ObriNo.CarryMap.OGC.Wms.Exception;
-using ObriNo.CarryMap.Workspace;
 using ObriNo.CarryMap.Engine.Metadata;
-using ObriNo.CarryMap.UI.Map;
 using ObriNo.CarryMap.Engine.MVVM.Commands;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public partial class MapView : Control
+    public partial class MapView : Controls.ControlBase
     {
         private System.Windows.Window leftLogo;
         IdentifyWindow elementIdentifyWindow;
@@ -27,7 +23,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Views
         /// <summary>
         ///     The DropFiles command property
         /// </summary>
-        public IRelayCommand<DropFilesCommandParameter> DropFilesCommand { get; set; }
+        public IRelayCommand<DropFilesCommandParameter> DropFilesCommand { get => (IRelayCommand<DropFilesCommandParameter>)GetValue(DropFilesCommandProperty); set => SetValue(DropFilesCommandProperty, value); }
 
         /// <summary>
         /// Readonly lock object; it must keep the same instance for the object's whole life so

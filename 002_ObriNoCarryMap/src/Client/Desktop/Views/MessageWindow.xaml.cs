@@ -65,6 +65,6 @@ namespace ObriNo.CarryMap.Client.Desktop.Views
         /// </summary>
         public static readonly DependencyProperty MessageProperty = DependencyProperty.Register("Message", typeof (object), typeof(MessageWindow));
 
-        public object Message { get; set; }
+        public object Message { get => GetValue(MessageProperty); set => SetValue(MessageProperty, value); }
     }
 }

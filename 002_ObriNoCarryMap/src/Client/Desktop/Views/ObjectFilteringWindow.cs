@@ -3,8 +3,7 @@ using ObriNo.CarryMap.Client.Desktop.Controls.Window;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class ObjectFilteringWindow : ClientWindowBase
+    public partial class ObjectFilteringWindow : ClientWindowBase
     {
-        internal DataGrid dataGrid;
     }
 }

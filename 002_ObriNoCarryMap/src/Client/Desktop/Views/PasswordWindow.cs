@@ -3,12 +3,7 @@ using ObriNo.CarryMap.Client.Desktop.Controls.Window;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class PasswordWindow : ClientWindowBase
+    public partial class PasswordWindow : ClientWindowBase
     {
-        /// <summary>
-        /// Holds the password as a PasswordBox, so the text is not exposed through bindings.
-        /// </summary>
-        internal PasswordBox PasswordBox;
-        internal Button OkButton;
     }
 }

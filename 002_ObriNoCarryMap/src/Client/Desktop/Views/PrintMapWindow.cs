@@ -4,14 +4,12 @@ using ObriNo.CarryMap.Client.Desktop.Controls.Window;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class PrintMapWindow : ClientWindowBase
+    public partial class PrintMapWindow : ClientWindowBase
     {
         private string _printTitle;
         /// <summary>
         /// Guards against repeating the initialization of the print preview.
         /// </summary>
         private bool _isInitialized;
-        internal MapViewLight MapViewLight;
-        internal ComboBox PrintComboBox;
     }
 }

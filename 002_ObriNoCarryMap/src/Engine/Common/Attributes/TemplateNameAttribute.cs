@@ -16,5 +16,10 @@ namespace ObriNo.CarryMap.Engine.Common.Attributes
         public string Name { get; private set; }
 
         #endregion
+
+        public TemplateNameAttribute(string name)
+        {
+            Name = name;
+        }
     }
 }

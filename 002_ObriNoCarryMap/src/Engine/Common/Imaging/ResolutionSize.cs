@@ -28,5 +28,18 @@ namespace ObriNo.CarryMap.Engine.Common.Imaging
         /// Read-only auto-property with no setter shown, so it keeps its default of false.
         /// </summary>
         public bool IsEmpty { get; }
+
+        public bool Equals(ResolutionSize other)
+        {
+            return imageWidth == other.imageWidth && imageHeight == other.imageHeight;
+        }
+
+        /// <summary>
+        /// Width and height, each in the given format, as "WIDTHxHEIGHT".
+        /// </summary>
+        public string ToString(string format, IFormatProvider formatProvider)
+        {
+            return imageWidth.ToString(format, formatProvider) + "x" + imageHeight.ToString(format, formatProvider);
+        }
     }
 }

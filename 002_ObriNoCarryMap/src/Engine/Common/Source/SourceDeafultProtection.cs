@@ -25,6 +25,12 @@ namespace ObriNo.CarryMap.Engine.Common.Source
 
 
         public SourceType SourceType { get; }
+
+
+        public string FileName
+        {
+            get { return System.IO.Path.GetFileName(Source); }
+        }
         #endregion
     }
 }

@@ -49,6 +49,15 @@ namespace ObriNo.CarryMap.Engine.Common.Source
             /// </summary>
             public SourceType SourceType { get; }
 
+
+            /// <summary>
+            /// The file name part of the source
+            /// </summary>
+            public string FileName
+            {
+                get { return System.IO.Path.GetFileName(Source); }
+            }
+
             #endregion
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
 using System.Windows.Input;
 using ObriNo.CarryMap.Engine.MVVM.Commands.Common;
 using ObriNo.CarryMap.Engine.Common.Tools;
@@ -124,6 +125,56 @@ namespace ObriNo.CarryMap.Engine.MVVM.Commands
         #endregion
 
 
+        #region [IDisposable]
+
+        /// <summary>
+        /// Drops the CanExecuteChanged subscribers.
+        /// </summary>
+        public virtual void Dispose()
+        {
+            CanExecuteChanged = null;
+        }
+
+        #endregion
+
+
+        #region [Factory]
+
+        /// <summary>
+        /// A command that runs a parameterless action.
+        /// </summary>
+        public static RelayCommand Create(Action execute, Func<bool> canExecute = null)
+        {
+            return new ActionRelayCommand(execute, canExecute);
+        }
+
+        /// <summary>
+        /// A command that runs a typed action.
+        /// </summary>
+        public static IRelayCommand<T> Create<T>(Action<T> execute, Func<T, bool> canExecute = null)
+        {
+            return new GenericActionRelayCommand<T>(execute, canExecute);
+        }
+
+        /// <summary>
+        /// A command that runs an asynchronous action.
+        /// </summary>
+        public static IAsyncCommand CreateAsync(Func<Task> executeAsync, Func<Task<bool>> canExecuteAsync = null)
+        {
+            return new AsyncRelayCommand(executeAsync, canExecuteAsync);
+        }
+
+        /// <summary>
+        /// A command that runs a typed asynchronous action.
+        /// </summary>
+        public static IAsyncCommand<T> CreateAsync<T>(Func<T, Task> executeAsync, Func<Task<bool>> canExecuteAsync = null)
+        {
+            return new GenericAsyncRelayCommand<T>(executeAsync, canExecuteAsync);
+        }
+
+        #endregion
+
+
         #region [Nested Types]
 
         private sealed partial class CommandDisposer : IDisposable
@@ -132,12 +183,22 @@ namespace ObriNo.CarryMap.Engine.MVVM.Commands
             /// Keeps the command that is released when this object is disposed.
             /// </summary>
             private readonly RelayCommand _command;
+
+            public CommandDisposer(RelayCommand command)
+            {
+                _command = command;
+            }
+
+            public void Dispose()
+            {
+                _command.Dispose();
+            }
         }
 
         /// <summary>
         /// A command that relays to a parameterless action.
         /// </summary>
-        private partial class ActionRelayCommand : RelayCommand
+        internal partial class ActionRelayCommand : RelayCommand
         {
             /// <summary>
             /// The parameterless action that is run on Execute.
@@ -147,6 +208,22 @@ namespace ObriNo.CarryMap.Engine.MVVM.Commands
             /// The optional test that decides CanExecute.
             /// </summary>
             private readonly Func<bool> _canExecute;
+
+            public ActionRelayCommand(Action execute, Func<bool> canExecute = null)
+            {
+                _execute = execute;
+                _canExecute = canExecute;
+            }
+
+            public override bool CanExecute(object parameter = null)
+            {
+                return _canExecute == null || _canExecute();
+            }
+
+            public override void Execute(object parameter = null)
+            {
+                _execute();
+            }
         }
 
         #endregion

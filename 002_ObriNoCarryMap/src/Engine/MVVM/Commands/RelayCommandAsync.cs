@@ -55,6 +55,12 @@ namespace ObriNo.CarryMap.Engine.MVVM.Commands
 
             #endregion
 
+            public AsyncRelayCommand(Func<Task> executeAsync, Func<Task<bool>> canExecuteAsync = null)
+            {
+                _executeAsync = executeAsync;
+                _canExecuteAsync = canExecuteAsync ?? _defaultCanExecuteAsync;
+            }
+
             #region [PropertyLevel Members]
 
             #region [IsExecuting]
@@ -199,12 +205,9 @@ namespace ObriNo.CarryMap.Engine.MVVM.Commands
 
 
                     OnStarted();
-                    if (_executeAsync != null)
-                    {
-                        // Awaited without ConfigureAwait(false), so the code after it resumes on
-                        // the caller's context.
-                        await _executeAsync();
-                    }
+                    // Awaited without ConfigureAwait(false), so the code after it resumes on
+                    // the caller's context.
+                    await ExecuteAsync(parameter);
                     // Completion is also set in the finally block, so IsComplete ends true even
                     // when execution failed. Check IsFailed to tell the outcomes apart.
                     IsComplete = true;
@@ -268,6 +271,14 @@ namespace ObriNo.CarryMap.Engine.MVVM.Commands
                 // async void means an exception thrown here goes to the synchronization context.
                 // RunAsync catches execution errors, so these come only from event handlers.
                 await RunAsync(parameter);
+            }
+
+            /// <summary>
+            /// Runs the asynchronous action; a typed command passes the parameter on.
+            /// </summary>
+            protected virtual Task ExecuteAsync(object parameter)
+            {
+                return _executeAsync != null ? _executeAsync() : Task.FromResult(true);
             }
 
             #endregion

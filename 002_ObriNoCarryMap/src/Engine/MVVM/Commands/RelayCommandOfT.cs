@@ -28,6 +28,18 @@ namespace ObriNo.CarryMap.Engine.MVVM.Commands
             /// or on any other type since it is of an undetermined type..
             /// </summary>
             private readonly Func<object, T> _convertParameter;
+
+            public GenericAsyncRelayCommand(Func<T, Task> executeAsync, Func<Task<bool>> canExecuteAsync = null, Func<object, T> convertParameter = null)
+                : base(null, canExecuteAsync)
+            {
+                _executeAsync = executeAsync;
+                _convertParameter = convertParameter ?? (p => (T)p);
+            }
+
+            protected override Task ExecuteAsync(object parameter)
+            {
+                return _executeAsync(_convertParameter(parameter));
+            }
         }
     }
 }

@@ -22,6 +22,22 @@ namespace ObriNo.CarryMap.Engine.MVVM.Commands
             /// Optional typed test for CanExecute. The null default stands for "no test".
             /// </summary>
             private readonly Func<T, bool> _canExecute = null;
+
+            public GenericActionRelayCommand(Action<T> execute, Func<T, bool> canExecute = null)
+            {
+                _execute = execute;
+                _canExecute = canExecute;
+            }
+
+            public override bool CanExecute(object parameter = null)
+            {
+                return _canExecute == null || _canExecute((T)parameter);
+            }
+
+            public override void Execute(object parameter = null)
+            {
+                _execute((T)parameter);
+            }
         }
     }
 }

@@ -13,7 +13,7 @@ public class FeatureClassSection : TableSection {
 	{
 		// Default cell size splits the longer side into 1024 cells, e.g. a 2048-wide extent gives
 		// 2.
-		var cellSize = Math.Max(extent.XSize, extent.YSize) / 0x400;
+		var cellSize = Math.Max(extent.Width, extent.Height) / 0x400;
 		this.SetExtent(extent, cellSize);
 	}
 	public void SetExtent(Envelope extent, double cellSize) {
@@ -23,8 +23,8 @@ public class FeatureClassSection : TableSection {
 		if (spatialReference != default) {
 			// Spatial reference properties are only set when the extent carries one, so values
 			// from an earlier extent stay in place.
-			this.Properties["WELL_KNOWN_TEXT"] = spatialReference.Text;
-			this.Properties["WELL_KNOWN_ID"] = spatialReference.AuthorityKey;
+			this.Meta["WELL_KNOWN_TEXT"] = spatialReference.Wkt;
+			this.Meta["WELL_KNOWN_ID"] = spatialReference.WKID;
 		}
 	}
 

@@ -112,8 +112,8 @@ namespace Alravex.eLiteMap.Storage.CMF
 				case SectionType.Table:
 					section = new TableSection(sectionInstance);
 					break;
-				case SectionType.Vector:
-					section = new VectorSection(sectionInstance);
+				case SectionType.FeatureClass:
+					section = new FeatureClassSection(sectionInstance);
 					break;
 				case SectionType.Raster:
 					{
@@ -136,7 +136,7 @@ namespace Alravex.eLiteMap.Storage.CMF
 		public Section CurrentSection
 		{
 			// Wraps the native current section by asking it for its type, so the returned wrapper
-			// matches Table, Vector or Raster.
+			// matches Table, FeatureClass or Raster.
 			get { return HandleExtensions.ToCreatedObject<Section>(Functions.FileWriter_get_CurrentSection(this), SectionFromHandle); }
 		}
 
@@ -146,8 +146,8 @@ namespace Alravex.eLiteMap.Storage.CMF
 			{
 				case SectionType.Table:
 					return new TableSection(handle);
-				case SectionType.Vector:
-					return new VectorSection(handle);
+				case SectionType.FeatureClass:
+					return new FeatureClassSection(handle);
 				case SectionType.Raster:
 					return new RasterSection(handle);
 				default:
@@ -184,13 +184,13 @@ namespace Alravex.eLiteMap.Storage.CMF
 				switch (progressKind)
 				{
 					case 0:
-						return _progressor.SetStatus(filename, length, position) ? 1 : 0;
+						return _progressor.OnDataset(filename, length, position) ? 1 : 0;
 					case 1:
-						return _progressor.Continue() ? 1 : 0;
+						return _progressor.OnIndexing() ? 1 : 0;
 					case 2:
-						return _progressor.Cancel() ? 1 : 0;
+						return _progressor.OnWriting() ? 1 : 0;
 					case 3:
-						return _progressor.SetProgress(length) ? 1 : 0;
+						return _progressor.OnRow(length) ? 1 : 0;
 					default:
 						return 1;
 				}
@@ -287,13 +287,13 @@ namespace Alravex.eLiteMap.Storage.CMF
 				if (dataset is IGeoDataset asGeo)
 				{
 					geoDataset = asGeo;
-					geoClipper = SpatialQueryConverter.Convert(spatialFilter.GeoQuery);
-					Functions.SpatialFilter_ReprojToGeoDatasetCoordsys(spatialFilter.GeoQuery, geoDataset.SpatialReference, null);
+					geoClipper = spatialFilter.Geometry;
+					Functions.SpatialFilter_ReprojToGeoDatasetCoordsys(spatialFilter.Geometry, geoDataset.SpatialReference, null);
 				}
 
 				// The envelope is normalized for any spatial filter, whether or not the dataset is
 				// geographic.
-				var env = spatialFilter.GeoQuery.GetDefaultEnvelope(null);
+				var env = spatialFilter.Geometry.Extent;
 				Functions.SGeometryFactory_NormalizeEnvelope(spatialFilter, env.XMin, env.YMin, env.XMax, env.YMax);
 			}
 

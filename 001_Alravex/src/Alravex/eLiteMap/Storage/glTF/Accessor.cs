@@ -303,7 +303,7 @@ namespace Alravex.eLiteMap.Storage.glTF
             // of the copied bytes.
             writer.Flush();
             var array = data.ToArray();
-            long byteOffset = bufferView.Write(array, ByteAlignment);
+            long byteOffset = bufferView.AppendData(array, ByteAlignment);
             scope.WriteField(ResourceTableLoader.GetEntry(28634), (int) dataType);
             scope.WriteField(ResourceTableLoader.GetEntry(27534), bufferView.Index);
             scope.WriteField(ResourceTableLoader.GetEntry(27542), type.ToString());

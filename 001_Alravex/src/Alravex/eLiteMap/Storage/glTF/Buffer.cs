@@ -48,7 +48,7 @@ namespace Alravex.eLiteMap.Storage.glTF {
 			using (Dictionary<BufferViewKey, BufferView>.ValueCollection.Enumerator f = this.views.Values.GetEnumerator()) {
 				while (f.MoveNext()) {
 					BufferView g = f.Current;
-					if (a.RuntimeIndex != g.RuntimeIndex) {
+					if (a.Index != g.Index) {
 						b += AlignUp(g.DataLength, (uint)EmbeddedArrayLoader.GetInt32(14));
 					} else {
 						return b;

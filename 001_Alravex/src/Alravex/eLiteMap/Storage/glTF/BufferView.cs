@@ -33,7 +33,7 @@ namespace Alravex.eLiteMap.Storage.glTF {
 		}
 
 		internal override void jvr(SerialWriter.WriteScope a) {
-			a.WriteField<int>("buffer", this.Buffer.RuntimeIndex);
+			a.WriteField<int>("buffer", this.Buffer.Index);
 			a.WriteField<uint>("byteOffset", this.Buffer.GetViewOffset(this));
 			// The view's length is the stream position, not its capacity.
 			a.WriteField<uint>(ResourceTableLoader.GetEntry(28183), this.DataLength);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Alravex.eLiteMap.Drawing;
 using Alravex.eLiteMap.Geometry;
-using Alravex.eLiteMap.Geometry.PolygonTriangulation;
 
 namespace Alravex.eLiteMap.Storage.glTF
 {
@@ -31,9 +30,12 @@ namespace Alravex.eLiteMap.Storage.glTF
 
         uint previousIndex;
 
-        public BuildingBuilder(GLB glb)
+        public BuildingBuilder(GLB glb, Point3 origin)
         {
             this.glb = glb;
+            this._origin = origin;
+            this.mesh = glb.AllocMesh();
+            glb.AllocNode(glb.Scene).Mesh = this.mesh;
         }
 
         /// <summary>
@@ -44,7 +46,7 @@ namespace Alravex.eLiteMap.Storage.glTF
         {
             polygon = polygon.CleanClosingCoordinates().ProjectToWebMercator().Flatten(1);
 
-            Geometry.Geometry[] components = polygon.Components;
+            Geometry.Geometry[] components = polygon.Explode();
 
             for (int index = 0; index < components.Length; index++)
             {
@@ -63,18 +65,17 @@ namespace Alravex.eLiteMap.Storage.glTF
         }
 
         /// <summary>
-        /// Roof triangles reuse the triangulated outline; the height is added to the second
-        /// coordinate of each vertex.
+        /// Roof triangles reuse the triangulated outline, each vertex raised to the given height.
         /// </summary>
         IEnumerable<Primitive1> Triangles(Geometry.Geometry polygon, double height)
         {
 
-            var recreateCoordinates = new { mesh = Triangulation.Process(polygon), height };
+            var recreateCoordinates = new { mesh = PolygonTriangulation.Triangulate(polygon), height };
             return recreateCoordinates.mesh.Triangles.Select(tr =>
                 new Primitive1(
-                    new Point3(recreateCoordinates.mesh.X[tr.FirstVertex], recreateCoordinates.mesh.Y[tr.FirstVertex] + recreateCoordinates.height),
-                    new Point3(recreateCoordinates.mesh.X[tr.SecondVertex], recreateCoordinates.mesh.Y[tr.SecondVertex] + recreateCoordinates.height),
-                    new Point3(recreateCoordinates.mesh.X[tr.ThirdVertex], recreateCoordinates.mesh.Y[tr.ThirdVertex] + recreateCoordinates.height))
+                    new Point3(recreateCoordinates.mesh.Points[tr.FirstVertex].X, recreateCoordinates.mesh.Points[tr.FirstVertex].Y, recreateCoordinates.height),
+                    new Point3(recreateCoordinates.mesh.Points[tr.SecondVertex].X, recreateCoordinates.mesh.Points[tr.SecondVertex].Y, recreateCoordinates.height),
+                    new Point3(recreateCoordinates.mesh.Points[tr.ThirdVertex].X, recreateCoordinates.mesh.Points[tr.ThirdVertex].Y, recreateCoordinates.height))
             );
         }
 
@@ -83,7 +84,7 @@ namespace Alravex.eLiteMap.Storage.glTF
         /// base up to base plus height. A ring of n points gives n-1 segments, so 2(n-1) triangles;
         /// fewer than two points yield nothing.
         /// </summary>
-        IEnumerable<Primitive1> Triangles(IReadOnlyList<Point3> wall, double height)
+        internal static IEnumerable<Primitive1> Triangles(IReadOnlyList<Point3> wall, double height)
         {
             Point3 end1 = new Point3(), end2 = new Point3();
 
@@ -114,17 +115,17 @@ namespace Alravex.eLiteMap.Storage.glTF
 
             if (justCreated)
             {
-                verticesAccessor = glb.AddAccessor(AccessorType.Vector3, AccessorDataType.Float, Target.ArrayBuffer);
+                verticesAccessor = glb.AllocAccessor(AccessorType.VEC3, AccessorDataType.FLOAT, Target.ARRAY_BUFFER);
 
-                normalsAccessor = glb.AddAccessor(AccessorType.Vector3, AccessorDataType.Float, Target.ArrayBuffer);
+                normalsAccessor = glb.AllocAccessor(AccessorType.VEC3, AccessorDataType.FLOAT, Target.ARRAY_BUFFER);
 
-                indexAccessor = glb.AddAccessor(AccessorType.Indices, AccessorDataType.Uint, Target.ElementArrayBuffer);
+                indexAccessor = glb.AllocAccessor(AccessorType.SCALAR, AccessorDataType.UNSIGNED_INT, Target.ELEMENT_ARRAY_BUFFER);
 
                 // Indices restart at zero because each primitive has its own vertex accessor.
                 previousIndex = 0;
 
                 Primitive primitive = new Primitive(PrimitiveMode.Triangles);
-                primitive.AddMaterial(material);
+                primitive.Material = material;
 
                 primitive.Attributes[""] = verticesAccessor;
                 primitive.Attributes[""] = normalsAccessor;
@@ -184,8 +185,8 @@ namespace Alravex.eLiteMap.Storage.glTF
         /// </summary>
         void AddVertex(Point3 p)
         {
-            indexAccessor.Add(previousIndex++);
-            verticesAccessor.Add((float)p.X, (float)p.Y, (float)p.Z);
+            indexAccessor.WriteScalar(previousIndex++);
+            verticesAccessor.WriteVec3((float)p.X, (float)p.Y, (float)p.Z);
         }
 
         /// <summary>
@@ -194,7 +195,7 @@ namespace Alravex.eLiteMap.Storage.glTF
         void AddPoint(Point3 p, Vector3 normal, int batchId)
         {
             AddVertex(p);
-            normalsAccessor.Add((float)normal.X, (float)normal.Y, (float)normal.Z);
+            normalsAccessor.WriteVec3((float)normal.X, (float)normal.Y, (float)normal.Z);
         }
 
         /// <summary>
@@ -211,17 +212,17 @@ namespace Alravex.eLiteMap.Storage.glTF
             {
                 isNewMaterial = true;
 
-                material = glb.AddMaterial();
+                material = glb.AllocMaterial();
                 PbrMetallicRoughness pbrMetallicRoughness = new PbrMetallicRoughness();
                 // Each colour channel is halved before use as the base colour factor, for example
                 // 200 becomes 100.
-                pbrMetallicRoughness.BaseColorFactor = new Vector4((float)color.R / 2, (float)color.G / 2, (float)color.B / 2, (float)color.A / 2);
+                pbrMetallicRoughness.BaseColorFactor = new ColorF((float)color.R / 2, (float)color.G / 2, (float)color.B / 2, (float)color.A / 2);
                 pbrMetallicRoughness.MetallicFactor = 0.0f;
                 pbrMetallicRoughness.RoughnessFactor = 0.0f;
                 material.PbrMetallicRoughness = pbrMetallicRoughness;
                 // Only fully opaque colours (alpha 255) use opaque mode; any lower alpha uses
                 // blending.
-                material.AlphaMode = color.A == 255 ? AlphaMode.Opaque : AlphaMode.Blend;
+                material.AlphaMode = color.A == 255 ? AlphaMode.OPAQUE : AlphaMode.BLEND;
                 // Double-sided so faces render regardless of their winding.
                 material.DoubleSided = true;
 

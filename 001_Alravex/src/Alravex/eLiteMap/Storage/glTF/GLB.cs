@@ -48,12 +48,12 @@ public Mesh AllocMesh() {
 }
 
 /// <summary>
-/// Each accessor gets its own new buffer view, sized to one element, e.g. VEC3 of FLOAT is 12
+/// Accessors share the buffer's view for their target and element size, e.g. VEC3 of FLOAT is 12
 /// bytes.
 /// </summary>
 public Accessor AllocAccessor(AccessorType type, AccessorDataType dataType, Target target) {
 	var dataSize = GetDataSize(type, dataType);
-	var bufferView = this.CreateBufferView(target, dataSize);
+	var bufferView = this.buffer.GetOrAddView(target, dataSize, this);
 	return Allocate(this.accessors, i => new Accessor(bufferView: bufferView, type: type, dataType: dataType, index: i));
 
 	static int GetDataSize(AccessorType type, AccessorDataType dataType) {
@@ -80,7 +80,6 @@ internal BufferView CreateBufferView(Target target, int dataSize) {
 		buffer: this.buffer,
 		target: target
 	));
-	bufferView.IncTotalSize(dataSize);
 	return bufferView;
 }
 
@@ -96,7 +95,7 @@ private static T0 Allocate<T0>(List<T0> list, Func<int, T0> factory) {
 
 public void Save(Stream stream) {
 	var jsonStream = new MemoryStream();
-	using (var writer = new SerialWriter(jsonStream).BeginObject()) {
+	using (var writer = new SerialWriter(jsonStream).BeginScope()) {
 		this.WriteDocument(writer);
 	}
 	var jsonBytes = jsonStream.ToArray();
@@ -106,7 +105,7 @@ public void Save(Stream stream) {
 }
 
 private void WriteBuffer(Stream stream) {
-	this.buffer.Save(stream);
+	this.buffer.WriteViews(stream);
 }
 
 public static void Save(Stream stream, byte[] jsonBytes, uint bufferLen, Action<Stream> bufferWriter) {
@@ -220,8 +219,8 @@ private static ChunkInfo GetGlbMeta(Stream stream) {
 /// have items removed after allocation.
 /// </summary>
 internal void WriteDocument(SerialWriter.WriteScope writer) {
-	using (var assetScope = writer.BeginArray("asset")) {
-		this.Asset.WriteTo(assetScope);
+	using (var assetScope = writer.BeginObject("asset")) {
+		this.Asset.WriteProperties(assetScope);
 	}
 	writer.WriteCollection("scenes", new Scene[] { this.scene });
 	writer.WriteCollection("nodes", this.nodes);

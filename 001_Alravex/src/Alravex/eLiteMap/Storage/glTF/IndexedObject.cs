@@ -43,7 +43,7 @@ namespace Alravex.eLiteMap.Storage.glTF
                     if (arrayWriter == null)
                         arrayWriter = writer.BeginArray(name);
 
-                    using (SerialWriter.WriteScope objWriter = arrayWriter.StartSubObject())
+                    using (SerialWriter.WriteScope objWriter = arrayWriter.BeginObject())
                     {
                         obj.jvr(objWriter);
                     }

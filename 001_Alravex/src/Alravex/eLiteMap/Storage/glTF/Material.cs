@@ -52,9 +52,9 @@ namespace Alravex.eLiteMap.Storage.glTF
 
             writer.WriteField("alphaMode", alphaMode);
 
-            using (SerialWriter.WriteScope pbrMetallicRoughness = writer.StartSubObject("pbrMetallicRoughness"))
+            using (SerialWriter.WriteScope pbrMetallicRoughness = writer.BeginObject("pbrMetallicRoughness"))
             {
-                this.pbrMetallicRoughness.Write(pbrMetallicRoughness);
+                this.pbrMetallicRoughness.WriteJson(pbrMetallicRoughness);
             }
         }
     }

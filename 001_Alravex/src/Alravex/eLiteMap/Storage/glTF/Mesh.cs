@@ -25,9 +25,9 @@ namespace Alravex.eLiteMap.Storage.glTF
             {
                 foreach (Primitive primitive in this.primitives)
                 {
-                    using (SerialWriter.WriteScope primitiveWriter = primitivesWriter.StartSubObject())
+                    using (SerialWriter.WriteScope primitiveWriter = primitivesWriter.BeginObject())
                     {
-                        primitive.Write(primitiveWriter);
+                        primitive.WriteCoreProperties(primitiveWriter);
                     }
                 }
             }

@@ -11,14 +11,14 @@ public float RoughnessFactor { get; set; } = 0;
 /// Channel values are raw byte-sized numbers, and alpha is 0.
 /// </summary>
 public static PbrMetallicRoughness Gold => new PbrMetallicRoughness {
-	BaseColorFactor = new ColorF { R = 0x00, G = 0xBF, B = 0xEA, A = 0x00 },
+	BaseColorFactor = new ColorF(0x00, 0xBF, 0xEA, 0x00),
 	MetallicFactor = 0,
 	RoughnessFactor = 1,
 };
 
 internal void WriteJson(SerialWriter.WriteScope writer) {
-	// The color is written as an array of components through Yield.
-	writer.WriteCollection("baseColorFactor", this.BaseColorFactor.Yield<ColorF>());
+	// The color is written as an array of its four components.
+	this.BaseColorFactor.WriteColor(writer, "baseColorFactor");
 	writer.WriteField("metallicFactor", this.MetallicFactor);
 	writer.WriteField("roughnessFactor", this.RoughnessFactor);
 }

@@ -27,10 +27,10 @@ internal void WriteCoreProperties(SerialWriter.WriteScope writer) {
 	writer.WriteField("mode", (int)this.mode);
 }
 /// <summary>
-/// Despite the name BeginArray, the attributes are written as key/index fields under "attributes".
+/// The attributes are written as key/index fields of an object under "attributes".
 /// </summary>
 private void WriteAttributes(SerialWriter.WriteScope writer) {
-	using var obj = writer.BeginArray("attributes");
+	using var obj = writer.BeginObject("attributes");
 	foreach (var i in this.attributes) {
 		obj.WriteField(i.Key, i.Value.Index);
 	}

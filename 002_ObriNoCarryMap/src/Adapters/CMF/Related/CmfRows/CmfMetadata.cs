@@ -22,18 +22,18 @@ namespace ObriNo.CarryMap.Adapters.CMF.Related.CmfRows
 
         public Guid MapUid
         {
-            get;
+            get { return mapUid; }
         }
 
         public MetadataInfo MetadataInfo
         {
-            get;
+            get { return metadataInfo; }
         }
 
         public byte[] Bitmap
         {
-            get;
-            private set;
+            get { return bitmap; }
+            private set { bitmap = value; }
         }
     }
 }

@@ -35,6 +35,11 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
 
         private int _level;
 
+        /// <summary>
+        /// The indent of the item's level: one TreeLevelIndent per level.
+        /// </summary>
+        public double LevelIndent { get { return _level * RootControl.TreeLevelIndent; } }
+
         private IControlsSelection _controlsSelection;
 
         /// <summary>

@@ -17,9 +17,8 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
         #region メンバ - DependencyProperty
 
         /// <summary>
-        /// The change callback copies the new value into the CLR property ContextMenuISource. That
-        /// property is a plain auto-property, not a wrapper around this dependency property, so
-        /// GetValue and the CLR property can differ if the CLR property is set directly.
+        /// The change callback passes the new value on through the CLR property ContextMenuISource,
+        /// the wrapper of this dependency property.
         /// </summary>
         public static readonly DependencyProperty ContextMenuISourceProperty = DependencyProperty.Register( "ContextMenuISource", typeof( IContextMenu ), typeof( ItemContextMenu ), new PropertyMetadata( null, UpdateItemSource ) );
 
@@ -41,7 +40,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
 
         private readonly ObservableCollection<object> itemSource;
 
-        public IContextMenu ContextMenuISource { get; set; }
+        public IContextMenu ContextMenuISource { get { return ( IContextMenu ) this.GetValue( ContextMenuISourceProperty ); } set { this.SetValue( ContextMenuISourceProperty, value ); } }
 
         #endregion ContextMenuISource
 

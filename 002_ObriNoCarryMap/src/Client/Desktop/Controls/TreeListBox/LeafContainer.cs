@@ -23,11 +23,11 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
             // Example: LevelIndent 10 and TreeLevelIndent 5, not reversed, with additional
             // content, gives (18, 0, 15, 0).
             get { return RootControl.IsReverse ? this.IsAdditionalContentExist
-                        ? new Thickness( RootControl.LevelIndent + RootControl.TreeLevelIndent, 0, 2, 0 )
-                        : new Thickness( RootControl.LevelIndent, 0, 2, 0 )
+                        ? new Thickness( LevelIndent + RootControl.TreeLevelIndent, 0, 2, 0 )
+                        : new Thickness( LevelIndent, 0, 2, 0 )
                         :this.IsAdditionalContentExist
-                        ? new Thickness( 18, 0, RootControl.LevelIndent + RootControl.TreeLevelIndent, 0 )
-                        : new Thickness( 18, 0, RootControl.LevelIndent, 0 ); }
+                        ? new Thickness( 18, 0, LevelIndent + RootControl.TreeLevelIndent, 0 )
+                        : new Thickness( 18, 0, LevelIndent, 0 ); }
         }
     }
 }

@@ -21,7 +21,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
     /// Tree view control where each visible item is contained
     /// into a container of type <see cref="ItemContainer"/>.
     /// </summary>
-    public partial class TreeListBox : Control
+    public partial class TreeListBox : ControlBase
     {
         #region メンバ - フィールド変数
 
@@ -107,16 +107,15 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
         #region MoveCommand
 
         /// <summary>
-        /// The field is named MoveActionProperty but is registered as "MoveCommand", and bindings
-        /// resolve the registered name. No metadata is given, so the default is null.
+        /// No metadata is given, so the default is null.
         /// </summary>
-        public static readonly DependencyProperty MoveActionProperty
+        public static readonly DependencyProperty MoveCommandProperty
             = DependencyProperty.Register( "MoveCommand", typeof( IRelayCommand<ValueChangedEventArgs<int>> ), typeof( TreeListBox ) );
 
         public IRelayCommand<ValueChangedEventArgs<int>> MoveCommand
         {
-            get { return ( IRelayCommand<ValueChangedEventArgs<int>> ) this.GetValue( MoveActionProperty ); }
-            set { this.SetValue( MoveActionProperty, value ); }
+            get { return ( IRelayCommand<ValueChangedEventArgs<int>> ) this.GetValue( MoveCommandProperty ); }
+            set { this.SetValue( MoveCommandProperty, value ); }
         }
 
         #endregion MoveCommand
@@ -141,7 +140,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
         #region AdditionalItemContentTemplate
 
         public static readonly DependencyProperty AdditionalItemContentTemplateProperty
-            = DependencyProperty.Register( "AdditionalItemContentTemplate", typeof( DataTemplate ), typeof( TreeListItem ) );
+            = DependencyProperty.Register( "AdditionalItemContentTemplate", typeof( DataTemplate ), typeof( TreeListBox ) );
 
         /// <summary>
         /// Gets or sets the <see cref="DataTemplate"/> of the treeview item.
@@ -160,7 +159,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
         #region ItemTemplate
 
         public static readonly DependencyProperty ItemTemplateProperty
-            = DependencyProperty.Register( "ItemTemplate", typeof( DataTemplate ), typeof( TreeListItem ) );
+            = DependencyProperty.Register( "ItemTemplate", typeof( DataTemplate ), typeof( TreeListBox ) );
 
         /// <summary>
         /// Gets or sets the <see cref="DataTemplate"/> of the treeview item.
@@ -179,7 +178,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
         #region IsChekedItems
 
         public static readonly DependencyProperty IsChekedItemsProperty
-            = DependencyProperty.Register( "IsChekedItems", typeof( bool ), typeof( TreeListItem ), new UIPropertyMetadata( false ) );
+            = DependencyProperty.Register( "IsChekedItems", typeof( bool ), typeof( TreeListBox ), new UIPropertyMetadata( false ) );
         public bool IsChekedItems
         {
             get { return ( bool ) this.GetValue( IsChekedItemsProperty ); }
@@ -194,7 +193,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
         #region ChekBoxItemStyle
 
         public static readonly DependencyProperty ChekBoxItemStyleProperty
-            = DependencyProperty.Register( "ChekBoxItemStyle", typeof( Style ), typeof( TreeListItem ) );
+            = DependencyProperty.Register( "ChekBoxItemStyle", typeof( Style ), typeof( TreeListBox ) );
 
         /// <summary>
         /// Gets or sets the <see cref="Style"/> of the treeview item.
@@ -213,7 +212,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
         #region ToggleButtonStyle
 
         public static readonly DependencyProperty ToggleButtonStyleProperty
-            = DependencyProperty.Register( "ToggleButtonStyle", typeof( Style ), typeof( TreeListItem ) );
+            = DependencyProperty.Register( "ToggleButtonStyle", typeof( Style ), typeof( TreeListBox ) );
 
         /// <summary>
         /// Gets or sets the <see cref="Style"/> of the treeview item.

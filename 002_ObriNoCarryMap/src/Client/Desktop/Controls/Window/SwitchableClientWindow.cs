@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using ObriNo.CarryMap.Engine.Common.Attributes;
-using ObriNo.CarryMap.Engine.Server;
 using ObriNo.CarryMap.Engine.Carto;
 
 namespace ObriNo.CarryMap.Client.Desktop.Controls.Window
@@ -12,7 +11,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.Window
     #region SwitchableClientWindow
 
     [TemplatePart( Name = TemplatePart_Switch, Type = typeof( Button ) )]
-    public class SwitchableClientWindow : ClientWindowBase, ISwitchableWindow
+    public partial class SwitchableClientWindow : ClientWindowBase, ISwitchableWindow
     {
         #region メンバ - DependencyProperty
 

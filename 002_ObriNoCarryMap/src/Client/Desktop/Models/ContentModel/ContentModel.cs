@@ -1,6 +1,5 @@
 using ObriNo.CarryMap.Client.Desktop.Project;
 using ObriNo.CarryMap.Engine.Common.Attributes;
-using ObriNo.CarryMap.Engine.Common.Works;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

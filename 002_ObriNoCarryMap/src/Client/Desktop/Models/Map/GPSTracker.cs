@@ -23,12 +23,12 @@ namespace ObriNo.CarryMap.Client.Desktop.Models.Map
         /// <summary>
         /// Old value.
         /// </summary>
-        public GPSSource OldValue { get; set; }
+        public GPSSource OldValue { get => _oldValue; set => _oldValue = value; }
 
         /// <summary>
         /// New value.
         /// </summary>
-        public GPSSource NewValue { get; set; }
+        public GPSSource NewValue { get => _newValue; set => _newValue = value; }
 
     }
 
@@ -138,7 +138,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Models.Map
         /// Localización actual
         /// </summary>
         /// <value>The last location.</value>
-        public LocationParameters LastLocation { get; private set; }
+        public LocationParameters LastLocation { get => _lastLocation; private set => _lastLocation = value; }
 
         /// <summary>
         /// GPS a usar

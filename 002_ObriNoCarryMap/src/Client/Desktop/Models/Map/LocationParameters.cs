@@ -49,19 +49,19 @@ namespace ObriNo.CarryMap.Client.Desktop.Models.Map
         /// Gets or sets the accuracy.
         /// </summary>
         /// <value>The accuracy.</value>
-        public double Accuracy { get; set; }
+        public double Accuracy { get => _accuracy; set => _accuracy = value; }
 
         /// <summary>
         /// Gets or sets the angle.
         /// </summary>
         /// <value>The angle.</value>
-        public double Angle { get; set; }
+        public double Angle { get => _angle; set => _angle = value; }
 
         /// <summary>
         /// Gets or sets whether a course is known.
         /// </summary>
         /// <value><c>true</c> if a course is known; otherwise, <c>false</c>.</value>
-        public bool HasCourse { get; set; }
+        public bool HasCourse { get => _hasCourse; set => _hasCourse = value; }
 
     }
 }

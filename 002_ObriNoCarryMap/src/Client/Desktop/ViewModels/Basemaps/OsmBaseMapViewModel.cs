@@ -1,10 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 using System.Windows.Media.Imaging;
 using Alravex.eLiteMap.Geometry;
 using Alravex.eLiteMap.Services;
 using ObriNo.CarryMap.Client.Desktop.Controls;
 using ObriNo.CarryMap.Client.Desktop.Project;
-using ObriNo.CarryMap.Client.Desktop.Utility;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Maps.Basemaps;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps
@@ -33,7 +34,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps
         {
             get
             {
-                return OsmTileService.WebMercutorSR;
+                return SpatialReference.WebMercator;
             }
         }
 
@@ -41,7 +42,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps
         {
             get
             {
-                return OsmTileService.WebMercutorExtent;
+                return new Envelope(-20037508.342789, -20037508.342789, 20037508.342789, 20037508.342789, SpatialReference.WebMercator);
             }
         }
 
@@ -75,7 +76,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps
                 base.OnBooleanPropertyChanged("IsVisible", "", 0);
                 // While active, a temporary renderer info is swapped in for the redraw and the
                 // saved one is restored afterwards, so the current renderer settings survive.
-                if (base.IsActive)
+                if (IsActive)
                 {
                     RendererInfo rendererInfo = _rendererInfo;
                     _rendererInfo = new RendererInfo();
@@ -103,7 +104,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps
 
         public override string Url
         {
-            get { return _osmTileService.Url; }
+            get { return TemplateTileServiceConnectionParameters.OpenStreetmap.UrlTemplate; }
         }
 
         /// <summary>
@@ -115,6 +116,41 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps
             {
                 return (_storedLayer != null);
             }
+        }
+
+        public override IEnumerable<MapService> ImageServices => new MapService[] { _osmTileService };
+
+        public override void Init(IMapViewLightApi mapView, Envelope extent = null, bool keepScale = false)
+        {
+            mapView.Init(extent ?? Extent, SpatialReference, Units, keepScale);
+            IsInit = true;
+        }
+
+        public override async Task<IEnumerable<IRenderer>> GetRenderers(IMapViewLightApi mapView, bool init = true)
+        {
+            if (init)
+                Init(mapView);
+            return await GetRenderersByMapView(mapView);
+        }
+
+        /// <summary>
+        /// The renderer is made once per basemap; a hidden basemap gives none.
+        /// </summary>
+        public override Task<IEnumerable<IRenderer>> GetRenderersByMapView(IMapViewLightApi mapView)
+        {
+            if (_rendererInfo == null || _rendererInfo.Renderer == null)
+                _rendererInfo = new RendererInfo(_osmTileService.CreateRenderer(mapView.NativeMapView), RendererInfo.BaseMapPriority);
+            return Task.FromResult<IEnumerable<IRenderer>>(IsVisible ? new IRenderer[] { _rendererInfo } : new IRenderer[0]);
+        }
+
+        public override Task<bool> IsValid()
+        {
+            return Task.FromResult(_osmTileService != null && _osmTileService.IsValid);
+        }
+
+        public void Dispose()
+        {
+            _osmTileService?.Dispose();
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
 using Alravex.eLiteMap.Geometry;
 using ObriNo.CarryMap.Client.Desktop.Controls;
 using ObriNo.CarryMap.Client.Desktop.Project;
@@ -114,6 +116,35 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
         public override bool IsValidSource
         {
             get { return false; }
+        }
+
+        /// <summary>
+        /// A layer whose source could not be opened has nothing to start, scale or draw.
+        /// </summary>
+        public void Init(IMapViewLightApi mapView, Envelope extent = null, bool keepScale = false)
+        {
+        }
+
+        public Task<IEnumerable<IRenderer>> GetRenderers(IMapViewLightApi mapView, bool init)
+        {
+            return Task.FromResult<IEnumerable<IRenderer>>(new IRenderer[0]);
+        }
+
+        public override void SetScale(double scale)
+        {
+        }
+
+        public override void ValidateVisible()
+        {
+        }
+
+        /// <summary>
+        /// The layer is kept in the project with its name and source, so it opens again once the
+        /// source is back.
+        /// </summary>
+        protected override StoredLayer CreateStroredLayer()
+        {
+            return new StoredLayer { Name = _name, Source = _path, IsVisible = _isVisible == true };
         }
     }
 }

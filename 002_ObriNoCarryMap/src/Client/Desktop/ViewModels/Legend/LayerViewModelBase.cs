@@ -5,8 +5,6 @@ using ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox;
 using ObriNo.CarryMap.Client.Desktop.Project;
 using ObriNo.CarryMap.Engine.Common.Attributes;
 using ObriNo.CarryMap.Engine.Carto;
-using ObriNo.CarryMap.Client.Desktop.Services;
-using ObriNo.CarryMap.Client.Desktop.Utility;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
 using System;
 using System.Windows.Input;

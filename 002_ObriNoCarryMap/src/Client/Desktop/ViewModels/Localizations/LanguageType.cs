@@ -12,6 +12,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations
         [NameText("en-US")]
         English,
         [NameText("ru-RU")]
-        Russian
+        Russian,
+        [NameText("az-Latn-AZ")]
+        Azerbaijan
     }
 }

@@ -43,6 +43,52 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations
         /// </summary>
         private static Dictionary<LanguageType, CultureInfo> _cultures;
 
+        /// <summary>
+        /// Creates every section; all start in the default language.
+        /// </summary>
+        public LocalizationViewModel()
+        {
+            _clientDesktop = new MainMenuLocalization();
+            _legend = new Parts.Legend();
+            _checkUpdate = new UpdateDialogLocalization();
+            _commonLocalization = new ContextMenuLocalization();
+            _selectCmf = new SpatialReferenceStrings();
+            _options = new FeatureStrings();
+            _about = new AboutStrings();
+            _mapInfo = new MapPropertiesLocalization();
+            _mapTooltip = new MapViewLocalization();
+            _measureLocalization = new MapUnitStrings();
+            _geoPackage = new Parts.GeoPackage();
+            _convertUgd = new Cmf2ConversionLocalization();
+            _openLocalization = new Parts.Open();
+            _basemap = new BasemapServiceLocalization();
+            _print = new PrintMapStrings();
+            _properties = new SymbologyLocalization();
+            _editGPKGLocalization = new FeatureEditingLocalization();
+            _gpsTrackerLocalization = new GpsTrackerStrings();
+            _bookmarksLocalization = new BookmarksStrings();
+            _storedProjectLocalization = new ImportExportLocalization();
+        }
+
+        /// <summary>
+        /// The language of every section; setting it swaps the texts of all of them.
+        /// </summary>
+        public LanguageType CurrentLanguage
+        {
+            get { return _currentLanguage; }
+            set
+            {
+                _currentLanguage = value;
+                foreach (var section in new LocalizedViewModel[] { _clientDesktop, _legend, _checkUpdate, _commonLocalization, _selectCmf,
+                    _options, _about, _mapInfo, _mapTooltip, _measureLocalization, _geoPackage, _convertUgd, _openLocalization,
+                    _basemap, _print, _properties, _editGPKGLocalization, _gpsTrackerLocalization, _bookmarksLocalization,
+                    _storedProjectLocalization })
+                    section.CurrentLanguage = value;
+                LanguageChanged?.Invoke(this, EventArgs.Empty);
+                LocalizationChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
         public MainMenuLocalization ClientDesktop
         {
             get { return _clientDesktop; }
@@ -131,6 +177,15 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations
         public ImportExportLocalization StoredProjectLocalization
         {
             get { return _storedProjectLocalization; }
+        }
+
+        /// <summary>
+        /// A text given by its English wording. No section table holds such texts, so the wording
+        /// is shown as it is.
+        /// </summary>
+        public string T(string text)
+        {
+            return text;
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Windows.Input;
 using ObriNo.Mvvm.ViewModels;
 using ObriNo.CarryMap.Client.Desktop.Controls;
-using ObriNo.CarryMap.Client.Desktop.Utility;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Updates;
 using ObriNo.CarryMap.Engine.Common.Attributes;

@@ -1,6 +1,5 @@
 using ObriNo.Mvvm.ViewModels;
 using ObriNo.CarryMap.Client.Desktop.Controls;
-using ObriNo.CarryMap.Client.Desktop.Utility;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Updates;
 using ObriNo.CarryMap.Engine.Common.Attributes;

@@ -8,7 +8,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Views.MapParts
     /// <summary>
     /// Представление для текстового элемента на карте
     /// </summary>
-    public partial class TextNoteView: Control
+    public partial class TextNoteView: Controls.ControlBase
     {
         #region DependencyProperty
 

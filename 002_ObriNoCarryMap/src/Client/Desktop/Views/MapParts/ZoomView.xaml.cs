@@ -6,7 +6,7 @@ using ObriNo.CarryMap.Engine.Common.Attributes;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views.MapParts
 {
-    public partial class ZoomView : Control
+    public partial class ZoomView : Controls.ControlBase
     {
         /// <summary>
         /// Separate token sources for minus and plus let one zoom direction be cancelled without
@@ -52,19 +52,19 @@ namespace ObriNo.CarryMap.Client.Desktop.Views.MapParts
         [TemplateName("ZoomOutButton")]
         private Button zoomOutButton;
 
-        public Orientation Orientation { get; set; }
+        public Orientation Orientation { get => (Orientation)GetValue(OrientationProperty); set => SetValue(OrientationProperty, value); }
 
-        public double Spacing { get; set; }
+        public double Spacing { get => (double)GetValue(SpacingProperty); set => SetValue(SpacingProperty, value); }
 
-        public double ButtonsSide { get; set; }
+        public double ButtonsSide { get => (double)GetValue(ButtonsSideProperty); set => SetValue(ButtonsSideProperty, value); }
 
 
-        public ICommand ZoomInCommand { get; set; }
+        public ICommand ZoomInCommand { get => (ICommand)GetValue(ZoomInCommandProperty); set => SetValue(ZoomInCommandProperty, value); }
 
-        public ICommand ZoomOutCommand { get; set; }
+        public ICommand ZoomOutCommand { get => (ICommand)GetValue(ZoomOutCommandProperty); set => SetValue(ZoomOutCommandProperty, value); }
 
-        public string ZoomInTooltip { get; set; }
+        public string ZoomInTooltip { get => (string)GetValue(ZoomInTooltipProperty); set => SetValue(ZoomInTooltipProperty, value); }
 
-        public string ZoomOutTooltip { get; set; }
+        public string ZoomOutTooltip { get => (string)GetValue(ZoomOutTooltipProperty); set => SetValue(ZoomOutTooltipProperty, value); }
     }
 }

@@ -9,6 +9,11 @@ namespace ObriNo.CarryMap.Engine.MVVM.Commands.Common
     {
         private Exception _failureException;
 
+        public ExecutionFailedEventArgs(Exception failureException)
+        {
+            _failureException = failureException;
+        }
+
         public Exception FailureException
         {
             get { return _failureException; }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 using System.Windows.Media.Imaging;
 using Alravex.eLiteMap.Geometry;
 using Alravex.eLiteMap.Services;
@@ -27,7 +29,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps.Ags
 
         public override string Url
         {
-            get { return _mapService.MapUrl; }
+            get { return _mUrl; }
         }
 
         public override SpatialReference SpatialReference
@@ -47,7 +49,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps.Ags
                 Envelope result;
                 try
                 {
-                    result = this._mapService.Extent;
+                    result = this._mapService.FullExtent;
                 }
                 catch (Exception e)
                 {
@@ -82,7 +84,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps.Ags
                     base.OnBooleanPropertyChanged("IsVisible", "", 0);
                     // Redraws only when active, keeping the saved renderer info across the
                     // temporary swap; an inactive map just records the flag.
-                    if (base.IsActive)
+                    if (IsActive)
                     {
                         RendererInfo rendererInfo = _rendererInfo;
                         _rendererInfo = new RendererInfo();
@@ -121,6 +123,41 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps.Ags
         {
             get { return (_storedLayer != null); }
         }
+
+        public override IEnumerable<MapService> ImageServices => new MapService[] { _mapService };
+
+        public override void Init(IMapViewLightApi mapView, Envelope extent = null, bool keepScale = false)
+        {
+            mapView.Init(extent ?? Extent, SpatialReference, Units, keepScale);
+            IsInit = true;
+        }
+
+        public override async Task<IEnumerable<IRenderer>> GetRenderers(IMapViewLightApi mapView, bool init = true)
+        {
+            if (init)
+                Init(mapView);
+            return await GetRenderersByMapView(mapView);
+        }
+
+        /// <summary>
+        /// The renderer is made once per basemap; a hidden basemap gives none.
+        /// </summary>
+        public override Task<IEnumerable<IRenderer>> GetRenderersByMapView(IMapViewLightApi mapView)
+        {
+            if (_rendererInfo == null || _rendererInfo.Renderer == null)
+                _rendererInfo = new RendererInfo(_mapService.CreateRenderer(mapView.NativeMapView), RendererInfo.BaseMapPriority);
+            return Task.FromResult<IEnumerable<IRenderer>>(IsVisible ? new IRenderer[] { _rendererInfo } : new IRenderer[0]);
+        }
+
+        public override Task<bool> IsValid()
+        {
+            return Task.FromResult(_mapService != null && _mapService.IsValid);
+        }
+
+        public void Dispose()
+        {
+            _mapService?.Dispose();
+        }
     }
 
     /// <summary>
@@ -132,6 +169,12 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps.Ags
     {
         private readonly string _name;
         private readonly string _url;
+
+        public AgsMapAttribute(string name, string url)
+        {
+            _name = name;
+            _url = url;
+        }
 
         public string Name
         {

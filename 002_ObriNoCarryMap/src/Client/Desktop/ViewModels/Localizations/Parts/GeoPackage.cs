@@ -84,6 +84,10 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
 
 		public string ToolTipForExport => GetTranslate();
 
+		public string InvalidLayerName => GetTranslate();
+
+		public string LayerNameExists => GetTranslate();
+
 		#endregion
 
 		protected override Dictionary<LanguageType, Dictionary<string, string>> StringTablesByLanguage => _data;
@@ -91,7 +95,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
 		protected override Dictionary<string, string> StringTable => _ru;
 
 		/// <summary>
-		/// Both tables hold the same thirty keys, and the long tooltip strings are repeated
+		/// Both tables hold the same thirty-two keys, and the long tooltip strings are repeated
 		/// verbatim. Edit both copies together.
 		/// </summary>
 		public GeoPackage()
@@ -100,7 +104,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
 
 			_data = new Dictionary<LanguageType, Dictionary<string, string>>();
 
-			#region Русский
+			#region English
 
 			// Escaped quotes inside the tooltip strings keep "ID", "Update" and "Merge" quoted in
 			// the shown text.
@@ -137,16 +141,18 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
 				{"ToolTipForDeselectButton", "Deselect all features"},
 				{"ToolTipForInvertSelectionButton", "Invert selected features"},
 				{"ToolTipForExport", "Export"},
+				{"InvalidLayerName", "The name must start with a Latin letter and hold only Latin letters, digits and underscores"},
+				{"LayerNameExists", "A layer with this name already exists"},
 			};
 
 			#endregion
 
-			// Russian entry, stored by indexer.
-			_data[LanguageType.Russian] = ru;
+			// English entry, stored by indexer.
+			_data[LanguageType.English] = ru;
 
 			#endregion
 
-			// Copy used as StringTable, kept in step with the Russian table.
+			// Copy used as StringTable, kept in step with the English table.
 			var tr = new Dictionary<string, string>
 			{
 				{"WindowTitle", "GeoPackage"},
@@ -180,6 +186,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
 				{"ToolTipForDeselectButton", "Deselect all features"},
 				{"ToolTipForInvertSelectionButton", "Invert selected features"},
 				{"ToolTipForExport", "Export"},
+				{"InvalidLayerName", "The name must start with a Latin letter and hold only Latin letters, digits and underscores"},
+				{"LayerNameExists", "A layer with this name already exists"},
 			};
 
 			_ru = tr;

@@ -54,6 +54,16 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
 
 		public string SearchButtonTitle => GetTranslate();
 
+		public string ZoomToText => GetTranslate();
+
+		public string ShowFeatureListCommandLabel => GetTranslate();
+
+		public string IdentifyTab => GetTranslate();
+
+		public string InvalidBasemap => GetTranslate();
+
+		public string ChangeBasemapWarning => GetTranslate();
+
 		#endregion
 
 		protected override Dictionary<LanguageType, Dictionary<string, string>> StringTablesByLanguage => _data;
@@ -61,7 +71,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
 		protected override Dictionary<string, string> StringTable => _ru;
 
 		/// <summary>
-		/// Both tables hold the same eighteen keys. Only LegendTab's value differs in letter case
+		/// Both tables hold the same twenty-three keys. Only LegendTab's value differs in letter case
 		/// between them.
 		/// </summary>
 		public Legend()
@@ -70,7 +80,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
 
 			_data = new Dictionary<LanguageType, Dictionary<string, string>>();
 
-			#region Русский
+			#region English
 
 			var ru = new Dictionary<string, string>
 			{
@@ -92,12 +102,17 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
 				{"Properties", "Properties"},
 				{"Height", "Height"},
 				{"SearchButtonTitle", "Search"},
+				{"ZoomToText", "Zoom to layer"},
+				{"ShowFeatureListCommandLabel", "Show feature list"},
+				{"IdentifyTab", "Identify"},
+				{"InvalidBasemap", "The basemap cannot be changed while the map holds vector layers."},
+				{"ChangeBasemapWarning", "The new basemap has another coordinate system. Change the basemap?"},
 			};
 
 			#endregion
 
-			// Russian entry, stored by indexer.
-			_data[LanguageType.Russian] = ru;
+			// English entry, stored by indexer.
+			_data[LanguageType.English] = ru;
 
 			#endregion
 
@@ -121,6 +136,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
 				{"Properties", "Properties"},
 				{"Height", "Height"},
 				{"SearchButtonTitle", "Search"},
+				{"ZoomToText", "Zoom to layer"},
+				{"ShowFeatureListCommandLabel", "Show feature list"},
+				{"IdentifyTab", "Identify"},
+				{"InvalidBasemap", "The basemap cannot be changed while the map holds vector layers."},
+				{"ChangeBasemapWarning", "The new basemap has another coordinate system. Change the basemap?"},
 			};
 
 			_ru = tr;

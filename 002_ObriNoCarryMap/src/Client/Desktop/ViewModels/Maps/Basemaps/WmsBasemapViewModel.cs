@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 using System.Windows.Media.Imaging;
 using Alravex.eLiteMap.Geometry;
 using Alravex.eLiteMap.Services;
-using ObriNo.CarryMap.Engine.Common.Core;
+using ObriNo.CarryMap.Client.Desktop.Core;
 using ObriNo.CarryMap.Client.Desktop.Controls;
 using ObriNo.CarryMap.Client.Desktop.Project;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Maps;
@@ -48,11 +50,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Maps.Basemaps
                 Envelope result;
                 try
                 {
-                    result = _mapService.Extent;
+                    result = _mapService.FullExtent;
                 }
                 catch (Exception ex)
                 {
-                    Logger.Log(ex);
+                    ClientLoger.Instance.ReportException(ex);
                     throw new WmsServiceErrorException(ex.Message);
                 }
                 return result;
@@ -89,7 +91,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Maps.Basemaps
                 // While active, the map is redrawn with a fresh renderer info, and the previous
                 // one is restored afterwards so the visibility toggle does not discard the stored
                 // rendering settings.
-                if (base.IsActive)
+                if (IsActive)
                 {
                     RendererInfo rendererInfo = _rendererInfo;
                     _rendererInfo = new RendererInfo();
@@ -126,6 +128,41 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Maps.Basemaps
         public override bool IsActive
         {
             get { return (_storedLayer != null); }
+        }
+
+        public override IEnumerable<MapService> ImageServices => new MapService[] { _mapService };
+
+        public override void Init(IMapViewLightApi mapView, Envelope extent = null, bool keepScale = false)
+        {
+            mapView.Init(extent ?? Extent, SpatialReference, Units, keepScale);
+            IsInit = true;
+        }
+
+        public override async Task<IEnumerable<IRenderer>> GetRenderers(IMapViewLightApi mapView, bool init = true)
+        {
+            if (init)
+                Init(mapView);
+            return await GetRenderersByMapView(mapView);
+        }
+
+        /// <summary>
+        /// The renderer is made once per basemap; a hidden basemap gives none.
+        /// </summary>
+        public override Task<IEnumerable<IRenderer>> GetRenderersByMapView(IMapViewLightApi mapView)
+        {
+            if (_rendererInfo == null || _rendererInfo.Renderer == null)
+                _rendererInfo = new RendererInfo(_mapService.CreateRenderer(mapView.NativeMapView), RendererInfo.BaseMapPriority);
+            return Task.FromResult<IEnumerable<IRenderer>>(IsVisible ? new IRenderer[] { _rendererInfo } : new IRenderer[0]);
+        }
+
+        public override Task<bool> IsValid()
+        {
+            return Task.FromResult(_mapService != null && _mapService.IsValid);
+        }
+
+        public void Dispose()
+        {
+            _mapService?.Dispose();
         }
     }
 }

@@ -1,0 +1,158 @@
+using System;
+using Alravex.eLiteMap.Engine;
+
+namespace Alravex.eLiteMap.Display
+{
+    // The engine entries in Engine.LiteMap.cs lines 273-273, the run of wrappers whose shapes follow these members in order.
+    public partial class ArrowMarkerSymbol
+    {
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtrNoArg3();  // no run of wrappers fits; GetIntPtrNoArg3 is a free wrapper of this shape
+    }
+
+    // The engine entries in NativeEngineBridge.2.cs lines 119-393, the run of wrappers whose shapes follow these members in order.
+    public partial class BarChartSymbol
+    {
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtr2();
+        private double SpacingGet() => NativeRuntime.GetBridge().GetDouble8(this);
+        private void SpacingSet(double value) => NativeRuntime.GetBridge().SetDouble7(this, value);
+        private double WidthGet() => NativeRuntime.GetBridge().GetDouble9(this);
+        private void WidthSet(double value) => NativeRuntime.GetBridge().SetDouble8(this, value);
+        private bool IsVerticalGet() => NativeRuntime.GetBridge().GetBool2(this);
+        private void IsVerticalSet(bool value) => NativeRuntime.GetBridge().SetBoolValue3(this, value);  // no run of wrappers fits; SetBoolValue3 is a free wrapper of this shape
+        private bool IsWidthScalableGet() => NativeRuntime.GetBridge().GetBoolValue3(this);  // no run of wrappers fits; GetBoolValue3 is a free wrapper of this shape
+        private void IsWidthScalableSet(bool value) => NativeRuntime.GetBridge().SetBoolValue4(this, value);  // no run of wrappers fits; SetBoolValue4 is a free wrapper of this shape
+        private IntPtr AxisSymbolGet() => NativeRuntime.GetBridge().GetIntPtr7(this);
+        private void AxisSymbolSet(NativeObject value) => NativeRuntime.GetBridge().Attach(this, value);  // no run of wrappers fits; Attach is a free wrapper of this shape
+    }
+
+    // The engine entries in Engine.LiteMap.cs lines 894-1071, the run of wrappers whose shapes follow these members in order.
+    public partial class CartographicLineSymbol
+    {
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtrNoArg10();
+        private double[] TemplateGet() => NativeRuntime.GetBridge().GetDoubleArrayValue1(this);
+        private void TemplateSet(double[] value) => NativeRuntime.GetBridge().SetDoubleArrayValue1(this, value);
+        private double IntervalGet() => NativeRuntime.GetBridge().GetDoubleValue11(this);
+        private void IntervalSet(double value) => NativeRuntime.GetBridge().SetDoubleValue10(this, value);
+        private double OffsetGet() => NativeRuntime.GetBridge().GetDoubleValue12(this);
+        private void OffsetSet(double value) => NativeRuntime.GetBridge().SetDoubleValue11(this, value);
+    }
+
+    // The engine entries in Engine.LiteMap.cs lines 106-185, the run of wrappers whose shapes follow these members in order.
+    public partial class CentroidFillSymbol
+    {
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtrNoArg4();  // no run of wrappers fits; GetIntPtrNoArg4 is a free wrapper of this shape
+        private IntPtr MarkerSymbolGet() => NativeRuntime.GetBridge().GetIntPtrValue3(this);
+        private void MarkerSymbolSet(NativeObject value) => NativeRuntime.GetBridge().SetObjectRef2(this, value);
+        private bool DrawOnEveryPartGet() => NativeRuntime.GetBridge().GetBoolValue1(this);
+        private void DrawOnEveryPartSet(bool value) => NativeRuntime.GetBridge().SetBoolValue1(this, value);
+        private bool ForceDrawInsidePolygonGet() => NativeRuntime.GetBridge().GetBoolValue2(this);
+        private void ForceDrawInsidePolygonSet(bool value) => NativeRuntime.GetBridge().SetBoolValue2(this, value);
+    }
+
+    // The engine entries in NativeEngineBridge.cs lines 537-1476; NativeEngineBridge.7.cs line 257, the run of wrappers whose shapes follow these members in order.
+    public partial class CharacterMarkerVectorSymbol
+    {
+        private void SetGlyphNative(object font, int characterIndex) => NativeRuntime.GetBridge().CharacterMarkerVectorSymbolSetGlyph(this, font, characterIndex);
+        private bool InitGlyphNative(Drawing.FontDef font, int character) => NativeRuntime.GetBridge().CharacterMarkerVectorSymbolInitGlyph(this, font, character);
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetSnapshot();
+        private int HaloColorGet() => NativeRuntime.GetBridge().GetLevel(this);
+        private void HaloColorSet(int value) => NativeRuntime.GetBridge().SetLevel(this, value);
+        private int BackgroundColorGet() => NativeRuntime.GetBridge().GetPriority(this);
+        private void BackgroundColorSet(int value) => NativeRuntime.GetBridge().SetPriority(this, value);
+        private double HaloSizeGet() => NativeRuntime.GetBridge().GetOpacity(this);
+        private void HaloSizeSet(double value) => NativeRuntime.GetBridge().SetOpacity(this, value);
+        private bool TransparentGet() => NativeRuntime.GetBridge().IsEnabled(this);
+        private void TransparentSet(bool value) => NativeRuntime.GetBridge().SetEnabled(this, value);
+        private IntPtr ToSvgMarkerSymbolGet() => NativeRuntime.GetBridge().GetChild(this);
+    }
+
+    // The engine entries in NativeEngineBridge.cs lines 1011-1154, the run of wrappers whose shapes follow these members in order.
+    public partial class ChartSymbol
+    {
+        private int GetSymbolCount() => NativeRuntime.GetBridge().GetCapacity(this);
+        private IntPtr GetSymbol(int index) => NativeRuntime.GetBridge().GetSlot(this, index);
+        private void ClearSymbolsNative() => NativeRuntime.GetBridge().Reset(this);
+        private bool Display3dGet() => NativeRuntime.GetBridge().IsVisible(this);
+        private void Display3dSet(bool value) => NativeRuntime.GetBridge().SetVisible(this, value);
+        private double ThicknessGet() => NativeRuntime.GetBridge().GetTime(this);
+        private void ThicknessSet(double value) => NativeRuntime.GetBridge().SetTime(this, value);
+        private IntPtr LineSymbolGet() => NativeRuntime.GetBridge().GetSource(this);
+        private double SizeGet() => NativeRuntime.GetBridge().GetOffset(this);
+        private void SizeSet(double value) => NativeRuntime.GetBridge().SetOffset(this, value);
+        private void AddSymbolNative(Symbol symbol) => NativeRuntime.GetBridge().SetObjectRef1(this, symbol);  // no run of wrappers fits; SetObjectRef1 is the free wrapper of this shape
+        private void LineSymbolSet(Symbol value) => NativeRuntime.GetBridge().ChartSymbolSetLineSymbol(this, value);
+    }
+
+    // The engine entries in Engine.LiteMap.cs lines 1083-1111, the run of wrappers whose shapes follow these members in order.
+    public partial class Decoration
+    {
+        private void AddDecorationNative(Symbol decoration) => NativeRuntime.GetBridge().DecorationAddDecoration(this, decoration);
+        private int GetCount() => NativeRuntime.GetBridge().GetIntValue12(this);
+        private IntPtr DecorationGet(int index) => NativeRuntime.GetBridge().GetIntPtrAt2(this, index);
+        private void ClearNative() => NativeRuntime.GetBridge().InvokeValue1(this);
+    }
+
+    // The engine entries in NativeEngineBridge.3.cs lines 1305-1320, the run of wrappers whose shapes follow these members in order.
+    public static partial class DisplayProperties
+    {
+        private static double DpiGet() => NativeRuntime.GetBridge().GetGlobalValue();
+        private static void DpiSet(double value) => NativeRuntime.GetBridge().SetGlobalValue(value);
+        private static double DipScaleGet() => NativeRuntime.GetBridge().GetGlobalScale();
+        private static void DipScaleSet(double value) => NativeRuntime.GetBridge().SetGlobalScale(value);
+    }
+
+    // The engine entries in NativeEngineBridge.2.cs lines 503-522, the run of wrappers whose shapes follow these members in order.
+    public partial class DynamicPictureMarkerSymbol
+    {
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtr13();
+        private string PictureExpressionGet() => NativeRuntime.GetBridge().GetString3(this);
+        private void PictureExpressionSet(string value) => NativeRuntime.GetBridge().SetString2(this, value);
+    }
+
+    // The engine entries in Engine.LiteMap.cs lines 221-342, the run of wrappers whose shapes follow these members in order.
+    public partial class GradientFillSymbol
+    {
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtrNoArg5();
+        private double AngleGet() => NativeRuntime.GetBridge().GetDoubleValue2(this);
+        private void AngleSet(double value) => NativeRuntime.GetBridge().SetDoubleValue2(this, value);
+        private void ColorRampSet(NativeObject value) => NativeRuntime.GetBridge().SetObjectRef3(this, value);
+        private int StyleGet() => NativeRuntime.GetBridge().GetIntValue1(this);
+        private void StyleSet(int value) => NativeRuntime.GetBridge().SetIntValue1(this, value);
+        private IntPtr ColorRampGet() => NativeRuntime.GetBridge().GetIntPtrValue8(this);  // no run of wrappers fits; GetIntPtrValue8 is the free wrapper of this shape
+    }
+
+    // The engine entries in NativeEngineBridge.2.cs lines 293-503, the run of wrappers whose shapes follow these members in order.
+    public partial class GradientLineSymbol
+    {
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtr13();
+        private IntPtr ColorRampGet() => NativeRuntime.GetBridge().GetIntPtr8(this);
+        private void ColorRampSet(NativeObject value) => NativeRuntime.GetBridge().GradientLineSymbolSetColorRamp(this, value);
+    }
+
+    // The engine entries in NativeEngineBridge.2.cs lines 11-546, the run of wrappers whose shapes follow these members in order.
+    public partial class MarkerFillSymbol
+    {
+        private void MarkerSymbolSet(Symbol value) => NativeRuntime.GetBridge().MarkerFillSymbolSetMarkerSymbol(this, value);
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtr15();
+        private IntPtr MarkerSymbolGet() => NativeRuntime.GetBridge().GetIntPtr9(this);  // no run of wrappers fits; GetIntPtr9 is a free wrapper of this shape
+        private double HorizontalIntervalGet() => NativeRuntime.GetBridge().GetDouble(this);
+        private void HorizontalIntervalSet(double value) => NativeRuntime.GetBridge().SetDouble(this, value);
+        private double VerticalIntervalGet() => NativeRuntime.GetBridge().GetDouble2(this);
+        private void VerticalIntervalSet(double value) => NativeRuntime.GetBridge().SetDouble2(this, value);
+    }
+
+    // The engine entries in NativeEngineBridge.3.cs lines 172-429, the run of wrappers whose shapes follow these members in order.
+    public partial class SvgMarkerSymbol
+    {
+        private void ImageSet(Drawing.SvgImage value) => NativeRuntime.GetBridge().SvgMarkerSymbolSetImage(this, value);
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetRootHandle();
+        private IntPtr ImageGet() => NativeRuntime.GetBridge().GetIntPtr16(this);  // no run of wrappers fits; GetIntPtr16 is a free wrapper of this shape
+        private bool SvgDrawingAttributesGet() => NativeRuntime.GetBridge().IsEnabled2(this);
+        private void SvgDrawingAttributesSet(bool value) => NativeRuntime.GetBridge().SetEnabled2(this, value);
+        private int OutlineColorGet() => NativeRuntime.GetBridge().GetWidth(this);
+        private void OutlineColorSet(int value) => NativeRuntime.GetBridge().SetWidth(this, value);
+        private double OutlineWidthGet() => NativeRuntime.GetBridge().GetScale2(this);
+        private void OutlineWidthSet(double value) => NativeRuntime.GetBridge().SetScale2(this, value);
+    }
+
+}
