@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.ObjectModel;
 using System.Device.Location;
 using Alravex.eLiteMap;
@@ -44,5 +45,19 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         }
 
         public ObservableCollection<string> SearchHistory => _searchHistory;
+
+        /// <summary>
+        /// Two decimal numbers, latitude first, parted by a space, comma or semicolon; for example
+        /// "55.7539 37.6208".
+        /// </summary>
+        protected override Point? ParsePoint()
+        {
+            var parts = YX?.Split(new[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
+            if (parts == null || parts.Length != 2
+                || !double.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out double y)
+                || !double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out double x))
+                return null;
+            return new Point(x, y);
+        }
     }
 }

@@ -15,6 +15,15 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         private Feature _feature;
         private SearchResult _result;
         private bool _isEditable;
+
+        public SearchResultViewModel(SearchResult result, bool isEditable)
+        {
+            _result = result;
+            _isEditable = isEditable;
+            _featureCaption = result.Caption;
+            _showLayerCaption = !string.IsNullOrEmpty(result.LayerCaption);
+        }
+
         public SearchResult Result
         {
             get => _result;

@@ -2,7 +2,7 @@ using ObriNo.CarryMap.Client.Desktop.Controls.Window;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class OptionsWindow : ClientWindowBase
+    public partial class OptionsWindow : ClientWindowBase
     {
     }
 }
