@@ -97,4 +97,22 @@ internal partial class NativeEngineBridge
 
     public bool AttachmentTable_import(NativeObject table, NativeObject workspace, string displayName, NativeObject filter, NativeObject handle, bool hasZ, bool hasM, bool outputEnvelope)
         => ConnectNodes(table, workspace, displayName, filter, handle, hasZ, hasM, outputEnvelope);
+
+    // The link NativeLinker makes between a wrapper and a handle: LinkHandles of NativeEngineBridge.9.cs
+    // is the tile map service's detach, so this is its own entry.
+
+    private BindHandleFn linkObjectHandleFn;
+
+    public void LinkObjectHandle(NativeObject linked, IntPtr handle)
+    {
+        try
+        {
+            linkObjectHandleFn(nativeHandle, NativeHandleConverter.ToHandle(linked), handle);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(linked);
+        }
+    }
 }

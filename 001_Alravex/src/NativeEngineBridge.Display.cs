@@ -722,4 +722,407 @@ internal partial class NativeEngineBridge
             GC.KeepAlive(featureLayer);
         }
     }
+
+    // The members whose wrapper of the same shape another class's run holds (the Map,
+    // SimpleSymbolAssigner and HeatmapRenderer runs of NativeEngineBridge.2.cs and .3.cs, the
+    // creators of Engine.LiteMap.cs), or that no run holds: each is its own entry.
+
+    private QueryHandleFn arrowMarkerSymbolCreateFn;
+
+    public IntPtr ArrowMarkerSymbolCreate()
+    {
+        try
+        {
+            return arrowMarkerSymbolCreateFn(nativeHandle);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+        }
+    }
+
+    private QueryHandleFn stackedChartSymbolCreateFn;
+
+    public IntPtr StackedChartSymbolCreate()
+    {
+        try
+        {
+            return stackedChartSymbolCreateFn(nativeHandle);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+        }
+    }
+
+    private QueryHandleFn barChartSymbolCreateFn;
+
+    public IntPtr BarChartSymbolCreate()
+    {
+        try
+        {
+            return barChartSymbolCreateFn(nativeHandle);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+        }
+    }
+
+    private ReadBoolFn barChartSymbolGetIsVerticalFn;
+
+    public bool BarChartSymbolGetIsVertical(NativeObject target)
+    {
+        try
+        {
+            return barChartSymbolGetIsVerticalFn(nativeHandle, NativeHandleConverter.ToHandle(target));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private ReadHandleFn barChartSymbolGetAxisSymbolFn;
+
+    public IntPtr BarChartSymbolGetAxisSymbol(NativeObject target)
+    {
+        try
+        {
+            return barChartSymbolGetAxisSymbolFn(nativeHandle, NativeHandleConverter.ToHandle(target));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private QueryHandleFn dynamicPictureMarkerSymbolCreateFn;
+
+    public IntPtr DynamicPictureMarkerSymbolCreate()
+    {
+        try
+        {
+            return dynamicPictureMarkerSymbolCreateFn(nativeHandle);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+        }
+    }
+
+    private ReadTextFn dynamicPictureMarkerSymbolGetPictureExpressionFn;
+
+    public string DynamicPictureMarkerSymbolGetPictureExpression(NativeObject target)
+    {
+        try
+        {
+            return NativeStringReader.Read(dynamicPictureMarkerSymbolGetPictureExpressionFn(nativeHandle, NativeHandleConverter.ToHandle(target)));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private BindTextFn dynamicPictureMarkerSymbolSetPictureExpressionFn;
+
+    public void DynamicPictureMarkerSymbolSetPictureExpression(NativeObject target, string value)
+    {
+        try
+        {
+            dynamicPictureMarkerSymbolSetPictureExpressionFn(nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.Encode(value));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private QueryHandleFn gradientLineSymbolCreateFn;
+
+    public IntPtr GradientLineSymbolCreate()
+    {
+        try
+        {
+            return gradientLineSymbolCreateFn(nativeHandle);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+        }
+    }
+
+    private ReadHandleFn gradientLineSymbolGetColorRampFn;
+
+    public IntPtr GradientLineSymbolGetColorRamp(NativeObject target)
+    {
+        try
+        {
+            return gradientLineSymbolGetColorRampFn(nativeHandle, NativeHandleConverter.ToHandle(target));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private ReadHandleFn markerFillSymbolGetMarkerSymbolFn;
+
+    public IntPtr MarkerFillSymbolGetMarkerSymbol(NativeObject target)
+    {
+        try
+        {
+            return markerFillSymbolGetMarkerSymbolFn(nativeHandle, NativeHandleConverter.ToHandle(target));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private ReadBoolFn svgMarkerSymbolGetSvgDrawingAttributesFn;
+
+    public bool SvgMarkerSymbolGetSvgDrawingAttributes(NativeObject target)
+    {
+        try
+        {
+            return svgMarkerSymbolGetSvgDrawingAttributesFn(nativeHandle, NativeHandleConverter.ToHandle(target));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private BindBoolFn svgMarkerSymbolSetSvgDrawingAttributesFn;
+
+    public void SvgMarkerSymbolSetSvgDrawingAttributes(NativeObject target, bool value)
+    {
+        try
+        {
+            svgMarkerSymbolSetSvgDrawingAttributesFn(nativeHandle, NativeHandleConverter.ToHandle(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private ReadIntFn svgMarkerSymbolGetOutlineColorFn;
+
+    public int SvgMarkerSymbolGetOutlineColor(NativeObject target)
+    {
+        try
+        {
+            return svgMarkerSymbolGetOutlineColorFn(nativeHandle, NativeHandleConverter.ToHandle(target));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private BindIntFn svgMarkerSymbolSetOutlineColorFn;
+
+    public void SvgMarkerSymbolSetOutlineColor(NativeObject target, int value)
+    {
+        try
+        {
+            svgMarkerSymbolSetOutlineColorFn(nativeHandle, NativeHandleConverter.ToHandle(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private ReadDoubleFn svgMarkerSymbolGetOutlineWidthFn;
+
+    public double SvgMarkerSymbolGetOutlineWidth(NativeObject target)
+    {
+        try
+        {
+            return svgMarkerSymbolGetOutlineWidthFn(nativeHandle, NativeHandleConverter.ToHandle(target));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private BindDoubleFn svgMarkerSymbolSetOutlineWidthFn;
+
+    public void SvgMarkerSymbolSetOutlineWidth(NativeObject target, double value)
+    {
+        try
+        {
+            svgMarkerSymbolSetOutlineWidthFn(nativeHandle, NativeHandleConverter.ToHandle(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private QueryHandleFn textBackgroundCreateFn;
+
+    public IntPtr TextBackgroundCreate()
+    {
+        try
+        {
+            return textBackgroundCreateFn(nativeHandle);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+        }
+    }
+
+    private ReadHandleFn textBackgroundGetMarkerSymbolFn;
+
+    public IntPtr TextBackgroundGetMarkerSymbol(NativeObject target)
+    {
+        try
+        {
+            return textBackgroundGetMarkerSymbolFn(nativeHandle, NativeHandleConverter.ToHandle(target));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private ReadBoolFn textBackgroundGetScaleToFitFn;
+
+    public bool TextBackgroundGetScaleToFit(NativeObject target)
+    {
+        try
+        {
+            return textBackgroundGetScaleToFitFn(nativeHandle, NativeHandleConverter.ToHandle(target));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private BindBoolFn textBackgroundSetScaleToFitFn;
+
+    public void TextBackgroundSetScaleToFit(NativeObject target, bool value)
+    {
+        try
+        {
+            textBackgroundSetScaleToFitFn(nativeHandle, NativeHandleConverter.ToHandle(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private BindDoubleFn textFillSymbolSetVerticalIntervalFn;
+
+    public void TextFillSymbolSetVerticalInterval(NativeObject target, double value)
+    {
+        try
+        {
+            textFillSymbolSetVerticalIntervalFn(nativeHandle, NativeHandleConverter.ToHandle(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private BindTextFn fontDefSetStFn;
+
+    public void FontDefSetSt(NativeObject font, string value)
+    {
+        try
+        {
+            fontDefSetStFn(nativeHandle, NativeHandleConverter.ToHandle(font), Marker035.Encode(value));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(font);
+        }
+    }
+
+    private ReadDoubleFn fontDefGetCharacterSpacingFn;
+
+    public double FontDefGetCharacterSpacing(NativeObject font)
+    {
+        try
+        {
+            return fontDefGetCharacterSpacingFn(nativeHandle, NativeHandleConverter.ToHandle(font));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(font);
+        }
+    }
+
+    private ReadHandleFn graphicsRendererCreateFn;
+
+    public IntPtr GraphicsRendererCreate(NativeObject target)
+    {
+        try
+        {
+            return graphicsRendererCreateFn(nativeHandle, NativeHandleConverter.ToHandle(target));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private BindIntFn graphicsRendererRemoveElementFn;
+
+    public void GraphicsRendererRemoveElement(NativeObject target, int value)
+    {
+        try
+        {
+            graphicsRendererRemoveElementFn(nativeHandle, NativeHandleConverter.ToHandle(target), value);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
+
+    private ExecuteVoidFn graphicsRendererRemoveAllElementsFn;
+
+    public void GraphicsRendererRemoveAllElements(NativeObject target)
+    {
+        try
+        {
+            graphicsRendererRemoveAllElementsFn(nativeHandle, NativeHandleConverter.ToHandle(target));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(target);
+        }
+    }
 }

@@ -1708,4 +1708,22 @@ internal partial class NativeEngineBridge
     public string FileRasterDatasetName_getPath(Alravex.eLiteMap.Geodatabase.FileRasterDatasetName name) => FileRasterDatasetNameGetPath(name);
 
     public IntPtr ValueFormatter_create(IntPtr domain, int kind) => ValueFormatterCreate(domain, kind);
+
+    // The filter's spatial reference context: the object slot of the filter block of
+    // NativeEngineBridge.6.cs is the feature layer's feature class setter, so this is its own entry.
+
+    private BindHandleFn queryFilterSetSpatialReferenceContextFn;
+
+    public void QueryFilterSetSpatialReferenceContext(NativeObject filter, NativeObject value)
+    {
+        try
+        {
+            queryFilterSetSpatialReferenceContextFn(nativeHandle, NativeHandleConverter.ToHandle(filter), NativeHandleNullable.ToHandle(value));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(filter);
+        }
+    }
 }

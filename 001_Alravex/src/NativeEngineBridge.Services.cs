@@ -479,4 +479,97 @@ internal partial class NativeEngineBridge
     public void c69366f259e(NativeObject section, int geometryType) => SetIndex(section, geometryType);
 
     public void cfef1146a21(NativeObject block, object[] values) => SetArguments(block, values);
+
+    // The CMF and internet image members whose wrapper of the same shape stands in the Map and
+    // SimpleSymbolAssigner runs of NativeEngineBridge.2.cs: each is its own entry.
+
+    private ReadHandleFn dynamicMapServiceGetMapFn;
+
+    public IntPtr DynamicMapServiceGetMap(NativeObject service)
+    {
+        try
+        {
+            return dynamicMapServiceGetMapFn(nativeHandle, NativeHandleConverter.ToHandle(service));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(service);
+        }
+    }
+
+    private BindBoolFn fileWriterCommitFn;
+
+    public void FileWriterCommit(NativeObject writer, bool value)
+    {
+        try
+        {
+            fileWriterCommitFn(nativeHandle, NativeHandleConverter.ToHandle(writer), value);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(writer);
+        }
+    }
+
+    private ReadTextFn fileWriterGetDataFileNameFn;
+
+    public string FileWriterGetDataFileName(NativeObject writer)
+    {
+        try
+        {
+            return NativeStringReader.Read(fileWriterGetDataFileNameFn(nativeHandle, NativeHandleConverter.ToHandle(writer)));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(writer);
+        }
+    }
+
+    private ReadTextFn fileWriterGetMetaFileNameFn;
+
+    public string FileWriterGetMetaFileName(NativeObject writer)
+    {
+        try
+        {
+            return NativeStringReader.Read(fileWriterGetMetaFileNameFn(nativeHandle, NativeHandleConverter.ToHandle(writer)));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(writer);
+        }
+    }
+
+    private ReadIntFn rasterSectionGetQualityFn;
+
+    public int RasterSectionGetQuality(NativeObject section)
+    {
+        try
+        {
+            return rasterSectionGetQualityFn(nativeHandle, NativeHandleConverter.ToHandle(section));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(section);
+        }
+    }
+
+    private BindIntFn rasterSectionSetQualityFn;
+
+    public void RasterSectionSetQuality(NativeObject section, int value)
+    {
+        try
+        {
+            rasterSectionSetQualityFn(nativeHandle, NativeHandleConverter.ToHandle(section), value);
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(section);
+        }
+    }
 }

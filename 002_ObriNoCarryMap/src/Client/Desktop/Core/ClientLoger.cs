@@ -1,6 +1,7 @@
 namespace ObriNo.CarryMap.Client.Desktop.Core {
     using ObriNo.CarryMap.Engine.Common;
     using System;
+    using System.IO;
     using System.Threading;
     using System.Threading.Tasks;
     using System.Windows;
@@ -28,6 +29,18 @@ namespace ObriNo.CarryMap.Client.Desktop.Core {
 
                 return m_instance;
             }
+        }
+
+        /// <summary>
+        /// Appends the exception to the client's log file while logging is enabled.
+        /// </summary>
+        public void ReportException(Exception exception) {
+            if (!IsEnable) {
+                return;
+            }
+
+            m_lastOutPath = DateTime.Now;
+            m_UpdateTask = Task.Run(() => File.AppendAllText(m_outFilePath, m_lastOutPath + " " + exception + Environment.NewLine));
         }
     }
 }
