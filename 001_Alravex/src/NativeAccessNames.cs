@@ -426,7 +426,7 @@ internal static class NativeCallbackRegistry
 
 internal static class NativeLinker
 {
-    public static void Link(NativeEngineBridge bridge, NativeObject linked, IntPtr handle) => bridge.LinkHandles(linked.Handle, handle);
+    public static void Link(NativeEngineBridge bridge, NativeObject linked, IntPtr handle) => bridge.LinkObjectHandle(linked, handle);  // its own entry; LinkHandles is the tile map service's detach
 }
 
 /// <summary>

@@ -24,7 +24,7 @@ internal partial class NativeEngineBridge
     public int Profile
     {
         get => GetGlobalMode();
-        set => SetGlobalMode(value);
+        set => SetGlobalFlags(value);  // the setter after GetGlobalMode; SetGlobalMode is the thread pool's apartment state
     }
 
     public void InitAndroid(IntPtr javaEnv, IntPtr assetManager, string tempFileDirectory) => BindHandles(javaEnv, assetManager, tempFileDirectory);

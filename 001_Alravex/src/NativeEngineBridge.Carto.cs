@@ -166,7 +166,7 @@ internal partial class NativeEngineBridge
     }
 
     // The identify hits: NativeEngineBridge.2.cs lines 116-166.
-    public IntPtr Map3dHitsCreate() => GetIntPtr();
+    public IntPtr Map3dHitsCreate() => GetIntPtr2();  // the creator just before the hit readers; GetIntPtr closes the PieChartSymbol run
     private CartoReadLongPtrIntFn native3dHitGetOIDFn;
 
     public long Native3dHitGetOID(NativeObject hits, int index)

@@ -3,25 +3,25 @@ using Alravex.eLiteMap.Engine;
 
 namespace Alravex.eLiteMap.Display
 {
-    // The engine entries in Engine.LiteMap.cs lines 273-273, the run of wrappers whose shapes follow these members in order.
+    // Its own entry (NativeEngineBridge.Display.cs): GetIntPtrNoArg3, Engine.LiteMap.cs line 273, creates the GradientFillSymbol.
     public partial class ArrowMarkerSymbol
     {
-        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtrNoArg3();  // no run of wrappers fits; GetIntPtrNoArg3 is a free wrapper of this shape
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().ArrowMarkerSymbolCreate();  // no run of wrappers fits; its own entry (NativeEngineBridge.Display.cs)
     }
 
-    // The engine entries in NativeEngineBridge.2.cs lines 119-393, the run of wrappers whose shapes follow these members in order.
+    // The engine entries in NativeEngineBridge.2.cs lines 253-277, the run of wrappers whose shapes follow these members in order.
     public partial class BarChartSymbol
     {
-        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtr2();
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().BarChartSymbolCreate();  // GetIntPtr2 creates the 3D hits; its own entry (NativeEngineBridge.Display.cs)
         private double SpacingGet() => NativeRuntime.GetBridge().GetDouble8(this);
         private void SpacingSet(double value) => NativeRuntime.GetBridge().SetDouble7(this, value);
         private double WidthGet() => NativeRuntime.GetBridge().GetDouble9(this);
         private void WidthSet(double value) => NativeRuntime.GetBridge().SetDouble8(this, value);
-        private bool IsVerticalGet() => NativeRuntime.GetBridge().GetBool2(this);
+        private bool IsVerticalGet() => NativeRuntime.GetBridge().BarChartSymbolGetIsVertical(this);  // GetBool2 is in the Map run; its own entry (NativeEngineBridge.Display.cs)
         private void IsVerticalSet(bool value) => NativeRuntime.GetBridge().SetBoolValue3(this, value);  // no run of wrappers fits; SetBoolValue3 is a free wrapper of this shape
         private bool IsWidthScalableGet() => NativeRuntime.GetBridge().GetBoolValue3(this);  // no run of wrappers fits; GetBoolValue3 is a free wrapper of this shape
         private void IsWidthScalableSet(bool value) => NativeRuntime.GetBridge().SetBoolValue4(this, value);  // no run of wrappers fits; SetBoolValue4 is a free wrapper of this shape
-        private IntPtr AxisSymbolGet() => NativeRuntime.GetBridge().GetIntPtr7(this);
+        private IntPtr AxisSymbolGet() => NativeRuntime.GetBridge().BarChartSymbolGetAxisSymbol(this);  // GetIntPtr7 is in the Map run; its own entry (NativeEngineBridge.Display.cs)
         private void AxisSymbolSet(NativeObject value) => NativeRuntime.GetBridge().Attach(this, value);  // no run of wrappers fits; Attach is a free wrapper of this shape
     }
 
@@ -101,18 +101,18 @@ namespace Alravex.eLiteMap.Display
         private static void DipScaleSet(double value) => NativeRuntime.GetBridge().SetGlobalScale(value);
     }
 
-    // The engine entries in NativeEngineBridge.2.cs lines 503-522, the run of wrappers whose shapes follow these members in order.
+    // Its own entries (NativeEngineBridge.Display.cs): lines 503-538 of NativeEngineBridge.2.cs are the SimpleSymbolAssigner run.
     public partial class DynamicPictureMarkerSymbol
     {
-        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtr13();
-        private string PictureExpressionGet() => NativeRuntime.GetBridge().GetString3(this);
-        private void PictureExpressionSet(string value) => NativeRuntime.GetBridge().SetString2(this, value);
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().DynamicPictureMarkerSymbolCreate();
+        private string PictureExpressionGet() => NativeRuntime.GetBridge().DynamicPictureMarkerSymbolGetPictureExpression(this);
+        private void PictureExpressionSet(string value) => NativeRuntime.GetBridge().DynamicPictureMarkerSymbolSetPictureExpression(this, value);
     }
 
-    // The engine entries in Engine.LiteMap.cs lines 221-342, the run of wrappers whose shapes follow these members in order.
+    // The engine entries in Engine.LiteMap.cs lines 221-277, the run of wrappers whose shapes follow these members in order.
     public partial class GradientFillSymbol
     {
-        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtrNoArg5();
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtrNoArg3();  // the creator inside this run; GetIntPtrNoArg5 opens the TextFillSymbol run
         private double AngleGet() => NativeRuntime.GetBridge().GetDoubleValue2(this);
         private void AngleSet(double value) => NativeRuntime.GetBridge().SetDoubleValue2(this, value);
         private void ColorRampSet(NativeObject value) => NativeRuntime.GetBridge().SetObjectRef3(this, value);
@@ -121,11 +121,11 @@ namespace Alravex.eLiteMap.Display
         private IntPtr ColorRampGet() => NativeRuntime.GetBridge().GetIntPtrValue8(this);  // no run of wrappers fits; GetIntPtrValue8 is the free wrapper of this shape
     }
 
-    // The engine entries in NativeEngineBridge.2.cs lines 293-503, the run of wrappers whose shapes follow these members in order.
+    // Its own entries (NativeEngineBridge.Display.cs): GetIntPtr8 and GetIntPtr13 of NativeEngineBridge.2.cs are in the Map and SimpleSymbolAssigner runs.
     public partial class GradientLineSymbol
     {
-        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtr13();
-        private IntPtr ColorRampGet() => NativeRuntime.GetBridge().GetIntPtr8(this);
+        private static IntPtr NewInstance() => NativeRuntime.GetBridge().GradientLineSymbolCreate();
+        private IntPtr ColorRampGet() => NativeRuntime.GetBridge().GradientLineSymbolGetColorRamp(this);
         private void ColorRampSet(NativeObject value) => NativeRuntime.GetBridge().GradientLineSymbolSetColorRamp(this, value);
     }
 
@@ -134,25 +134,25 @@ namespace Alravex.eLiteMap.Display
     {
         private void MarkerSymbolSet(Symbol value) => NativeRuntime.GetBridge().MarkerFillSymbolSetMarkerSymbol(this, value);
         private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtr15();
-        private IntPtr MarkerSymbolGet() => NativeRuntime.GetBridge().GetIntPtr9(this);  // no run of wrappers fits; GetIntPtr9 is a free wrapper of this shape
+        private IntPtr MarkerSymbolGet() => NativeRuntime.GetBridge().MarkerFillSymbolGetMarkerSymbol(this);  // GetIntPtr9 is in the Map run; its own entry (NativeEngineBridge.Display.cs)
         private double HorizontalIntervalGet() => NativeRuntime.GetBridge().GetDouble(this);
         private void HorizontalIntervalSet(double value) => NativeRuntime.GetBridge().SetDouble(this, value);
         private double VerticalIntervalGet() => NativeRuntime.GetBridge().GetDouble2(this);
         private void VerticalIntervalSet(double value) => NativeRuntime.GetBridge().SetDouble2(this, value);
     }
 
-    // The engine entries in NativeEngineBridge.3.cs lines 172-429, the run of wrappers whose shapes follow these members in order.
+    // The engine entries in NativeEngineBridge.3.cs line 172 and their own entries (NativeEngineBridge.Display.cs; 250-429 is the HeatmapRenderer run), the run of wrappers whose shapes follow these members in order.
     public partial class SvgMarkerSymbol
     {
         private void ImageSet(Drawing.SvgImage value) => NativeRuntime.GetBridge().SvgMarkerSymbolSetImage(this, value);
         private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetRootHandle();
         private IntPtr ImageGet() => NativeRuntime.GetBridge().GetIntPtr16(this);  // no run of wrappers fits; GetIntPtr16 is a free wrapper of this shape
-        private bool SvgDrawingAttributesGet() => NativeRuntime.GetBridge().IsEnabled2(this);
-        private void SvgDrawingAttributesSet(bool value) => NativeRuntime.GetBridge().SetEnabled2(this, value);
-        private int OutlineColorGet() => NativeRuntime.GetBridge().GetWidth(this);
-        private void OutlineColorSet(int value) => NativeRuntime.GetBridge().SetWidth(this, value);
-        private double OutlineWidthGet() => NativeRuntime.GetBridge().GetScale2(this);
-        private void OutlineWidthSet(double value) => NativeRuntime.GetBridge().SetScale2(this, value);
+        private bool SvgDrawingAttributesGet() => NativeRuntime.GetBridge().SvgMarkerSymbolGetSvgDrawingAttributes(this);
+        private void SvgDrawingAttributesSet(bool value) => NativeRuntime.GetBridge().SvgMarkerSymbolSetSvgDrawingAttributes(this, value);
+        private int OutlineColorGet() => NativeRuntime.GetBridge().SvgMarkerSymbolGetOutlineColor(this);
+        private void OutlineColorSet(int value) => NativeRuntime.GetBridge().SvgMarkerSymbolSetOutlineColor(this, value);
+        private double OutlineWidthGet() => NativeRuntime.GetBridge().SvgMarkerSymbolGetOutlineWidth(this);
+        private void OutlineWidthSet(double value) => NativeRuntime.GetBridge().SvgMarkerSymbolSetOutlineWidth(this, value);
     }
 
 }

@@ -753,31 +753,31 @@ namespace Alravex.eLiteMap.Display
         internal static void Invoke(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetIntValue10(target, value);
     }
 
-    // SimpleMarkerSymbol: the engine entries in NativeEngineBridge.3.cs lines 250-279, the run of wrappers whose shapes follow the members there in order.
+    // SimpleMarkerSymbol: the engine entries in NativeEngineBridge.5.cs lines 665-688 (250-279 of NativeEngineBridge.3.cs open the HeatmapRenderer run), the run of wrappers whose shapes follow the members there in order.
     internal static class SimpleMarkerSymbolCreate
     {
-        internal static IntPtr Invoke(NativeEngineBridge bridge) => bridge.GetCurrentHandle();
+        internal static IntPtr Invoke(NativeEngineBridge bridge) => bridge.CreateRootHandle();
     }
 
     internal static class SimpleMarkerSymbolGetStyle
     {
-        internal static int Invoke(NativeEngineBridge bridge, NativeObject target) => bridge.GetIndex2(target);
+        internal static int Invoke(NativeEngineBridge bridge, NativeObject target) => bridge.GetDepth2(target);
     }
 
     internal static class SimpleMarkerSymbolSetStyle
     {
-        internal static void Invoke(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetIndex2(target, value);
+        internal static void Invoke(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetDepth(target, value);
     }
 
     internal static class SimpleMarkerSymbolGetFillSymbol
     {
-        internal static IntPtr Invoke(NativeEngineBridge bridge, NativeObject target) => bridge.GetParentHandle(target);
+        internal static IntPtr Invoke(NativeEngineBridge bridge, NativeObject target) => bridge.GetRefHandle(target);
     }
 
     // StackedChartSymbol: the engine entries in NativeEngineBridge.2.cs lines 688-712, the run of wrappers whose shapes follow the members there in order.
     internal static class StackedChartSymbolCreate
     {
-        internal static IntPtr Invoke(NativeEngineBridge bridge) => bridge.GetIntPtrNoArg3();  // no run of wrappers fits; GetIntPtrNoArg3 is a free wrapper of this shape
+        internal static IntPtr Invoke(NativeEngineBridge bridge) => bridge.StackedChartSymbolCreate();  // no run of wrappers fits; its own entry (NativeEngineBridge.Display.cs)
     }
 
     internal static class StackedChartSymbolGetIsVertical
@@ -871,25 +871,25 @@ namespace Alravex.eLiteMap.Display
         internal static void Invoke(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetInt6(target, value);
     }
 
-    // TextBackground: the engine entries in NativeEngineBridge.2.cs lines 440-456, the run of wrappers whose shapes follow the members there in order.
+    // TextBackground: its own entries (NativeEngineBridge.Display.cs); lines 440-456 of NativeEngineBridge.2.cs close the Map run.
     internal static class TextBackgroundCreate
     {
-        internal static IntPtr Invoke(NativeEngineBridge bridge) => bridge.GetIntPtrNoArg4();  // no run of wrappers fits; GetIntPtrNoArg4 is a free wrapper of this shape
+        internal static IntPtr Invoke(NativeEngineBridge bridge) => bridge.TextBackgroundCreate();  // GetIntPtrNoArg4 creates the CentroidFillSymbol; its own entry (NativeEngineBridge.Display.cs)
     }
 
     internal static class TextBackgroundGetScaleToFit
     {
-        internal static bool Invoke(NativeEngineBridge bridge, NativeObject target) => bridge.GetBool3(target);
+        internal static bool Invoke(NativeEngineBridge bridge, NativeObject target) => bridge.TextBackgroundGetScaleToFit(target);
     }
 
     internal static class TextBackgroundSetScaleToFit
     {
-        internal static void Invoke(NativeEngineBridge bridge, NativeObject target, bool value) => bridge.SetBool3(target, value);
+        internal static void Invoke(NativeEngineBridge bridge, NativeObject target, bool value) => bridge.TextBackgroundSetScaleToFit(target, value);
     }
 
     internal static class TextBackgroundGetMarkerSymbol
     {
-        internal static IntPtr Invoke(NativeEngineBridge bridge, NativeObject target) => bridge.GetIntPtr12(target);
+        internal static IntPtr Invoke(NativeEngineBridge bridge, NativeObject target) => bridge.TextBackgroundGetMarkerSymbol(target);
     }
 
     internal static class TextBackgroundSetMarkerSymbol
@@ -940,7 +940,7 @@ namespace Alravex.eLiteMap.Display
 
     internal static class TextFillSymbolSetVerticalInterval
     {
-        internal static void Invoke(NativeEngineBridge bridge, NativeObject target, double value) => bridge.SetDouble6(target, value);  // no run of wrappers fits; SetDouble6 is a free wrapper of this shape
+        internal static void Invoke(NativeEngineBridge bridge, NativeObject target, double value) => bridge.TextFillSymbolSetVerticalInterval(target, value);  // no run of wrappers fits; its own entry (NativeEngineBridge.Display.cs)
     }
 
     // TextSymbol: the engine entries in NativeEngineBridge.cs lines 810-1089; NativeEngineBridge.5.cs line 680; NativeEngineBridge.11.cs line 662, the run of wrappers whose shapes follow the members there in order.

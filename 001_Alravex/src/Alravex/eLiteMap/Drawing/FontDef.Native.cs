@@ -8,7 +8,7 @@ namespace Alravex.eLiteMap.Drawing
     {
         private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtrNoArg15();
         private string StGet() => NativeRuntime.GetBridge().GetStringValue1(this);  // no run of wrappers fits; GetStringValue1 is a free wrapper of this shape
-        private void StSet(string value) => NativeRuntime.GetBridge().SetString(this, value);  // no run of wrappers fits; SetString is a free wrapper of this shape
+        private void StSet(string value) => NativeRuntime.GetBridge().FontDefSetSt(this, value);  // no run of wrappers fits; its own entry (NativeEngineBridge.Display.cs)
         private int ColorGet() => NativeRuntime.GetBridge().GetIntValue16(this);
         private void ColorSet(int value) => NativeRuntime.GetBridge().SetIntValue14(this, value);
         private int StyleGet() => NativeRuntime.GetBridge().GetIntValue17(this);
@@ -21,7 +21,7 @@ namespace Alravex.eLiteMap.Drawing
         private void VerticalAlignmentSet(int value) => NativeRuntime.GetBridge().SetIntValue12(this, value);  // no run of wrappers fits; SetIntValue12 is a free wrapper of this shape
         private int HorizontalAlignmentGet() => NativeRuntime.GetBridge().GetIntValue5(this);  // no run of wrappers fits; GetIntValue5 is a free wrapper of this shape
         private void HorizontalAlignmentSet(int value) => NativeRuntime.GetBridge().SetInt3(this, value);  // no run of wrappers fits; SetInt3 is a free wrapper of this shape
-        private double CharacterSpacingGet() => NativeRuntime.GetBridge().GetDouble7(this);  // no run of wrappers fits; GetDouble7 is a free wrapper of this shape
+        private double CharacterSpacingGet() => NativeRuntime.GetBridge().FontDefGetCharacterSpacing(this);  // no run of wrappers fits; its own entry (NativeEngineBridge.Display.cs)
         private void CharacterSpacingSet(double value) => NativeRuntime.GetBridge().SetDoubleValue18(this, value);
         private double[] MeasureTextNative(double value, string name) => NativeRuntime.GetBridge().GetDoubleArrayByName1(this, value, name);  // no run of wrappers fits; GetDoubleArrayByName1 is the free wrapper of this shape
     }

@@ -358,8 +358,8 @@ internal static class eve { public static void xqo(NativeEngineBridge bridge, Qu
 internal static class evf { public static void xqq(NativeEngineBridge bridge, QueryFilter filter, long oid) => bridge.QueryFilterAddOID(filter, oid); }
 internal static class evg { public static void xqs(QueryFilter filter, long oid) => filter.AddOID(oid); }
 internal static class evh { public static void xqu(NativeEngineBridge bridge, QueryFilter filter) => bridge.QueryFilterClearOIDs(filter); }
-internal static class evi { public static long[] xqw(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetLongArrayValue(filter); }
-internal static class evj { public static void xqy(NativeEngineBridge bridge, QueryFilter filter, long[] oids) => bridge.SetLongArrayValue(filter, oids); }
+internal static class evi { public static long[] xqw(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetObjectIds(filter); }  // the object id slots of NativeEngineBridge.8.cs; GetLongArrayValue is the DisplayTable's
+internal static class evj { public static void xqy(NativeEngineBridge bridge, QueryFilter filter, long[] oids) => bridge.SetObjectIds(filter, oids); }  // as above
 internal static class evk { public static void xra(NativeEngineBridge bridge, QueryFilter filter, string value) => bridge.SetStringValue5(filter, value); }
 internal static class evl { public static string xrc(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetStringValue5(filter); }
 internal static class evm { public static void xre(NativeEngineBridge bridge, QueryFilter filter, string value) => bridge.SetStringValue6(filter, value); }
@@ -382,7 +382,7 @@ internal static class ewb { public static void xsi(NativeEngineBridge bridge, Qu
 internal static class ewc { public static IReadOnlyCollection<QueryField> xsk(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetQueryFields(filter); }
 internal static class ewd { public static void xsm(NativeEngineBridge bridge, QueryFilter filter, IReadOnlyCollection<QueryField> value) => bridge.SetQueryFields(filter, value); }
 internal static class ewe { public static IntPtr xso(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetPointerValue23(filter); }
-internal static class ewf { public static void xsq(NativeEngineBridge bridge, QueryFilter filter, SpatialReferenceContext value) => bridge.SetObjectReference(filter, value); }
+internal static class ewf { public static void xsq(NativeEngineBridge bridge, QueryFilter filter, SpatialReferenceContext value) => bridge.QueryFilterSetSpatialReferenceContext(filter, value); }
 internal static class ewg { public static bool xss(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetBoolValue42(filter); }
 internal static class ewh { public static void xsu(NativeEngineBridge bridge, QueryFilter filter, bool value) => bridge.SetBoolValue42(filter, value); }
 internal static class ewi { public static SpatialReference xsw(QueryFilter filter) => filter.OutputSpatialReference; }

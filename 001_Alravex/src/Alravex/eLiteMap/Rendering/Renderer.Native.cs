@@ -13,10 +13,10 @@ namespace Alravex.eLiteMap.Rendering
         // FlashRenderer: the engine entries in Engine.LiteMap.cs line 698, the run of wrappers whose shapes follow the calls there in order.
         internal static IntPtr MapView_FlashRenderer_Create(NativeEngineBridge bridge, NativeObject target) => bridge.GetIntPtrValue6(target);
         // FreehandRenderer: the engine entries in NativeEngineBridge.11.cs lines 675-756, the run of wrappers whose shapes follow the calls there in order.
-        // GraphicsRenderer: the engine entries in NativeEngineBridge.2.cs lines 361-385, the run of wrappers whose shapes follow the calls there in order.
-        internal static IntPtr MapView_GraphicsRenderer_Create(NativeEngineBridge bridge, NativeObject target) => bridge.GetIntPtr11(target);
-        internal static void MapView_GraphicsRenderer_RemoveElement(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetInt2(target, value);
-        internal static void MapView_GraphicsRenderer_RemoveAllElements(NativeEngineBridge bridge, NativeObject target) => bridge.Invoke(target);
+        // GraphicsRenderer: its own entries (NativeEngineBridge.Display.cs); lines 361-385 of NativeEngineBridge.2.cs are in the Map run.
+        internal static IntPtr MapView_GraphicsRenderer_Create(NativeEngineBridge bridge, NativeObject target) => bridge.GraphicsRendererCreate(target);
+        internal static void MapView_GraphicsRenderer_RemoveElement(NativeEngineBridge bridge, NativeObject target, int value) => bridge.GraphicsRendererRemoveElement(target, value);
+        internal static void MapView_GraphicsRenderer_RemoveAllElements(NativeEngineBridge bridge, NativeObject target) => bridge.GraphicsRendererRemoveAllElements(target);
         // GroupRenderer: the engine entries in NativeEngineBridge.11.cs lines 769-809, the run of wrappers whose shapes follow the calls there in order.
         internal static IntPtr MapRenderer_Create(NativeEngineBridge bridge, NativeObject target) => bridge.GetCapacity2(target);
         internal static void MapRenderer_AddRenderer(NativeEngineBridge bridge, NativeObject target, NativeObject other) => bridge.Merge(target, other);

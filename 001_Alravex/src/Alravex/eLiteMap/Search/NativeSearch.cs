@@ -6,7 +6,7 @@ namespace Alravex.eLiteMap.Search
 {
 	/// <summary>
 	/// The full-text search entries under the names the search files call them by. Their wrappers
-	/// close NativeEngineBridge.11.cs (lines 1305-1565), the result rows first, then the
+	/// close NativeEngineBridge.11.cs (lines 1305-1464), the result rows first, then the
 	/// workspace.
 	/// </summary>
 	internal static class NativeSearch
@@ -23,7 +23,7 @@ namespace Alravex.eLiteMap.Search
 
 			public static int EltWSDGetDefinitionType(NativeEngineBridge bridge, IntPtr definition) => bridge.GetHandleIndex(definition);
 
-			public static IntPtr EltWSltNext(NativeEngineBridge bridge, SearchResultCursor cursor) => bridge.GetNext(cursor);
+			public static IntPtr EltWSltNext(NativeEngineBridge bridge, SearchResultCursor cursor) => bridge.GetHost(cursor);  // the reader just before the row entries; GetNext is the CmfMerger's
 
 			public static void EltWSltEnd(NativeEngineBridge bridge, IntPtr row) => bridge.Unbind(row);
 

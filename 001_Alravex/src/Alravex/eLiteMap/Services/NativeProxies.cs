@@ -356,8 +356,8 @@ internal static partial class NativeMethods
 
 	public static IntPtr InternetImageCreateDynamicMap(NativeEngineBridge bridge, Alravex.eLiteMap.Carto.Map map) => bridge.GetHandleNine(map);
 
-	// The group holds no further (object) -> handle entry; this is a free one of that shape.
-	public static IntPtr InternetImageGetDynamicMap(NativeEngineBridge bridge, DynamicMapService service) => bridge.GetIntPtr6(service);
+	// The group holds no further (object) -> handle entry; this is its own entry (NativeEngineBridge.Services.cs).
+	public static IntPtr InternetImageGetDynamicMap(NativeEngineBridge bridge, DynamicMapService service) => bridge.DynamicMapServiceGetMap(service);
 
 	public static IntPtr InternetImageCreateExtentService(NativeEngineBridge bridge, double xMin, double yMin, double xMax, double yMax, SpatialReference spatialReference, string url) => bridge.CreateHandleFromRect(xMin, yMin, xMax, yMax, spatialReference, url);
 

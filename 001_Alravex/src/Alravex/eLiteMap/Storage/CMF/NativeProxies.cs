@@ -9,8 +9,8 @@ using Alravex.eLiteMap.Storage.CMF;
 
 /// <summary>
 /// The CMF entries. Their wrappers stand together in NativeEngineBridge.cs (lines 218-610), file
-/// writer, sections and table each at their place there; the few the block lacks, or that serve
-/// the display classes after it, are free wrappers of NativeEngineBridge.2.cs.
+/// writer, sections and table each at their place there; the few the block lacks are their own
+/// entries (NativeEngineBridge.Services.cs).
 /// </summary>
 internal static partial class Functions
 {
@@ -19,11 +19,11 @@ internal static partial class Functions
 	// The only (string, byte[], int, bool) entry of the bridge: path, password, compression, shared.
 	public static IntPtr FileWriter_Create(string filePath, byte[] password, int compressionAlgorithm, bool shared) => NativeRuntime.GetBridge().GetIntPtrByNameBytes1(filePath, password, compressionAlgorithm, shared);
 
-	public static void FileWriter_Commit(FileWriter writer, bool concat) => NativeRuntime.GetBridge().SetBool2(writer, concat);
+	public static void FileWriter_Commit(FileWriter writer, bool concat) => NativeRuntime.GetBridge().FileWriterCommit(writer, concat);
 
-	public static string FileWriter_get_DataFileName(FileWriter writer) => NativeRuntime.GetBridge().GetString2(writer);
+	public static string FileWriter_get_DataFileName(FileWriter writer) => NativeRuntime.GetBridge().FileWriterGetDataFileName(writer);
 
-	public static string FileWriter_get_MetaFileName(FileWriter writer) => NativeRuntime.GetBridge().GetString4(writer);
+	public static string FileWriter_get_MetaFileName(FileWriter writer) => NativeRuntime.GetBridge().FileWriterGetMetaFileName(writer);
 
 	public static IntPtr FileWriter_get_Meta(FileWriter writer) => NativeRuntime.GetBridge().QueryAddress(writer);
 
@@ -57,9 +57,9 @@ internal static partial class Functions
 
 	public static IntPtr RasterSection_GenerateNextLevel(RasterSection section, FileWriter fileWriter, string sectionName, double ratio) => NativeRuntime.GetBridge().GenerateNextRasterLevel(section, fileWriter, sectionName, ratio);
 
-	public static int RasterSection_GetQuality(RasterSection section) => NativeRuntime.GetBridge().GetInt2(section);
+	public static int RasterSection_GetQuality(RasterSection section) => NativeRuntime.GetBridge().RasterSectionGetQuality(section);
 
-	public static void RasterSection_SetQuality(RasterSection section, int quality) => NativeRuntime.GetBridge().SetInt(section, quality);
+	public static void RasterSection_SetQuality(RasterSection section, int quality) => NativeRuntime.GetBridge().RasterSectionSetQuality(section, quality);
 
 	public static void RasterSection_SetTileCount(RasterSection section, uint x, uint y) => NativeRuntime.GetBridge().SetRange(section, x, y);
 
