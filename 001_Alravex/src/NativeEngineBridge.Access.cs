@@ -38,15 +38,10 @@ internal partial class NativeEngineBridge
     // The two attachment table entries whose wrappers the slice lacks (the gaps before
     // GetStateHandle and after FindSibling in NativeEngineBridge.5.cs).
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate IntPtr AttachmentTableCreateFn(IntPtr self, IntPtr originTable, IntPtr attachmentTable);
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate IntPtr AttachmentTableSearchFn(IntPtr self, IntPtr table, IntPtr filter, bool includeGlobalId);
+    private ReadNamedHandleFn attachmentTableCreateFn;
 
-    private AttachmentTableCreateFn attachmentTableCreateFn;
-
-    private AttachmentTableSearchFn attachmentTableSearchFn;
+    private ReadHandleWithHandleBoolFn attachmentTableSearchFn;
 
     public IntPtr AttachmentTable_createInstance(NativeObject originTable, NativeObject attachmentTable)
     {

@@ -20,7 +20,7 @@ internal partial class NativeEngineBridge
     public double[] MapGetFullExtentNoEmpty(NativeObject map) => GetDoubleArray2(map);
     public void MapSetFullExtent(NativeObject map, double xMin, double yMin, double xMax, double yMax) => SetDoubleQuad(map, xMin, yMin, xMax, yMax);
     public IntPtr MapGetSpatialReference(NativeObject map) => GetIntPtr6(map);
-    private CartoCallPtrPtrFn mapSetFullSpatialReferenceFn;
+    private BindBlobFn mapSetFullSpatialReferenceFn;
 
     public void MapSetFullSpatialReference(NativeObject map, NativeObject value)
     {
@@ -41,7 +41,7 @@ internal partial class NativeEngineBridge
     public int MapGetDisplayUnits(NativeObject map) => GetInt2(map);
     public void MapSetDisplayUnits(NativeObject map, int value) => SetInt(map, value);
     public IntPtr MapGetOverlaySymbol(NativeObject map) => GetIntPtr8(map);
-    private CartoCallPtrPtrFn mapSetOverlaySymbolFn;
+    private BindBlobFn mapSetOverlaySymbolFn;
 
     public void MapSetOverlaySymbol(NativeObject map, NativeObject value)
     {
@@ -57,7 +57,7 @@ internal partial class NativeEngineBridge
     }
 
     public IntPtr MapGetBackgroundSymbol(NativeObject map) => GetIntPtr9(map);
-    private CartoCallPtrPtrFn mapSetBackgroundSymbolFn;
+    private BindBlobFn mapSetBackgroundSymbolFn;
 
     public void MapSetBackgroundSymbol(NativeObject map, NativeObject value)
     {
@@ -76,7 +76,7 @@ internal partial class NativeEngineBridge
     public void MapSetOpacity(NativeObject map, float value) => SetFloat(map, value);
     public int MapGetRelationCount(NativeObject map) => GetInt3(map);
     public IntPtr MapGetRelation(NativeObject map, int index) => GetIntPtr10(map, index);
-    private CartoReadBoolPtrPtrFn mapRemoveRelationFn;
+    private ReadBoolWithHandleFn mapRemoveRelationFn;
 
     public bool MapRemoveRelation(NativeObject map, NativeObject relation)
     {
@@ -92,7 +92,7 @@ internal partial class NativeEngineBridge
     }
 
     public void MapRelationClear(NativeObject map) => Invoke(map);
-    private CartoCallPtrPtrFn mapAddRelationFn;
+    private BindBlobFn mapAddRelationFn;
 
     public void MapAddRelation(NativeObject map, NativeObject relation)
     {
@@ -108,7 +108,7 @@ internal partial class NativeEngineBridge
     }
 
     public IntPtr MapGetMaskLayer(NativeObject map) => GetIntPtr11(map);
-    private CartoCallPtrPtrFn mapSetMaskLayerFn;
+    private BindBlobFn mapSetMaskLayerFn;
 
     public void MapSetMaskLayer(NativeObject map, NativeObject value)
     {
@@ -130,7 +130,7 @@ internal partial class NativeEngineBridge
     public DateTime?[] MapGetTimeExtent(NativeObject map) => GetDateTimeArray(map);
     public void MapSetTimeExtent(NativeObject map, DateTime? from, DateTime? to) => SetDateTimeRange(map, from, to);
     public IntPtr MapGetSpatialReferenceContext(NativeObject map) => GetIntPtr12(map);
-    private CartoCallPtrPtrFn mapSetSpatialReferenceContextFn;
+    private BindBlobFn mapSetSpatialReferenceContextFn;
 
     public void MapSetSpatialReferenceContext(NativeObject map, NativeObject value)
     {
@@ -150,7 +150,7 @@ internal partial class NativeEngineBridge
     public bool MapGetPseudo3dEnabledByDefault() => GetBool4();
     public void MapSetPseudo3dEnabledByDefault(bool value) => SetBool4(value);
     public object[] MapGetLayouts(NativeObject map) => GetLayoutArray(map);
-    private CartoCallPtrPtrFn mapSetLayoutsFn;
+    private BindBlobFn mapSetLayoutsFn;
 
     public void MapSetLayouts(NativeObject map, object[] value)
     {
@@ -167,7 +167,7 @@ internal partial class NativeEngineBridge
 
     // The identify hits: NativeEngineBridge.2.cs lines 116-166.
     public IntPtr Map3dHitsCreate() => GetIntPtr2();  // the creator just before the hit readers; GetIntPtr closes the PieChartSymbol run
-    private CartoReadLongPtrIntFn native3dHitGetOIDFn;
+    private ReadLongWithIntFn native3dHitGetOIDFn;
 
     public long Native3dHitGetOID(NativeObject hits, int index)
     {
@@ -187,7 +187,7 @@ internal partial class NativeEngineBridge
     public int Native3dHitGetPriority(NativeObject hits, int index) => GetInt(hits, index);
     public double Native3dHitGetDistance(NativeObject hits, int index) => GetDouble6(hits, index);
     public double[] Native3dHitGetClosestPoint(NativeObject hits, int index) => GetDoubleArray(hits, index);
-    private CartoReadIntPtrFn map3dHitsCountFn;
+    private ReadCountFn map3dHitsCountFn;
 
     public int Map3dHitsCount(NativeObject hits)
     {
@@ -217,7 +217,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoReadPtrPtrDoubleDoubleDoublePtrFn mapIdentifyTolFn;
+    private ReadStatusFn mapIdentifyTolFn;
 
     public IntPtr MapIdentifyTol(NativeObject map, double x, double y, double tolerance, NativeObject transformation)
     {
@@ -251,7 +251,7 @@ internal partial class NativeEngineBridge
     public IntPtr RasterLayerCreate() => CreateLayer();
     public IntPtr RasterLayerFromRasterDataset(NativeObject rasterDataset) => GetIntPtrValue1(rasterDataset);
     public IntPtr DataSourceGetSpatialReference(NativeObject source) => GetSource4(source);
-    private CartoReadPtrPtrPtrFn dataSourceGetExtentFn;
+    private ReadNamedHandleFn dataSourceGetExtentFn;
 
     public double[] DataSourceGetExtent(NativeObject source, NativeObject spatialReference)
     {
@@ -267,7 +267,7 @@ internal partial class NativeEngineBridge
     }
 
     public IntPtr NetfLayerGetLocation(NativeObject layer) => GetIntPtrValue2(layer);
-    private CartoCallPtrPtrFn netfLayerSetLocationFn;
+    private BindBlobFn netfLayerSetLocationFn;
 
     public void NetfLayerSetLocation(NativeObject layer, NativeObject value)
     {
@@ -283,7 +283,7 @@ internal partial class NativeEngineBridge
     }
 
     public IntPtr NetfLayerGetRasterDataset(NativeObject layer) => GetIntPtrValue4(layer);
-    private CartoCallPtrPtrFn netfLayerSetRasterDatasetFn;
+    private BindBlobFn netfLayerSetRasterDatasetFn;
 
     public void NetfLayerSetRasterDataset(NativeObject layer, NativeObject value)
     {
@@ -299,7 +299,7 @@ internal partial class NativeEngineBridge
     }
 
     public IntPtr NetfLayerGetRasterRenderer(NativeObject layer) => GetIntPtrValue9(layer);
-    private CartoCallPtrPtrFn netfLayerSetRasterRendererFn;
+    private BindBlobFn netfLayerSetRasterRendererFn;
 
     public void NetfLayerSetRasterRenderer(NativeObject layer, NativeObject value)
     {
@@ -332,7 +332,7 @@ internal partial class NativeEngineBridge
     public void UniqueValueSymbolAssigner_setDefaultSymbol(NativeObject assigner, NativeObject value) => SetIntPtr(assigner, value.GetHandle());
     public void UniqueValueSymbolAssigner_AddFieldNames(NativeObject assigner, string[] fieldNames) => SetStringArray2(assigner, fieldNames);
     public int UniqueValueSymbolAssigner_GetFieldCount(NativeObject assigner) => GetInt11(assigner);
-    private CartoCallPtrPtrPtrFn uniqueValueSymbolAssigner_AddEntryFn;
+    private BindHandlesFn uniqueValueSymbolAssigner_AddEntryFn;
 
     public void UniqueValueSymbolAssigner_AddEntry(NativeObject assigner, string label, NativeObject symbol)
     {
@@ -357,7 +357,7 @@ internal partial class NativeEngineBridge
     // SimpleSymbolAssigner: NativeEngineBridge.2.cs lines 503-538.
     public IntPtr SimpleSymbolAssigner_CTor() => GetIntPtr13();
     public IntPtr SimpleSymbolAssigner_getSymbol(NativeObject assigner) => GetIntPtr14(assigner);
-    private CartoCallPtrPtrFn simpleSymbolAssigner_setSymbolFn;
+    private BindBlobFn simpleSymbolAssigner_setSymbolFn;
 
     public void SimpleSymbolAssigner_setSymbol(NativeObject assigner, NativeObject value)
     {
@@ -386,7 +386,7 @@ internal partial class NativeEngineBridge
     public IntPtr MapCatalog_fromPath(string path) => GetHandleFromString(path);
     public string MapCatalog_GetPath(NativeObject catalog) => GetStringValue3(catalog);
     public string MapCatalog_GetUid(NativeObject catalog) => GetStringValue4(catalog);
-    private CartoReadIntPtrPtrPtrFn mapCatalog_authorizeFn;
+    private BindTextPairFn mapCatalog_authorizeFn;
 
     public int MapCatalog_authorize(NativeObject catalog, string password, string deviceId)
     {
@@ -404,7 +404,7 @@ internal partial class NativeEngineBridge
     public int MapCatalog_GetState(NativeObject catalog) => GetState(catalog);
     public int MapCatalog_GetProtectionMask(NativeObject catalog) => GetIntValue13(catalog);
     public int MapCatalog_getVersion(NativeObject catalog) => GetIntValue14(catalog);
-    private CartoReadIntPtrPtrFn mapCatalog_GetMapCountFn;
+    private BindNamedTextFn mapCatalog_GetMapCountFn;
 
     public int MapCatalog_GetMapCount(NativeObject catalog, string lang)
     {
@@ -422,7 +422,7 @@ internal partial class NativeEngineBridge
     public IntPtr MapCatalog_GetWorkspace(NativeObject catalog) => GetIntPtrValue10(catalog);
     public IntPtr MapCatalog_GetSearchWorkspace(NativeObject catalog, int mapIndex, string lang) => GetPointerByIndexAndName(catalog, mapIndex, lang);
     public DateTime MapCatalog_getFromDate(NativeObject catalog) => GetTimestamp(catalog);
-    private CartoReadPtrPtrFn mapCatalog_getToDateFn;
+    private FindHandleFn mapCatalog_getToDateFn;
 
     public DateTime MapCatalog_getToDate(NativeObject catalog)
     {
@@ -437,7 +437,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoReadPtrPtrIntPtrPtrFn mapCatalog_loadMapFn;
+    private ReadHandleWithTextFn mapCatalog_loadMapFn;
 
     public IntPtr MapCatalog_loadMap(NativeObject catalog, int mapIndex, IntPtr propertyQualifier, string lang)
     {
@@ -452,7 +452,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoReadPtrPtrIntPtrFn mapCatalog_loadMetainfoFn;
+    private ReadIndexedHandleFn mapCatalog_loadMetainfoFn;
 
     public IntPtr MapCatalog_loadMetainfo(NativeObject catalog, int mapIndex, string lang)
     {
@@ -467,7 +467,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoReadPtrPtrIntIntPtrFn mapCatalog_loadPreviewFn;
+    private ReadHandleWithIntFn mapCatalog_loadPreviewFn;
 
     public IntPtr MapCatalog_loadPreview(NativeObject catalog, int mapIndex, int size, string lang)
     {
@@ -482,7 +482,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoReadPtrPtrIntPtrFn mapCatalog_loadLogoFn;
+    private ReadIndexedHandleFn mapCatalog_loadLogoFn;
 
     public IntPtr MapCatalog_loadLogo(NativeObject catalog, int mapIndex, string lang)
     {
@@ -498,7 +498,7 @@ internal partial class NativeEngineBridge
     }
 
 
-    private CartoReadPtrPtrPtrFn mapCatalogWriter_CTorFn;
+    private ReadNamedHandleFn mapCatalogWriter_CTorFn;
 
     public IntPtr MapCatalogWriter_CTor(NativeObject fileWriter, string password)
     {
@@ -514,7 +514,7 @@ internal partial class NativeEngineBridge
     }
 
     public void MapCatalogWriter_setMapCount(NativeObject writer, int count, string lang) => SetStringAt(writer, count, lang);
-    private CartoCallPtrIntPtrPtrFn mapCatalogWriter_setMapFn;
+    private BindIntTwoHandlesFn mapCatalogWriter_setMapFn;
 
     public void MapCatalogWriter_setMap(NativeObject writer, int mapIndex, NativeObject map, string lang)
     {
@@ -529,7 +529,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrIntPtrPtrFn mapCatalogWriter_setMetainfoFn;
+    private BindIntTwoHandlesFn mapCatalogWriter_setMetainfoFn;
 
     public void MapCatalogWriter_setMetainfo(NativeObject writer, int mapIndex, NativeObject metainfo, string lang)
     {
@@ -544,7 +544,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrIntPtrIntPtrPtrFn mapCatalogWriter_setPreviewFn;
+    private BindBlobWithTypeFn mapCatalogWriter_setPreviewFn;
 
     public void MapCatalogWriter_setPreview(NativeObject writer, int mapIndex, string mimeType, int size, byte[] value, string lang)
     {
@@ -559,7 +559,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrIntPtrPtrPtrFn mapCatalogWriter_setLogoFn;
+    private BindBlobWithTextFn mapCatalogWriter_setLogoFn;
 
     public void MapCatalogWriter_setLogo(NativeObject writer, int mapIndex, string mimeType, byte[] value, string lang)
     {
@@ -575,7 +575,7 @@ internal partial class NativeEngineBridge
     }
 
     public void MapCatalogWriter_addDevice(NativeObject writer, string id) => SetStringValue1(writer, id);
-    private CartoCallPtrPtrFn mapCatalogWriter_setFromDateFn;
+    private BindBlobFn mapCatalogWriter_setFromDateFn;
 
     public void MapCatalogWriter_setFromDate(NativeObject writer, DateTime fromDate)
     {
@@ -590,7 +590,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn mapCatalogWriter_setToDateFn;
+    private BindBlobFn mapCatalogWriter_setToDateFn;
 
     public void MapCatalogWriter_setToDate(NativeObject writer, DateTime toDate)
     {
@@ -624,7 +624,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn utilities_RemoveCredentialsFromQgsFn;
+    private BindBlobFn utilities_RemoveCredentialsFromQgsFn;
 
     public void Utilities_RemoveCredentialsFromQgs(string inputFileName, string outputFileName)
     {
@@ -640,7 +640,7 @@ internal partial class NativeEngineBridge
 
 
     // New entries: no wrapper of these shapes serves the classes above.
-    private CartoCallPtrPtrFn clusterRendererSetClusterSymbolFn;
+    private BindBlobFn clusterRendererSetClusterSymbolFn;
 
     public void ClusterRendererSetClusterSymbol(NativeObject renderer, NativeObject value)
     {
@@ -655,7 +655,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn clusterRendererSetEdgeSymbolFn;
+    private BindBlobFn clusterRendererSetEdgeSymbolFn;
 
     public void ClusterRendererSetEdgeSymbol(NativeObject renderer, NativeObject value)
     {
@@ -670,7 +670,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn heatmapRendererSetColorRampFn;
+    private BindBlobFn heatmapRendererSetColorRampFn;
 
     public void HeatmapRendererSetColorRamp(NativeObject renderer, NativeObject value)
     {
@@ -685,7 +685,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn labelRendererLabelingOptionsFn;
+    private BindBlobFn labelRendererLabelingOptionsFn;
 
     public void LabelRendererLabelingOptions(NativeObject renderer, NativeObject value)
     {
@@ -700,7 +700,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn labelingOptionsCalloutSetterFn;
+    private BindBlobFn labelingOptionsCalloutSetterFn;
 
     public void LabelingOptionsCalloutSetter(NativeObject options, NativeObject value)
     {
@@ -715,7 +715,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn refCountedNativeObjectSetGuidFn;
+    private BindBlobFn refCountedNativeObjectSetGuidFn;
 
     public void RefCountedNativeObjectSetGuid(NativeObject layer, string guid)
     {
@@ -730,7 +730,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoReadIntPtrFn featureLayerRendererCountFn;
+    private ReadCountFn featureLayerRendererCountFn;
 
     public int FeatureLayerRendererCount(NativeObject layer)
     {
@@ -745,7 +745,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn featureLayerAddRendererFn;
+    private BindBlobFn featureLayerAddRendererFn;
 
     public void FeatureLayerAddRenderer(NativeObject layer, NativeObject renderer)
     {
@@ -760,7 +760,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn featureLayerRemoveRendererFn;
+    private BindBlobFn featureLayerRemoveRendererFn;
 
     public void FeatureLayerRemoveRenderer(NativeObject layer, IntPtr renderer)
     {
@@ -775,7 +775,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn featureLayerFeatureClassNameSetterFn;
+    private BindBlobFn featureLayerFeatureClassNameSetterFn;
 
     public void FeatureLayerFeatureClassNameSetter(NativeObject layer, NativeObject value)
     {
@@ -790,7 +790,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrFn featureLayerSerializerSaveFn;
+    private ExceptionReporter featureLayerSerializerSaveFn;
 
     public void FeatureLayerSerializerSave(NativeObject layer)
     {
@@ -805,7 +805,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrFn featureLayerSerializerLoadFn;
+    private ExceptionReporter featureLayerSerializerLoadFn;
 
     public void FeatureLayerSerializerLoad(NativeObject featureClass)
     {
@@ -820,7 +820,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoReadDoublePtrPtrFn featureLayerGetToleranceFn;
+    private ReadDoubleWithHandleFn featureLayerGetToleranceFn;
 
     public double FeatureLayerGetTolerance(NativeObject layer, NativeObject transformation)
     {
@@ -835,7 +835,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn featureLayerUpdateFilterForSymbolFn;
+    private BindBlobFn featureLayerUpdateFilterForSymbolFn;
 
     public void FeatureLayerUpdateFilterForSymbol(NativeObject layer, NativeObject filter)
     {
@@ -850,7 +850,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoReadPtrPtrPtrPtrPtrBoolFn layerKmlImportFn;
+    private ReadHandleWithThreeHandlesBoolFn layerKmlImportFn;
 
     public IntPtr LayerKmlImport(string fileName, NativeObject output, NativeObject context, string featureClassPrefix, bool splitFeatureClasses)
     {
@@ -865,7 +865,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrFn destroyKmlImportResultFn;
+    private ExceptionReporter destroyKmlImportResultFn;
 
     public void DestroyKmlImportResult(IntPtr importResult)
     {
@@ -879,7 +879,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn layerCollectionAddFn;
+    private BindBlobFn layerCollectionAddFn;
 
     public void LayerCollectionAdd(NativeObject collection, NativeObject layer)
     {
@@ -894,7 +894,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn layerCollectionRemoveFn;
+    private BindBlobFn layerCollectionRemoveFn;
 
     public void LayerCollectionRemove(NativeObject collection, NativeObject layer)
     {
@@ -909,7 +909,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrIntFn layerCollectionInsertFn;
+    private BindHandleIntFn layerCollectionInsertFn;
 
     public void LayerCollectionInsert(NativeObject collection, NativeObject layer, int index)
     {
@@ -924,7 +924,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn setDisplayTableTableFn;
+    private BindBlobFn setDisplayTableTableFn;
 
     public void SetDisplayTableTable(NativeObject table, NativeObject value)
     {
@@ -939,7 +939,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn setDisplayTableTableNameFn;
+    private BindBlobFn setDisplayTableTableNameFn;
 
     public void SetDisplayTableTableName(NativeObject table, NativeObject value)
     {
@@ -954,7 +954,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn setDisplayTableAttachmentsTableFn;
+    private BindBlobFn setDisplayTableAttachmentsTableFn;
 
     public void SetDisplayTableAttachmentsTable(NativeObject table, NativeObject value)
     {
@@ -969,7 +969,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn setMapServiceLayerServiceFn;
+    private BindBlobFn setMapServiceLayerServiceFn;
 
     public void SetMapServiceLayerService(NativeObject layer, NativeObject service)
     {
@@ -984,7 +984,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn setLayoutPagesFn;
+    private BindBlobFn setLayoutPagesFn;
 
     public void SetLayoutPages(NativeObject target, object[] pages)
     {
@@ -999,7 +999,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn setLayoutItemBackgroundFn;
+    private BindBlobFn setLayoutItemBackgroundFn;
 
     public void SetLayoutItemBackground(NativeObject target, NativeObject value)
     {
@@ -1014,7 +1014,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn setLayoutItemsFn;
+    private BindBlobFn setLayoutItemsFn;
 
     public void SetLayoutItems(NativeObject target, object[] items)
     {
@@ -1029,7 +1029,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrIntFn setLegendLayoutItemStyleFn;
+    private BindHandleIntFn setLegendLayoutItemStyleFn;
 
     public void SetLegendLayoutItemStyle(NativeObject target, NativeObject style, int index)
     {
@@ -1044,7 +1044,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn setLineCalloutLineSymbolFn;
+    private BindBlobFn setLineCalloutLineSymbolFn;
 
     public void SetLineCalloutLineSymbol(NativeObject callout, NativeObject value)
     {
@@ -1059,7 +1059,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoReadPtrPtrPtrFn searchRasterLayerRasterDatasetFn;
+    private ReadNamedHandleFn searchRasterLayerRasterDatasetFn;
 
     public IntPtr SearchRasterLayerRasterDataset(NativeObject target, NativeObject filter)
     {
@@ -1074,7 +1074,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoReadPtrPtrFn openDataSourceFn;
+    private FindHandleFn openDataSourceFn;
 
     public object OpenDataSource(NativeObject name)
     {
@@ -1089,7 +1089,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrLongDoubleDoubleDoubleFn addClusterizerFeatureFn;
+    private ExecuteHandleFn addClusterizerFeatureFn;
 
     public void AddClusterizerFeature(NativeObject clusterizer, long id, double x, double y, double value)
     {
@@ -1104,7 +1104,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CartoCallPtrPtrFn clusterizeFn;
+    private BindBlobFn clusterizeFn;
 
     public void Clusterize(NativeObject clusterizer, NativeObject cancellation)
     {
@@ -1119,74 +1119,30 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate void CartoCallPtrFn(IntPtr self, IntPtr importResult);
+
+
+
+
+
+
+
 
     [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate void CartoCallPtrIntPtrIntPtrPtrFn(IntPtr self, IntPtr writer, int mapIndex, IntPtr mimeType, int size, IntPtr value, IntPtr lang);
+    private delegate double ReadDoubleWithHandleFn(IntPtr self, IntPtr layer, IntPtr transformation);
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate void CartoCallPtrIntPtrPtrFn(IntPtr self, IntPtr writer, int mapIndex, IntPtr metainfo, IntPtr lang);
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate void CartoCallPtrIntPtrPtrPtrFn(IntPtr self, IntPtr writer, int mapIndex, IntPtr mimeType, IntPtr value, IntPtr lang);
-
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate void CartoCallPtrLongDoubleDoubleDoubleFn(IntPtr self, IntPtr clusterizer, long id, double x, double y, double value);
-
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate void CartoCallPtrPtrFn(IntPtr self, IntPtr clusterizer, IntPtr cancellation);
-
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate void CartoCallPtrPtrIntFn(IntPtr self, IntPtr target, IntPtr style, int index);
-
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate void CartoCallPtrPtrPtrFn(IntPtr self, IntPtr assigner, IntPtr label, IntPtr symbol);
-
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate bool CartoReadBoolPtrPtrFn(IntPtr self, IntPtr map, IntPtr relation);
-
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate double CartoReadDoublePtrPtrFn(IntPtr self, IntPtr layer, IntPtr transformation);
-
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate int CartoReadIntPtrFn(IntPtr self, IntPtr hits);
-
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate int CartoReadIntPtrPtrFn(IntPtr self, IntPtr catalog, IntPtr lang);
-
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate int CartoReadIntPtrPtrPtrFn(IntPtr self, IntPtr catalog, IntPtr password, IntPtr deviceId);
 
     [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
     private delegate int CartoReadIntPtrPtrPtrPtrFn(IntPtr self, IntPtr fileName, IntPtr map, IntPtr kmlOperation, IntPtr queryParameters);
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate long CartoReadLongPtrIntFn(IntPtr self, IntPtr hits, int index);
-
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate IntPtr CartoReadPtrPtrDoubleDoubleDoublePtrFn(IntPtr self, IntPtr map, double x, double y, double tolerance, IntPtr transformation);
 
     [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
     private delegate IntPtr CartoReadPtrPtrDoubleDoublePtrFn(IntPtr self, IntPtr map, double x, double y, IntPtr transformation);
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate IntPtr CartoReadPtrPtrFn(IntPtr self, IntPtr name);
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate IntPtr CartoReadPtrPtrIntIntPtrFn(IntPtr self, IntPtr catalog, int mapIndex, int size, IntPtr lang);
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate IntPtr CartoReadPtrPtrIntPtrFn(IntPtr self, IntPtr catalog, int mapIndex, IntPtr lang);
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate IntPtr CartoReadPtrPtrIntPtrPtrFn(IntPtr self, IntPtr catalog, int mapIndex, IntPtr propertyQualifier, IntPtr lang);
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate IntPtr CartoReadPtrPtrPtrFn(IntPtr self, IntPtr target, IntPtr filter);
-
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    private delegate IntPtr CartoReadPtrPtrPtrPtrPtrBoolFn(IntPtr self, IntPtr fileName, IntPtr output, IntPtr context, IntPtr featureClassPrefix, bool splitFeatureClasses);
 
     [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
     private delegate IntPtr CartoReadPtrPtrPtrPtrPtrLongDoubleFn(IntPtr self, IntPtr assigner, IntPtr keys, IntPtr values, IntPtr table, long oid, double scale);

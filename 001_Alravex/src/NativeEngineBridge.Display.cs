@@ -51,10 +51,7 @@ internal partial class NativeEngineBridge
 
     // Entries that no wrapper of the other slices has the shape of.
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void SetSymbolChildFn(IntPtr self, IntPtr target, IntPtr child);
-
-    private SetSymbolChildFn hashLineSymbolSetHashSymbolFn;
+    private BindBlobFn hashLineSymbolSetHashSymbolFn;
 
     public void HashLineSymbolSetHashSymbol(NativeObject target, NativeObject symbol)
     {
@@ -69,7 +66,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn fillSymbolSetOutlineSymbolFn;
+    private BindBlobFn fillSymbolSetOutlineSymbolFn;
 
     public void FillSymbolSetOutlineSymbol(NativeObject target, NativeObject symbol)
     {
@@ -84,7 +81,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn pictureLineSymbolSetBitmapFn;
+    private BindBlobFn pictureLineSymbolSetBitmapFn;
 
     public void PictureLineSymbolSetBitmap(NativeObject target, NativeObject bitmap)
     {
@@ -99,7 +96,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn textBackgroundSetMarkerSymbolFn;
+    private BindBlobFn textBackgroundSetMarkerSymbolFn;
 
     public void TextBackgroundSetMarkerSymbol(NativeObject target, NativeObject symbol)
     {
@@ -114,7 +111,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn textFillSymbolSetTextSymbolFn;
+    private BindBlobFn textFillSymbolSetTextSymbolFn;
 
     public void TextFillSymbolSetTextSymbol(NativeObject target, NativeObject symbol)
     {
@@ -129,7 +126,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn gradientLineSymbolSetColorRampFn;
+    private BindBlobFn gradientLineSymbolSetColorRampFn;
 
     public void GradientLineSymbolSetColorRamp(NativeObject target, NativeObject colorRamp)
     {
@@ -144,7 +141,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn chartSymbolSetLineSymbolFn;
+    private BindBlobFn chartSymbolSetLineSymbolFn;
 
     public void ChartSymbolSetLineSymbol(NativeObject target, NativeObject symbol)
     {
@@ -159,7 +156,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn lineFillSymbolSetLineSymbolFn;
+    private BindBlobFn lineFillSymbolSetLineSymbolFn;
 
     public void LineFillSymbolSetLineSymbol(NativeObject target, NativeObject symbol)
     {
@@ -174,7 +171,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn markerFillSymbolSetMarkerSymbolFn;
+    private BindBlobFn markerFillSymbolSetMarkerSymbolFn;
 
     public void MarkerFillSymbolSetMarkerSymbol(NativeObject target, NativeObject symbol)
     {
@@ -189,7 +186,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn markerLineSymbolSetMarkerSymbolFn;
+    private BindBlobFn markerLineSymbolSetMarkerSymbolFn;
 
     public void MarkerLineSymbolSetMarkerSymbol(NativeObject target, NativeObject symbol)
     {
@@ -204,7 +201,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn multiLayerSymbolAddLayerFn;
+    private BindBlobFn multiLayerSymbolAddLayerFn;
 
     public void MultiLayerSymbolAddLayer(NativeObject target, NativeObject symbol)
     {
@@ -219,7 +216,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn pictureFillSymbolSetBitmapFn;
+    private BindBlobFn pictureFillSymbolSetBitmapFn;
 
     public void PictureFillSymbolSetBitmap(NativeObject target, NativeObject bitmap)
     {
@@ -234,7 +231,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn simpleMarkerSymbolSetFillSymbolFn;
+    private BindBlobFn simpleMarkerSymbolSetFillSymbolFn;
 
     public void SimpleMarkerSymbolSetFillSymbol(NativeObject target, NativeObject symbol)
     {
@@ -249,7 +246,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn svgMarkerSymbolSetImageFn;
+    private BindBlobFn svgMarkerSymbolSetImageFn;
 
     public void SvgMarkerSymbolSetImage(NativeObject target, NativeObject image)
     {
@@ -264,7 +261,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn textSymbolSetFontDefFn;
+    private BindBlobFn textSymbolSetFontDefFn;
 
     public void TextSymbolSetFontDef(NativeObject target, NativeObject font)
     {
@@ -279,7 +276,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn textSymbolSetBackgroundFn;
+    private BindBlobFn textSymbolSetBackgroundFn;
 
     public void TextSymbolSetBackground(NativeObject target, NativeObject background)
     {
@@ -294,7 +291,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn decorationAddDecorationFn;
+    private BindBlobFn decorationAddDecorationFn;
 
     public void DecorationAddDecoration(NativeObject target, NativeObject decoration)
     {
@@ -309,10 +306,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void SetGlyphFn(IntPtr self, IntPtr target, IntPtr font, int characterIndex);
-
-    private SetGlyphFn characterMarkerVectorSymbolSetGlyphFn;
+    private BindHandleIntFn characterMarkerVectorSymbolSetGlyphFn;
 
     /// <summary>
     /// The font may be a font name, a FontDef or a font handle; it crosses as a tagged value.
@@ -332,9 +326,9 @@ internal partial class NativeEngineBridge
     }
 
     [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate bool InitGlyphFn(IntPtr self, IntPtr target, IntPtr font, int character);
+    internal delegate bool ReadBoolWithHandleIntFn(IntPtr self, IntPtr target, IntPtr font, int character);
 
-    private InitGlyphFn characterMarkerVectorSymbolInitGlyphFn;
+    private ReadBoolWithHandleIntFn characterMarkerVectorSymbolInitGlyphFn;
 
     public bool CharacterMarkerVectorSymbolInitGlyph(NativeObject target, NativeObject font, int character)
     {
@@ -349,7 +343,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn displayTransformationSetSpatialReferenceFn;
+    private BindBlobFn displayTransformationSetSpatialReferenceFn;
 
     public void DisplayTransformationSetSpatialReference(NativeObject target, NativeObject spatialReference)
     {
@@ -364,10 +358,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void DrawSymbolFn(IntPtr self, IntPtr target, IntPtr surface, IntPtr transformation, IntPtr geometry);
-
-    private DrawSymbolFn symbolDrawFn;
+    private BindThreeHandlesFn symbolDrawFn;
 
     public void SymbolDraw(NativeObject target, NativeObject surface, NativeObject transformation, NativeObject geometry)
     {
@@ -382,10 +373,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate IntPtr QuerySymbolBoundaryFn(IntPtr self, IntPtr target, IntPtr transformation, IntPtr geometry);
-
-    private QuerySymbolBoundaryFn symbolQueryBoundaryFn;
+    private ReadHandleWithTwoHandlesFn symbolQueryBoundaryFn;
 
     public double[] SymbolQueryBoundary(NativeObject target, NativeObject transformation, NativeObject geometry)
     {
@@ -400,10 +388,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void BlendBitmapFn(IntPtr self, IntPtr target, IntPtr surface, float opacity);
-
-    private BlendBitmapFn bitmapBlendFn;
+    private BindHandleFloatFn bitmapBlendFn;
 
     public void Bitmap_Blend(NativeObject target, NativeObject surface, float opacity)
     {
@@ -418,10 +403,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void CopyBitmapFn(IntPtr self, IntPtr target, IntPtr surface, int x, int y);
-
-    private CopyBitmapFn bitmapCopyToFn;
+    private BindHandleTwoIntsFn bitmapCopyToFn;
 
     public void Bitmap_CopyTo(NativeObject target, NativeObject surface, int x, int y)
     {
@@ -436,7 +418,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn mapViewTilesDynamicRemoveMapFn;
+    private BindBlobFn mapViewTilesDynamicRemoveMapFn;
 
     public void MapView_Tiles_Dynamic_RemoveMap(NativeObject target, NativeObject map)
     {
@@ -451,7 +433,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetGlyphFn mapViewFlashRendererSetElementFn;
+    private BindHandleIntFn mapViewFlashRendererSetElementFn;
 
     public void MapView_FlashRenderer_SetElement(NativeObject target, NativeObject geometry, int duration)
     {
@@ -484,7 +466,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn mapRendererRemoveRendererFn;
+    private BindBlobFn mapRendererRemoveRendererFn;
 
     public void MapRenderer_RemoveRenderer(NativeObject target, NativeObject renderer)
     {
@@ -499,10 +481,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate IntPtr CreateImageServiceRendererFn(IntPtr self, IntPtr service, IntPtr mapView, int priority);
-
-    private CreateImageServiceRendererFn imageServiceRendererCreateFn;
+    private ReadHandleWithHandleIntFn imageServiceRendererCreateFn;
 
     public IntPtr ImageServiceRenderer_Create(NativeObject service, NativeObject mapView, int priority)
     {
@@ -535,7 +514,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn mapViewPositionRendererSetMarkerSymbolFn;
+    private BindBlobFn mapViewPositionRendererSetMarkerSymbolFn;
 
     public void MapView_PositionRenderer_SetMarkerSymbol(NativeObject target, NativeObject symbol)
     {
@@ -550,10 +529,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate IntPtr CreateRendererOnViewFn(IntPtr self, IntPtr service, IntPtr mapView);
-
-    private CreateRendererOnViewFn mapBoxRendererCreateFn;
+    private ReadNamedHandleFn mapBoxRendererCreateFn;
 
     public IntPtr MapBoxRenderer_Create(NativeObject service, NativeObject mapView)
     {
@@ -568,7 +544,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn maskRendererSetMaskFn;
+    private BindBlobFn maskRendererSetMaskFn;
 
     public void MaskRenderer_SetMask(NativeObject target, NativeObject geometry)
     {
@@ -583,7 +559,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn surfaceAddRendererFn;
+    private BindBlobFn surfaceAddRendererFn;
 
     public void Surface_AddRenderer(NativeObject target, NativeObject renderer)
     {
@@ -598,7 +574,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private SetSymbolChildFn surfaceRemoveRendererFn;
+    private BindBlobFn surfaceRemoveRendererFn;
 
     public void Surface_RemoveRenderer(NativeObject target, NativeObject renderer)
     {
@@ -614,9 +590,9 @@ internal partial class NativeEngineBridge
     }
 
     [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate IntPtr CreateTileServiceRendererFn(IntPtr self, IntPtr service, IntPtr mapView, double dpi);
+    internal delegate IntPtr ReadHandleWithHandleDoubleFn(IntPtr self, IntPtr service, IntPtr mapView, double dpi);
 
-    private CreateTileServiceRendererFn mapViewTilesServiceCreateFn;
+    private ReadHandleWithHandleDoubleFn mapViewTilesServiceCreateFn;
 
     public IntPtr MapView_Tiles_Service_Create(NativeObject service, NativeObject mapView, double dpi)
     {
@@ -631,7 +607,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    private CreateRendererOnViewFn vectorMapRendererCreateFn;
+    private ReadNamedHandleFn vectorMapRendererCreateFn;
 
     public IntPtr VectorMapRenderer_Create(NativeObject map, NativeObject mapView)
     {
@@ -682,10 +658,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void RegisterHandlersFn(IntPtr self, IntPtr handler, IntPtr server);
-
-    private RegisterHandlersFn identifyHandlerRegisterHandlersFn;
+    private BindBlobFn identifyHandlerRegisterHandlersFn;
 
     public void IdentifyHandlerRegisterHandlers(NativeObject handler, NativeObject server)
     {

@@ -10,144 +10,116 @@ using Alravex.eLiteMap.Engine;
 /// </summary>
 internal partial class NativeEngineBridge
 {
-    private NativeEngineBridge.DestroyGeometryFn destroyGeometryFn;
-    private NativeEngineBridge.GetGeometryTypeFn getGeometryTypeFn;
-    private NativeEngineBridge.ProjectGeometryFn projectGeometryFn;
+    private NativeEngineBridge.ReadCountFn destroyGeometryFn;
+    private NativeEngineBridge.ReadCountFn getGeometryTypeFn;
+    private NativeEngineBridge.BindThreeHandlesFn projectGeometryFn;
     private NativeEngineBridge.DensifyGeometryFn densifyGeometryFn;
-    private NativeEngineBridge.GeometryConvexHullFn geometryConvexHullFn;
+    private NativeEngineBridge.ReadNamedHandleFn geometryConvexHullFn;
     private NativeEngineBridge.GeodesicLengthFn geodesicLengthFn;
-    private NativeEngineBridge.GeodesicAreaFn geodesicAreaFn;
-    private NativeEngineBridge.GeometryDistanceFn geometryDistanceFn;
+    private NativeEngineBridge.GeodesicLengthFn geodesicAreaFn;
+    private NativeEngineBridge.ReadDoubleWithHandleFn geometryDistanceFn;
     private NativeEngineBridge.GeodesicDistanceFn geodesicDistanceFn;
-    private NativeEngineBridge.HasRelationFn hasRelationFn;
-    private NativeEngineBridge.IntersectGeometriesFn intersectGeometriesFn;
-    private NativeEngineBridge.UniteGeometriesFn uniteGeometriesFn;
-    private NativeEngineBridge.SubtractGeometriesFn subtractGeometriesFn;
-    private NativeEngineBridge.XorGeometriesFn xorGeometriesFn;
-    private NativeEngineBridge.GeodesicBufferFn geodesicBufferFn;
+    private NativeEngineBridge.ReadBoolWithHandleIntFn hasRelationFn;
+    private NativeEngineBridge.ReadNamedHandleFn intersectGeometriesFn;
+    private NativeEngineBridge.ReadNamedHandleFn uniteGeometriesFn;
+    private NativeEngineBridge.ReadNamedHandleFn subtractGeometriesFn;
+    private NativeEngineBridge.ReadNamedHandleFn xorGeometriesFn;
+    private NativeEngineBridge.ReadHandleWithHandleDoubleFn geodesicBufferFn;
     private NativeEngineBridge.IsNullExtentFn isNullExtentFn;
     private NativeEngineBridge.ProjectCoordinatesFn projectCoordinatesFn;
     private NativeEngineBridge.ProjectExtentFn projectExtentFn;
     private NativeEngineBridge.EnumerateOperationsFn enumerateOperationsFn;
-    private NativeEngineBridge.CreateOperationFn createOperationFn;
-    private NativeEngineBridge.AddContextOperationFn addContextOperationFn;
-    private NativeEngineBridge.CombineContextsFn combineContextsFn;
-    private NativeEngineBridge.GetContextOperationsFn getContextOperationsFn;
+    private NativeEngineBridge.ReadNamedHandleFn createOperationFn;
+    private NativeEngineBridge.BindBlobFn addContextOperationFn;
+    private NativeEngineBridge.ReadNamedHandleFn combineContextsFn;
+    private NativeEngineBridge.FindHandleFn getContextOperationsFn;
     private NativeEngineBridge.TableGetRowCountFn tableGetRowCountFn;
-    private NativeEngineBridge.TableSearchFn tableSearchFn;
-    private NativeEngineBridge.TableDeleteFn tableDeleteFn;
-    private NativeEngineBridge.TableAddFieldFn tableAddFieldFn;
+    private NativeEngineBridge.ReadNamedHandleFn tableSearchFn;
+    private NativeEngineBridge.BindBlobFn tableDeleteFn;
+    private NativeEngineBridge.ReadBoolWithHandleFn tableAddFieldFn;
     private NativeEngineBridge.TableAlterFieldFn tableAlterFieldFn;
-    private NativeEngineBridge.FieldGetNameFn fieldGetNameFn;
-    private NativeEngineBridge.FieldGetTypeFn fieldGetTypeFn;
-    private NativeEngineBridge.FieldInfoGetNameFn fieldInfoGetNameFn;
-    private NativeEngineBridge.FieldInfoGetTypeFn fieldInfoGetTypeFn;
-    private NativeEngineBridge.WorkspaceIsTransactionalFn workspaceIsTransactionalFn;
+    private NativeEngineBridge.FindHandleFn fieldGetNameFn;
+    private NativeEngineBridge.ReadCountFn fieldGetTypeFn;
+    private NativeEngineBridge.FindHandleFn fieldInfoGetNameFn;
+    private NativeEngineBridge.ReadCountFn fieldInfoGetTypeFn;
+    private NativeEngineBridge.ReadBoolFn workspaceIsTransactionalFn;
     private NativeEngineBridge.WorkspaceCreateFeatureClassFn workspaceCreateFeatureClassFn;
-    private NativeEngineBridge.RasterDatasetSearchFn rasterDatasetSearchFn;
-    private NativeEngineBridge.PixelBlockCursorMoveNextFn pixelBlockCursorMoveNextFn;
-    private NativeEngineBridge.PixelBlockCursorResetFn pixelBlockCursorResetFn;
-    private NativeEngineBridge.PixelBlockCursorCreateFn pixelBlockCursorCreateFn;
-    private NativeEngineBridge.PixelBlockCursorTypeIdFn pixelBlockCursorTypeIdFn;
-    private NativeEngineBridge.AllocateBufferFn allocateBufferFn;
-    private NativeEngineBridge.FreeBufferFn freeBufferFn;
-    private NativeEngineBridge.PyramidRasterDatasetNameCreateFn pyramidRasterDatasetNameCreateFn;
-    private NativeEngineBridge.PyramidRasterDatasetNameGetDatasetNamesFn pyramidRasterDatasetNameGetDatasetNamesFn;
-    private NativeEngineBridge.PyramidRasterDatasetNameSetDatasetNamesFn pyramidRasterDatasetNameSetDatasetNamesFn;
-    private NativeEngineBridge.RasterCatalogInsertFn rasterCatalogInsertFn;
-    private NativeEngineBridge.RasterCatalogFeatureClassFn rasterCatalogFeatureClassFn;
-    private NativeEngineBridge.RasterCatalogSearchFn rasterCatalogSearchFn;
-    private NativeEngineBridge.RasterCatalogDeleteFn rasterCatalogDeleteFn;
+    private NativeEngineBridge.ReadNamedHandleFn rasterDatasetSearchFn;
+    private NativeEngineBridge.FindHandleFn pixelBlockCursorMoveNextFn;
+    private NativeEngineBridge.ExceptionReporter pixelBlockCursorResetFn;
+    private NativeEngineBridge.ReadHandleWithTwoHandlesFn pixelBlockCursorCreateFn;
+    private NativeEngineBridge.ErrorCodeGetter pixelBlockCursorTypeIdFn;
+    private NativeEngineBridge.QueryHandleWithIntFn allocateBufferFn;
+    private NativeEngineBridge.ExceptionReporter freeBufferFn;
+    private NativeEngineBridge.ErrorMessageGetter pyramidRasterDatasetNameCreateFn;
+    private NativeEngineBridge.FindHandleFn pyramidRasterDatasetNameGetDatasetNamesFn;
+    private NativeEngineBridge.BindBlobFn pyramidRasterDatasetNameSetDatasetNamesFn;
+    private NativeEngineBridge.ReadLongWithThreeHandlesFn rasterCatalogInsertFn;
+    private NativeEngineBridge.FindHandleFn rasterCatalogFeatureClassFn;
+    private NativeEngineBridge.ReadNamedHandleFn rasterCatalogSearchFn;
+    private NativeEngineBridge.BindBlobFn rasterCatalogDeleteFn;
     private NativeEngineBridge.RasterDatasetCreateFn rasterDatasetCreateFn;
-    private NativeEngineBridge.RasterDatasetOpenFn rasterDatasetOpenFn;
-    private NativeEngineBridge.RasterDatasetCreatePyramidFn rasterDatasetCreatePyramidFn;
-    private NativeEngineBridge.QueryFilterAddFieldFn queryFilterAddFieldFn;
-    private NativeEngineBridge.QueryFilterGetFieldsFn queryFilterGetFieldsFn;
-    private NativeEngineBridge.QueryFilterClearFieldsFn queryFilterClearFieldsFn;
-    private NativeEngineBridge.QueryFilterAddOIDFn queryFilterAddOIDFn;
-    private NativeEngineBridge.QueryFilterClearOIDsFn queryFilterClearOIDsFn;
-    private NativeEngineBridge.SpatialFilterCreateFn spatialFilterCreateFn;
-    private NativeEngineBridge.SpatialFilterGetExtentFn spatialFilterGetExtentFn;
-    private NativeEngineBridge.SpatialFilterSetGeometryFn spatialFilterSetGeometryFn;
-    private NativeEngineBridge.DomainGetLabelMapFn domainGetLabelMapFn;
-    private NativeEngineBridge.DomainGetSpatialReferenceFn domainGetSpatialReferenceFn;
-    private NativeEngineBridge.LabelMapCreateFn labelMapCreateFn;
-    private NativeEngineBridge.LabelMapLabelFn labelMapLabelFn;
-    private NativeEngineBridge.LabelMapInvalidateFn labelMapInvalidateFn;
-    private NativeEngineBridge.TableBasedDomainSetTableFn tableBasedDomainSetTableFn;
-    private NativeEngineBridge.ViewDefinitionSetSpatialReferenceFn viewDefinitionSetSpatialReferenceFn;
-    private NativeEngineBridge.SqlExpressionsEvaluateScalarFn sqlExpressionsEvaluateScalarFn;
-    private NativeEngineBridge.GetObjectTypeFn getObjectTypeFn;
-    private NativeEngineBridge.ReleaseObjectFn releaseObjectFn;
-    private NativeEngineBridge.CreateTriggerFactoryFn createTriggerFactoryFn;
-    private NativeEngineBridge.CreateTriggerFn createTriggerFn;
-    private NativeEngineBridge.ValueFormatterCreateFn valueFormatterCreateFn;
-    private NativeEngineBridge.RasterDatasetGetExtentFn rasterDatasetGetExtentFn;
-    private NativeEngineBridge.RasterDatasetGetSpatialReferenceFn rasterDatasetGetSpatialReferenceFn;
-    private NativeEngineBridge.RasterDatasetGetPixelFormatFn rasterDatasetGetPixelFormatFn;
-    private NativeEngineBridge.RasterDatasetGetResolutionFn rasterDatasetGetResolutionFn;
-    private NativeEngineBridge.RasterDatasetGetNoDataFn rasterDatasetGetNoDataFn;
-    private NativeEngineBridge.RasterDatasetCanCreatePyramidFn rasterDatasetCanCreatePyramidFn;
-    private NativeEngineBridge.RasterFilterGetExtentFn rasterFilterGetExtentFn;
-    private NativeEngineBridge.RasterFilterGetResolutionFn rasterFilterGetResolutionFn;
-    private NativeEngineBridge.RasterDatasetGetECWEnabledFn rasterDatasetGetECWEnabledFn;
-    private NativeEngineBridge.RasterDatasetSetECWEnabledFn rasterDatasetSetECWEnabledFn;
-    private NativeEngineBridge.RasterDatasetGetECWLibraryPathFn rasterDatasetGetECWLibraryPathFn;
-    private NativeEngineBridge.RasterDatasetSetECWLibraryPathFn rasterDatasetSetECWLibraryPathFn;
-    private NativeEngineBridge.RasterDatasetGetMrSIDEnabledFn rasterDatasetGetMrSIDEnabledFn;
-    private NativeEngineBridge.RasterDatasetSetMrSIDEnabledFn rasterDatasetSetMrSIDEnabledFn;
-    private NativeEngineBridge.RasterDatasetGetMrSIDLibraryPathFn rasterDatasetGetMrSIDLibraryPathFn;
-    private NativeEngineBridge.RasterDatasetSetMrSIDLibraryPathFn rasterDatasetSetMrSIDLibraryPathFn;
-    private NativeEngineBridge.DatasetNameGetNameFn datasetNameGetNameFn;
-    private NativeEngineBridge.DatasetNameSetNameFn datasetNameSetNameFn;
-    private NativeEngineBridge.FileRasterDatasetNameGetPathFn fileRasterDatasetNameGetPathFn;
-    private NativeEngineBridge.SpatialReferenceIsRotateOrInverseFn spatialReferenceIsRotateOrInverseFn;
-    private NativeEngineBridge.SpatialReferenceGetInverseFn spatialReferenceGetInverseFn;
+    private NativeEngineBridge.ReadHandleWithHandleFourDoublesHandleFn rasterDatasetOpenFn;
+    private NativeEngineBridge.ReadHandleWithTwoHandlesFn rasterDatasetCreatePyramidFn;
+    private NativeEngineBridge.BindBlobFn queryFilterAddFieldFn;
+    private NativeEngineBridge.FindHandleFn queryFilterGetFieldsFn;
+    private NativeEngineBridge.ExceptionReporter queryFilterClearFieldsFn;
+    private NativeEngineBridge.BindLongFn queryFilterAddOIDFn;
+    private NativeEngineBridge.ExceptionReporter queryFilterClearOIDsFn;
+    private NativeEngineBridge.ErrorMessageGetter spatialFilterCreateFn;
+    private NativeEngineBridge.FindHandleFn spatialFilterGetExtentFn;
+    private NativeEngineBridge.BindBlobFn spatialFilterSetGeometryFn;
+    private NativeEngineBridge.FindHandleFn domainGetLabelMapFn;
+    private NativeEngineBridge.FindHandleFn domainGetSpatialReferenceFn;
+    private NativeEngineBridge.ReadHandleIndexFn labelMapCreateFn;
+    private NativeEngineBridge.ReadNamedHandleFn labelMapLabelFn;
+    private NativeEngineBridge.ExceptionReporter labelMapInvalidateFn;
+    private NativeEngineBridge.BindBlobFn tableBasedDomainSetTableFn;
+    private NativeEngineBridge.BindBlobFn viewDefinitionSetSpatialReferenceFn;
+    private NativeEngineBridge.ReadHandleWithTwoHandlesFn sqlExpressionsEvaluateScalarFn;
+    private NativeEngineBridge.ReadCountFn getObjectTypeFn;
+    private NativeEngineBridge.ExceptionReporter releaseObjectFn;
+    private NativeEngineBridge.FindHandleFn createTriggerFactoryFn;
+    private NativeEngineBridge.FindHandleFn createTriggerFn;
+    private NativeEngineBridge.ReadHandleIndexFn valueFormatterCreateFn;
+    private NativeEngineBridge.FindHandleFn rasterDatasetGetExtentFn;
+    private NativeEngineBridge.FindHandleFn rasterDatasetGetSpatialReferenceFn;
+    private NativeEngineBridge.FindHandleFn rasterDatasetGetPixelFormatFn;
+    private NativeEngineBridge.FindHandleFn rasterDatasetGetResolutionFn;
+    private NativeEngineBridge.ReadDoubleFn rasterDatasetGetNoDataFn;
+    private NativeEngineBridge.ReadBoolFn rasterDatasetCanCreatePyramidFn;
+    private NativeEngineBridge.FindHandleFn rasterFilterGetExtentFn;
+    private NativeEngineBridge.ReadDoubleFn rasterFilterGetResolutionFn;
+    private NativeEngineBridge.QueryBoolFn rasterDatasetGetECWEnabledFn;
+    private NativeEngineBridge.SubmitBoolFn rasterDatasetSetECWEnabledFn;
+    private NativeEngineBridge.ErrorMessageGetter rasterDatasetGetECWLibraryPathFn;
+    private NativeEngineBridge.ExceptionReporter rasterDatasetSetECWLibraryPathFn;
+    private NativeEngineBridge.QueryBoolFn rasterDatasetGetMrSIDEnabledFn;
+    private NativeEngineBridge.SubmitBoolFn rasterDatasetSetMrSIDEnabledFn;
+    private NativeEngineBridge.ErrorMessageGetter rasterDatasetGetMrSIDLibraryPathFn;
+    private NativeEngineBridge.ExceptionReporter rasterDatasetSetMrSIDLibraryPathFn;
+    private NativeEngineBridge.FindHandleFn datasetNameGetNameFn;
+    private NativeEngineBridge.BindBlobFn datasetNameSetNameFn;
+    private NativeEngineBridge.FindHandleFn fileRasterDatasetNameGetPathFn;
+    private NativeEngineBridge.ReadBoolFn spatialReferenceIsRotateOrInverseFn;
+    private NativeEngineBridge.FindHandleFn spatialReferenceGetInverseFn;
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate int DestroyGeometryFn(IntPtr self, IntPtr handle);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate int GetGeometryTypeFn(IntPtr self, IntPtr geometry);
-
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void ProjectGeometryFn(IntPtr self, IntPtr source, IntPtr geometry, IntPtr destination, IntPtr context);
 
     [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
     internal delegate IntPtr DensifyGeometryFn(IntPtr self, IntPtr geometry, IntPtr spatialReference, bool geodesic, double maxSegmentLength);
 
     [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr GeometryConvexHullFn(IntPtr self, IntPtr coordinates, IntPtr spatialReference);
-
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
     internal delegate double GeodesicLengthFn(IntPtr self, IntPtr geometry, IntPtr spatialReference, int units);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate double GeodesicAreaFn(IntPtr self, IntPtr geometry, IntPtr spatialReference, int units);
-
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate double GeometryDistanceFn(IntPtr self, IntPtr left, IntPtr right);
 
     [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
     internal delegate double GeodesicDistanceFn(IntPtr self, IntPtr left, IntPtr right, IntPtr spatialReference, int units);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate bool HasRelationFn(IntPtr self, IntPtr left, IntPtr right, int relation);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr IntersectGeometriesFn(IntPtr self, IntPtr clipper, IntPtr geometry);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr UniteGeometriesFn(IntPtr self, IntPtr clipper, IntPtr geometry);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr SubtractGeometriesFn(IntPtr self, IntPtr clipper, IntPtr geometry);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr XorGeometriesFn(IntPtr self, IntPtr clipper, IntPtr geometry);
-
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr GeodesicBufferFn(IntPtr self, IntPtr geometry, IntPtr spatialReference, double distanceInMeters);
 
     [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
     internal delegate bool IsNullExtentFn(IntPtr self, double xMin, double yMin, double xMax, double yMax);
@@ -161,227 +133,82 @@ internal partial class NativeEngineBridge
     [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
     internal delegate IntPtr EnumerateOperationsFn(IntPtr self, IntPtr source, IntPtr target, double west, double south, double east, double north);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr CreateOperationFn(IntPtr self, IntPtr source, IntPtr target);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void AddContextOperationFn(IntPtr self, IntPtr context, IntPtr operation);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr CombineContextsFn(IntPtr self, IntPtr context, IntPtr other);
-
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr GetContextOperationsFn(IntPtr self, IntPtr context);
 
     [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
     internal delegate long TableGetRowCountFn(IntPtr self, IntPtr table, IntPtr filter);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr TableSearchFn(IntPtr self, IntPtr table, IntPtr filter);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void TableDeleteFn(IntPtr self, IntPtr table, IntPtr filter);
-
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate bool TableAddFieldFn(IntPtr self, IntPtr table, IntPtr field);
 
     [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
     internal delegate bool TableAlterFieldFn(IntPtr self, IntPtr table, IntPtr fieldName, IntPtr field);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr FieldGetNameFn(IntPtr self, IntPtr field);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate int FieldGetTypeFn(IntPtr self, IntPtr field);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr FieldInfoGetNameFn(IntPtr self, IntPtr fieldInfo);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate int FieldInfoGetTypeFn(IntPtr self, IntPtr fieldInfo);
-
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate bool WorkspaceIsTransactionalFn(IntPtr self, IntPtr workspace);
 
     [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
     internal delegate IntPtr WorkspaceCreateFeatureClassFn(IntPtr self, IntPtr workspace, IntPtr name, IntPtr fields, int geometryType, IntPtr spatialReference, double xMin, double yMin, double xMax, double yMax, bool hasZ, bool addDefaultFields, bool hasFields);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr RasterDatasetSearchFn(IntPtr self, IntPtr dataset, IntPtr filter);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr PixelBlockCursorMoveNextFn(IntPtr self, IntPtr cursor);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void PixelBlockCursorResetFn(IntPtr self, IntPtr cursor);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr PixelBlockCursorCreateFn(IntPtr self, IntPtr handle, IntPtr filter, IntPtr dataset);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate int PixelBlockCursorTypeIdFn(IntPtr self);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr AllocateBufferFn(IntPtr self, int size);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void FreeBufferFn(IntPtr self, IntPtr buffer);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr PyramidRasterDatasetNameCreateFn(IntPtr self);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr PyramidRasterDatasetNameGetDatasetNamesFn(IntPtr self, IntPtr name);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void PyramidRasterDatasetNameSetDatasetNamesFn(IntPtr self, IntPtr name, IntPtr names);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate long RasterCatalogInsertFn(IntPtr self, IntPtr catalog, IntPtr dataset, IntPtr names, IntPtr values);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr RasterCatalogFeatureClassFn(IntPtr self, IntPtr catalog);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr RasterCatalogSearchFn(IntPtr self, IntPtr catalog, IntPtr filter);
-
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void RasterCatalogDeleteFn(IntPtr self, IntPtr catalog, IntPtr filter);
 
     [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
     internal delegate IntPtr RasterDatasetCreateFn(IntPtr self, IntPtr handle, IntPtr name, IntPtr workspace, double resX, double resY, double xMin, double yMin, double xMax, double yMax, int format, int width, int height, double noData, IntPtr spatialReference);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr RasterDatasetOpenFn(IntPtr self, IntPtr path, IntPtr pyramidDirectory, double xMin, double yMin, double xMax, double yMax, IntPtr spatialReference);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr RasterDatasetCreatePyramidFn(IntPtr self, IntPtr dataset, IntPtr context, IntPtr pyramidDirectory);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void QueryFilterAddFieldFn(IntPtr self, IntPtr filter, IntPtr field);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr QueryFilterGetFieldsFn(IntPtr self, IntPtr filter);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void QueryFilterClearFieldsFn(IntPtr self, IntPtr filter);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void QueryFilterAddOIDFn(IntPtr self, IntPtr filter, long oid);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void QueryFilterClearOIDsFn(IntPtr self, IntPtr filter);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr SpatialFilterCreateFn(IntPtr self);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr SpatialFilterGetExtentFn(IntPtr self, IntPtr filter);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void SpatialFilterSetGeometryFn(IntPtr self, IntPtr filter, IntPtr geometry);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr DomainGetLabelMapFn(IntPtr self, IntPtr domain);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr DomainGetSpatialReferenceFn(IntPtr self, IntPtr domain);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr LabelMapCreateFn(IntPtr self, IntPtr spatialReference, int kind);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr LabelMapLabelFn(IntPtr self, IntPtr labelMap, IntPtr value);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void LabelMapInvalidateFn(IntPtr self, IntPtr domain);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void TableBasedDomainSetTableFn(IntPtr self, IntPtr domain, IntPtr table);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void ViewDefinitionSetSpatialReferenceFn(IntPtr self, IntPtr view, IntPtr spatialReference);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr SqlExpressionsEvaluateScalarFn(IntPtr self, IntPtr expression, IntPtr names, IntPtr values);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate int GetObjectTypeFn(IntPtr self, IntPtr handle);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void ReleaseObjectFn(IntPtr self, IntPtr handle);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr CreateTriggerFactoryFn(IntPtr self, IntPtr handle);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr CreateTriggerFn(IntPtr self, IntPtr handle);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr ValueFormatterCreateFn(IntPtr self, IntPtr domain, int kind);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr RasterDatasetGetExtentFn(IntPtr self, IntPtr dataset);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr RasterDatasetGetSpatialReferenceFn(IntPtr self, IntPtr dataset);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr RasterDatasetGetPixelFormatFn(IntPtr self, IntPtr dataset);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr RasterDatasetGetResolutionFn(IntPtr self, IntPtr dataset);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate double RasterDatasetGetNoDataFn(IntPtr self, IntPtr dataset);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate bool RasterDatasetCanCreatePyramidFn(IntPtr self, IntPtr dataset);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr RasterFilterGetExtentFn(IntPtr self, IntPtr filter);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate double RasterFilterGetResolutionFn(IntPtr self, IntPtr filter);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate bool RasterDatasetGetECWEnabledFn(IntPtr self);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void RasterDatasetSetECWEnabledFn(IntPtr self, bool value);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr RasterDatasetGetECWLibraryPathFn(IntPtr self);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void RasterDatasetSetECWLibraryPathFn(IntPtr self, IntPtr value);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate bool RasterDatasetGetMrSIDEnabledFn(IntPtr self);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void RasterDatasetSetMrSIDEnabledFn(IntPtr self, bool value);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr RasterDatasetGetMrSIDLibraryPathFn(IntPtr self);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void RasterDatasetSetMrSIDLibraryPathFn(IntPtr self, IntPtr value);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr DatasetNameGetNameFn(IntPtr self, IntPtr name);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate void DatasetNameSetNameFn(IntPtr self, IntPtr name, IntPtr value);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr FileRasterDatasetNameGetPathFn(IntPtr self, IntPtr name);
 
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate bool SpatialReferenceIsRotateOrInverseFn(IntPtr self, IntPtr spatialReference);
-
-    [UnmanagedFunctionPointer(NativeLoader.CallConvention)]
-    internal delegate IntPtr SpatialReferenceGetInverseFn(IntPtr self, IntPtr spatialReference);
 
     /// <summary>
     /// Releases a geometry handle; 1 when the engine destroyed it.

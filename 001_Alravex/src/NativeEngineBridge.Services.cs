@@ -79,10 +79,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate bool LoadServiceLegendFn(IntPtr self, IntPtr service, IntPtr context);
-
-    private LoadServiceLegendFn loadServiceLegendFn;
+    private ReadBoolWithHandleFn loadServiceLegendFn;
 
     public bool LoadServiceLegend(NativeObject service, NativeObject context)
     {
@@ -98,10 +95,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate IntPtr CloneServiceFn(IntPtr self, IntPtr service, int flags);
-
-    private CloneServiceFn cloneServiceFn;
+    private ReadHandleIndexFn cloneServiceFn;
 
     /// <summary>
     /// Takes the raw handle, since the callers clone a service by its handle.
@@ -118,10 +112,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void InitializeMapViewFn(IntPtr self, IntPtr mapView, IntPtr identifier, IntPtr service, IntPtr spatialReference);
-
-    private InitializeMapViewFn initializeMapViewFn;
+    private BindThreeHandlesFn initializeMapViewFn;
 
     public void InitializeMapView(NativeObject mapView, IntPtr identifier, IntPtr service, IntPtr spatialReference)
     {
@@ -256,10 +247,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void ReprojectToDatasetCoordsysFn(IntPtr self, IntPtr geometry, IntPtr spatialReference, IntPtr context);
-
-    private ReprojectToDatasetCoordsysFn reprojectToDatasetCoordsysFn;
+    private BindHandlesFn reprojectToDatasetCoordsysFn;
 
     public void ReprojectToDatasetCoordsys(NativeObject geometry, NativeObject spatialReference, NativeObject context)
     {
@@ -296,10 +284,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void AddMapToServiceFn(IntPtr self, IntPtr service, IntPtr map);
-
-    private AddMapToServiceFn addMapToServiceFn;
+    private BindBlobFn addMapToServiceFn;
 
     /// <summary>
     /// The (object, object) entries of the other slices all serve other classes; so do the ones below.
@@ -318,10 +303,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void RemoveMapFromServiceFn(IntPtr self, IntPtr service, IntPtr map);
-
-    private RemoveMapFromServiceFn removeMapFromServiceFn;
+    private BindBlobFn removeMapFromServiceFn;
 
     public void RemoveMapFromService(NativeObject service, NativeObject map)
     {
@@ -337,10 +319,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void SetDynamicLayerDataSourceFn(IntPtr self, IntPtr layer, IntPtr dataSource);
-
-    private SetDynamicLayerDataSourceFn setDynamicLayerDataSourceFn;
+    private BindBlobFn setDynamicLayerDataSourceFn;
 
     /// <summary>
     /// A null data source clears the layer's.
@@ -359,10 +338,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void WriteGpxMetadataFn(IntPtr self, IntPtr writer, IntPtr metadata);
-
-    private WriteGpxMetadataFn writeGpxMetadataFn;
+    private BindBlobFn writeGpxMetadataFn;
 
     public void WriteGpxMetadata(NativeObject writer, NativeObject metadata)
     {
@@ -378,10 +354,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void WriteGpxWayPointFn(IntPtr self, IntPtr writer, IntPtr wayPoint);
-
-    private WriteGpxWayPointFn writeGpxWayPointFn;
+    private BindBlobFn writeGpxWayPointFn;
 
     public void WriteGpxWayPoint(NativeObject writer, NativeObject wayPoint)
     {
@@ -397,10 +370,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void AddRasterPixelBlockFn(IntPtr self, IntPtr section, IntPtr bitmap);
-
-    private AddRasterPixelBlockFn addRasterPixelBlockFn;
+    private BindBlobFn addRasterPixelBlockFn;
 
     public void AddRasterPixelBlock(NativeObject section, NativeObject bitmap)
     {
@@ -416,10 +386,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
-    internal delegate void AddTableFieldFn(IntPtr self, IntPtr table, IntPtr field);
-
-    private AddTableFieldFn addTableFieldFn;
+    private BindBlobFn addTableFieldFn;
 
     public void AddTableField(NativeObject table, NativeObject field)
     {
