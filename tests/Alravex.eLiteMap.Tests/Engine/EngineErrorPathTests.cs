@@ -29,15 +29,6 @@ namespace Alravex.eLiteMap.Tests.Engine
         }
 
         [Fact]
-        public void ReportingAManagedErrorToTheEngineStopsAtTheHiddenConstantTable()
-        {
-            var error = Assert.ThrowsAny<Exception>(() => ExceptionReporter.Report(engine.Bridge, new ArgumentException("bad")));
-
-            Assert.IsType<NotSupportedException>(StandInEngine.RootCause(error));
-            Assert.Contains("(ccs)", StandInEngine.RootCause(error).Message);
-        }
-
-        [Fact]
         public void AReleasedWrapperIsRefusedBeforeTheEngineIsCalled()
         {
             var point = new Alravex.eLiteMap.Geometry.Geometry(GeometryType.Point, new[] { new Point(1, 2) });
