@@ -12,6 +12,38 @@ using Alravex.eLiteMap.Engine;
 /// </summary>
 internal partial class NativeEngineBridge
 {
+    // SymbologyRenderer: no run holds the renderer's symbol assigner, so it has its own entries.
+    private ReadHandleFn symbologyRendererGetSymbolAssignerFn;
+
+    public IntPtr SymbologyRendererGetSymbolAssigner(NativeObject renderer)
+    {
+        try
+        {
+            return symbologyRendererGetSymbolAssignerFn(nativeHandle, NativeHandleConverter.ToHandle(renderer));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(renderer);
+        }
+    }
+
+    private BindBlobFn symbologyRendererSetSymbolAssignerFn;
+
+    public void SymbologyRendererSetSymbolAssigner(NativeObject renderer, NativeObject value)
+    {
+        try
+        {
+            symbologyRendererSetSymbolAssignerFn(nativeHandle, NativeHandleConverter.ToHandle(renderer), NativeHandleNullable.ToHandle(value));
+        }
+        finally
+        {
+            CallScopeReleaser.Release(this);
+            GC.KeepAlive(renderer);
+            GC.KeepAlive(value);
+        }
+    }
+
     // Map: NativeEngineBridge.2.cs lines 174-486.
     public IntPtr MapCreate() => GetIntPtr4();
     public IntPtr MapGetProperties(NativeObject map) => GetIntPtr5(map);

@@ -10,6 +10,12 @@ namespace ObriNo.CarryMap
     {
         private readonly DefaultLayer defaultLayer;
 
+        public DefaultLayerWrapper(DefaultLayer defaultLayer, ObriNo.CarryMap.Engine.Common.Source.ISourceInfo sourceInfo)
+            : base(defaultLayer, sourceInfo)
+        {
+            this.defaultLayer = defaultLayer;
+        }
+
         public override LayerType Type
         {
             get { return LayerType.Feature; }

@@ -14,6 +14,16 @@ namespace ObriNo.CarryMap
 
         private readonly string legendSource;
 
+        /// <summary>
+        /// Any other engine layer is adapted here too; featureLayer is then null.
+        /// </summary>
+        public FeatureLayerAdapter(Alravex.eLiteMap.Carto.FeatureLayer featureLayer, Alravex.eLiteMap.Carto.Layer layer, ObriNo.CarryMap.Engine.Common.Source.ISourceInfo sourceInfo)
+            : base(layer, sourceInfo)
+        {
+            this.featureLayer = featureLayer;
+            this.legendSource = sourceInfo.Source;
+        }
+
         public override LayerType Type
         {
             get { return LayerType.Feature; }

@@ -39,6 +39,13 @@ namespace ObriNo.CarryMap
             { "GPSConnectionStatusRecordingOn", "Recording is on"},
         };
 
+        public string GPSConnectionStatusPortNotOpen => GetTranslate();
+        public string GPSConnectionStatusWaitingToConnect => GetTranslate();
+        public string GPSConnectionStatusConnected => GetTranslate();
+        public string GPSConnectionStatusGPSdataBad => GetTranslate();
+        public string GPSConnectionStatusData => GetTranslate();
+        public string GPSConnectionStatusRecordingOn => GetTranslate();
+
         protected override Dictionary<LanguageType, Dictionary<string, string>> StringTablesByLanguage => _localements;
         protected override Dictionary<string, string> StringTable => _default;
     }

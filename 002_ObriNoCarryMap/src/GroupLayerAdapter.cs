@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 
 namespace ObriNo.CarryMap
 {
@@ -21,6 +22,13 @@ namespace ObriNo.CarryMap
         /// other groups.
         /// </summary>
         private List<LayerBase> childLayers;
+
+        public GroupLayerAdapter(Alravex.eLiteMap.Carto.GroupLayer groupLayer, ISourceInfo sourceInfo)
+            : base(groupLayer, sourceInfo)
+        {
+            this.groupLayer = groupLayer;
+            this.childLayers = groupLayer.ChildLayers.Select(layer => Create(layer, sourceInfo)).ToList();
+        }
 
         public override LayerType Type
         {

@@ -16,6 +16,33 @@ namespace ObriNo.CarryMap
 
         private readonly ISourceInfo sourceInfo;
 
+        protected LayerBase(Alravex.eLiteMap.Carto.Layer layer, ISourceInfo sourceInfo)
+        {
+            this.layer = layer;
+            this.sourceInfo = sourceInfo;
+            Guid uid;
+            this.Uid = Guid.TryParse(layer.Uid, out uid) ? uid : Guid.NewGuid();
+        }
+
+        /// <summary>
+        /// The adapter for the kind of the engine layer; groups adapt their children the same way.
+        /// </summary>
+        public static LayerBase Create(Alravex.eLiteMap.Carto.Layer layer, ISourceInfo sourceInfo)
+        {
+            if (layer is ObriNo.CarryMap.Adapters.Common.Carto.DefaultLayer defaultLayer)
+                return new DefaultLayerWrapper(defaultLayer, sourceInfo);
+            if (layer is Alravex.eLiteMap.Carto.GroupLayer groupLayer)
+                return new GroupLayerAdapter(groupLayer, sourceInfo);
+            if (layer is Alravex.eLiteMap.Carto.RasterLayer rasterLayer)
+                return new RasterLayerAdapter(rasterLayer, sourceInfo);
+            return new FeatureLayerAdapter(layer as Alravex.eLiteMap.Carto.FeatureLayer, layer, sourceInfo);
+        }
+
+        public Alravex.eLiteMap.Carto.Layer Layer
+        {
+            get { return this.layer; }
+        }
+
         public abstract LayerType Type
         {
             get;

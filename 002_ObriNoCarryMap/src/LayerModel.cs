@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows.Media.Media3D;
 using Alravex.eLiteMap.Carto;
 using Alravex.eLiteMap.Geodatabase;
@@ -57,6 +58,49 @@ namespace ObriNo.CarryMap
         /// Holds a maximum scale for the layer.
         /// </summary>
         private double _maxScale;
+
+        /// <summary>
+        /// The labels of the feature layer: its label renderers and the fields a label can show.
+        /// </summary>
+        public LayerModel(FeatureLayer layer)
+        {
+            _layer = layer;
+            Layer = layer;
+            Name = layer.Name;
+            Alias = layer.Name;
+            GeometryType = layer.FeatureClass.GeometryType;
+            labelRenderers = layer.Renderers.OfType<LabelRenderer>().ToArray();
+            symbologyRenderers = layer.Renderers.OfType<SymbologyRenderer>().Where(renderer => !(renderer is LabelRenderer)).ToArray();
+            Fields = new ObservableCollection<FieldInfo>(Enumerable.Range(0, layer.FieldCount).Select(layer.GetField).Where(field => field.Type != FieldType.Geometry && field.Type != FieldType.BLOB && field.Type != FieldType.Raster));
+            _expression = labelRenderers.Select(renderer => Fields.FirstOrDefault(field => field.Name == renderer.Expression)).FirstOrDefault(field => field != null);
+            FontSize = 10;
+        }
+
+        /// <summary>
+        /// The field the labels show; null for no labels.
+        /// </summary>
+        public FieldInfo Expression
+        {
+            get { return _expression; }
+            set { _expression = value; }
+        }
+
+        /// <summary>
+        /// Puts one label renderer showing the chosen field on the layer in place of the ones it
+        /// had; no field takes the labels off.
+        /// </summary>
+        public void ApplyLabels()
+        {
+            foreach (var renderer in labelRenderers)
+                _layer.RemoveRenderer(renderer);
+            labelRenderers = new LabelRenderer[0];
+            if (_expression == null)
+                return;
+            var labelRenderer = new LabelRenderer();
+            labelRenderer.SetExpression(_expression.Name, true);
+            _layer.AddRenderer(labelRenderer);
+            labelRenderers = new[] { labelRenderer };
+        }
 
 
         /// <summary>

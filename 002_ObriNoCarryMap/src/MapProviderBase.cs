@@ -3,6 +3,7 @@ using ObriNo.CarryMap.Engine.Carto.Layer;
 using ObriNo.CarryMap.Engine.Common.Source;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace ObriNo.CarryMap
@@ -25,6 +26,24 @@ namespace ObriNo.CarryMap
         /// Adapters for the top-level layers; ChildLayers exposes them as ILayer.
         /// </summary>
         private readonly List<TLayer> layers;
+
+        protected MapProviderBase(Alravex.eLiteMap.Carto.Map map, ISourceInfo sourceInfo, params IDisposable[] disposables)
+        {
+            this.map = map;
+            this.sourceInfo = sourceInfo;
+            this.disposables = disposables;
+            this.layers = map.Layers.Select(layer => (TLayer)LayerBase.Create(layer, sourceInfo)).ToList();
+        }
+
+        public Alravex.eLiteMap.Carto.Map Map
+        {
+            get { return this.map; }
+        }
+
+        public ISourceInfo SourceInfo
+        {
+            get { return this.sourceInfo; }
+        }
 
         public override Guid Uid
         {

@@ -9,6 +9,12 @@ namespace ObriNo.CarryMap
     {
         private readonly Alravex.eLiteMap.Carto.RasterLayer rasterLayer;
 
+        public RasterLayerAdapter(Alravex.eLiteMap.Carto.RasterLayer rasterLayer, ObriNo.CarryMap.Engine.Common.Source.ISourceInfo sourceInfo)
+            : base(rasterLayer, sourceInfo)
+        {
+            this.rasterLayer = rasterLayer;
+        }
+
         public override LayerType Type
         {
             get { return LayerType.Raster; }

@@ -1,3 +1,4 @@
+using ObriNo.CarryMap.Client.Desktop.Project;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Legend;
 
 namespace ObriNo.CarryMap
@@ -11,6 +12,17 @@ namespace ObriNo.CarryMap
         private double scaleValue;
         private readonly T item;
 
+        protected ScaledLayerViewModelBase(T item, StoredLayer storedLayer, bool isValid, bool canQuery, double minimumScale, double maximumScale)
+            : base(storedLayer, isValid, canQuery, minimumScale, maximumScale)
+        {
+            this.item = item;
+        }
+
+        protected T Item
+        {
+            get { return item; }
+        }
+
         protected double Scale
         {
             get
@@ -21,6 +33,12 @@ namespace ObriNo.CarryMap
             {
                 scaleValue = value;
             }
+        }
+
+        public override void SetScale(double scale)
+        {
+            Scale = scale;
+            ValidateVisible();
         }
     }
 }

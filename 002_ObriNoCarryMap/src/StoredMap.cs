@@ -21,6 +21,24 @@ namespace ObriNo.CarryMap
 
         private readonly string name;
 
+        /// <summary>
+        /// Stands for a project's map that could not be opened, so the project still lists it.
+        /// </summary>
+        public StoredMap(StoredLayer storedLayer)
+        {
+            this.storedLayer = storedLayer;
+            this.source = storedLayer.Source;
+            this.name = storedLayer.Name;
+            this.SourceType = SourceExtension.GetSourceType(storedLayer.Source);
+            this.Uid = storedLayer.Uid;
+            this.OpenState = CarryMapWorkspaceState.Closed;
+        }
+
+        public StoredLayer StoredLayer
+        {
+            get { return this.storedLayer; }
+        }
+
         public string Source
         {
             get

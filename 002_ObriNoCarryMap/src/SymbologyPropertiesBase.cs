@@ -13,7 +13,7 @@ namespace ObriNo.CarryMap
     /// Shared state for field-driven symbologies: chosen field, eligible fields, color ramp and
     /// category rows.
     /// </summary>
-    internal abstract class SymbologyPropertiesBase : AppViewModelBase, ISymbolAssignable
+    internal abstract partial class SymbologyPropertiesBase : AppViewModelBase, ISymbolAssignable
     {
         #region Private Fields
 
@@ -49,13 +49,13 @@ namespace ObriNo.CarryMap
 
         public KeyValuePair<string, GradientStopCollection>[] ColorRampCollection { get; }
 
-        public int ColorRampIndex { get => _colorRampIndex; set { _colorRampIndex = value; NotifyPropertyChanged(nameof(ColorRampIndex)); } }
+        public int ColorRampIndex { get => _colorRampIndex; set { _colorRampIndex = value; NotifyPropertyChanged(nameof(ColorRampIndex)); ResetCategories(); } }
 
         public ObservableCollection<SymbolCategory> Categories { get => categories; }
 
         public ICommand OpenSymbolSettings { get; }
 
-        public string Field { get => _field; set { _field = value; NotifyPropertyChanged(nameof(Field)); } }
+        public string Field { get => _field; set { _field = value; NotifyPropertyChanged(nameof(Field)); ResetCategories(); } }
 
         /// <summary>
         /// Only subclasses can replace the field list; each replacement is announced to the view.

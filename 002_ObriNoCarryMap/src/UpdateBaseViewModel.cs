@@ -11,6 +11,16 @@ namespace ObriNo.CarryMap
         private readonly VersionModel _model;
         private readonly string _version;
 
+        protected UpdateBaseViewModel()
+        {
+        }
+
+        protected UpdateBaseViewModel(VersionModel model)
+        {
+            _model = model;
+            _version = model.LastVersion.ToString();
+        }
+
         public abstract string Title { get; }
         public abstract string Text { get; }
 

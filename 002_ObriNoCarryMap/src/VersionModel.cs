@@ -1,4 +1,7 @@
 using System;
+using System.Net.Http;
+using System.Threading.Tasks;
+using System.Xml.Linq;
 using ObriNo.CarryMap.Engine.MVVM.Models;
 
 namespace ObriNo.CarryMap
@@ -50,6 +53,30 @@ namespace ObriNo.CarryMap
         public void OpenDownloadUrl()
         {
             System.Diagnostics.Process.Start(_downloadUrl);
+        }
+
+        /// <summary>
+        /// Whether the new version must be installed.
+        /// </summary>
+        public bool IsMandatory { get; private set; }
+
+        /// <summary>
+        /// Reads the version published at the update address, an XML document such as
+        /// &lt;Version LastVersion="7.1" DownloadUrl="..." Mandatory="false"&gt;notes&lt;/Version&gt;.
+        /// </summary>
+        public static async Task<VersionModel> LoadAsync(string address)
+        {
+            using (var client = new HttpClient())
+            {
+                var root = XElement.Parse(await client.GetStringAsync(address));
+                return new VersionModel
+                {
+                    LastVersion = Version.Parse((string)root.Attribute("LastVersion")),
+                    _downloadUrl = (string)root.Attribute("DownloadUrl"),
+                    IsMandatory = (bool?)root.Attribute("Mandatory") ?? false,
+                    _notes = root.Value
+                };
+            }
         }
 
     }

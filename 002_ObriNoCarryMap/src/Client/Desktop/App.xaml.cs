@@ -11,7 +11,7 @@ using System.Windows.Threading;
 
 namespace ObriNo.CarryMap.Client.Desktop
 {
-    public class App : System.Windows.Application
+    public partial class App : System.Windows.Application
     {
         private static Dispatcher uiDispatcher;
 
@@ -25,7 +25,7 @@ namespace ObriNo.CarryMap.Client.Desktop
 
         private readonly SettingKeys settingKeys;
 
-        public static readonly Version CurrentVersion;
+        public static Version CurrentVersion { get; private set; }
 
         private static Type hostType;
 
@@ -36,6 +36,7 @@ namespace ObriNo.CarryMap.Client.Desktop
         public static string CurrentAssemblyLocation
         {
             get;
+            private set;
         }
 
         public static ClientWindow RootWindow
@@ -47,6 +48,7 @@ namespace ObriNo.CarryMap.Client.Desktop
         public static string DeviceID
         {
             get;
+            private set;
         }
 
         /// <summary>
@@ -87,6 +89,15 @@ namespace ObriNo.CarryMap.Client.Desktop
         public App()
         {
             instance = this;
+            settingKeys = SettingKeys.Load();
+        }
+
+        /// <summary>
+        /// The user's settings, read at the start and written when changed.
+        /// </summary>
+        internal static SettingKeys Settings
+        {
+            get { return instance.settingKeys; }
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using Alravex.eLiteMap.Engine;
 
 namespace Alravex.eLiteMap.Carto
 {
@@ -10,6 +11,15 @@ namespace Alravex.eLiteMap.Carto
     {
         internal SymbologyRenderer(IntPtr pObj) : base(pObj)
         {
+        }
+
+        /// <summary>
+        /// The symbol assigner that picks each feature's symbol.
+        /// </summary>
+        public SymbolAssigner SymbolAssigner
+        {
+            get { return HandleExtensions.ToObject<SymbolAssigner>(NativeRuntime.GetBridge().SymbologyRendererGetSymbolAssigner(this)); }
+            set { NativeRuntime.GetBridge().SymbologyRendererSetSymbolAssigner(this, value); }
         }
     }
 }

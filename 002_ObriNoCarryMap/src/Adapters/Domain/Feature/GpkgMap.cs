@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Alravex.eLiteMap.Carto;
+using Alravex.eLiteMap.Geodatabase;
+using Alravex.eLiteMap.Geodatabase.GDAL;
 using ObriNo.CarryMap.Adapters.Common.Carto;
 using ObriNo.CarryMap.Engine.Carto.Layer;
 using ObriNo.CarryMap.Engine.Common.Source;
@@ -12,7 +17,7 @@ namespace ObriNo.CarryMap.Adapters.Domain.Feature
     /// <summary>
     /// A GeoPackage opened as a map, with the metadata of the project it is opened in.
     /// </summary>
-    public sealed class GpkgMap : DynamicMap
+    public sealed class GpkgMap : DynamicMap, IMapProvider
     {
         private readonly ISourceInfo sourceInfo;
 
@@ -21,6 +26,10 @@ namespace ObriNo.CarryMap.Adapters.Domain.Feature
         private readonly Guid uid = Guid.NewGuid();
 
         private readonly List<ILayer> layers = new List<ILayer>();
+
+        private Workspace workspace;
+
+        private Map map;
 
         public GpkgMap(ISourceInfo sourceInfo, MetadataInfo metadata)
         {
@@ -64,10 +73,33 @@ namespace ObriNo.CarryMap.Adapters.Domain.Feature
         }
 
         /// <summary>
-        /// The map holds no engine objects of its own.
+        /// The engine map is built on the first call: one feature layer for each feature class of
+        /// the package.
+        /// </summary>
+        public Task<Map> GetMap()
+        {
+            if (this.map == null)
+            {
+                this.workspace = GDALWorkspace.Open(this.sourceInfo.Source, "GPKG");
+                this.map = new Map();
+                foreach (var name in this.workspace.DatasetNames)
+                {
+                    var featureClass = this.workspace.OpenFeatureClass(name);
+                    if (featureClass != null)
+                        this.map.Layers.Add(new FeatureLayer { Table = featureClass, Name = name });
+                }
+                this.layers.AddRange(this.map.Layers.Select(layer => LayerBase.Create(layer, this.sourceInfo)));
+            }
+            return Task.FromResult(this.map);
+        }
+
+        /// <summary>
+        /// Releases the engine map and the package it was read from, once built.
         /// </summary>
         public override void Dispose()
         {
+            this.map?.Dispose();
+            this.workspace?.Dispose();
         }
     }
 }

@@ -2,11 +2,11 @@ using System.Reflection;
 
 namespace Alravex.eLiteMap.Client
 {
-	public static class EngineClient
+	public static partial class EngineClient
 	{
 		private delegate byte[] ByteTransform(byte[] data, ref int flags);
 
-		private sealed class ClientContext
+		private sealed partial class ClientContext
 		{
 			public Assembly HostAssembly;
 

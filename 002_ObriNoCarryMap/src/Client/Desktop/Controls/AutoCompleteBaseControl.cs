@@ -96,6 +96,43 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
 
         protected abstract void FocusTextBox();
 
+        /// <summary>
+        /// An entry picked in the drop-down becomes the text.
+        /// </summary>
+        public override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+            if (_comboBox == null)
+                return;
+            _comboBox.SelectionChanged += (sender, e) =>
+            {
+                if (!(_comboBox.SelectedItem is string text))
+                    return;
+                Text = text;
+                _comboBox.IsDropDownOpen = false;
+                _comboBox.SelectedItem = null;
+                FocusTextBox();
+            };
+        }
+
+        /// <summary>
+        /// Enter runs the button's command (the search); Down opens the earlier entries.
+        /// </summary>
+        protected override void OnPreviewKeyDown(KeyEventArgs e)
+        {
+            base.OnPreviewKeyDown(e);
+            if (e.Key == Key.Enter && ButtonCommand?.CanExecute(null) == true)
+            {
+                ButtonCommand.Execute(null);
+                e.Handled = true;
+            }
+            else if (e.Key == Key.Down && _comboBox != null && IsDropDownOpen)
+            {
+                _comboBox.IsDropDownOpen = true;
+                e.Handled = true;
+            }
+        }
+
         private int _selStart;
         private int _selLength;
 

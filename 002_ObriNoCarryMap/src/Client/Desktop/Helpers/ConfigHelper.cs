@@ -1,12 +1,10 @@
-using System;
 using System.IO;
-using System.Linq;
 using System.Xml.Linq;
 
 namespace ObriNo.CarryMap.Client.Desktop.Helpers
 {
     /// <summary>
-    /// Reads switches from the appSettings section of the application's configuration file.
+    /// Reads switches from the client's settings file (SettingKeys.FilePath), one element per key.
     /// </summary>
     internal static class ConfigHelper
     {
@@ -15,11 +13,9 @@ namespace ObriNo.CarryMap.Client.Desktop.Helpers
         /// </summary>
         public static bool GetBoolParam(string key, bool defaultValue)
         {
-            string path = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
-            if (string.IsNullOrEmpty(path) || !File.Exists(path))
+            if (!File.Exists(SettingKeys.FilePath))
                 return defaultValue;
-            string value = XDocument.Load(path).Root?.Element("appSettings")?.Elements("add")
-                .FirstOrDefault(add => (string)add.Attribute("key") == key)?.Attribute("value")?.Value;
+            string value = (string)XElement.Load(SettingKeys.FilePath).Element(key);
             return bool.TryParse(value, out bool result) ? result : defaultValue;
         }
     }

@@ -12,7 +12,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Project
     /// </summary>
     [NotObfuscated]
     [XmlRoot("ProjectItem")]
-    public class CMProject
+    public partial class CMProject
     {
         private List<StoredLayer> layers;
         private List<ProjectBinaryBlock> binaryBlocks;

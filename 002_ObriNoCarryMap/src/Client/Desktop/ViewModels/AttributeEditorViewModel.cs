@@ -7,7 +7,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     /// <summary>
     /// Edits one attribute value and reports its validation error to WPF through IDataErrorInfo.
     /// </summary>
-    public class AttributeEditorViewModel : ObriNo.Mvvm.ViewModels.ViewModelBase, IDataErrorInfo
+    public partial class AttributeEditorViewModel : ObriNo.Mvvm.ViewModels.ViewModelBase, IDataErrorInfo
     {
         #region Event Handler
 

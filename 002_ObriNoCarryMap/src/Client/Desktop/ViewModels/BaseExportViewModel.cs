@@ -8,7 +8,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     /// Base for export dialogs. Title and both error messages are virtual so a derived export can
     /// supply its own texts; the base only returns its backing fields.
     /// </summary>
-    internal class BaseExportViewModel : AppViewModelBase
+    internal partial class BaseExportViewModel : AppViewModelBase
     {
         private Action _action;
         private string _exportErrorMessage;

@@ -33,7 +33,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// <summary>
         /// Nullable so an empty count box reads as unset, not as zero classes.
         /// </summary>
-        public int? ClassBreakCount { get; set; }
+        public int? ClassBreakCount { get => _classBreakCount; set { _classBreakCount = value; ResetCategories(); } }
         #endregion
 
         #region ClassBreakCategory

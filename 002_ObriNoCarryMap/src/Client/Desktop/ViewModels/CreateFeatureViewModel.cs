@@ -1,5 +1,9 @@
 using Alravex.eLiteMap.Carto;
+using Alravex.eLiteMap.Geodatabase;
+using ObriNo.CarryMap.Engine.Common.Tools;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 
@@ -15,8 +19,25 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         CreateFeatureInLayerViewModel _createFeatureInLayerViewModel;
         ObservableCollection<FeatureLayer> _featureLayers;
         FeatureLayer _featureLayer;
+        readonly List<string> _attachmentFiles = new List<string>();
 
         #endregion
+
+        /// <summary>
+        /// A new feature of the layer with the drawn geometry; every field but the object id and
+        /// the shape can be filled in.
+        /// </summary>
+        public CreateFeatureViewModel(FeatureLayer featureLayer, Alravex.eLiteMap.Geometry.Geometry geometry) : base(true)
+        {
+            _featureLayer = featureLayer;
+            Geometry = _initialGeometry = geometry;
+            GeometryType = featureLayer.FeatureClass.GeometryType;
+            IsGeometryValid = IsValid = geometry != null;
+            var featureClass = featureLayer.FeatureClass;
+            Attributes = new ObservableCollection<AttributeEditorViewModel>(featureClass.Fields
+                .Where(field => field.Name != featureClass.OIDFieldName && field.Name != featureClass.ShapeFieldName)
+                .Select(field => new AttributeEditorViewModel(field, null) { IsEditable = true }));
+        }
 
         #region Properties
 
@@ -58,15 +79,23 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             for (int i = 0; i < fields.Length; i++)
                 attributes[fields[i]] = values[i];
             attributes[featureClass.ShapeFieldName] = Geometry;
-            return Task.Run(() => featureClass.Insert(attributes, null));
+            var className = (FeatureLayer.FeatureClassName as DatasetName)?.Name;
+            return Task.Run(() =>
+            {
+                var oid = featureClass.Insert(attributes, null);
+                foreach (var filePath in _attachmentFiles)
+                    featureClass.AddAttachment(className, oid, Path.GetFileName(filePath), MimeTypeTool.GetMimeType(filePath), File.OpenRead(filePath));
+                return oid;
+            });
         }
 
         /// <summary>
-        /// A new feature takes no attachment files.
+        /// The files are attached to the new feature when it is saved.
         /// </summary>
         protected override Task<bool> AddAttachments(List<string> filePathList)
         {
-            return Task.FromResult(false);
+            _attachmentFiles.AddRange(filePathList);
+            return Task.FromResult(true);
         }
     }
 }

@@ -1,11 +1,13 @@
 using System;
-using System.Globalization;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Device.Location;
 using Alravex.eLiteMap;
 using Alravex.eLiteMap.Geometry;
 using Alravex.eLiteMap.Rendering;
 using ObriNo.CarryMap.Client.Desktop.Resources.Localizable.Current;
+using ObriNo.CarryMap.Client.Desktop.Tools;
 using ObriNo.CarryMap.Engine.Common.Attributes;
 using ObriNo.Mvvm.ViewModels;
 
@@ -34,6 +36,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         private EventHandler OnTextChanged;
         private string _yx;
         private readonly ObservableCollection<string> _searchHistory;
+
+        public DDSearchViewModel(IEnumerable<string> searchHistory)
+        {
+            _searchHistory = new ObservableCollection<string>(searchHistory ?? Enumerable.Empty<string>());
+        }
         /// <summary>
         /// Text seen through ISearchHistoryHolder. It reads and writes YX, so both names always
         /// hold the same text.
@@ -47,15 +54,12 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         public ObservableCollection<string> SearchHistory => _searchHistory;
 
         /// <summary>
-        /// Two decimal numbers, latitude first, parted by a space, comma or semicolon; for example
+        /// Two values in decimal degrees (CoordinateTools.DDPatterns), latitude first; for example
         /// "55.7539 37.6208".
         /// </summary>
         protected override Point? ParsePoint()
         {
-            var parts = YX?.Split(new[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
-            if (parts == null || parts.Length != 2
-                || !double.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out double y)
-                || !double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out double x))
+            if (!CoordinateTools.TryParseDD(YX, out double y, out double x))
                 return null;
             return new Point(x, y);
         }

@@ -1,11 +1,12 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Globalization;
-using System.Text.RegularExpressions;
+using System.Linq;
 using System.Device.Location;
 using Alravex.eLiteMap;
 using Alravex.eLiteMap.Geometry;
 using Alravex.eLiteMap.Rendering;
 using ObriNo.CarryMap.Client.Desktop.Resources.Localizable.Current;
+using ObriNo.CarryMap.Client.Desktop.Tools;
 using ObriNo.CarryMap.Engine.Common.Attributes;
 using ObriNo.Mvvm.ViewModels;
 
@@ -18,6 +19,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     {
         private string _searchText;
         private readonly ObservableCollection<string> _searchHistory;
+
+        public DMSSearchViewModel(IEnumerable<string> searchHistory)
+        {
+            _searchHistory = new ObservableCollection<string>(searchHistory ?? Enumerable.Empty<string>());
+        }
 
         public string SearchText
         {
@@ -35,29 +41,14 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         public ObservableCollection<string> SearchHistory => _searchHistory;
 
         /// <summary>
-        /// Degrees, minutes and seconds with an optional hemisphere letter.
-        /// </summary>
-        private static readonly Regex DmsValue = new Regex(@"(\d+)\s*°\s*(\d+)\s*['′]\s*(\d+(?:[.,]\d+)?)\s*(?:[""″])?\s*([NSEWnsew])?");
-
-        /// <summary>
-        /// Two values, latitude first; for example 55°45'14"N 37°37'15"E. S and W give negative
-        /// values.
+        /// Two values in degrees and minutes (CoordinateTools.DmsPatterns), latitude first; for
+        /// example 55° 45.234’ N 37° 37.250’ E. S and W give negative values.
         /// </summary>
         protected override Point? ParsePoint()
         {
-            var matches = DmsValue.Matches(SearchText ?? string.Empty);
-            if (matches.Count != 2)
+            if (!CoordinateTools.TryParseDms(SearchText, out double y, out double x))
                 return null;
-            return new Point(ToDegrees(matches[1]), ToDegrees(matches[0]));
-        }
-
-        private static double ToDegrees(Match match)
-        {
-            double degrees = int.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture)
-                + int.Parse(match.Groups[2].Value, CultureInfo.InvariantCulture) / 60.0
-                + double.Parse(match.Groups[3].Value.Replace(',', '.'), CultureInfo.InvariantCulture) / 3600.0;
-            string hemisphere = match.Groups[4].Value.ToUpperInvariant();
-            return hemisphere == "S" || hemisphere == "W" ? -degrees : degrees;
+            return new Point(x, y);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 	/// Base for the feature cards; derived views decide validity, change detection, saving,
 	/// deletion and attachments, while the shared flags here combine them.
 	/// </summary>
-	internal abstract class EditFeatureBaseViewModel : AppViewModelBase, ISwitchable
+	internal abstract partial class EditFeatureBaseViewModel : AppViewModelBase, ISwitchable
 	{
 		string _displayField;
 		protected Geometry _initialGeometry;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Media.Imaging;
 using Alravex.eLiteMap.Geometry;
+using ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
@@ -18,6 +19,16 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 		static readonly EmptyBasemapViewModel _emptyBasemapViewModel = new EmptyBasemapViewModel();
 
 		readonly BitmapImage _previewBitmap;
+
+		EmptyBasemapViewModel()
+		{
+			_previewBitmap = BasemapList.ToPreview(Properties.Resources.EmptyBasemap);
+		}
+
+		/// <summary>
+		/// The empty map offered in every basemap list.
+		/// </summary>
+		public static EmptyBasemapViewModel Instance => _emptyBasemapViewModel;
 
 		#region Properties
 		public override Units Units => Units.Unknown;

@@ -3,7 +3,7 @@ using Alravex.eLiteMap.Carto;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
-    internal sealed class ExportGpkgViewModel : BaseExportViewModel
+    internal sealed partial class ExportGpkgViewModel : BaseExportViewModel
     {
         private string _filePath;
         /// <summary>

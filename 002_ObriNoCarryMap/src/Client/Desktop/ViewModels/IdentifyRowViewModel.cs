@@ -33,6 +33,23 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         private readonly FeatureLayer _featureLayer;
         #endregion
 
+        /// <summary>
+        /// Copies the identified row: its values are read once from the hit, and the search
+        /// result is built from it with the closest point as the label point.
+        /// </summary>
+        public IdentifyRowViewModel(IdentifyRow row, bool isEditable)
+        {
+            _oid = row.OID;
+            OID = row.OID;
+            Caption = row.Caption;
+            _featureLayer = row.FeatureLayer;
+            Priority = row.Priority;
+            Distance = row.Distance;
+            ClosestPoint = row.ClosestPoint;
+            _result = new SearchResult(this);
+            IsEditable = isEditable;
+        }
+
         #region Properties
 
         public bool IsEditable { get; private set; }

@@ -44,6 +44,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 				ShowAllFeatures = ConfigHelper.GetBoolParam("DefaultHideUnidentifiedFeatures", false) == false;
 
 			OnlyLocation = false;
+			InitCommands();
 		}
 
 		/// <summary>
@@ -59,6 +60,164 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 			// Writes the field directly instead of the property.
 			_onlyLocation = onlyLocation;
 			CanEdit = canEdit;
+		}
+
+		/// <summary>
+		/// The edit card of a feature shown in the card: the same feature and list, in edit mode.
+		/// </summary>
+		IdentifyViewModel(IdentifyViewModel card)
+			: base(true)
+		{
+			RootMapViewModel = card.RootMapViewModel;
+			MapViewLightApi = card.MapViewLightApi;
+			CanEdit = card.CanEdit;
+			_showAllFeatures = card.ShowAllFeatures;
+			_searchResults = card.SearchResults;
+			_currentFeatureIndex = card.CurrentFeatureIndex;
+			_identifiedFeature = card.IdentifiedFeature;
+			InitCommands();
+			var result = _identifiedFeature.Result;
+			var featureClass = result.Layer.FeatureClass;
+			FeatureLayer = result.Layer;
+			GeometryType = featureClass.GeometryType;
+			var row = featureClass.GetRow(result.Oid);
+			Geometry = row[featureClass.ShapeFieldName] as Geometry;
+			_initialGeometry = Geometry;
+			Attributes = new ObservableCollection<AttributeEditorViewModel>(featureClass.Fields
+				.Where(field => field.Type != FieldType.Geometry && field.Name != featureClass.OIDFieldName)
+				.Select(field => new AttributeEditorViewModel(field, row[field.Name]) { IsEditable = true }));
+		}
+
+		/// <summary>
+		/// The edited feature keeps a geometry to save.
+		/// </summary>
+		public override bool IsGeometryValid => Geometry != null;
+
+		/// <summary>
+		/// The number of the shown feature in the list, from one.
+		/// </summary>
+		public int CurrentFeatureNumber => CurrentFeatureIndex + 1;
+
+		void InitCommands()
+		{
+			_increaseFeatureIndexCommand = new CM.WpfApplication.Common.RelayCommand(p => ShowFeature(CurrentFeatureIndex + 1), p => CurrentFeatureIndex < TotalCount - 1);
+			_decreaseFeatureIndexCommand = new CM.WpfApplication.Common.RelayCommand(p => ShowFeature(CurrentFeatureIndex - 1), p => CurrentFeatureIndex > 0);
+			_backCommand = new CM.WpfApplication.Common.RelayCommand(p => CloseIdentifyWindowEvent?.Invoke(this, EventArgs.Empty));
+			_editFeatureCommand = new CM.WpfApplication.Common.RelayCommand(p => EditFeature(), p => CanEdit && IdentifiedFeature != null && IdentifiedFeature.IsEditable);
+		}
+
+		/// <summary>
+		/// Identifies the features of every map at the map point with the view's transformation;
+		/// the card then shows the first of them, or only the first when not all are shown. The
+		/// point's coordinates are kept for the location card.
+		/// </summary>
+		public void Identify(Point mapPoint)
+		{
+			var transformation = MapViewLightApi?.NativeMapView?.Transformation;
+			var rows = new List<ISearchResultItem>();
+			if (transformation != null && RootMapViewModel != null)
+			{
+				// Project changes the point it is called on, so a copy is projected.
+				var geographic = mapPoint;
+				Location = new LocationViewModel(geographic.Project(transformation.SpatialReference, SpatialReference.WGS84));
+				if (!OnlyLocation)
+				{
+					foreach (var host in RootMapViewModel.CoreMaps.OfType<IEditableMapHost>())
+					{
+						rows.AddRange(host.CoreMapProvider.Map.Identify(mapPoint, transformation)
+							.Where(row => row.FeatureLayer != null)
+							.OrderBy(row => row.Priority).ThenBy(row => row.Distance)
+							.Select(row => new IdentifyRowViewModel(row, host.IsEditable)));
+					}
+				}
+			}
+			ShowResults(ShowAllFeatures ? rows : rows.Take(1));
+		}
+
+		/// <summary>
+		/// Shows the given results in the card, from the first.
+		/// </summary>
+		public void ShowResults(IEnumerable<ISearchResultItem> results)
+		{
+			SearchResults = new ObservableCollection<ISearchResultItem>(results);
+			ShowFeature(0);
+		}
+
+		/// <summary>
+		/// Shows the feature at the index of the list; with an empty list the card shows none.
+		/// </summary>
+		void ShowFeature(int index)
+		{
+			CurrentFeatureIndex = index;
+			_identifiedFeature = SearchResults != null && index >= 0 && index < SearchResults.Count ? SearchResults[index] : null;
+			var layer = IdentifiedFeature?.Result.Layer;
+			LayerOpacity = layer != null ? layer.Opacity : 1;
+			// An empty name tells bindings that every property may have changed.
+			OnPropertyChanged(string.Empty);
+			CommandManager.InvalidateRequerySuggested();
+		}
+
+		/// <summary>
+		/// Opens the edit card of the shown feature.
+		/// </summary>
+		void EditFeature()
+		{
+			EditViewModel = new IdentifyViewModel(this);
+			EditViewModel.EditFinished += (sender, e) =>
+			{
+				EditViewModel = null;
+				ShowFeature(CurrentFeatureIndex);
+			};
+			OnPropertyChanged(nameof(EditViewModel));
+		}
+
+		/// <summary>
+		/// The edit card while the shown feature is edited, otherwise null.
+		/// </summary>
+		public IdentifyViewModel EditViewModel { get; private set; }
+
+		/// <summary>
+		/// Coordinates of the identified point in decimal degrees and degrees and minutes.
+		/// </summary>
+		public LocationViewModel Location { get; private set; }
+
+		/// <summary>
+		/// The attributes of the shown feature by field name, the shape field left out.
+		/// </summary>
+		public IEnumerable<KeyValuePair<string, string>> FeatureAttributes
+		{
+			get
+			{
+				if (IdentifiedFeature == null)
+					return Enumerable.Empty<KeyValuePair<string, string>>();
+				var featureClass = IdentifiedFeature.Result.Layer.FeatureClass;
+				var row = featureClass.GetRow(IdentifiedFeature.Result.Oid);
+				return featureClass.Fields.Where(attr => attr.Type != FieldType.Geometry)
+					.Select(attr => new KeyValuePair<string, string>(attr.Name, Convert.ToString(row[attr.Name]))).ToList();
+			}
+		}
+
+		/// <summary>
+		/// The swatch of the shown feature's symbol, on the card's shape for its geometry.
+		/// </summary>
+		public System.Windows.Media.ImageSource SymbolImage
+		{
+			get
+			{
+				var result = IdentifiedFeature?.Result;
+				var symbol = result?.Layer.GetSymbolByOid(result.Oid);
+				if (symbol == null)
+					return null;
+				switch (result.Layer.FeatureClass.GeometryType)
+				{
+					case GeometryType.Polygon:
+						return GetImageSource(symbol, Alravex.eLiteMap.Display.Legend.SymbolConstructType.InfoPolygon);
+					case GeometryType.Polyline:
+						return GetImageSource(symbol, Alravex.eLiteMap.Display.Legend.SymbolConstructType.InfoLine);
+					default:
+						return GetImageSource(symbol);
+				}
+			}
 		}
 		#region Свойства
 
@@ -78,7 +237,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 		public ISearchResultItem IdentifiedFeature
 		{
 			get { return _identifiedFeature; }
-			set { _identifiedFeature = value; }
+			set
+			{
+				if (value != _identifiedFeature)
+					ShowFeature(SearchResults?.IndexOf(value) ?? -1);
+			}
 		}
 
 		double _opacity;
@@ -387,24 +550,27 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 			// Text starts 80 points lower, below the symbol.
 			double lineCounter = 4 * mapKeyH / 2;
 			var paragraphWidth = pdfPage.Width - 30;
+			// The core build of PDFsharp finds these fonts only through the Windows font resolver.
+			PdfSharp.Fonts.GlobalFontSettings.UseWindowsFontsUnderWindows = true;
 			XFont font = new XFont("Times New Roman", 14);
 			XFont mapFactoryTitleFont = new XFont("Courier New", 26);
 			XFont boldTextFont = new XFont("Times New Roman", 14, XFontStyleEx.Bold);
-			var textFormatter = new XTextFormatter(xGR);
+			// The formatter lays out from the top left only; each string is centred in its rectangle.
+			var textFormatter = new XTextFormatter(xGR) { Alignment = XParagraphAlignment.Center };
 			pdfPage.TrimMargins = new TrimMargins() { Right = 0, Left = 0 };
 			// The measured text is centred, so alignX comes out as the page centre whatever the
 			// text is.
 			CalculateParagraph(xGR,out double alignX, out double alignY, font, "MapFactory");
-			// With alignX at the page centre, X becomes 50 and the TopCenter format centres the
+			// With alignX at the page centre, X becomes 50 and the centred formatter centres the
 			// title in the rectangle.
-			textFormatter.DrawString("MapFactory", mapFactoryTitleFont, XBrushes.Black, new XRect(alignX - (pdfPage.Width - alignX) + 50, 30, paragraphWidth, pdfPage.Height), XStringFormats.TopCenter);
+			textFormatter.DrawString("MapFactory", mapFactoryTitleFont, XBrushes.Black, new XRect(alignX - (pdfPage.Width - alignX) + 50, 30, paragraphWidth, pdfPage.Height), XStringFormats.TopLeft);
 			foreach (var item in featureValues)
 			{
 				// The return is half the free space around the text on the page, so each row step
 				// depends on page height and line height.
 				double yPoint=CalculateParagraph(xGR,out alignX, out alignY, font, item.DisplayValue);
-				textFormatter.DrawString(item.Name, boldTextFont, XBrushes.Black, new XRect(alignX - (pdfPage.Width - alignX), 100+ lineCounter, paragraphWidth, pdfPage.Height), XStringFormats.TopCenter);
-				textFormatter.DrawString(item.DisplayValue, font, XBrushes.Black, new XRect(alignX - (pdfPage.Width - alignX), 130 + lineCounter, paragraphWidth, pdfPage.Height), XStringFormats.TopCenter);
+				textFormatter.DrawString(item.Name, boldTextFont, XBrushes.Black, new XRect(alignX - (pdfPage.Width - alignX), 100+ lineCounter, paragraphWidth, pdfPage.Height), XStringFormats.TopLeft);
+				textFormatter.DrawString(item.DisplayValue, font, XBrushes.Black, new XRect(alignX - (pdfPage.Width - alignX), 130 + lineCounter, paragraphWidth, pdfPage.Height), XStringFormats.TopLeft);
 				// Each pair moves down by about a full page height less one text line, so only the
 				// first pair lands on the page.
 				lineCounter += yPoint*2;

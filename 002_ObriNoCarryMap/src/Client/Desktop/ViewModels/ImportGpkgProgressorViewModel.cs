@@ -6,7 +6,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     /// <summary>
     /// Holds the step name and layer and feature counters shown while a GeoPackage import runs.
     /// </summary>
-    internal sealed class ImportGpkgProgressorViewModel : AppViewModelBase
+    internal sealed partial class ImportGpkgProgressorViewModel : AppViewModelBase
     {
         #region Private Fields
 
@@ -25,8 +25,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         #region Properties
 
-        public string LayersRow { get; }
-        public string FeaturesRow { get; }
+        public string LayersRow => $"{_currentLayer}/{_layersCount}";
+        public string FeaturesRow => $"{_currentFeature}/{_featuresCount}";
 
         public string StepName { get => _stepName; set { _stepName = value; NotifyPropertyChanged(nameof(StepName)); } }
 

@@ -23,7 +23,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     /// Drives the GeoPackage import window: source layers, target choice, progress and
     /// cancellation.
     /// </summary>
-    internal sealed class ImportGpkgViewModel : AppViewModelBase
+    internal sealed partial class ImportGpkgViewModel : AppViewModelBase
     {
         #region Private Fields
         /// <summary>

@@ -2,6 +2,7 @@ using System.Windows;
 using ObriNo.CarryMap.Client.Desktop.Controls;
 using ObriNo.CarryMap.Client.Desktop.Helpers;
 using ObriNo.CarryMap.Client.Desktop.Properties;
+using ObriNo.CarryMap.Client.Desktop.Tools;
 using ObriNo.CarryMap.Engine.MVVM.Commands;
 using System.Windows.Input;
 using CM.WpfApplication.Common;
@@ -14,6 +15,28 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 	/// </summary>
 	internal sealed class LocationViewModel : AppViewModelBase
 	{
+		/// <summary>
+		/// The point in WGS84, X the longitude and Y the latitude, in both text forms; either text
+		/// is copied to the clipboard by CopyToClipboard.
+		/// </summary>
+		public LocationViewModel(Alravex.eLiteMap.Geometry.Point point)
+		{
+			DD = CoordinateTools.ToDD(point.Y, point.X);
+			DMS = CoordinateTools.ToDms(point.Y, point.X);
+			_yx_DD = DD;
+			_text_DMS = DMS;
+			_copyToClipboard = ObriNo.CarryMap.Engine.MVVM.Commands.RelayCommand.Create<string>(text =>
+			{
+				if (!string.IsNullOrEmpty(text))
+					Clipboard.SetText(text);
+			});
+			_clearCommand = ObriNo.CarryMap.Engine.MVVM.Commands.RelayCommand.Create(() =>
+			{
+				YX_DD = Text_DMS = string.Empty;
+				OnPropertyChanged(string.Empty);
+			});
+		}
+
 		public string DD { get; }
 		public string DMS { get; }		
 

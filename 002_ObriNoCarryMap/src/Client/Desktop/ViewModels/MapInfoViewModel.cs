@@ -9,6 +9,7 @@ using ObriNo.CarryMap.Adapters.Common.Carto;
 using JetBrains.Annotations;
 using CM.WpfApplication.Common;
 using ObriNo.CarryMap.Client.Desktop.Helpers;
+using ObriNo.CarryMap.Engine.Common;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
@@ -33,6 +34,39 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 		SpatialReference _spatialReference;
 		string _projectName;
 		BitmapSource _logoBitMapSource;
+
+		/// <summary>
+		/// The card of one opened map: its name and spatial reference, and the catalog's
+		/// description in the current language with the author's mail, site and logo.
+		/// </summary>
+		public MapInfoViewModel(ICmfCoreMapProvider cmfMapProvider)
+		{
+			_cmfMapProvider = cmfMapProvider;
+			_projectName = cmfMapProvider.MapName;
+			_spatialReference = cmfMapProvider.Map?.SpatialReference;
+			var strings = Application.Current.Localization.MapInfo;
+			var description = DataUtil.GetLocalizedValue(cmfMapProvider.Metadata?.Descriptions);
+			SpatialReference = new MapProperty { PropertyName = strings.SpatialReference, Value = _spatialReference?.Name };
+			EmailProperty = new MapProperty { Value = description?.Email };
+			UrlProperty = new MapProperty { Value = description?.Url };
+			AddInfoProperty = new MapProperty { Value = description?.AdditionalInfo };
+			MapProperties = new List<MapProperty>
+			{
+				new MapProperty { PropertyName = strings.MapName, Value = description?.Name ?? _projectName },
+				SpatialReference,
+				AddInfoProperty
+			};
+			if (cmfMapProvider.LogoBitmap != null)
+			{
+				var logo = new BitmapImage();
+				logo.BeginInit();
+				logo.CacheOption = BitmapCacheOption.OnLoad;
+				logo.StreamSource = new System.IO.MemoryStream(cmfMapProvider.LogoBitmap);
+				logo.EndInit();
+				logo.Freeze();
+				_logoBitMapSource = logo;
+			}
+		}
 
 		public ICollection<MapProperty> MapProperties { get; }
 

@@ -84,7 +84,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// </summary>
         public IMapViewLightApi MapViewLightApi
         {
-            get; set;
+            get { return _mapViewLightApi; }
+            set { SetMapViewLightApi(value); }
         }
 
         public AzimuthViewModel AzimuthViewModel { get { return _azimuthViewModel; } }

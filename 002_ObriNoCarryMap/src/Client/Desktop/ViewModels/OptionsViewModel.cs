@@ -1,9 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
+using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
-    internal sealed class OptionsViewModel : AppViewModelBase
+    internal sealed partial class OptionsViewModel : AppViewModelBase
     {
         /// <summary>
         /// The choices shown by UnitMeasures. SelectedUnitMeasure is expected to be one of them.
@@ -79,5 +82,78 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         public GeometryDrawingMethods GeometryDrawingMethod { get; set; }
 
         public bool IsIdentifySwitched { get; set; }
+
+        /// <summary>
+        /// The choices come from the languages and units offered; the saved settings are read and
+        /// their language applied to every string section.
+        /// </summary>
+        public OptionsViewModel()
+        {
+            Cultures = LocalizationViewModel.Cultures.Values.ToArray();
+            IsChangeLanguage = Cultures.Count() > 1;
+            _unitMeasures = CreateUnitMeasures();
+            RadiusUnitMeasures = CreateRadiusUnitMeasures();
+            AreaUnitMeasures = CreateAreaUnitMeasures();
+            IsAreaMeasureVisible = true;
+            DeviceID = App.DeviceID;
+            Reload();
+            ApplyLanguage();
+        }
+
+        /// <summary>
+        /// Reads the saved settings into the dialog; a value never saved keeps the first choice.
+        /// </summary>
+        public void Reload()
+        {
+            var settings = App.Settings;
+            LanguageType language;
+            SelectedCulture = LocalizationViewModel.Cultures[Enum.TryParse(settings.Language, out language) ? language : LanguageType.English];
+            SelectedUnitMeasure = _unitMeasures.FirstOrDefault(unit => unit.Units.ToString() == settings.UnitMeasure) ?? _unitMeasures.First();
+            SelectedRadiusUnitMeasureString = settings.RadiusUnitMeasure ?? RadiusUnitMeasures.First();
+            SelectedAreaUnitMeasure = settings.SelectedAreaUnit ?? AreaUnitMeasures.First();
+            IsCircleScaleVisible = settings.CircularScale == bool.TrueString;
+            GeometryDrawingMethods method;
+            GeometryDrawingMethod = Enum.TryParse(settings.SelectedGeometryDrawingMethod, out method) ? method : GeometryDrawingMethods.Undefined;
+            IsIdentifySwitched = settings.IsIdentifySwitched == bool.TrueString;
+        }
+
+        /// <summary>
+        /// Writes the dialog's choices under their SettingKeys and hands them to the texts and the
+        /// map screen.
+        /// </summary>
+        public void Save()
+        {
+            var settings = App.Settings;
+            settings.Language = SelectedLanguage.ToString();
+            settings.UnitMeasure = SelectedUnitMeasure?.Units.ToString();
+            settings.RadiusUnitMeasure = SelectedRadiusUnitMeasureString;
+            settings.SelectedAreaUnit = SelectedAreaUnitMeasure;
+            settings.CircularScale = IsCircleScaleVisible.ToString();
+            settings.SelectedGeometryDrawingMethod = GeometryDrawingMethod.ToString();
+            settings.IsIdentifySwitched = IsIdentifySwitched.ToString();
+            settings.Save();
+            ApplyLanguage();
+            ApplyUnits();
+            var maps = App.MapsViewModel;
+            if (maps == null)
+                return;
+            if (maps.GeometryDrawingMethodViewModel != null)
+                maps.GeometryDrawingMethodViewModel.GeometryDrawingMethod = GeometryDrawingMethod;
+            if (maps.RootMapViewModel?.CircleScaleMapViewModel != null)
+                maps.RootMapViewModel.CircleScaleMapViewModel.OptionShowCircularRuler = IsCircleScaleVisible;
+        }
+
+        private LanguageType SelectedLanguage
+        {
+            get { return LocalizationViewModel.Cultures.First(pair => pair.Value.Equals(SelectedCulture)).Key; }
+        }
+
+        /// <summary>
+        /// Every string section follows the chosen language (LocalizationViewModel.LanguageChanged).
+        /// </summary>
+        private void ApplyLanguage()
+        {
+            Application.Current.Localization.CurrentLanguage = SelectedLanguage;
+        }
     }
 }

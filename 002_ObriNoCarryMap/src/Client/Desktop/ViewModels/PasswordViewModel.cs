@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Input;
+using CM.WpfApplication.Common;
 using ObriNo.CarryMap.Engine.UI;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
@@ -17,6 +18,27 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         private readonly string _mapName;
         private object _helpValidateObject;
         private bool _hasError;
+
+        public PasswordViewModel(string mapName, Func<string, bool> checkPassword, IHostUI hostUI)
+        {
+            _mapName = mapName;
+            _checkPassword = checkPassword;
+            _hostUI = hostUI;
+            _okCommand = new RelayCommand(OnOk);
+        }
+
+        /// <summary>
+        /// The window passes its PasswordBox, so the password is read only here and never bound.
+        /// The window closes with true only when the check accepts it.
+        /// </summary>
+        private void OnOk(object parameter)
+        {
+            _password = (parameter as System.Windows.Controls.PasswordBox)?.Password;
+            HasErrors = !_checkPassword(_password);
+            ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(nameof(HelpValidateObject)));
+            if (!HasErrors)
+                _hostUI.DialogResult = true;
+        }
 
         public ICommand OkCommand => _okCommand;
 

@@ -11,7 +11,7 @@ using ObriNo.CarryMap.Client.Desktop.Project;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
-    internal sealed class PrintMapViewModel : AppViewModelBase
+    internal sealed partial class PrintMapViewModel : AppViewModelBase
     {
         private DocumentPaginator _generator;
         private RootMapViewModel _rootMapViewModel;

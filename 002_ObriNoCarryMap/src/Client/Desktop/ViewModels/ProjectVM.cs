@@ -2,6 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
+using System.Windows;
+using CM.WpfApplication.Common;
+using Microsoft.Win32;
+using ObriNo.CarryMap.Engine.Project;
 using System.Windows.Input;
 using ObriNo.CarryMap.Client.Desktop.Controls;
 using ObriNo.CarryMap.Client.Desktop.Project;
@@ -17,6 +22,22 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// Полный путь в ФС
         /// </summary>
         public string PathString => $"{_path}{System.IO.Path.DirectorySeparatorChar}{Name}{SourceExtension.CMPROJ_EXTENTION}";
+
+        /// <summary>
+        /// A project written as a *.cmproj file: its name, folder, last time it was written and the
+        /// names of its map sources.
+        /// </summary>
+        public ProjectVM(string filePath)
+        {
+            _path = System.IO.Path.GetDirectoryName(filePath);
+            _fileSystemName = System.IO.Path.GetFileNameWithoutExtension(filePath);
+            _lastOpen = File.GetLastWriteTime(filePath);
+            _contains = CMProject.Load(filePath).Layers?.Select(layer => layer.Name).ToList() ?? new List<string>();
+            // The longest name that keeps the full path within MAX_PATH (260, the terminator included).
+            MaxLenghtFileName = 259 - _path.Length - 1 - SourceExtension.CMPROJ_EXTENTION.Length;
+            _renameProject = new RelayCommand(p => Rename(p as string));
+            _exportProject = new RelayCommand(_ => Export());
+        }
 
         public int MaxLenghtFileName { get; }
 
@@ -95,6 +116,54 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         public ICommand _exportProject;
 
         public ICommand RenameProject => _renameProject;
+
+        /// <summary>
+        /// Without a name it starts the editing of the name; with one it renames the file, unless
+        /// the name holds characters a file name cannot.
+        /// </summary>
+        private void Rename(string name)
+        {
+            if (name == null)
+            {
+                IsEditing = true;
+                return;
+            }
+            IsEditing = false;
+            if (name == Name)
+                return;
+            if (name.Length == 0 || name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) >= 0)
+            {
+                MessageBox.Show(Application.Current.Localization.OpenLocalization.NameContainsIvalidCharacters);
+                return;
+            }
+            var oldPath = PathString;
+            File.Move(oldPath, System.IO.Path.Combine(_path, name + SourceExtension.CMPROJ_EXTENTION));
+            Name = name;
+            if (CarryProject.Current?.FilePath == oldPath)
+                CarryProject.Current.FilePath = PathString;
+            AppViewModel.Instance.RecentsViewModel.RemoveAsync(oldPath);
+        }
+
+        /// <summary>
+        /// Packs the project file and the map files it names into one zip archive.
+        /// </summary>
+        private void Export()
+        {
+            var dialog = new SaveFileDialog { FileName = Name + ".zip", Filter = "Zip (*.zip)|*.zip" };
+            if (dialog.ShowDialog() != true)
+                return;
+            var sources = CMProject.Load(PathString).Layers ?? new List<StoredLayer>();
+            var files = new[] { PathString }.Concat(sources.Select(layer => layer.Source).Where(File.Exists).Distinct());
+            using (var archive = new ZipArchive(File.Create(dialog.FileName), ZipArchiveMode.Create))
+            {
+                foreach (var file in files)
+                {
+                    using (var entry = archive.CreateEntry(System.IO.Path.GetFileName(file)).Open())
+                    using (var stream = File.OpenRead(file))
+                        stream.CopyTo(entry);
+                }
+            }
+        }
 
         public ICommand ExportProject => _exportProject;
     }

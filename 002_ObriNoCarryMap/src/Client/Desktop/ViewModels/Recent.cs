@@ -15,6 +15,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
     public class Recent : ViewModelBase
     {
+        public Recent()
+        {
+            _contains = new List<string>();
+        }
+
         /// <summary>
         /// Полный путь в ФС
         /// </summary>

@@ -11,18 +11,18 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     /// Legend tab of the map window.
     /// </summary>
     [NotObfuscated]
-    internal sealed class RootLegendViewModel : MapApiViewModelBase, ITabViewModel
+    internal sealed partial class RootLegendViewModel : MapApiViewModelBase, ITabViewModel
     {
         private RootMapViewModel _rootMapViewModel;
         /// <summary>
         /// Validation state shown by the tab.
         /// </summary>
         public string Error { get; }
-        public bool IsValid { get; }
-        public RootMapViewModel RootMapViewModel { get => _rootMapViewModel; set => _rootMapViewModel = value; }
+        public bool IsValid { get { return true; } }
+        public RootMapViewModel RootMapViewModel { get => _rootMapViewModel; set { _rootMapViewModel = value; OnRootMapChanged(); } }
         /// <summary>
         /// Title shown on the tab header.
         /// </summary>
-        public string HeadName { get; }
+        public string HeadName { get { return Application.Current.Localization.Legend.LegendTab; } }
     }
 }

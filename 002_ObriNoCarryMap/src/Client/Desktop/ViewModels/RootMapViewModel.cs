@@ -221,7 +221,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                     bool hasEditLayer = old != null && old.ImageServices.Any(item => item is DynamicMapService);
                     if (hasEditLayer)
                     {
-                        var maps = CarryProject.Current.Maps;
+                        var maps = CarryProject.Current;
                         if(maps != null)
                             maps.WriteXML();
                     }
@@ -250,7 +250,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                         _selectedBaseMap.ChangedStack += new EventHandler(ViewModel.OnMapsChanged);
                     }
 
-                    CarryProject.Current.VectorLayer = RootMap;
+                    if (CarryProject.Current != null)
+                        CarryProject.Current.VectorLayer = RootMap;
                     
                     // Index 0 keeps the base map as the first entry in the core maps, ahead of the
                     // open layers.
@@ -263,18 +264,22 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                     if (IsInit)
                         await ChangeRoot();
 
+                    // The map view takes the new basemap's renderers in place of the old one's.
+                    ViewModel.OnMapsChanged(this, EventArgs.Empty);
+
                     // The saved extent is rescaled around its centre with the project units scale,
                     // because the new base map may use other units.
                     if (value != null && oldExtend != null)
                     {
-                        oldExtend.Scale(CarryProject.Current.UnitsScale, CarryProject.Current.UnitsScale);
+                        var unitsScale = CarryProject.Current?.UnitsScale ?? 1;
+                        oldExtend.Scale(unitsScale, unitsScale);
                         ActiveMapViewModel.VisibleExtent = oldExtend;
                     }
 
                     // The choice is stored in the project only when the active map is a project
                     // and a project is loaded.
                     if (mapViewModel.IsProject && CarryProject.Current != null)
-                        CarryProject.Current.BaseMap = SelectedBaseMap?.StoredLayer;
+                        CarryProject.Current.SaveBaseLayer(SelectedBaseMap?.StoredLayer);
 
                 });
             }

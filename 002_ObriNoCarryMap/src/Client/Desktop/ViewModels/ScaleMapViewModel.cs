@@ -33,6 +33,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         private string _value;
 
+        public ScaleMapViewModelStr(long numValue)
+        {
+            _numValue = numValue;
+            _value = "1:" + numValue.ToString("N0");
+        }
 
         public long NumValue => this._numValue;
 
@@ -69,13 +74,13 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         public bool IsScaleValid { get => _isScaleValid; set => _isScaleValid = value; }
 
-        public string ScaleMeterMetersLengthString { get; }
+        public string ScaleMeterMetersLengthString => $"{_scaleMeterMetersLength} {Alravex.eLiteMap.Geometry.Unit.GetAbbr(_outUnits)}";
 
         public double ScaleMeterDeviceLength { get => _scaleMeterDeviceLength; set => _scaleMeterDeviceLength = value; }
 
         public double Scale { get => _scale; set => _scale = value; }
 
-        public string ScaleString { get; }
+        public string ScaleString => "1:" + _scale.ToString("N0");
 
         private readonly RootMapViewModel _rootMapViewModel;
         private int _selectLevelIndex;
@@ -86,6 +91,61 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         private double _scale;
         private readonly ObservableCollection<object> _levels;
         private Alravex.eLiteMap.Geometry.Units _outUnits;
+
+        public ScaleMapViewModel(RootMapViewModel rootMapViewModel, ObriNo.CarryMap.Client.Desktop.Models.MapViewLightApiModel mapViewLightApiModel)
+            : base(mapViewLightApiModel)
+        {
+            _rootMapViewModel = rootMapViewModel;
+            _levels = new ObservableCollection<object>();
+            _scaleMeterDesiredDeviceLength = 100;
+            _outUnits = App.MapsViewModel.UnitMeasure;
+            mapViewLightApiModel.MapViewLightApiChanged += OnMapViewLightApiChanged;
+            OnMapViewLightApiChanged();
+        }
+
+        /// <summary>
+        /// The bar follows the view changes of the map view it is given.
+        /// </summary>
+        private void OnMapViewLightApiChanged()
+        {
+            if (MapViewLightApi != null)
+            {
+                MapViewLightApi.OnViewChanged -= OnViewChanged;
+                MapViewLightApi.OnViewChanged += OnViewChanged;
+            }
+            Recalculate();
+        }
+
+        private void OnViewChanged(object sender, System.EventArgs e) => Recalculate();
+
+        /// <summary>
+        /// Shows the bar in the unit now chosen in the options.
+        /// </summary>
+        public void UnitMeasureChanged()
+        {
+            _outUnits = App.MapsViewModel.UnitMeasure;
+            Recalculate();
+        }
+
+        /// <summary>
+        /// The bar is about the desired device length long, cut to the nearest 1, 2 or 5 step of the
+        /// unit; its length on screen follows from the map scale.
+        /// </summary>
+        private void Recalculate()
+        {
+            var transformation = MapViewLightApi?.NativeMapView?.Transformation;
+            _isScaleValid = transformation != null && MapViewLightApi.NativeMapView.IsInitialize && transformation.Scale > 0;
+            if (_isScaleValid)
+            {
+                _scale = transformation.Scale;
+                // A device pixel is 1/Dpi inch of paper, which the scale makes Scale times longer.
+                double metersPerPixel = _scale * 0.0254 / Alravex.eLiteMap.Display.DisplayProperties.Dpi;
+                double desiredLength = Alravex.eLiteMap.Geometry.UnitConverter.ConvertUnits(_scaleMeterDesiredDeviceLength * metersPerPixel, Alravex.eLiteMap.Geometry.Units.Meters, _outUnits);
+                _scaleMeterMetersLength = FindClosestScale(desiredLength);
+                _scaleMeterDeviceLength = Alravex.eLiteMap.Geometry.UnitConverter.ConvertUnits(_scaleMeterMetersLength, _outUnits, Alravex.eLiteMap.Geometry.Units.Meters) / metersPerPixel;
+            }
+            OnPropertyChanged(string.Empty);
+        }
 
         /// <summary>
         /// Snaps a length down to 1, 2 or 5 times a power of ten, the steps a scale bar shows.

@@ -19,6 +19,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// </summary>
         protected abstract Point? ParsePoint();
 
+        /// <summary>
+        /// The typed point in WGS84, for moving the map there; null when the text is not a point.
+        /// </summary>
+        public Point? Location => ParsePoint();
+
         public Task<IEnumerable<SearchResultViewModel>> Search(CancellationToken token, IEnumerable<IEditableMapHost> mapProviders = null)
         {
             Point? point = ParsePoint();

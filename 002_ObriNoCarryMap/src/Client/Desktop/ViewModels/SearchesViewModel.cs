@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using ObriNo.CarryMap.Client.Desktop.Resources.Localizable.Current;
@@ -9,6 +10,37 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     internal sealed class SearchesViewModel : AppViewModelBase
     {
         private ObservableCollection<SearchResultViewModel> _searchResults;
+
+        public SearchesViewModel()
+        {
+            _searchResults = new ObservableCollection<SearchResultViewModel>();
+            _isClear = true;
+        }
+
+        /// <summary>
+        /// Puts the results of a search in place of the ones before.
+        /// </summary>
+        public void SetResults(IEnumerable<SearchResultViewModel> results)
+        {
+            _searchResults.Clear();
+            foreach (var result in results)
+                _searchResults.Add(result);
+            _isClear = false;
+            OnPropertyChanged(string.Empty);
+        }
+
+        public void Remove(SearchResultViewModel result)
+        {
+            _searchResults.Remove(result);
+            OnPropertyChanged(string.Empty);
+        }
+
+        public void Clear()
+        {
+            _searchResults.Clear();
+            _isClear = true;
+            OnPropertyChanged(string.Empty);
+        }
 
         public ObservableCollection<SearchResultViewModel> SearchResults => _searchResults;
 

@@ -14,6 +14,15 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     /// </summary>
     internal sealed class SymbolSettings : AppViewModelBase
     {
+        /// <summary>
+        /// The editor of one symbol layer drawn on features of the target geometry.
+        /// </summary>
+        public SymbolSettings(Symbol symbol, GeometryType targetType)
+        {
+            _symbol = _initialSymbol = symbol;
+            _targetType = targetType;
+        }
+
         #region Private Fields
 
         Tuple<SimpleMarkerStyle, byte[]>[] _markerStyles; // 마커 심벌 스타일

@@ -20,6 +20,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         private string _searchText;
         private readonly ObservableCollection<string> _searchHistory;
 
+        public TextSearchViewModel(IEnumerable<string> searchHistory)
+        {
+            _searchHistory = new ObservableCollection<string>(searchHistory ?? Enumerable.Empty<string>());
+        }
+
         public string SearchText
         {
             get => _searchText;

@@ -9,6 +9,14 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     {
         private readonly Units _units;
 
+        public UnitMeasure(Units units)
+        {
+            _units = units;
+            UnitName = Unit.GetPluraName(units);
+        }
+
+        public Units Units => _units;
+
         public string UnitName { get; }
     }
 }

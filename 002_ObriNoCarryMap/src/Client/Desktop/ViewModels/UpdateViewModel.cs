@@ -1,3 +1,7 @@
+using System;
+using System.Net.Http;
+using System.Threading.Tasks;
+using System.Xml;
 using ObriNo.Mvvm.ViewModels;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Updates;
 
@@ -56,6 +60,36 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             {
                 return CurrentUpdateViewModel.SubTitle;
             }
+        }
+
+        /// <summary>
+        /// Compares the running version with the one published at the update address: a newer one
+        /// is offered, the same or an older one counts as installed, and with no address, or none
+        /// to be read there, the check has failed.
+        /// </summary>
+        public static async Task<UpdateViewModel> CheckAsync(string updateAddress)
+        {
+            VersionModel model = null;
+            if (!string.IsNullOrEmpty(updateAddress))
+            {
+                try
+                {
+                    model = await VersionModel.LoadAsync(updateAddress);
+                }
+                catch (Exception exception) when (exception is HttpRequestException || exception is XmlException
+                    || exception is FormatException || exception is ArgumentException || exception is InvalidOperationException
+                    || exception is TaskCanceledException)
+                {
+                }
+            }
+            var updateViewModel = new UpdateViewModel();
+            if (model == null)
+                updateViewModel.CurrentUpdateViewModel = new UpdateFailedViewModel();
+            else if (model.LastVersion > App.CurrentVersion)
+                updateViewModel.CurrentUpdateViewModel = new UpdateAvailableViewModel(model, model.IsMandatory);
+            else
+                updateViewModel.CurrentUpdateViewModel = new UpdateInstaledViewModel();
+            return updateViewModel;
         }
     }
 }

@@ -32,5 +32,32 @@ namespace ObriNo.CarryMap.Client.Desktop.Views
         /// The isAgs flag sets which kind of service a new base map entry is added as.
         /// </summary>
         public delegate void AddNewBasemapDelegate(string name, string url, bool isAgs);
+
+        /// <summary>
+        /// Called with what the user typed in the add window.
+        /// </summary>
+        public AddNewBasemapDelegate AddNewBasemap { get; set; }
+
+        public BaseMapWindow()
+        {
+            var localization = Application.Current.Localization.BasemapLocalization;
+            Title = localization.ChooseBasemap;
+            AddBasemapButton.Content = localization.AddBasemap;
+            DeleteBasemapButton.Content = localization.DeleteBasemap;
+            CloseButton.Content = localization.Close;
+        }
+
+        private void OnChoose(object sender, RoutedEventArgs e)
+        {
+            IsValidChoose = SelectedBaseMap != null;
+            Close();
+        }
+
+        private void OnAddBasemap(object sender, RoutedEventArgs e)
+        {
+            var window = new AddBasemapWindow { Owner = this };
+            if (window.ShowDialog() == true)
+                AddNewBasemap?.Invoke(window.BasemapName, window.BasemapUrl, window.IsAgs);
+        }
     }
 }

@@ -2,7 +2,7 @@ using ObriNo.CarryMap.Client.Desktop.Controls.Window;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class CreateFeatureWindow : SwitchableClientWindow
+    public partial class CreateFeatureWindow : SwitchableClientWindow
     {
     }
 }

@@ -9,7 +9,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Views
     public partial class GeometryDrawingMethodWindow : ClientWindowBase
     {
         /// <summary>
-        /// Stays false until set from inside the window, because the IsCancel setter is private.
+        /// True until a method is chosen; only the window itself sets it, the setter being private.
         /// </summary>
         private bool isCancel;
 

@@ -2,7 +2,7 @@ using ObriNo.CarryMap.Client.Desktop.Controls.Window;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class ImportWindow : ClientWindowBase
+    public partial class ImportWindow : ClientWindowBase
     {
     }
 }

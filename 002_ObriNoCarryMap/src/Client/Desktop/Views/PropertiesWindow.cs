@@ -2,7 +2,7 @@ using ObriNo.CarryMap.Client.Desktop.Controls.Window;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class PropertiesWindow : ClientWindowBase
+    public partial class PropertiesWindow : ClientWindowBase
     {
     }
 }

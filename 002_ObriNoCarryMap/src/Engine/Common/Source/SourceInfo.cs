@@ -26,10 +26,35 @@ namespace ObriNo.CarryMap.Engine.Common.Source
         public const string MBTILES_EXTENTION = ".mbtiles";
 
         /// <summary>
+        /// The kind of source a file holds, by its extension: CarryMap maps (also inside an
+        /// executable), MBTiles, and GeoPackage for the rest.
+        /// </summary>
+        public static SourceType GetSourceType(string fileName)
+        {
+            switch (System.IO.Path.GetExtension(fileName)?.ToLowerInvariant())
+            {
+                case CMF_EXTENTION:
+                case CMF2_EXTENTION:
+                case EXE_EXTENTION:
+                    return SourceType.CMF;
+                case MBTILES_EXTENTION:
+                    return SourceType.MBTILES;
+                default:
+                    return SourceType.GPKG;
+            }
+        }
+
+        /// <summary>
         /// Information about a data source, <see cref="ISourceInfo"/>
         /// </summary>
         public class SourceInfo : ISourceInfo
         {
+            public SourceInfo(string source, SourceType sourceType)
+            {
+                Source = source;
+                SourceType = sourceType;
+            }
+
             #region Properties
 
             /// <summary>

@@ -20,6 +20,13 @@ namespace ObriNo.CarryMap.Adapters.CMF.Related.CmfRows
         /// </summary>
         private byte[] bitmap;
 
+        public CmfMetadata(Guid mapUid, MetadataInfo metadataInfo, byte[] bitmap)
+        {
+            this.mapUid = mapUid;
+            this.metadataInfo = metadataInfo;
+            this.bitmap = bitmap;
+        }
+
         public Guid MapUid
         {
             get { return mapUid; }

@@ -240,7 +240,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Models.ContentModel
     /// <summary>
     /// Работа с данными приложения.
     /// </summary>
-    public static class StoredAppModelWorker
+    public static partial class StoredAppModelWorker
     {
         /// <summary>
         /// Serializes every read and write of the basemap XML file inside this process, so a reader
@@ -252,7 +252,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Models.ContentModel
         /// <summary>
         /// Пути для файлов локальных данных для карты.
         /// </summary>
-        public static readonly string LocalBasemapFilePath;
+        public static readonly string LocalBasemapFilePath = System.IO.Path.Combine(SettingKeys.ConfigurationRoot, "Basemaps.xml");
 
         /// <summary>
         /// Список базовых карт в клиенте КартоНосец.
@@ -274,7 +274,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Models.ContentModel
         public class StoredBasemap
         {
             /// <summary>
-            /// Адрес папки с данными локальных базовых карт.
+            /// Адрес веб-сервиса карты.
             /// </summary>
             [XmlAttribute("url")]
             public string Url { get; set; }
@@ -338,10 +338,9 @@ namespace ObriNo.CarryMap.Client.Desktop.Models.ContentModel
             // false, with the exception discarded.
             try
             {
-                // Plain concatenation, so wsUrl must already end with a path separator. For
-                // example, "C:\\maps\\" gives "C:\\maps\\bm\\". The bm folder must already exist,
-                // because FileStream does not create directories.
-                var wsFolderPath = wsUrl + "bm\\";
+                // The preview goes into the bm folder beside the basemap list, made with the list;
+                // wsUrl is the service address kept in the entry.
+                var wsFolderPath = LocalPreviewFolderPath;
                 var imageFileName = wsName + ".png";
                 var path = System.IO.Path.Combine(wsFolderPath, imageFileName);
                 // Encodes the bitmap to bytes via its TypeConverter off the UI thread. After
@@ -386,7 +385,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Models.ContentModel
                 {
                     var basemap = new StoredBasemap
                     {
-                        Url = wsFolderPath,
+                        Url = wsUrl,
                         WorkspaceName = wsName,
                         Type = type,
                         PreviewImageName = imageFileName

@@ -1,7 +1,12 @@
 using ObriNo.CarryMap.Engine.MVVM.ViewModels.Common;
 using NmeaParser;
 using System;
+using System.ComponentModel;
 using System.Device.Location;
+using System.Globalization;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
 
 namespace ObriNo.CarryMap.Client.Desktop.Models.Map
 {
@@ -144,14 +149,25 @@ namespace ObriNo.CarryMap.Client.Desktop.Models.Map
         /// GPS a usar
         /// </summary>
         /// <value>The gps source.</value>
-        public GPSSource GPSSource { get; set; }
+        public GPSSource GPSSource
+        {
+            get { return _source; }
+            set
+            {
+                if (_source == value)
+                    return;
+                var args = new GPSSourceChangedEventArgs { OldValue = _source, NewValue = value };
+                _source = value;
+                SourceChanged?.Invoke(this, args);
+            }
+        }
 
 
         /// <summary>
         /// Determina si se puede usar el tracker
         /// </summary>
         /// <value><c>true</c> if this instance is tracker ready; otherwise, <c>false</c>.</value>
-        public bool IsTrackerReady { get; }
+        public bool IsTrackerReady => Status == TrackerStatus.Ready;
 
         /// <summary>
         /// Estado del tracker
@@ -183,6 +199,136 @@ namespace ObriNo.CarryMap.Client.Desktop.Models.Map
                 _deviceStatus = value;
                 OnPropertyChanged(nameof(DeviceStatus));
             }
+        }
+
+        /// <summary>
+        /// True when the serial port of the device was held by another program.
+        /// </summary>
+        public bool IsSerialPortAlreadyOpen => _isSerialPortAlreadyOpen;
+
+        /// <summary>
+        /// Tracks the position from the framework's location provider and, when the computer has a
+        /// serial port, from the NMEA device on the first one.
+        /// </summary>
+        public GPSTracker()
+        {
+            _status = TrackerStatus.Disabled;
+            _deviceStatus = TrackerStatus.Disabled;
+            _source = GPSSource.None;
+            _geoWatcher = new GeoCoordinateWatcher(GeoPositionAccuracy.High);
+            _geoWatcher.PositionChanged += OnGeoPositionChanged;
+            string portName = SerialPort.GetPortNames().FirstOrDefault();
+            if (portName != null)
+            {
+                _gpsDevice = new SerialPortDevice(new SerialPort(portName, 4800));
+                _gpsDevice.MessageReceived += OnDeviceMessageReceived;
+            }
+        }
+
+        /// <summary>
+        /// Starts both sources; the device wins while its fixes keep arriving.
+        /// </summary>
+        public async void Start()
+        {
+            Status = TrackerStatus.Initializing;
+            _geoWatcherStarted = _geoWatcher.TryStart(true, TimeSpan.FromMilliseconds(100));
+            if (_gpsDevice == null || _gpsDevice.IsOpen)
+                return;
+            DeviceStatus = TrackerStatus.Initializing;
+            try
+            {
+                await _gpsDevice.OpenAsync();
+                _isSerialPortAlreadyOpen = false;
+                DeviceStatus = TrackerStatus.NoData;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                _isSerialPortAlreadyOpen = true;
+                DeviceStatus = TrackerStatus.Disabled;
+            }
+            catch (IOException)
+            {
+                DeviceStatus = TrackerStatus.Disabled;
+            }
+        }
+
+        public async void Stop()
+        {
+            if (_geoWatcherStarted)
+                _geoWatcher.Stop();
+            _geoWatcherStarted = false;
+            Status = TrackerStatus.Disabled;
+            GPSSource = GPSSource.None;
+            if (_gpsDevice != null && _gpsDevice.IsOpen)
+                await _gpsDevice.CloseAsync();
+            DeviceStatus = TrackerStatus.Disabled;
+        }
+
+        private void OnGeoPositionChanged(object sender, GeoPositionChangedEventArgs<GeoCoordinate> e)
+        {
+            var location = e.Position.Location;
+            // A device fix younger than five seconds is preferred to the location provider.
+            if (location.IsUnknown || DateTime.Now - _lastUpdateTime < TimeSpan.FromSeconds(5))
+                return;
+            GPSSource = GPSSource.Default;
+            SetLocation(new LocationParameters
+            {
+                Latitude = location.Latitude,
+                Longitude = location.Longitude,
+                Accuracy = location.HorizontalAccuracy,
+                Angle = double.IsNaN(location.Course) ? 0 : location.Course,
+                HasCourse = !double.IsNaN(location.Course)
+            });
+        }
+
+        /// <summary>
+        /// Reads the position from the recommended minimum sentence ($..RMC): time, status A (valid)
+        /// or V, latitude ddmm.mmmm N/S, longitude dddmm.mmmm E/W, speed, course.
+        /// </summary>
+        private void OnDeviceMessageReceived(object sender, NmeaMessageReceivedEventArgs e)
+        {
+            string[] fields = e.Message.Split('*')[0].Split(',');
+            if (fields.Length < 9 || !fields[0].EndsWith("RMC"))
+                return;
+            bool valid = fields[2] == "A" && fields[3].Length > 4 && fields[5].Length > 5;
+            MessageRecieved?.Invoke(valid);
+            if (!valid)
+            {
+                DeviceStatus = TrackerStatus.NoData;
+                return;
+            }
+            _deviceLatitude = NmeaDegrees(fields[3], 2) * (fields[4] == "S" ? -1 : 1);
+            double course;
+            bool hasCourse = double.TryParse(fields[8], NumberStyles.Float, CultureInfo.InvariantCulture, out course);
+            _lastUpdateTime = DateTime.Now;
+            DeviceStatus = TrackerStatus.Ready;
+            GPSSource = GPSSource.Device;
+            SetLocation(new LocationParameters
+            {
+                Latitude = _deviceLatitude,
+                Longitude = NmeaDegrees(fields[5], 3) * (fields[6] == "W" ? -1 : 1),
+                Angle = hasCourse ? course : 0,
+                HasCourse = hasCourse
+            });
+        }
+
+        private static double NmeaDegrees(string value, int degreeDigits)
+        {
+            return double.Parse(value.Substring(0, degreeDigits), CultureInfo.InvariantCulture)
+                + double.Parse(value.Substring(degreeDigits), CultureInfo.InvariantCulture) / 60;
+        }
+
+        private void SetLocation(LocationParameters location)
+        {
+            LastLocation = location;
+            Status = TrackerStatus.Ready;
+            LocationChanged?.Invoke(this, location);
+        }
+
+        protected override void OnPropertyChanged(PropertyChangedEventArgs e)
+        {
+            base.OnPropertyChanged(e);
+            GpsTrackerPropertyChanged?.Invoke();
         }
     }
 }

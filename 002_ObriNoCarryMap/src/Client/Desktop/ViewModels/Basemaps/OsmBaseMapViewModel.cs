@@ -23,6 +23,16 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps
         private RendererInfo _rendererInfo;
 
         /// <summary>
+        /// Shown from the start; the choice is kept in a project under the workspace name.
+        /// </summary>
+        public OsmBaseMapViewModel(BitmapImage preview)
+        {
+            _preview = preview;
+            _isVisible = true;
+            _storedLayer = new StoredBaseLayer { Type = BaseMapType.OsmBaseMap, Url = Url, WorkspaceName = WorkspaceName, IsVisible = _isVisible };
+        }
+
+        /// <summary>
         /// Cannot be removed from the base map list.
         /// </summary>
         public override bool IsDeletable
@@ -73,6 +83,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps
                 if (_isVisible == value) return;
 
                 _isVisible = value;
+                _storedLayer.IsVisible = value;
                 base.OnBooleanPropertyChanged("IsVisible", "", 0);
                 // While active, a temporary renderer info is swapped in for the redraw and the
                 // saved one is restored afterwards, so the current renderer settings survive.
@@ -143,9 +154,19 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps
             return Task.FromResult<IEnumerable<IRenderer>>(IsVisible ? new IRenderer[] { _rendererInfo } : new IRenderer[0]);
         }
 
-        public override Task<bool> IsValid()
+        /// <summary>
+        /// The tile service is made and connected on the first check, so nothing is asked of the
+        /// network before the basemap is chosen.
+        /// </summary>
+        public override async Task<bool> IsValid()
         {
-            return Task.FromResult(_osmTileService != null && _osmTileService.IsValid);
+            if (_osmTileService == null)
+            {
+                var service = new OsmTileService();
+                await service.ConnectAsync();
+                _osmTileService = service;
+            }
+            return _osmTileService.IsValid;
         }
 
         public void Dispose()

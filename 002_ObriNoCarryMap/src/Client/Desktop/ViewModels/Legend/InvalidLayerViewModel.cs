@@ -20,6 +20,14 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
         private bool _isExpanded;
         private bool _isInitialized;
 
+        public InvalidLayerViewModel(StoredLayer storedLayer)
+            : base(storedLayer, false, false, 0, 0)
+        {
+            _name = storedLayer.Name;
+            _path = storedLayer.Source;
+            _isVisible = storedLayer.IsVisible;
+        }
+
         public override bool CanExpand
         {
             get { return _canExpand; }

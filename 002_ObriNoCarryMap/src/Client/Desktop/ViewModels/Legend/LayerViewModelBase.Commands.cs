@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.IO;
+using ObriNo.CarryMap.Client.Desktop.Project;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
 {
@@ -8,6 +9,34 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
     /// </summary>
     internal abstract partial class LayerViewModelBase
     {
+        /// <summary>
+        /// A layer kept in the project as the stored layer given. Only a valid layer whose data can
+        /// be queried offers the feature commands; show-in-folder needs the source file.
+        /// </summary>
+        protected LayerViewModelBase(StoredLayer storedLayer, bool isValid, bool canQuery, double minimumScale, double maximumScale)
+        {
+            this.storedLayer = storedLayer;
+            _isValid = isValid;
+            _isMenuVisible = isValid;
+            _canZoomToLayer = isValid && canQuery;
+            _isValidExtent = isValid && canQuery;
+            _canShowFeatureList = isValid && canQuery;
+            _canExportData = isValid && canQuery;
+            _canObjectFiltering = isValid && canQuery;
+            _canShowProperties = isValid && canQuery;
+            _canShowInFolder = storedLayer != null && File.Exists(storedLayer.Source);
+            _minimumScale = minimumScale;
+            _maximumScale = maximumScale;
+        }
+
+        /// <summary>
+        /// The layer as it is kept in the project.
+        /// </summary>
+        public StoredLayer StoredLayer
+        {
+            get { return CreateStroredLayer(); }
+        }
+
         /// <summary>
         /// A locked layer takes no single-layer commands from the legend.
         /// </summary>

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
+using System.Reflection;
 using ObriNo.CarryMap.Engine.Common.Attributes;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations
@@ -36,12 +38,13 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations
         /// The current language selects which string table every section reads.
         /// </summary>
         private LanguageType _currentLanguage;
-        private EventHandler LanguageChanged;
+        public event EventHandler LanguageChanged;
         /// <summary>
         /// Static map from each language to its culture, shared by all instances and exposed
         /// read-only.
         /// </summary>
-        private static Dictionary<LanguageType, CultureInfo> _cultures;
+        private static Dictionary<LanguageType, CultureInfo> _cultures = Enum.GetValues(typeof(LanguageType)).Cast<LanguageType>()
+            .ToDictionary(language => language, language => new CultureInfo(typeof(LanguageType).GetField(language.ToString()).GetCustomAttribute<NameTextAttribute>().Name));
 
         /// <summary>
         /// Creates every section; all start in the default language.
@@ -169,6 +172,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations
             get { return _editGPKGLocalization; }
         }
 
+        public GpsTrackerStrings GpsTrackerLocalization
+        {
+            get { return _gpsTrackerLocalization; }
+        }
+
         public BookmarksStrings BookmarksLocalization
         {
             get { return _bookmarksLocalization; }
@@ -196,7 +204,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations
         /// <summary>
         /// Read-only view of the static culture map, so callers cannot add or remove cultures.
         /// </summary>
-        private static IReadOnlyDictionary<LanguageType, CultureInfo> Cultures
+        internal static IReadOnlyDictionary<LanguageType, CultureInfo> Cultures
         {
             get { return _cultures; }
         }

@@ -19,6 +19,12 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Updates
 
         private ICommand _openDownloadUrlCommand;
 
+        public UpdateAvailableViewModel(VersionModel model, bool isMandatory)
+            : base(model)
+        {
+            _isMandatory = isMandatory;
+        }
+
         /// <summary>
         /// Exposes whether the update is mandatory.
         /// </summary>

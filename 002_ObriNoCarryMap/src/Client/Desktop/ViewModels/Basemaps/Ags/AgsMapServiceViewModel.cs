@@ -27,6 +27,19 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps.Ags
         private StoredBaseLayer _storedLayer;
         private RendererInfo _rendererInfo;
 
+        /// <summary>
+        /// Shown from the start; the choice is kept in a project under the service address.
+        /// </summary>
+        public AgsMapServiceViewModel(string name, string url, BitmapImage preview, bool isDeletable)
+        {
+            _mName = name;
+            _mUrl = url;
+            _preview = preview;
+            _isDeletable = isDeletable;
+            _isVisible = true;
+            _storedLayer = new StoredBaseLayer { Type = BaseMapType.AgsMapService, Url = url, WorkspaceName = name, IsVisible = _isVisible };
+        }
+
         public override string Url
         {
             get { return _mUrl; }
@@ -81,6 +94,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps.Ags
                 if (_isVisible != value)
                 {
                     _isVisible = value;
+                    _storedLayer.IsVisible = value;
                     base.OnBooleanPropertyChanged("IsVisible", "", 0);
                     // Redraws only when active, keeping the saved renderer info across the
                     // temporary swap; an inactive map just records the flag.
@@ -149,9 +163,25 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps.Ags
             return Task.FromResult<IEnumerable<IRenderer>>(IsVisible ? new IRenderer[] { _rendererInfo } : new IRenderer[0]);
         }
 
-        public override Task<bool> IsValid()
+        /// <summary>
+        /// The MapServer is read through its tile cache in the Web Mercator tiling scheme
+        /// (tile/level/row/col under the service address). The service is made and connected on
+        /// the first check, so nothing is asked of the network before the basemap is chosen; a
+        /// refused connection leaves it unmade.
+        /// </summary>
+        public override async Task<bool> IsValid()
         {
-            return Task.FromResult(_mapService != null && _mapService.IsValid);
+            if (_mapService == null)
+            {
+                var service = new TemplateTileService();
+                if (!await service.ConnectAsync(new TemplateTileServiceConnectionParameters { UrlTemplate = _mUrl.TrimEnd('/') + "/tile/${level}/${row}/${col}" }))
+                {
+                    service.Dispose();
+                    return false;
+                }
+                _mapService = service;
+            }
+            return _mapService.IsValid;
         }
 
         public void Dispose()

@@ -25,6 +25,18 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Maps.Basemaps
         private readonly string _name;
         private bool _isVisible;
 
+        /// <summary>
+        /// Shown from the start; the choice is kept in a project under the service address.
+        /// </summary>
+        public WmsBasemapViewModel(string name, string url, BitmapImage preview)
+        {
+            _name = name;
+            _url = url;
+            _preview = preview;
+            _isVisible = true;
+            _storedLayer = new StoredBaseLayer { Type = BaseMapType.WebMapService, Url = url, WorkspaceName = name, IsVisible = _isVisible };
+        }
+
         public override string Url
         {
             get { return _url; }
@@ -87,6 +99,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Maps.Basemaps
                 }
 
                 _isVisible = value;
+                _storedLayer.IsVisible = value;
                 base.OnBooleanPropertyChanged("IsVisible", "", 0);
                 // While active, the map is redrawn with a fresh renderer info, and the previous
                 // one is restored afterwards so the visibility toggle does not discard the stored
@@ -155,9 +168,23 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Maps.Basemaps
             return Task.FromResult<IEnumerable<IRenderer>>(IsVisible ? new IRenderer[] { _rendererInfo } : new IRenderer[0]);
         }
 
-        public override Task<bool> IsValid()
+        /// <summary>
+        /// The service is made and connected on the first check, so nothing is asked of the
+        /// network before the basemap is chosen; a refused connection leaves it unmade.
+        /// </summary>
+        public override async Task<bool> IsValid()
         {
-            return Task.FromResult(_mapService != null && _mapService.IsValid);
+            if (_mapService == null)
+            {
+                var service = new WmsImageService();
+                if (!await service.ConnectAsync(_url))
+                {
+                    service.Dispose();
+                    return false;
+                }
+                _mapService = service;
+            }
+            return _mapService.IsValid;
         }
 
         public void Dispose()

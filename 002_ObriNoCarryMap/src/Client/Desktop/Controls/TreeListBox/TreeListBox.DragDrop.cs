@@ -1,0 +1,50 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using ObriNo.CarryMap.Client.Desktop.Common;
+using ObriNo.CarryMap.Engine.Common;
+
+namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
+{
+    /// <summary>
+    /// Dragging the selected item to another place in the list runs MoveCommand with the index it
+    /// was dropped on; files dropped on the list go to DropFilesCommand.
+    /// </summary>
+    public partial class TreeListBox
+    {
+        protected override void OnPreviewMouseLeftButtonDown( MouseButtonEventArgs e )
+        {
+            base.OnPreviewMouseLeftButtonDown( e );
+            dragAndDropStartPoint = e.GetPosition( this );
+        }
+
+        protected override void OnPreviewMouseMove( MouseEventArgs e )
+        {
+            base.OnPreviewMouseMove( e );
+            if ( !AllowDragAndDropItems || !IsMoveable || e.LeftButton != MouseButtonState.Pressed || SelectedItem == null )
+                return;
+            var offset = e.GetPosition( this ) - dragAndDropStartPoint;
+            if ( Math.Abs( offset.X ) < SystemParameters.MinimumHorizontalDragDistance && Math.Abs( offset.Y ) < SystemParameters.MinimumVerticalDragDistance )
+                return;
+            DragDrop.DoDragDrop( this, new DataObject( DataFormat.Name, SelectedItem ), DragDropEffects.Move );
+        }
+
+        protected override void OnDrop( System.Windows.DragEventArgs e )
+        {
+            base.OnDrop( e );
+            var container = e.OriginalSource as DependencyObject;
+            dropTargetContainer = container == null ? null : ItemsControl.ItemsControlFromItemContainer( ItemsControl.ContainerFromElement( null, container ) ?? container );
+            if ( e.Data.GetDataPresent( DataFormats.FileDrop ) )
+            {
+                DropFilesCommand?.Execute( new DropFilesCommandParameter( ( string[] ) e.Data.GetData( DataFormats.FileDrop ), SelectedItem ) );
+                return;
+            }
+            if ( !e.Data.GetDataPresent( DataFormat.Name ) || dropTargetContainer == null )
+                return;
+            var index = dropTargetContainer.ItemContainerGenerator.IndexFromContainer( ItemsControl.ContainerFromElement( dropTargetContainer, container ) );
+            if ( index >= 0 )
+                MoveCommand?.Execute( new ValueChangedEventArgs<int>( index ) );
+        }
+    }
+}
