@@ -74,6 +74,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 if (await OpenMapAsync(new SourceExtension.SourceInfo(layer.Source, SourceExtension.GetSourceType(layer.Source))) == null)
                     await AddMapAsync(new StoredMap(layer));
             }
+            await RootMapViewModel.SelectStoredBaseMap(project.BaseMap);
             await AppViewModel.Instance.RecentsViewModel.AddAsync(project, layers.Select(layer => SourceExtension.GetSourceType(layer.Source)).FirstOrDefault());
         }
 
