@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using ObriNo.CarryMap.Client.Desktop.ViewModels;
 using ObriNo.CarryMap.Engine.Carto;
 
@@ -11,6 +12,18 @@ namespace ObriNo.CarryMap
         private LegendItem _legendItem;
         private ObservableCollection<LegendItem> _items;
         private bool _isValid;
+
+        /// <summary>
+        /// The legend of a group layer: the legends of its layers, the top one first.
+        /// </summary>
+        public LegendGroupItem(Alravex.eLiteMap.Carto.GroupLayer groupLayer)
+        {
+            Title = groupLayer.Name;
+            IsVisible = groupLayer.IsVisible;
+            _items = new ObservableCollection<LegendItem>(groupLayer.ChildLayers.Reverse().Select(Create));
+            _isValid = groupLayer.IsValid;
+            CanExpand = _items.Count > 0;
+        }
 
         public event EventHandler IsValidChanged;
 

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Xml.Linq;
 
 namespace ObriNo.CarryMap
@@ -154,7 +153,8 @@ namespace ObriNo.CarryMap
         }
 
         /// <summary>
-        /// Writes the values that are set to the settings file.
+        /// Writes the values that are set to the settings file; other elements there (switches read
+        /// by ConfigHelper) stay.
         /// </summary>
         public void Save()
         {
@@ -172,7 +172,10 @@ namespace ObriNo.CarryMap
                 Tuple.Create(UpdateUrlKey, _updateUrl)
             };
             Directory.CreateDirectory(ConfigurationRoot);
-            new XElement("Settings", values.Where(item => item.Item2 != null).Select(item => new XElement(item.Item1, item.Item2))).Save(FilePath);
+            var root = File.Exists(FilePath) ? XElement.Load(FilePath) : new XElement("Settings");
+            foreach (var item in values)
+                root.SetElementValue(item.Item1, item.Item2);
+            root.Save(FilePath);
         }
     }
 }

@@ -41,6 +41,7 @@ namespace ObriNo.CarryMap.Client.Desktop
 
                 appViewModel = new AppViewModel(new MapsViewModel(), new OptionsViewModel());
                 appViewModel.MapsViewModel.InitRootMap();
+                appViewModel.OptionsViewModel.ApplyUnits();
                 app.isInitialized = true;
             }
         }

@@ -323,8 +323,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 				if (Geometry == null)
 					return false;
 				// Equals compares against the geometry captured before editing, so restoring the
-				// original shape turns the change flag off again.
-				return !Geometry.Equals(_initialGeometry);
+				// original shape turns the change flag off again; an edited attribute counts too.
+				return !Geometry.Equals(_initialGeometry) || Attributes?.Any(n => n.IsChanged) == true;
 			}
 		}
 		#endregion

@@ -15,6 +15,15 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         private bool _isLoaded;
 
         /// <summary>
+        /// The legend of the engine layer; a group's holds the legends of its layers.
+        /// </summary>
+        public static LegendItem Create(Alravex.eLiteMap.Carto.Layer layer)
+        {
+            var groupLayer = layer as Alravex.eLiteMap.Carto.GroupLayer;
+            return groupLayer != null ? new LegendGroupItem(groupLayer) : (LegendItem)new SymbolLegendItem(layer);
+        }
+
+        /// <summary>
         /// Each kind of item decides for itself how it expands.
         /// </summary>
         public abstract bool IsExpanded { get; set; }

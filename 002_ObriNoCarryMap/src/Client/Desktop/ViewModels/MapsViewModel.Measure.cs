@@ -47,7 +47,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             _zoomInCommand = new DelegateCommand(() => MapViewLightApi.LevelZoom(true), () => MapViewLightApi != null);
             _zoomOutCommand = new DelegateCommand(() => MapViewLightApi.LevelZoom(false), () => MapViewLightApi != null);
             _userTapOnMapCommand = new RelayCommand(p => UserTapOnMap((System.Windows.Point)p),
-                p => p is System.Windows.Point && (IsMeasuring || RootMapViewModel?.IsIdentifyToolActive == true));
+                p => p is System.Windows.Point && (IsMeasuring || InCreateMode || CurrentMapTool == MapTool.TextMark || RootMapViewModel?.IsIdentifyToolActive == true));
             _escapeCommand = new DelegateCommand(StopMeasuring);
             _showAllObjectsHereCommand = new RelayCommand(p => ShowIdentify((System.Windows.Point)p, true, false), p => p is System.Windows.Point && IsCanShowAllObjectsHere);
             _showCoordinate = new RelayCommand(p => ShowIdentify((System.Windows.Point)p, false, true), p => p is System.Windows.Point && IsCanShowCoordinateHere);
@@ -171,10 +171,22 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         /// <summary>
         /// While measuring, a tap adds a point to the measured figure (azimuth and radius take two
-        /// points: a third tap starts a new measurement); with the identify tool it identifies.
+        /// points: a third tap starts a new measurement); while creating a feature it adds a vertex,
+        /// a text note is put where tapped, and with the identify tool it identifies.
         /// </summary>
         private void UserTapOnMap(System.Windows.Point mapPosition)
         {
+            if (InCreateMode)
+            {
+                RootMapViewModel.AddDrawingPoint(new Point(mapPosition.X, mapPosition.Y));
+                return;
+            }
+            if (CurrentMapTool == MapTool.TextMark)
+            {
+                var screenPosition = MapViewLightApi.NativeMapView.Transformation.MapToDevice(new[] { new Point(mapPosition.X, mapPosition.Y) })[0];
+                RootMapViewModel.GraphicNoteViewModel?.SetTextNotePosition(new System.Windows.Point(screenPosition.X, screenPosition.Y));
+                return;
+            }
             if (!IsMeasuring)
             {
                 IdentifyOnTap(mapPosition);

@@ -26,6 +26,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             _showInFolderCommand = new DelegateCommand(() => _selectedBaseLayers[0].ShowInFolderCommand.Execute(null), () => IsCanShowInFolder);
             _objectFilteringCommand = new DelegateCommand(() => _selectedBaseLayers[0].ObjectFilteringCommand.Execute(null), () => IsCanObjectFiltering);
             _showFeatureListCommand = new DelegateCommand(() => _selectedBaseLayers[0].ShowFeatureListCommand.Execute(null), () => IsCanShowFeatureList);
+            _exportLayersCommand = new DelegateCommand(() => _selectedBaseLayers[0].ExportDataCommand.Execute(null), () => IsExportLayers);
         }
 
         /// <summary>
@@ -51,7 +52,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// </summary>
         public void RefreshLegendCommands()
         {
-            foreach (var command in new[] { _zoomToLayersCommand, _removeLayersCommand, _changeVisibleCommand, _propertiesCommand, _showInFolderCommand, _objectFilteringCommand, _showFeatureListCommand }.OfType<DelegateCommand>())
+            foreach (var command in new[] { _zoomToLayersCommand, _removeLayersCommand, _changeVisibleCommand, _propertiesCommand, _showInFolderCommand, _objectFilteringCommand, _showFeatureListCommand, _exportLayersCommand }.OfType<DelegateCommand>())
                 command.OnCanExecuteChanged();
         }
 

@@ -32,7 +32,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// <summary>
         /// The identify tool counts as active while its tab is selected.
         /// </summary>
-        public bool IsIdentifyToolActive => IsIdentify;
+        public bool IsIdentifyToolActive => IsIdentify || SelectedTabItem == _identifyTab;
 
         /// <summary>
         /// Refreshes the legend menu flags from the selection: commands on several layers need at

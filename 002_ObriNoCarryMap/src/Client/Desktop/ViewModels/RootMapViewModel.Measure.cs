@@ -1,4 +1,5 @@
 using System.Linq;
+using ObriNo.CarryMap.Client.Desktop.ViewModels.Legend;
 using ObriNo.CarryMap.Client.Desktop.Views;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
@@ -34,11 +35,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         }
 
         /// <summary>
-        /// Opens the print dialog on the shown map.
+        /// Opens the print dialog on the shown map, with the legends of the legend's layers.
         /// </summary>
         private void PrintMap()
         {
-            var printMapViewModel = new PrintMapViewModel(this, Enumerable.Empty<LegendItem>());
+            var printMapViewModel = new PrintMapViewModel(this, _rootLegendViewModel.Layers.OfType<LayerViewModel>().Select(layer => layer.Legend));
             var window = new PrintMapWindow { DataContext = printMapViewModel, Owner = App.RootWindow };
             window.ShowDialog();
         }

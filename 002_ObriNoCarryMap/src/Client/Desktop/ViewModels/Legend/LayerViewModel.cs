@@ -16,6 +16,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
     internal sealed class LayerViewModel : ScaledLayerViewModelBase<Layer>
     {
         private readonly Map _map;
+        private LegendItem _legend;
 
         public LayerViewModel(Map map, Layer layer, StoredLayer storedLayer)
             : base(layer, storedLayer, layer.IsValid, layer is FeatureLayer, layer.MinimumScale, layer.MaximumScale)
@@ -28,6 +29,15 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
         public Layer Layer
         {
             get { return Item; }
+        }
+
+        /// <summary>
+        /// The layer's legend, shown under it in the legend and printed with the map; built on
+        /// first use.
+        /// </summary>
+        public LegendItem Legend
+        {
+            get { return _legend ?? (_legend = LegendItem.Create(Item)); }
         }
 
         private FeatureLayer FeatureLayer
@@ -147,7 +157,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
 
         protected override void ExportGpkgFile()
         {
-            new ExportWindow { Owner = App.RootWindow }.ShowDialog();
+            ExportGpkgViewModel.Show(FeatureLayer);
         }
 
         /// <summary>
