@@ -20,7 +20,12 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// Omitting init passes true, so a plain call asks for initialising renderers; pass false
         /// to get the renderers without that.
         /// </summary>
-        public abstract Task<IEnumerable<IRenderer>> GetRenderers(IMapViewLightApi mapView, bool init = true);
+        public virtual async Task<IEnumerable<IRenderer>> GetRenderers(IMapViewLightApi mapView, bool init = true)
+        {
+            if (init)
+                Init(mapView);
+            return await GetRenderersByMapView(mapView);
+        }
 
         public abstract Task<IEnumerable<IRenderer>> GetRenderersByMapView(IMapViewLightApi mapView);
 
@@ -56,7 +61,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// Starts the basemap on the given map view. Callers that pass no extent send null, and
         /// keepScale is false unless asked for.
         /// </summary>
-        public abstract void Init(IMapViewLightApi mapView, Envelope extent = null, bool keepScale = false);
+        public virtual void Init(IMapViewLightApi mapView, Envelope extent = null, bool keepScale = false)
+        {
+            mapView.Init(extent ?? Extent, SpatialReference, Units, keepScale);
+            IsInit = true;
+        }
 
         /// <summary>
         /// Validity is checked asynchronously, so callers must await the result before relying on

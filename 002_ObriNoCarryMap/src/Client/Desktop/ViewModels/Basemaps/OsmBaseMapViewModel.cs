@@ -131,19 +131,6 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Basemaps
 
         public override IEnumerable<MapService> ImageServices => new MapService[] { _osmTileService };
 
-        public override void Init(IMapViewLightApi mapView, Envelope extent = null, bool keepScale = false)
-        {
-            mapView.Init(extent ?? Extent, SpatialReference, Units, keepScale);
-            IsInit = true;
-        }
-
-        public override async Task<IEnumerable<IRenderer>> GetRenderers(IMapViewLightApi mapView, bool init = true)
-        {
-            if (init)
-                Init(mapView);
-            return await GetRenderersByMapView(mapView);
-        }
-
         /// <summary>
         /// The renderer is made once per basemap; a hidden basemap gives none.
         /// </summary>
