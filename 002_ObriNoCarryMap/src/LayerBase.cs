@@ -4,6 +4,7 @@ using ObriNo.CarryMap.Engine.Common;
 using ObriNo.CarryMap.Engine.Common.Source;
 using System;
 using System.ComponentModel;
+using SourceType = ObriNo.CarryMap.Client.Desktop.Models.ContentModel.ExchangeProject.SourceType;
 
 namespace ObriNo.CarryMap
 {

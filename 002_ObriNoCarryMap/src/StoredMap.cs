@@ -4,6 +4,7 @@ using ObriNo.CarryMap.Engine.Common;
 using ObriNo.CarryMap.Engine.Common.Source;
 using ObriNo.CarryMap.Engine.Geodatabase;
 using System;
+using SourceType = ObriNo.CarryMap.Client.Desktop.Models.ContentModel.ExchangeProject.SourceType;
 
 namespace ObriNo.CarryMap
 {

@@ -11,6 +11,7 @@ using ObriNo.CarryMap.Engine.Carto.Layer;
 using ObriNo.CarryMap.Engine.Common.Source;
 using ObriNo.CarryMap.Engine.Geodatabase;
 using ObriNo.CarryMap.Engine.Metadata;
+using SourceType = ObriNo.CarryMap.Client.Desktop.Models.ContentModel.ExchangeProject.SourceType;
 
 namespace ObriNo.CarryMap.Adapters.Domain.Feature
 {

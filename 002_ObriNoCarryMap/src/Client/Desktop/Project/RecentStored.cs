@@ -1,6 +1,7 @@
 using ObriNo.CarryMap.Engine.Common.Attributes;
 using ObriNo.CarryMap.Engine.Common.Source;
 using System.Xml.Serialization;
+using SourceType = ObriNo.CarryMap.Client.Desktop.Models.ContentModel.ExchangeProject.SourceType;
 
 namespace ObriNo.CarryMap.Client.Desktop.Project
 {

@@ -14,6 +14,7 @@ using ObriNo.CarryMap.Engine.Carto;
 using ObriNo.CarryMap.Engine.Common.Source;
 using ObriNo.CarryMap.Engine.MVVM.Commands;
 using ObriNo.CarryMap.Engine.Project;
+using SourceType = ObriNo.CarryMap.Client.Desktop.Models.ContentModel.ExchangeProject.SourceType;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {

@@ -10,6 +10,7 @@ using ObriNo.CarryMap.Engine.Common.Attributes;
 using ObriNo.CarryMap.Engine.Common.Source;
 using ObriNo.Mvvm.ViewModels;
 using Path = System.IO.Path;
+using SourceType = ObriNo.CarryMap.Client.Desktop.Models.ContentModel.ExchangeProject.SourceType;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {

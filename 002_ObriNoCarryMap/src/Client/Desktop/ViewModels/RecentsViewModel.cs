@@ -9,6 +9,7 @@ using ObriNo.CarryMap.Client.Desktop.Project;
 using ObriNo.CarryMap.Engine.Common;
 using ObriNo.CarryMap.Engine.Common.Source;
 using ObriNo.Mvvm.ViewModels;
+using SourceType = ObriNo.CarryMap.Client.Desktop.Models.ContentModel.ExchangeProject.SourceType;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {

@@ -1,3 +1,5 @@
+using SourceType = ObriNo.CarryMap.Client.Desktop.Models.ContentModel.ExchangeProject.SourceType;
+
 namespace ObriNo.CarryMap.Engine.Common.Source
 {
     /// <summary>

@@ -1,4 +1,6 @@
 using ObriNo.CarryMap.Engine.Common.Attributes;
+using SourceType = ObriNo.CarryMap.Client.Desktop.Models.ContentModel.ExchangeProject.SourceType;
+
 namespace ObriNo.CarryMap.Engine.Common.Source
 {
     /// <summary>
