@@ -314,7 +314,7 @@ internal partial class NativeEngineBridge
         }
     }
 
-    public IntPtr NetfLayerGetRasterDataset(NativeObject layer) => GetIntPtrValue4(layer);
+    public IntPtr NetfLayerGetRasterDataset(NativeObject layer) => GetIntPtrValue8(layer);
     private BindBlobFn netfLayerSetRasterDatasetFn;
 
     public void NetfLayerSetRasterDataset(NativeObject layer, NativeObject value)

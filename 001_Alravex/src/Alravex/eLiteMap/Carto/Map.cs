@@ -93,8 +93,8 @@ namespace Alravex.eLiteMap.Carto
 
       set
       {
-        // The write goes into the dictionary that Properties just built; whether it reaches the
-        // native property set depends on that dictionary.
+        // The write goes through the bag that Properties just built into the native property
+        // set.
         Properties[PropExpanded] = value;
       }
     }

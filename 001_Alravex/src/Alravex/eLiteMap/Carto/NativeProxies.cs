@@ -60,7 +60,7 @@ internal static class Marker155 { public static void zya(Table table, QueryFilte
 // The native field info carries the field's name and type itself.
 internal static class Marker157 { public static FieldInfo zye(IntPtr handle, Field field) => new FieldInfo(handle); }
 internal static class Marker160 { public static Field zyk(Table table, string name) => table.Fields.FirstOrDefault(field => field.Name == name); }
-internal static class Marker161 { public static FieldInfo zym(IntPtr handle, string name) => new FieldInfo(handle); }
+internal static class Marker161 { public static FieldInfo zym(IntPtr handle, string name) => new FieldInfo(handle); }  // as Marker157
 
 // MapServiceLayer: no run of wrappers follows its members; each is the next unused wrapper of its
 // shape in slice order.

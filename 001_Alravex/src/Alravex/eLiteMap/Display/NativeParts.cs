@@ -18,9 +18,9 @@ namespace Alravex.eLiteMap.Display
         private double WidthGet() => NativeRuntime.GetBridge().GetDouble9(this);
         private void WidthSet(double value) => NativeRuntime.GetBridge().SetDouble8(this, value);
         private bool IsVerticalGet() => NativeRuntime.GetBridge().BarChartSymbolGetIsVertical(this);  // GetBool2 is in the Map run; its own entry (NativeEngineBridge.Display.cs)
-        private void IsVerticalSet(bool value) => NativeRuntime.GetBridge().SetBoolValue3(this, value);  // no run of wrappers fits; SetBoolValue3 is a free wrapper of this shape
+        private void IsVerticalSet(bool value) => NativeRuntime.GetBridge().SetBoolValue4(this, value);  // no run of wrappers fits; SetBoolValue4 is a free wrapper of this shape
         private bool IsWidthScalableGet() => NativeRuntime.GetBridge().GetBoolValue3(this);  // no run of wrappers fits; GetBoolValue3 is a free wrapper of this shape
-        private void IsWidthScalableSet(bool value) => NativeRuntime.GetBridge().SetBoolValue4(this, value);  // no run of wrappers fits; SetBoolValue4 is a free wrapper of this shape
+        private void IsWidthScalableSet(bool value) => NativeRuntime.GetBridge().SetBoolValue3(this, value);  // the setter beside GetBoolValue3
         private IntPtr AxisSymbolGet() => NativeRuntime.GetBridge().BarChartSymbolGetAxisSymbol(this);  // GetIntPtr7 is in the Map run; its own entry (NativeEngineBridge.Display.cs)
         private void AxisSymbolSet(NativeObject value) => NativeRuntime.GetBridge().Attach(this, value);  // no run of wrappers fits; Attach is a free wrapper of this shape
     }
@@ -118,7 +118,7 @@ namespace Alravex.eLiteMap.Display
         private void ColorRampSet(NativeObject value) => NativeRuntime.GetBridge().SetObjectRef3(this, value);
         private int StyleGet() => NativeRuntime.GetBridge().GetIntValue1(this);
         private void StyleSet(int value) => NativeRuntime.GetBridge().SetIntValue1(this, value);
-        private IntPtr ColorRampGet() => NativeRuntime.GetBridge().GetIntPtrValue8(this);  // no run of wrappers fits; GetIntPtrValue8 is the free wrapper of this shape
+        private IntPtr ColorRampGet() => NativeRuntime.GetBridge().GetIntPtrValue4(this);
     }
 
     // Its own entries (NativeEngineBridge.Display.cs): GetIntPtr8 and GetIntPtr13 of NativeEngineBridge.2.cs are in the Map and SimpleSymbolAssigner runs.

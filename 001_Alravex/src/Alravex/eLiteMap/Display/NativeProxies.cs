@@ -233,7 +233,7 @@ namespace Alravex.eLiteMap.Display
         internal static Point[] wni(double[] coordinates) => Enumerable.Range(0, coordinates.Length / 2).Select(i => new Point(coordinates[2 * i], coordinates[2 * i + 1])).ToArray();
     }
 
-    // FillSymbol: the engine entries in NativeEngineBridge.8.cs lines 159-205, the run of wrappers whose shapes follow the members there in order.
+    // FillSymbol: the engine entries in NativeEngineBridge.8.cs lines 174-205, the run of wrappers whose shapes follow the members there in order.
     internal static class fms
     {
         internal static int yzq(NativeEngineBridge bridge, NativeObject target) => bridge.GetObjectCount(target);
@@ -241,7 +241,7 @@ namespace Alravex.eLiteMap.Display
 
     internal static class fmt
     {
-        internal static void yzs(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetObjectIndex(target, value);
+        internal static void yzs(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetObjectCount(target, value);
     }
 
     internal static class fmu
@@ -563,7 +563,7 @@ namespace Alravex.eLiteMap.Display
 
     internal static class MarkerSymbolSetColor
     {
-        internal static void Invoke(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetIntValue6(target, value);  // no run of wrappers fits; SetIntValue6 is the free wrapper of this shape
+        internal static void Invoke(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetRevision(target, value);  // the setter beside GetRevision
     }
 
     internal static class MarkerSymbolGetHeight
@@ -610,7 +610,7 @@ namespace Alravex.eLiteMap.Display
 
     internal static class PictureFillSymbolSetAlpha
     {
-        internal static void Invoke(NativeEngineBridge bridge, NativeObject target, byte value) => bridge.SetIntValue5(target, value);
+        internal static void Invoke(NativeEngineBridge bridge, NativeObject target, byte value) => bridge.SetIntValue6(target, value);
     }
 
     internal static class PictureFillSymbolGetAngle

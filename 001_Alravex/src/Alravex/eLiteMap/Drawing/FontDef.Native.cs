@@ -14,15 +14,15 @@ namespace Alravex.eLiteMap.Drawing
         private int StyleGet() => NativeRuntime.GetBridge().GetIntValue17(this);
         private void StyleSet(int value) => NativeRuntime.GetBridge().SetIntValue15(this, value);
         private double OrientationGet() => NativeRuntime.GetBridge().GetDoubleValue18(this);
-        private void OrientationSet(double value) => NativeRuntime.GetBridge().SetDoubleValue15(this, value);
+        private void OrientationSet(double value) => NativeRuntime.GetBridge().SetDoubleValue18(this, value);
         private int BackgroundColorGet() => NativeRuntime.GetBridge().GetIntValue18(this);
         private void BackgroundColorSet(int value) => NativeRuntime.GetBridge().SetIntValue16(this, value);
         private int VerticalAlignmentGet() => NativeRuntime.GetBridge().GetIntValue4(this);  // no run of wrappers fits; GetIntValue4 is a free wrapper of this shape
-        private void VerticalAlignmentSet(int value) => NativeRuntime.GetBridge().SetIntValue12(this, value);  // no run of wrappers fits; SetIntValue12 is a free wrapper of this shape
+        private void VerticalAlignmentSet(int value) => NativeRuntime.GetBridge().SetIntValue4(this, value);  // the setter beside GetIntValue4
         private int HorizontalAlignmentGet() => NativeRuntime.GetBridge().GetIntValue5(this);  // no run of wrappers fits; GetIntValue5 is a free wrapper of this shape
-        private void HorizontalAlignmentSet(int value) => NativeRuntime.GetBridge().SetInt3(this, value);  // no run of wrappers fits; SetInt3 is a free wrapper of this shape
+        private void HorizontalAlignmentSet(int value) => NativeRuntime.GetBridge().SetIntValue5(this, value);  // the setter beside GetIntValue5
         private double CharacterSpacingGet() => NativeRuntime.GetBridge().FontDefGetCharacterSpacing(this);  // no run of wrappers fits; its own entry (NativeEngineBridge.Display.cs)
-        private void CharacterSpacingSet(double value) => NativeRuntime.GetBridge().SetDoubleValue18(this, value);
+        private void CharacterSpacingSet(double value) => NativeRuntime.GetBridge().SetDoubleValue15(this, value);  // no run of wrappers fits; SetDoubleValue15 is a free wrapper of this shape
         private double[] MeasureTextNative(double value, string name) => NativeRuntime.GetBridge().GetDoubleArrayByName1(this, value, name);  // no run of wrappers fits; GetDoubleArrayByName1 is the free wrapper of this shape
     }
 

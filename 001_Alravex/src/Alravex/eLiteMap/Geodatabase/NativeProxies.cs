@@ -96,7 +96,7 @@ namespace Core.Engine.Geodatabase.Native
 
         public static IntPtr CreatePixelBlockCursor(NativeEngineBridge bridge, IntPtr handle, Alravex.eLiteMap.Engine.NativeObject filter, RasterDataset dataset) => bridge.PixelBlockCursorCreate(handle, filter, dataset);
 
-        public static int TypeIdentityGet(NativeEngineBridge bridge, IntPtr handle) => HandleExtensions.GetTypeId(handle);
+        public static int TypeIdentityGet(NativeEngineBridge bridge, IntPtr handle) => HandleExtensions.GetTypeId(handle);  // GetTypeId asks the same bridge
 
         /// <summary>
         /// The type id the engine gives cursors implemented in managed code.

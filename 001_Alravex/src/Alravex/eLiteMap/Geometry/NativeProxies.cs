@@ -11,7 +11,7 @@ namespace Alravex.eLiteMap.Geometry
     /// </summary>
     internal static class NativeImport
     {
-        public static int geometry_destroy(Geometry geometry, IntPtr ptr) => NativeRuntime.GetBridge().DestroyGeometry(ptr);
+        public static int geometry_destroy(Geometry geometry, IntPtr ptr) => NativeRuntime.GetBridge().DestroyGeometry(ptr);  // the handle alone names the native geometry
 
         // The only (int, bool, bool) entry of the bridge: geometry type, Z flag, M flag.
         public static IntPtr geometry_create(GeometryType type, bool hasZs, bool hasMs) => NativeRuntime.GetBridge().CreateObjectHandle((int)type, hasZs, hasMs);

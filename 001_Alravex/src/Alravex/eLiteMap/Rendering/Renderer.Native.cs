@@ -45,7 +45,7 @@ namespace Alravex.eLiteMap.Rendering
         internal static bool MapView_Renderer_GetVisible(NativeEngineBridge bridge, NativeObject target) => bridge.IsObjectEnabled(target);
         internal static void MapView_Renderer_SetVisible(NativeEngineBridge bridge, NativeObject target, bool value) => bridge.SetObjectEnabled(target, value);
         internal static int MapView_Renderer_GetPriority(NativeEngineBridge bridge, NativeObject target) => bridge.GetObjectIndex(target);
-        internal static void MapView_Renderer_SetPriority(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetObjectCount(target, value);
+        internal static void MapView_Renderer_SetPriority(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetObjectIndex(target, value);
         // TileRenderer: the engine entries in NativeEngineBridge.2.cs line 806, the run of wrappers whose shapes follow the calls there in order.
         internal static void TileRenderer_Cancel(NativeEngineBridge bridge, NativeObject target) => bridge.Trigger(target);
         // Entries that no wrapper of the other slices has the shape of (NativeEngineBridge.Display.cs).
