@@ -2,7 +2,7 @@ using System.Windows.Controls;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class CircleScaleMapView : Control
+    public class CircleScaleMapView : Controls.ControlBase
     {
         /// <summary>
         /// Index of the current scale step.

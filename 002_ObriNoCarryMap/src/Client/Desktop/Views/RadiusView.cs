@@ -2,7 +2,7 @@ using System.Windows.Controls;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class RadiusView : Control
+    public class RadiusView : Controls.ControlBase
     {
     }
 }

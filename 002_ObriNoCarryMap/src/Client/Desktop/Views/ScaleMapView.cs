@@ -2,7 +2,7 @@ using System.Windows.Controls;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class ScaleMapView : Control
+    public class ScaleMapView : Controls.ControlBase
     {
     }
 }
