@@ -3,6 +3,7 @@ using System.Linq;
 using Alravex.eLiteMap.Carto;
 using CM.WpfApplication.Common;
 using ObriNo.CarryMap.Adapters.Common.Carto;
+using ObriNo.CarryMap.Adapters.Domain.Feature;
 using ObriNo.CarryMap.Client.Desktop.Views;
 using ObriNo.CarryMap.Engine.Carto;
 using ObriNo.CarryMap.Engine.Project;
@@ -34,13 +35,17 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         public ICmfCoreMapProvider ActiveMapProvider => _sourceMaps.OfType<ICmfCoreMapProvider>().LastOrDefault(provider => provider.Map == ActiveMapViewModel?.ActiveMap);
 
         /// <summary>
-        /// Adds an opened map; one that brings an engine map becomes the map the view shows.
+        /// Adds an opened map; one that brings an engine map becomes the map the view shows and a
+        /// core map that identify and search read (a GeoPackage's features can be edited).
         /// </summary>
         public void AddSourceMap(IMap map, Map engineMap)
         {
             _sourceMaps.Add(map);
             if (engineMap != null)
+            {
                 ActiveMapViewModel = new MapViewModel { ActiveMap = engineMap, IsProject = CarryProject.Current != null };
+                _coreMaps.Add(new CoreMapHost(map, engineMap, map is GpkgMap));
+            }
             NotifyChanged(nameof(SourceMaps));
         }
 
