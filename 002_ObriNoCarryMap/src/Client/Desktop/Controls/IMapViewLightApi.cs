@@ -57,5 +57,9 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
         /// How many renderers the view draws.
         /// </summary>
         int MapCount { get; }
+        /// <summary>
+        /// True while a freehand or arrow stroke is drawn, so a drag draws instead of panning.
+        /// </summary>
+        bool IsStrokeDrawing { get; set; }
     }
 }

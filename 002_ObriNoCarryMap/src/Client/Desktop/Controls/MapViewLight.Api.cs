@@ -21,6 +21,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
     {
         private Envelope _fullExtent;
         private bool _isDrawing;
+        private Point _lastPanPosition;
 
         public MapViewLight()
         {
@@ -46,6 +47,12 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
         public Envelope Extent => GetCurrentExtent();
 
         public int MapCount => _mMapRenderGroup?.Renderers.Count() ?? 0;
+
+        /// <summary>
+        /// True while a freehand or arrow stroke is drawn: the left button's press, moves and
+        /// release go to the engine's touch recognizer instead of panning.
+        /// </summary>
+        public bool IsStrokeDrawing { get; set; }
 
         #region Surface
 
@@ -124,8 +131,10 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
         protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)
         {
             base.OnMouseLeftButtonDown(e);
-            _mouseDownPosition = e.GetPosition(this);
+            _mouseDownPosition = _lastPanPosition = e.GetPosition(this);
             CaptureMouse();
+            if (IsStrokeDrawing && _mapView != null)
+                _mapView.TouchRecognizer.OnPointer(0, _mouseDownPosition.X, _mouseDownPosition.Y);
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
@@ -140,18 +149,23 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
 
             if (!IsMouseCaptured)
                 return;
+            if (IsStrokeDrawing)
+            {
+                _mapView.TouchRecognizer.OnPointer(0, position.X, position.Y);
+                return;
+            }
 
             // The map follows the cursor: the centre moves by the drag measured in map units.
             var transformation = _mapView.Transformation;
             var points = transformation.DeviceToMap(new[]
             {
-                new Alravex.eLiteMap.Geometry.Point(_mouseDownPosition.X, _mouseDownPosition.Y),
+                new Alravex.eLiteMap.Geometry.Point(_lastPanPosition.X, _lastPanPosition.Y),
                 new Alravex.eLiteMap.Geometry.Point(position.X, position.Y)
             });
             var center = transformation.Position;
             _mapView.MoveTo(new Alravex.eLiteMap.Geometry.Point(center.X - (points[1].X - points[0].X), center.Y - (points[1].Y - points[0].Y)), transformation.Scale, false);
-            UserPanning?.Invoke(_mouseDownPosition, position);
-            _mouseDownPosition = position;
+            UserPanning?.Invoke(_lastPanPosition, position);
+            _lastPanPosition = position;
         }
 
         protected override void OnMouseLeftButtonUp(MouseButtonEventArgs e)
@@ -161,6 +175,11 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
                 return;
 
             ReleaseMouseCapture();
+            if (IsStrokeDrawing && _mapView != null)
+            {
+                _mapView.TouchRecognizer.OnPointerUp(0);
+                return;
+            }
             var position = e.GetPosition(this);
             if (position == _mouseDownPosition && UserTapOnMapCommand?.CanExecute(MouseCursorMapPosition) == true)
                 UserTapOnMapCommand.Execute(MouseCursorMapPosition);

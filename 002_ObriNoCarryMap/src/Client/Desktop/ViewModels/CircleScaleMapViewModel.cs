@@ -491,8 +491,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 var diagonal = Math.Sqrt(Math.Pow(App.RootWindow.ActualWidth, 2) + Math.Pow(App.RootWindow.ActualHeight, 2));
                 var amountOfCircle = Math.Round(diagonal / diameter) + 1;
 
-                // A new list replaces the old; the list property raises no change notification
-                // when this happens.
+                // A new list replaces the old; its change is raised below.
                 CircleRulerViewModels = new List<CircleRulerViewModel>();
                 for (int i = 0; i < amountOfCircle; i++)
                     CircleRulerViewModels.Add(new CircleRulerViewModel());
@@ -503,6 +502,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 // element.
                 CircleRulerViewModels = new List<CircleRulerViewModel>(new[] { new CircleRulerViewModel(), new CircleRulerViewModel() });
             }
+            OnPropertyChanged(() => CircleRulerViewModels);
         }
 
         /// <summary>

@@ -47,6 +47,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         {
             _currentNote = note;
             _isGraphicNoteEnabled = true;
+            _mapView.IsStrokeDrawing = note != GraphicNote.TextMark;
             switch (note)
             {
                 case GraphicNote.FreehandMark:
@@ -138,6 +139,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         void EndNote()
         {
             _isGraphicNoteEnabled = false;
+            _mapView.IsStrokeDrawing = false;
             TextNoteVisibility = false;
             NotifyPropertyChanged(nameof(TextNoteVisibility));
             NoteOptonsWindowClosed?.Invoke(this, System.EventArgs.Empty);

@@ -217,7 +217,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             else if (IsAreaMeasuring && points.Length > 2)
             {
                 shape = new Geometry(GeometryType.Polygon, points, spatialReference);
-                _measuredValue = shape.GeodesicArea(_areaUnitMeasure);
+                // The geodesic area is signed by the ring's direction; its size is shown.
+                _measuredValue = Math.Abs(shape.GeodesicArea(_areaUnitMeasure));
             }
             else if (IsAzimuthMeasuring && points.Length > 1)
             {

@@ -44,6 +44,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             _freehandRendererPointsCount = 0;
             _lastFreehand = null;
             _isDrawing = true;
+            MapViewLightApi.IsStrokeDrawing = IsFreehandDrawing;
             if (IsFreehandDrawing)
             {
                 if (_freehandRenderer == null)
@@ -94,6 +95,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             var geometry = IsFreehandDrawing ? _freehandRenderer.End() : _userEditGeometry;
             _editRenderer?.RemoveAllElements();
             _isDrawing = false;
+            MapViewLightApi.IsStrokeDrawing = false;
             _userEditGeometry = null;
             _geometryChanged = null;
             MapViewLightApi.Refresh();
