@@ -253,21 +253,9 @@ internal static class NativeInterop
     public static void ReleaseResources(IntPtr handle) => NativeCallbackBridge.FreeHandle(handle);
 }
 
-internal static class Marker190
-{
-    public static IntPtr TakeOwnership(Alravex.eLiteMap.Common.IPropertyQualifier qualifier) => NativeCallbackBridge.CreateHandle(qualifier);
-}
-
-internal static class Marker192
-{
-    public static void releaseHandle(IntPtr handle) => NativeCallbackBridge.FreeHandle(handle);
-}
-
 internal static class ContextFactory
 {
     public static RefCountedNativeHandle Create() => new RefCountedNativeHandle();
-
-    public static RefCountedNativeHandle CreateCancellationHandle() => new RefCountedNativeHandle();
 
     public static RefCountedNativeHandle tpx() => new RefCountedNativeHandle();
 }

@@ -32,16 +32,3 @@ internal partial class SerialWriter
 		_stream.Write(bytes, 0, bytes.Length);
 	}
 }
-
-/// <summary>
-/// Other names of the writer's start: a writer over a stream, and its top-level object.
-/// </summary>
-internal static class CoderFactory
-{
-	public static SerialWriter GetEncoder(Stream stream) => new SerialWriter(stream);
-}
-
-internal static class CMFDocument
-{
-	public static SerialWriter.WriteScope Create(SerialWriter writer) => writer.BeginScope();
-}

@@ -83,8 +83,6 @@ namespace Alravex.eLiteMap.Geometry
             get { return Geometries.ToEsriWKT(this);}
         }
 
-        internal static SpatialReference Wrap(IntPtr ptr) => FromHandle(ptr);
-
         internal static SpatialReference FromHandle(IntPtr ptr)
         { 
             if (ptr != IntPtr.Zero)

@@ -19,6 +19,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         private string _selectedAreaUnitMeasure;
         private bool _isLoaded;
 
+        public LocalizationViewModel Localization => Application.Current.Localization;
+
         public IEnumerable<CultureInfo> Cultures { get; }
 
         public bool IsChangeLanguage { get; }
