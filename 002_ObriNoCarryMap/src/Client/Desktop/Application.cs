@@ -1,5 +1,3 @@
-using ObriNo.CarryMap.Client.Desktop.ViewModels;
-
 namespace ObriNo.CarryMap.Client.Desktop
 {
     /// <summary>
@@ -11,11 +9,6 @@ namespace ObriNo.CarryMap.Client.Desktop
         public static App Current
         {
             get { return (App)System.Windows.Application.Current; }
-        }
-
-        public static MapsViewModel MapsViewModel
-        {
-            get { return App.MapsViewModel; }
         }
     }
 }

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using ObriNo.CarryMap.Client.Desktop.Core;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
@@ -20,12 +19,12 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 var gpkgFileName = Path.GetFullPath(this._geoPackageMapLayerViewModel.GeoPackage.FileName);
                 var projectLayerItems = new List<LayerInfo>();
 
-                if (this.IsMapLayers && this.ProjectGPKGLayers.Any() && !_cached)
+                if (this.IsLayoutUpdating && this.ProjectLayers.Any() && !_cached)
                 {
                     await Task.Run(() => this.UpdateCachedAllLayoutGPKGLayerNames(token));
                 }
 
-                if (this.IsSelectFile && this.SelectedGPKGLayers.Any())
+                if (this.IsSelectedLayoutUpdating && this.SelectedLayers.Any())
                 {
                     await Task.Run(() => this.UpdateCachedAllSelectedLayoutGPKGLayerNames(token));
                 }
@@ -34,7 +33,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 // count as a different package.
                 var isPathInvariant = string.Equals(gpkgPath, this.CachedProjectGPKGPath, StringComparison.InvariantCulture);
 
-                if (isPathInvariant && this.IsMapLayers && !_cached)
+                if (isPathInvariant && this.IsLayoutUpdating && !_cached)
                 {
                     // Once every project layer has been cached and at least one was created, the
                     // lists are rebuilt from the cache instead of rescanning the loaded maps.
@@ -55,13 +54,13 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 // When neither the project branch returned nor a new package is pending, a
                 // full-map update with created selected-package layers only refreshes that cache
                 // and skips the rest.
-                if (!this.IsMapLayers && !this._isNewSelectedGPKG && this.IsFullMapUpdate && this._cachedSelectedGPKGLayerNames.Any(cachedLayer => cachedLayer.IsCreated))
+                if (!this.IsLayoutUpdating && !this._isNewSelectedGPKG && this.IsFullMapUpdate && this._cachedSelectedGPKGLayerNames.Any(cachedLayer => cachedLayer.IsCreated))
                 {
                     await Task.Run(() => this.UpdateCachedFullMapLayerNames(token));
                     return;
                 }
 
-                if (isPathInvariant && this.IsMapLayers && !_cached)
+                if (isPathInvariant && this.IsLayoutUpdating && !_cached)
                 {
                     if (projectLayerItems.Any())
                     {
@@ -96,9 +95,9 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                             if (token.IsCancellationRequested) token.ThrowIfCancellationRequested();
                             // The source switches to Select at most once per call, on the first
                             // created project layer.
-                            if (!sourceSetToProject && this.GPKGSourceType != LayerSourceEnum.Select)
+                            if (!sourceSetToProject && this.LayerSource != LayerSourceEnum.Select)
                             {
-                                this.GPKGSourceType = LayerSourceEnum.Select;
+                                this.LayerSource = LayerSourceEnum.Select;
                                 sourceSetToProject = true;
                             }
                             if (!sourceSetToSelected)
@@ -107,7 +106,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                                 // The first project layer is chosen once, after the first created
                                 // layer is cached, so an all-self-match list leaves the selection
                                 // unchanged.
-                                this.SelectedGPKGLayer = this.ProjectGPKGLayers.First();
+                                this.SelectedLayerToCopy = this.ProjectLayers.First();
                             }
                         }
                         // This flag is set only after every project layer was processed; a
@@ -117,7 +116,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 }
                 else if (this._isNewSelectedGPKG)
                 {
-                    using (var geodatabase = Alravex.eLiteMap.Geodatabase.GDAL.GDALWorkspace.Open(gpkgPath))
+                    using (var geodatabase = Geodatabase.OpenWorkspace(gpkgPath, false, false, false))
                     {
                         // The cache is cleared inside the open package so a failed open leaves the
                         // earlier list in place.
@@ -128,7 +127,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                         }
 
                         var basePath = string.Format(ResourceLoader.GetCachedString(48611), gpkgPath, Path.DirectorySeparatorChar, ResourceLoader.GetCachedString(48590));
-                        var currentLayerNames = geodatabase.DatasetNames;
+                        var currentLayerNames = geodatabase.GetClassNames();
                         foreach (var layerName in currentLayerNames)
                         {
                             if (token.IsCancellationRequested) token.ThrowIfCancellationRequested();
@@ -150,12 +149,12 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                             // can receive the copied objects; other classes are skipped and never
                             // cached.
                             if (layerFeatureClass == null
-                                || layerFeatureClass.GeometryType != this._geometryType) continue;
+                                || layerFeatureClass.GeometryType != this._geoPackageMapLayerViewModel.AncestorLayer.FeatureClass.GeometryType) continue;
 
                             if (token.IsCancellationRequested) token.ThrowIfCancellationRequested();
                             var cachedGPKGLayer = new LayerInfo
                             {
-                                Id = layerName,
+                                Id = layerFeatureClass.GetDBFileFriendlyAlias(),
                                 IsCreated = true
                             };
                             await Task.Run(() => this.UpdateCachedGPKGLayer(cachedGPKGLayer, token));
@@ -166,7 +165,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                             if (!sourceSetToSelected && !_cached)
                             {
                                 sourceSetToSelected = true;
-                                this.SelectedGPKGLayer = this.SelectedGPKGLayers.First();
+                                this.SelectedLayerToCopy = this.SelectedLayers.First();
                             }
                         }
                     }
@@ -177,12 +176,12 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 }
 
                 // Reset lại nguồn tạo lớp bản đồ nếu danh sách lớp bản đồ hiện tại là rỗng (trường hợp cả 2 tạo lớp bản đồ không tồn tại)
-                if ((this.IsMapLayers && !this.ProjectGPKGLayers.Any()) ||
-                    (this.IsSelectFile && !this.SelectedGPKGLayers.Any())
+                if ((this.IsLayoutUpdating && !this.ProjectLayers.Any()) ||
+                    (this.IsSelectedLayoutUpdating && !this.SelectedLayers.Any())
                 )
                 {
                     // With no target layer to offer, the user can only create a new layer.
-                    this.GPKGSourceType = LayerSourceEnum.CreateNew;
+                    this.LayerSource = LayerSourceEnum.CreateNew;
                 }
             }
             catch (OperationCanceledException)
@@ -190,7 +189,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             }
             catch (Exception exc)
             {
-                ClientLoger.Instance.ReportException(exc);
+                CarryMapLogger.Error(exc);
             }
         }
     }
