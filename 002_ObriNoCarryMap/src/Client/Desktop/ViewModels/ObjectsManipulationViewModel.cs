@@ -73,17 +73,18 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         bool _firstSetNewLayerName = true;
 
         /// <summary>
-        /// The path of a new package file; DefaultGPKGPath reads the same field.
+        /// Reads and writes the same field as OutputGpkgFilePath, so both properties always hold
+        /// the same value.
         /// </summary>
         public string NewGpkgFilePath
         {
             get
             {
-                return _newGpkgFilePath;
+                return _outputGpkgFilePath;
             }
             set
             {
-                _newGpkgFilePath = value;
+                _outputGpkgFilePath = value;
             }
         }
 
@@ -204,7 +205,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         string _newGpkgFilePath;
 
         /// <summary>
-        /// Backed by _newGpkgFilePath, the field of NewGpkgFilePath.
+        /// Backed by _newGpkgFilePath, not by NewGpkgFilePath, despite the similar name.
         /// </summary>
         public string DefaultGPKGPath
         {
