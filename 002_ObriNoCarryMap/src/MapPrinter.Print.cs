@@ -89,6 +89,7 @@ namespace ObriNo.CarryMap
                     _printMapVM.CurrentStep = 0;
                     if (!isFitted)
                         await ZoomToExtentAsync(clipXMin, clipYMin, clipXMax, clipYMax);
+                    await _printMapView.WaitForDrawAsync();
                     if (!_printMapVM.CancellationToken.IsCancellationRequested)
                         _printMapVM.CreatePages(_printMapVM.GetPageSize());
                     _printMapVM.CurrentStep = _printMapVM.MaxStep;

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Interop;
@@ -107,6 +108,28 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
                 _image.AddDirtyRect(new Int32Rect(0, 0, _image.PixelWidth, _image.PixelHeight));
                 _image.Unlock();
             }
+        }
+
+        /// <summary>
+        /// Completes on the first WPF frame after this call in which no redraw is pending and the
+        /// engine is not drawing, so the view then shows the size and extent it was last given (or
+        /// at once when the view is unloaded). A redraw is asked first, so at least one frame is
+        /// drawn after the calls made before this one.
+        /// </summary>
+        public Task WaitForDrawAsync()
+        {
+            var drawn = new TaskCompletionSource<bool>();
+            EventHandler onRendering = null;
+            onRendering = (s, e) =>
+            {
+                if (IsLoaded && (_reDrawRequestPending || _isDrawing))
+                    return;
+                CompositionTarget.Rendering -= onRendering;
+                drawn.SetResult(true);
+            };
+            ReDrawRequest();
+            CompositionTarget.Rendering += onRendering;
+            return drawn.Task;
         }
 
         #endregion

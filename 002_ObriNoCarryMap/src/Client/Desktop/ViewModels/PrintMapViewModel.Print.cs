@@ -226,7 +226,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             // MapPrinter takes the height first.
             await printer.PrintMap(mapSize.Height, mapSize.Width);
             if (!IsFixedScale)
+            {
+                // The print view draws on a later frame; its picture is taken once it has.
+                await MapAPI.WaitForDrawAsync();
                 CreatePages(pageSize);
+            }
         }
 
         /// <summary>
