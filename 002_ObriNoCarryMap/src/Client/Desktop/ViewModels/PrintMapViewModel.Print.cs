@@ -112,6 +112,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         public string ExtentWarning => "The print area at this scale lies outside the map.";
 
+        public PrintMapStrings Localization => Application.Current.Localization.PrintLocalization;
+
         public string StatusText
         {
             get => _statusText;
