@@ -123,8 +123,31 @@ namespace ObriNo.CarryMap
             var legend = new StackPanel { Margin = new Thickness(12, 0, 0, 0) };
             legend.Children.Add(new TextBlock { Text = Client.Desktop.Application.Current.Localization.PrintLocalization.LegendOfMap, FontWeight = FontWeights.Bold, Margin = new Thickness(0, 0, 0, 6) });
             foreach (var item in legendItems)
-                legend.Children.Add(new TextBlock { Text = item.Title, TextWrapping = TextWrapping.Wrap });
+                AddLegendItem(legend, item);
             return legend;
+        }
+
+        /// <summary>
+        /// As the legend beside the map shows it: the title, then each symbol with its label, and
+        /// under a group the legends of its layers.
+        /// </summary>
+        private static void AddLegendItem(Panel legend, LegendItem item)
+        {
+            legend.Children.Add(new TextBlock { Text = item.Title, TextWrapping = TextWrapping.Wrap });
+            foreach (var symbol in (item as SymbolLegendItem)?.SymbolsInfo ?? new SymbolInfo[0])
+            {
+                var row = new StackPanel { Orientation = Orientation.Horizontal, Opacity = symbol.Opacity };
+                row.Children.Add(new Image { Source = symbol.Symbol != null ? (ImageSource)new ImageSourceConverter().ConvertFrom(symbol.Symbol) : null, Width = 16, Height = 16, Margin = new Thickness(0, 0, 6, 0) });
+                row.Children.Add(new TextBlock { Text = symbol.SymbolTitle, TextWrapping = TextWrapping.Wrap });
+                legend.Children.Add(row);
+            }
+            if (item is IEnumerable<LegendItem> group)
+            {
+                var items = new StackPanel { Margin = new Thickness(20, 0, 0, 0) };
+                foreach (var child in group)
+                    AddLegendItem(items, child);
+                legend.Children.Add(items);
+            }
         }
 
         /// <summary>
