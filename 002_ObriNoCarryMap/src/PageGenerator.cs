@@ -136,7 +136,7 @@ namespace ObriNo.CarryMap
             legend.Children.Add(new TextBlock { Text = item.Title, TextWrapping = TextWrapping.Wrap });
             foreach (var symbol in (item as SymbolLegendItem)?.SymbolsInfo ?? new SymbolInfo[0])
             {
-                var row = new StackPanel { Orientation = Orientation.Horizontal, Opacity = symbol.Opacity };
+                var row = new DockPanel { Opacity = symbol.Opacity };
                 row.Children.Add(new Image { Source = symbol.Symbol != null ? (ImageSource)new ImageSourceConverter().ConvertFrom(symbol.Symbol) : null, Width = 16, Height = 16, Margin = new Thickness(0, 0, 6, 0) });
                 row.Children.Add(new TextBlock { Text = symbol.SymbolTitle, TextWrapping = TextWrapping.Wrap });
                 legend.Children.Add(row);
