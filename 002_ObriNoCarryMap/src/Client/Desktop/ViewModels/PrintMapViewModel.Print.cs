@@ -288,6 +288,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
             if (string.Equals(Path.GetExtension(dialog.FileName), ".xps", StringComparison.OrdinalIgnoreCase))
             {
+                // XpsDocument opens a file that is there and writes into it; the saved map replaces it.
+                File.Delete(dialog.FileName);
                 using (var xps = new XpsDocument(dialog.FileName, FileAccess.ReadWrite))
                     XpsDocument.CreateXpsDocumentWriter(xps).Write(FixedDocument);
                 return;
