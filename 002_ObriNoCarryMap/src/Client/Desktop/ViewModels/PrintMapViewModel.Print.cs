@@ -112,6 +112,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         public string ExtentWarning => "The print area at this scale lies outside the map.";
 
+        public PrintMapStrings Localization => Application.Current.Localization.PrintLocalization;
+
         public string StatusText
         {
             get => _statusText;
@@ -226,7 +228,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             // MapPrinter takes the height first.
             await printer.PrintMap(mapSize.Height, mapSize.Width);
             if (!IsFixedScale)
+            {
+                // The print view draws on a later frame; its picture is taken once it has.
+                await MapAPI.WaitForDrawAsync();
                 CreatePages(pageSize);
+            }
         }
 
         /// <summary>
@@ -282,6 +288,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
             if (string.Equals(Path.GetExtension(dialog.FileName), ".xps", StringComparison.OrdinalIgnoreCase))
             {
+                // XpsDocument opens a file that is there and writes into it; the saved map replaces it.
+                File.Delete(dialog.FileName);
                 using (var xps = new XpsDocument(dialog.FileName, FileAccess.ReadWrite))
                     XpsDocument.CreateXpsDocumentWriter(xps).Write(FixedDocument);
                 return;
