@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Input;
 using Alravex.eLiteMap.Carto;
@@ -16,6 +17,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         private readonly ISymbolAssignable[] _symbologies;
         private int _selectedSymbologyIndex;
         private string _layerName;
+        private bool _isSymbologyChanged;
         private EventHandler _requestCloseWindow;
 
         public LayerPropertiesViewModel(FeatureLayer featureLayer)
@@ -23,12 +25,15 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             _featureLayer = featureLayer;
             _layerName = featureLayer.Name;
             var geometryType = featureLayer.FeatureClass.GeometryType;
-            SimpleSymbology = new SimpleSymbologyProperties(geometryType, SymbologyPropertiesBase.CreateSymbol(geometryType, new Color(0, 112, 255)));
+            var symbol = (featureLayer.Renderers.OfType<ShapeRenderer>().FirstOrDefault()?.SymbolAssigner as SimpleSymbolAssigner)?.Symbol;
+            SimpleSymbology = new SimpleSymbologyProperties(geometryType, symbol ?? SymbologyPropertiesBase.CreateSymbol(geometryType, new Color(0, 112, 255)));
             UniqueSymbology = new UniqueSymbologyProperties(featureLayer);
             ClassBreakSymbology = new ClassBreakSymbologyProperties(featureLayer);
             _symbologies = new ISymbolAssignable[] { SimpleSymbology, UniqueSymbology, ClassBreakSymbology };
+            foreach (var symbology in _symbologies.OfType<INotifyPropertyChanged>())
+                symbology.PropertyChanged += (sender, args) => _isSymbologyChanged = true;
             Labels = new LayerModel(featureLayer);
-            ApplyCommand = new DelegateCommand(Apply, () => SelectedSymbology.IsValid);
+            ApplyCommand = new DelegateCommand(Apply, () => !_isSymbologyChanged || SelectedSymbology.IsValid);
         }
 
         public event EventHandler RequestCloseWindow
@@ -57,7 +62,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             get { return _selectedSymbologyIndex; }
             set
             {
-                SetProperty(ref _selectedSymbologyIndex, value);
+                _isSymbologyChanged |= SetProperty(ref _selectedSymbologyIndex, value);
                 ((DelegateCommand)ApplyCommand).OnCanExecuteChanged();
             }
         }
@@ -74,15 +79,16 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         public bool IsChanged { get; private set; }
 
         /// <summary>
-        /// Renames the layer, puts the labels on it, then the symbology's assigner on its shape
-        /// renderer.
+        /// Renames the layer, puts the labels on it, then, when the user changed the symbology, the
+        /// symbology's assigner on its shape renderer.
         /// </summary>
         private void Apply()
         {
             _featureLayer.Name = LayerName;
             Labels.ApplyLabels();
             IsChanged = true;
-            SetSymbolAssigner(SelectedSymbology.ApplyAssigner(null));
+            if (_isSymbologyChanged)
+                SetSymbolAssigner(SelectedSymbology.ApplyAssigner(null));
             _requestCloseWindow?.Invoke(this, EventArgs.Empty);
         }
 

@@ -66,10 +66,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         SymbolSettings _currentSymbolSettings;
         public SymbolSettings CurrentSymbolSettings { get => _currentSymbolSettings; set { _currentSymbolSettings = value; NotifyPropertyChanged(nameof(CurrentSymbolSettings)); } }
 
+        int? _transparencyPercent;
         /// <summary>
         /// Nullable so an empty or unparsable entry can be told apart from zero percent.
         /// </summary>
-        public int? TransparencyPercent { get; set; }
+        public int? TransparencyPercent { get => _transparencyPercent; set { _transparencyPercent = value; NotifyPropertyChanged(nameof(TransparencyPercent)); } }
 
         ObservableCollection<SymbolSettings> _symbolLayers;
         /// <summary>
