@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Media.Media3D;
 using Alravex.eLiteMap.Carto;
+using Alravex.eLiteMap.Display;
 using Alravex.eLiteMap.Geodatabase;
 using Alravex.eLiteMap.Geometry;
 using ObriNo.CarryMap.Engine.MVVM.Models;
@@ -45,6 +46,11 @@ namespace ObriNo.CarryMap
         private FieldInfo _expression;
 
         /// <summary>
+        /// The user chose another field for the labels
+        /// </summary>
+        private bool _isExpressionChanged;
+
+        /// <summary>
         /// The font size
         /// </summary>
         private double _fontSize;
@@ -77,29 +83,42 @@ namespace ObriNo.CarryMap
         }
 
         /// <summary>
-        /// The field the labels show; null for no labels.
+        /// The field the labels show; null for no labels, or for an expression that is not a
+        /// plain field name.
         /// </summary>
         public FieldInfo Expression
         {
             get { return _expression; }
-            set { _expression = value; }
+            set
+            {
+                _isExpressionChanged |= _expression != value;
+                _expression = value;
+            }
         }
 
         /// <summary>
-        /// Puts one label renderer showing the chosen field on the layer in place of the ones it
-        /// had; no field takes the labels off.
+        /// Only when the user chose another field: the layer's label renderers show it, keeping
+        /// their text symbols and options, or a new one with a text symbol of the font size when it
+        /// has none; no field takes the labels off.
         /// </summary>
         public void ApplyLabels()
         {
-            foreach (var renderer in labelRenderers)
-                _layer.RemoveRenderer(renderer);
-            labelRenderers = new LabelRenderer[0];
-            if (_expression == null)
+            if (!_isExpressionChanged)
                 return;
-            var labelRenderer = new LabelRenderer();
-            labelRenderer.SetExpression(_expression.Name, true);
-            _layer.AddRenderer(labelRenderer);
-            labelRenderers = new[] { labelRenderer };
+            if (_expression == null)
+            {
+                foreach (var renderer in labelRenderers)
+                    _layer.RemoveRenderer(renderer);
+                labelRenderers = new LabelRenderer[0];
+                return;
+            }
+            if (labelRenderers.Length == 0)
+            {
+                labelRenderers = new[] { new LabelRenderer { SymbolAssigner = new SimpleSymbolAssigner { Symbol = new TextSymbol { Size = FontSize } }, LabelingOptions = new LabelingOptions() } };
+                _layer.AddRenderer(labelRenderers[0]);
+            }
+            foreach (var renderer in labelRenderers)
+                renderer.SetExpression(_expression.Name, true);
         }
 
 
