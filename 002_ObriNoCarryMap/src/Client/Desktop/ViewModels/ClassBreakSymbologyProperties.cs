@@ -34,6 +34,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// Nullable so an empty count box reads as unset, not as zero classes.
         /// </summary>
         public int? ClassBreakCount { get => _classBreakCount; set { _classBreakCount = value; ResetCategories(); } }
+
+        /// <summary>
+        /// Requires a chosen field and at least one class.
+        /// </summary>
+        public override bool IsValid => !string.IsNullOrEmpty(Field) && Categories.Count > 0;
         #endregion
 
         #region ClassBreakCategory
