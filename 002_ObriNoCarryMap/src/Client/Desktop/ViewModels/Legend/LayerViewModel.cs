@@ -33,7 +33,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
 
         /// <summary>
         /// The layer's legend, shown under it in the legend and printed with the map; built on
-        /// first use.
+        /// first use and again after the properties window changed the layer.
         /// </summary>
         public LegendItem Legend
         {
@@ -185,7 +185,9 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
             window.ShowDialog();
             if (viewModel.IsChanged)
             {
+                _legend = null;
                 NotifyChanged(nameof(Name));
+                NotifyChanged(nameof(Legend));
                 App.MapsViewModel.MapViewLightApi?.Refresh();
             }
         }
