@@ -18,14 +18,15 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         /// <summary>
         /// The legend of the layer: a row for each item of its renderers' legend info (the classes
-        /// of a feature layer's symbol assigners, a raster layer's renderer), with the symbol's picture.
+        /// of a feature layer's symbol assigners, its labels left out; a raster layer's renderer),
+        /// with the symbol's picture.
         /// </summary>
         public SymbolLegendItem(Alravex.eLiteMap.Carto.Layer layer)
         {
             Title = layer.Name;
             IsVisible = layer.IsVisible;
             var legendInfos = layer is Alravex.eLiteMap.Carto.FeatureLayer featureLayer
-                ? featureLayer.Renderers.OfType<Alravex.eLiteMap.Carto.SymbologyRenderer>().Select(renderer => renderer.SymbolAssigner).OfType<Alravex.eLiteMap.Carto.ILegendInfo>()
+                ? featureLayer.Renderers.OfType<Alravex.eLiteMap.Carto.SymbologyRenderer>().Where(renderer => !(renderer is Alravex.eLiteMap.Carto.LabelRenderer)).Select(renderer => renderer.SymbolAssigner).OfType<Alravex.eLiteMap.Carto.ILegendInfo>()
                 : new[] { (layer as Alravex.eLiteMap.Carto.RasterLayer)?.Renderer }.OfType<Alravex.eLiteMap.Carto.ILegendInfo>();
             _symbolsInfo = legendInfos.SelectMany(info => Enumerable.Range(0, info.ItemCount).Select(index => new SymbolInfo
             {
