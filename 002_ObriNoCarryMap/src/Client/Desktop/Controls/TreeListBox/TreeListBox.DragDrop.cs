@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using System.Windows.Media;
 using ObriNo.CarryMap.Client.Desktop.Common;
 using ObriNo.CarryMap.Engine.Common;
 
@@ -34,7 +35,8 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
         {
             base.OnDrop( e );
             var container = e.OriginalSource as DependencyObject;
-            dropTargetContainer = container == null ? null : ItemsControl.ItemsControlFromItemContainer( ItemsControl.ContainerFromElement( null, container ) ?? container );
+            // The list of the template holds the items; a symbol row belongs to its layer's row.
+            dropTargetContainer = container == null ? null : VisualTreeHelper.GetChild( this, 0 ) as ItemsControl;
             if ( e.Data.GetDataPresent( DataFormats.FileDrop ) )
             {
                 DropFilesCommand?.Execute( new DropFilesCommandParameter( ( string[] ) e.Data.GetData( DataFormats.FileDrop ), SelectedItem ) );
@@ -42,7 +44,8 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
             }
             if ( !e.Data.GetDataPresent( DataFormat.Name ) || dropTargetContainer == null )
                 return;
-            var index = dropTargetContainer.ItemContainerGenerator.IndexFromContainer( ItemsControl.ContainerFromElement( dropTargetContainer, container ) );
+            var itemContainer = ItemsControl.ContainerFromElement( dropTargetContainer, container );
+            var index = itemContainer == null ? -1 : dropTargetContainer.ItemContainerGenerator.IndexFromContainer( itemContainer );
             if ( index >= 0 )
                 MoveCommand?.Execute( new ValueChangedEventArgs<int>( index ) );
         }
