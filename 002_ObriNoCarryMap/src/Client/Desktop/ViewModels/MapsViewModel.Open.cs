@@ -63,14 +63,15 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         /// <summary>
         /// Makes the project current and opens the maps it names; one that does not open stays
-        /// listed as a stored map.
+        /// listed as a stored map. The entries of single layers (those with an id) are no maps:
+        /// the legend puts their filters back onto the layers.
         /// </summary>
         public async Task OpenProjectAsync(string filePath)
         {
             var project = CMProject.Load(filePath);
             CarryProject.Current = project;
             var layers = project.Layers ?? new List<StoredLayer>();
-            foreach (var layer in layers)
+            foreach (var layer in layers.Where(layer => layer.Id == null))
             {
                 if (await OpenMapAsync(new SourceExtension.SourceInfo(layer.Source, SourceExtension.GetSourceType(layer.Source))) == null)
                     await AddMapAsync(new StoredMap(layer));

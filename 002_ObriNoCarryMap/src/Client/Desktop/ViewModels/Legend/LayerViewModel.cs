@@ -141,7 +141,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
         }
 
         /// <summary>
-        /// The project keeps the layer's filter in its stored layer.
+        /// The project keeps the layer's filter in its stored layer and is written.
         /// </summary>
         private void StoreFilter()
         {
@@ -153,6 +153,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
                 storedLayers.Add(CreateStroredLayer());
             else
                 stored.DefenitionQuery = FeatureLayer.DefinitionQuery;
+            CarryProject.Current.WriteXML();
         }
 
         protected override void ExportGpkgFile()
