@@ -236,6 +236,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
                     CodeValues = GetCodeFieldValues();
                     NotifyChanged("SelectedField");
+                    // The operators offered follow the type of the field.
+                    NotifyChanged("Operations");
                     
                 }
             }
