@@ -33,7 +33,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
 
         /// <summary>
         /// The layer's legend, shown under it in the legend and printed with the map; built on
-        /// first use.
+        /// first use and again after the properties window changed the layer.
         /// </summary>
         public LegendItem Legend
         {
@@ -141,7 +141,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
         }
 
         /// <summary>
-        /// The project keeps the layer's filter in its stored layer.
+        /// The project keeps the layer's filter in its stored layer and is written.
         /// </summary>
         private void StoreFilter()
         {
@@ -153,6 +153,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
                 storedLayers.Add(CreateStroredLayer());
             else
                 stored.DefenitionQuery = FeatureLayer.DefinitionQuery;
+            CarryProject.Current.WriteXML();
         }
 
         protected override void ExportGpkgFile()
@@ -185,7 +186,9 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
             window.ShowDialog();
             if (viewModel.IsChanged)
             {
+                _legend = null;
                 NotifyChanged(nameof(Name));
+                NotifyChanged(nameof(Legend));
                 App.MapsViewModel.MapViewLightApi?.Refresh();
             }
         }
