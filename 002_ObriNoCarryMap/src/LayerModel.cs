@@ -76,7 +76,6 @@ namespace ObriNo.CarryMap
             Alias = layer.Name;
             GeometryType = layer.FeatureClass.GeometryType;
             labelRenderers = layer.Renderers.OfType<LabelRenderer>().ToArray();
-            symbologyRenderers = layer.Renderers.OfType<SymbologyRenderer>().Where(renderer => !(renderer is LabelRenderer)).ToArray();
             Fields = new ObservableCollection<FieldInfo>(Enumerable.Range(0, layer.FieldCount).Select(layer.GetField).Where(field => field.Type != FieldType.Geometry && field.Type != FieldType.BLOB && field.Type != FieldType.Raster));
             _expression = labelRenderers.Select(renderer => Fields.FirstOrDefault(field => field.Name == renderer.Expression)).FirstOrDefault(field => field != null);
             FontSize = 10;

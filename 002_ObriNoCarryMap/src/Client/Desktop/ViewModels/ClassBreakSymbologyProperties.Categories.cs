@@ -23,7 +23,6 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         public ClassBreakSymbologyProperties(FeatureLayer featureLayer)
             : base(featureLayer)
         {
-            _breakValuesDictionary = new Dictionary<string, Tuple<double, double>>();
         }
 
         protected override bool IsFieldSupported(FieldInfo field)
@@ -44,13 +43,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         protected override IEnumerable<SymbolCategory> GetCategories()
         {
             var values = GetFieldValues().Select(Convert.ToDouble).ToList();
-            _breakValuesDictionary.Clear();
             if (values.Count == 0)
                 yield break;
             var count = Math.Max(1, ClassBreakCount ?? DefaultClassBreakCount);
             var min = values.First();
             var width = (values.Last() - min) / count;
-            ClassBreakCategory previous = null;
             for (var i = 0; i < count; i++)
             {
                 var start = min + i * width;
@@ -58,10 +55,6 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 double? end = i == count - 1 ? (double?)null : start + width;
                 var category = new ClassBreakCategory(start, end, width, "N2") { Symbol = CreateSymbol(GetRampColor(count > 1 ? i / (double)(count - 1) : 0)) };
                 category.Label = category.GetDisplayKey();
-                if (previous != null)
-                    previous.NextBreak = category;
-                previous = category;
-                _breakValuesDictionary[category.Label] = Tuple.Create(start, end ?? double.MaxValue);
                 yield return category;
             }
         }
@@ -94,11 +87,6 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 this.breakWidth = breakWidth;
                 _numberFormat = numberFormat;
             }
-
-            /// <summary>
-            /// The class above this one.
-            /// </summary>
-            public ClassBreakCategory NextBreak { get => _nextBreak; set => _nextBreak = value; }
 
             /// <summary>
             /// The start belongs to the class, the end to the next one.
