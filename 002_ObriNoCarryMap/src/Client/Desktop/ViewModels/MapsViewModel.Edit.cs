@@ -64,7 +64,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         }
 
         /// <summary>
-        /// Starts a graphic note of the kind (MapTool.FreehandMark, TextMark, ArrowMark).
+        /// Starts a graphic note of the kind (MapTool.FreehandMark, TextMark, ArrowMark); closing
+        /// the note window with its title-bar button is Cancel.
         /// </summary>
         public void StartNote(GraphicNote note)
         {
@@ -80,7 +81,13 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             {
                 InNoteCreatingMode = false;
                 CurrentMapTool = MapTool.Undefined;
-                _noteOptionsWindow.Close();
+                _noteOptionsWindow?.Close();
+            };
+            _noteOptionsWindow.Closed += (s, e) =>
+            {
+                _noteOptionsWindow = null;
+                if (InNoteCreatingMode)
+                    notes.CancelEditCommand.Execute(null);
             };
             _noteOptionsWindow.Show();
         }
