@@ -98,10 +98,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
             _provider = _provider ?? GDALWorkspace.Open(_notesPath, "GPKG");
             _featureClass = _provider.OpenFeatureClass(_currentNote.ToString())
-                ?? _provider.CreateFeatureClass(_currentNote.ToString(), Enumerable.Empty<Field>(), geometry.Type, _mapView.GetCurrentExtent(), false, false, true);
+                ?? _provider.CreateFeatureClass(_currentNote.ToString(), Enumerable.Empty<Field>(), geometry.Type, _mapView.GetCurrentExtent(), false, false, addDefaultFields: true);
             attributes[_featureClass.ShapeFieldName] = geometry;
-            if (_featureClass.GetField(FieldTool.NAME) == null)
-                attributes.Remove(FieldTool.NAME);
             _OID = _featureClass.Insert(attributes, null);
             _feature = _featureClass.GetFeature(_OID);
             RemoveNoteControlVisibility = true;
