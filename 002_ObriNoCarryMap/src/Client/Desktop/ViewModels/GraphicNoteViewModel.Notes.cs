@@ -26,9 +26,15 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         readonly IMapViewLightApi _mapView;
         readonly string _notesPath;
 
+        /// <summary>
+        /// The map file the notes belong to.
+        /// </summary>
+        public string MapSource { get; }
+
         public GraphicNoteViewModel(IMapViewLightApi mapView, string mapSource)
         {
             _mapView = mapView;
+            MapSource = mapSource;
             _notesPath = Path.Combine(Path.GetDirectoryName(mapSource), Constants.GpkgPrefix + Path.GetFileNameWithoutExtension(mapSource) + GRAPHIC_NOTES_EXTENSION);
             _freehandRenderer = new FreehandRenderer(mapView.NativeMapView);
             _arrowRenderer = new ArrowRenderer(mapView.NativeMapView);

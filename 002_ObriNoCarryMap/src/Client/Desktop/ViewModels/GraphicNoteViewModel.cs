@@ -112,10 +112,13 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         #endregion
 
         /// <summary>
-        /// Releases the note renderers and the notes' feature class and package.
+        /// Takes the note renderers off the map view and releases them, the notes' feature class
+        /// and package.
         /// </summary>
         public void Dispose()
         {
+            _mapView.RemoveRenderer(_freehandRenderer);
+            _mapView.RemoveRenderer(_arrowRenderer);
             _freehandRenderer?.Dispose();
             _arrowRenderer?.Dispose();
             _featureClass?.Dispose();

@@ -18,14 +18,15 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     internal sealed partial class RootMapViewModel
     {
         /// <summary>
-        /// The graphic notes of the map opened last, opened on first use; null while no map file
-        /// is open.
+        /// The graphic notes of the map opened last, made again when another map opens, so notes
+        /// go to the package of the map they are drawn on; null while no map file is open.
         /// </summary>
         public GraphicNoteViewModel EnsureGraphicNotes()
         {
             var source = _sourceMaps.OfType<ISourceInfo>().LastOrDefault()?.Source;
-            if (_graphicNoteViewModel == null && source != null && MapViewLightApi != null)
+            if (source != _graphicNoteViewModel?.MapSource && source != null && MapViewLightApi != null)
             {
+                _graphicNoteViewModel?.Dispose();
                 _graphicNoteViewModel = new GraphicNoteViewModel(MapViewLightApi, source);
                 NotifyChanged(nameof(GraphicNoteViewModel));
             }
