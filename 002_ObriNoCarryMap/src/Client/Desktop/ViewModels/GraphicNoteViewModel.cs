@@ -117,6 +117,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// </summary>
         public void Dispose()
         {
+            _mapView.OnViewChanged -= OnViewChanged;
             _mapView.RemoveRenderer(_freehandRenderer);
             _mapView.RemoveRenderer(_arrowRenderer);
             _freehandRenderer?.Dispose();

@@ -36,7 +36,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         /// <summary>
         /// Adds an opened map; one that brings an engine map becomes the map the view shows and a
-        /// core map that identify and search read (a GeoPackage's features can be edited).
+        /// core map that identify and search read (a GeoPackage's features can be edited), and its
+        /// graphic notes are drawn.
         /// </summary>
         public void AddSourceMap(IMap map, Map engineMap)
         {
@@ -45,6 +46,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             {
                 ActiveMapViewModel = new MapViewModel { ActiveMap = engineMap, IsProject = CarryProject.Current != null };
                 _coreMaps.Add(new CoreMapHost(map, engineMap, map is GpkgMap));
+                EnsureGraphicNotes();
             }
             NotifyChanged(nameof(SourceMaps));
         }

@@ -2,7 +2,7 @@ using System.Windows.Controls;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class RemoveNoteButtonControl : Control
+    public class RemoveNoteButtonControl : Controls.ControlBase
     {
     }
 }
