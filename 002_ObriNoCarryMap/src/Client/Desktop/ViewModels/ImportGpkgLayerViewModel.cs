@@ -5,6 +5,7 @@ using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
 using ObriNo.CarryMap.Engine;
 using ObriNo.CarryMap.Engine.MVVM.ViewModels.Common;
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO.Compression;
 
@@ -93,6 +94,19 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             }
 
         }
+
+        /// <summary>
+        /// The fields of the source layer, other than its ID and shape; one of them is the ID field.
+        /// </summary>
+        public List<string> Fields { get; set; }
+
+        string _idFieldName;
+
+        /// <summary>
+        /// The field whose equal values tie an imported feature to the features of the existing
+        /// class, for Update and Merge.
+        /// </summary>
+        public string IdFieldName { get => _idFieldName; set { _idFieldName = value; NotifyPropertyChanged(nameof(IdFieldName)); } }
 
         bool _createNew;
         public bool CreateNew

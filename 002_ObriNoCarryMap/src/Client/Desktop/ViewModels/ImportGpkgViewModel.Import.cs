@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -17,30 +18,33 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     /// </summary>
     internal sealed partial class ImportGpkgViewModel
     {
-        public ImportGpkgViewModel(string inputGpkgFilePath, string outputGpkgFilePath, ImportLayerType importType, ImportType importMode = ViewModels.ImportType.Save)
+        public ImportGpkgViewModel(string inputGpkgFilePath, string outputGpkgFilePath, ImportLayerType importType, ICollection<string> layerNames, ImportType importMode = ViewModels.ImportType.Save)
         {
             _inputGpkgFilePath = inputGpkgFilePath;
             _outputGpkgFilePath = outputGpkgFilePath;
             _importType = importType;
-            ImportMode = importMode;
+            _importMode = importMode;
             _importCommand = new RelayCommand(async _ => await Import(), _ => ImportEnabled && !IsImporting);
             _cancelCommand = new DelegateCommand(Cancel);
             ImportGpkgProgressorViewModel = new ImportGpkgProgressorViewModel();
-            LoadLayers();
+            LoadLayers(layerNames);
         }
 
+        ImportType _importMode;
+
         /// <summary>
-        /// How the features reach an existing class: Update replaces the features of the same
-        /// FEATURE_GUID, the others are added.
+        /// How the features reach an existing class: Save adds them; Update replaces the features
+        /// with the same value in the layer's ID field and adds the others; Merge fills the empty
+        /// fields of those features and adds the others.
         /// </summary>
-        public ImportType ImportMode { get; }
+        public ImportType ImportMode { get => _importMode; set { _importMode = value; NotifyPropertyChanged(nameof(ImportMode)); } }
 
         /// <summary>
         /// Raised after an import with the package and the names of the classes written.
         /// </summary>
         public event Action<string, IEnumerable<string>> Imported;
 
-        void LoadLayers()
+        void LoadLayers(ICollection<string> layerNames)
         {
             using (var source = GDALWorkspace.Open(_inputGpkgFilePath))
             using (var target = GDALWorkspace.Open(_outputGpkgFilePath))
@@ -58,13 +62,16 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 {
                     using (var featureClass = source.OpenFeatureClass(name))
                     {
-                        if (featureClass == null)
+                        if (featureClass == null || !layerNames.Contains(name))
                             continue;
                         var targets = TargetFeatureClasses.Where(t => t.Item1 == featureClass.GeometryType).Select(t => t.Item2).ToList();
+                        var fields = featureClass.Fields.Select(field => field.Name).Where(field => field != featureClass.OIDFieldName && field != featureClass.ShapeFieldName).ToList();
                         _sourceLayers.Add(new ImportGpkgLayerViewModel(this, name, featureClass.GeometryType, featureClass.GetRowCount(new QueryFilter()).ToString())
                         {
                             TargetFeatureClasses = new ObservableCollection<string>(targets),
-                            CreateNew = targets.Count == 0
+                            CreateNew = targets.Count == 0,
+                            Fields = fields,
+                            IdFieldName = fields.Contains(FieldTool.FEATURE_GUID) ? FieldTool.FEATURE_GUID : null
                         });
                     }
                 }
@@ -99,7 +106,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                                 ? target.CreateFeatureClass(targetName, sourceClass.Fields, sourceClass.GeometryType, sourceClass.Extent, sourceClass.HasMs, sourceClass.HasZs, false, true)
                                 : target.OpenFeatureClass(targetName))
                             {
-                                CopyFeatures(sourceClass, targetClass, token);
+                                CopyFeatures(sourceClass, targetClass, layer.IdFieldName, token);
                             }
                             written.Add(targetName);
                         }
@@ -119,11 +126,15 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 Imported?.Invoke(_outputGpkgFilePath, written);
         }
 
-        void CopyFeatures(FeatureClass sourceClass, FeatureClass targetClass, CancellationToken token)
+        void CopyFeatures(FeatureClass sourceClass, FeatureClass targetClass, string idFieldName, CancellationToken token)
         {
             var progressor = ImportGpkgProgressorViewModel;
             var targetFields = new HashSet<string>(targetClass.Fields.Select(field => field.Name), StringComparer.OrdinalIgnoreCase);
-            var update = ImportMode == ViewModels.ImportType.Update && targetFields.Contains(FieldTool.FEATURE_GUID);
+            var byId = ImportMode != ViewModels.ImportType.Save && idFieldName != null && targetFields.Contains(idFieldName);
+            // Merge reads the features already in the class once, by the value of their ID field.
+            var existing = byId && ImportMode == ViewModels.ImportType.Merge
+                ? targetClass.GetFeatures(null, null, false).Where(target => !IsEmpty(target[idFieldName])).ToLookup(target => Convert.ToString(target[idFieldName], CultureInfo.InvariantCulture))
+                : null;
             progressor.FeaturesCount = (int)sourceClass.GetRowCount(new QueryFilter());
             progressor.CurrentFeature = 0;
             foreach (var feature in sourceClass.GetFeatures(null, null, false))
@@ -133,13 +144,25 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                     .Where(name => name != sourceClass.OIDFieldName && name != sourceClass.ShapeFieldName && targetFields.Contains(name))
                     .ToDictionary(name => name, name => feature[name]);
                 attributes[targetClass.ShapeFieldName] = feature.Geometry;
-                if (update)
-                    targetClass.InsertOrUpdate(new[] { FieldTool.FEATURE_GUID }, attributes, null);
+                var id = byId ? Convert.ToString(feature[idFieldName], CultureInfo.InvariantCulture) : null;
+                if (existing != null && existing.Contains(id))
+                {
+                    foreach (var match in existing[id])
+                    {
+                        var empty = attributes.Where(attribute => IsEmpty(match[attribute.Key])).ToDictionary(attribute => attribute.Key, attribute => attribute.Value);
+                        if (empty.Count > 0)
+                            targetClass.Update(match.Oid.Value, empty, null);
+                    }
+                }
+                else if (byId && ImportMode == ViewModels.ImportType.Update)
+                    targetClass.InsertOrUpdate(new[] { idFieldName }, attributes, null);
                 else
                     targetClass.Insert(attributes, null);
                 progressor.NextFeature();
             }
         }
+
+        static bool IsEmpty(object value) => value == null || value is DBNull || value as string == string.Empty;
 
         void Cancel()
         {

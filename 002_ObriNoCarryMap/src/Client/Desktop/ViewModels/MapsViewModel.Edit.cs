@@ -117,7 +117,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         /// <summary>
         /// Asks a GeoPackage and its layers; the package is opened in the project and the layers
-        /// not chosen are hidden.
+        /// not chosen are hidden, or the chosen layers are imported into the layers of the
+        /// GeoPackage open in the project.
         /// </summary>
         public async Task AddGeoPackageAsync()
         {
@@ -127,11 +128,21 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             List<GeoPackageLayerInfoViewModel> layers;
             using (var workspace = GDALWorkspace.Open(dialog.FileName, "GPKG"))
                 layers = GeoPackageLayerInfoViewModel.Read(workspace);
+            var target = RootMapViewModel.SourceMaps.OfType<GpkgMap>().LastOrDefault();
             var window = new AddGeoPackageWindow(layers) { Owner = App.RootWindow };
+            window.ImportToExistingLayerCheckBox.IsEnabled = target != null;
             window.ShowDialog();
             if (!window.IsOk)
                 return;
             var chosen = new HashSet<string>(window.SelectedLayers.Select(layer => layer.Name));
+            if (window.IsImportToExistingLayer)
+            {
+                var geometries = window.SelectedLayers.Select(layer => layer.GeometryType).Distinct().ToList();
+                ImportGpkg(dialog.FileName, chosen, target.Source, geometries.Count != 1 ? ImportLayerType.Table
+                    : geometries[0] == GeometryType.Polygon ? ImportLayerType.Polygon
+                    : geometries[0] == GeometryType.Polyline ? ImportLayerType.Line : ImportLayerType.Point);
+                return;
+            }
             await OpenFilesAsync(new[] { dialog.FileName });
             var map = RootMapViewModel.SourceMaps.OfType<GpkgMap>().LastOrDefault(gpkgMap => gpkgMap.Source == dialog.FileName);
             if (map == null)
@@ -142,15 +153,13 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         }
 
         /// <summary>
-        /// Imports the layers of a chosen GeoPackage into the package given (new classes or
-        /// classes of the same geometry); with IsAddToProject the package is then opened.
+        /// Imports the layers named of a GeoPackage into the package given, which is open in the
+        /// project (new classes or classes of the same geometry); with IsAddToProject the map
+        /// view then shows the data.
         /// </summary>
-        public void ImportGpkg(string targetGpkgPath, ImportLayerType importType)
+        public void ImportGpkg(string sourceGpkgPath, ICollection<string> layerNames, string targetGpkgPath, ImportLayerType importType)
         {
-            var dialog = new OpenFileDialog { Filter = SelectFileControl.IS_GPKG_STRING_FORMAT };
-            if (dialog.ShowDialog() != true)
-                return;
-            var importViewModel = new ImportGpkgViewModel(dialog.FileName, targetGpkgPath, importType);
+            var importViewModel = new ImportGpkgViewModel(sourceGpkgPath, targetGpkgPath, importType, layerNames);
             var window = new ImportGpkgWindow { Owner = App.RootWindow, DataContext = importViewModel };
             var progressWindow = new ImportWindow { Owner = App.RootWindow, DataContext = importViewModel.ImportGpkgProgressorViewModel };
             importViewModel.PropertyChanged += (s, e) =>
@@ -158,7 +167,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 if (e.PropertyName == nameof(ImportGpkgViewModel.IsImporting) && importViewModel.IsImporting)
                     progressWindow.Show();
             };
-            importViewModel.Imported += async (path, names) => await OpenFilesAsync(new[] { path });
+            importViewModel.Imported += (path, names) => MapViewLightApi?.Refresh();
             window.ShowDialog();
         }
     }

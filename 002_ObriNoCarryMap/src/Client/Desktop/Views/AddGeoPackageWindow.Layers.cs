@@ -25,6 +25,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Views
             DeselectButton.Click += (s, e) => ShownLayers.ForEach(layer => layer.IsSelected = false);
             InvertSelectionButton.Click += (s, e) => ShownLayers.ForEach(layer => layer.IsSelected = !layer.IsSelected);
             TextBoxForFiltering.TextChanged += (s, e) => UpdateLayers();
+            ImportToExistingLayerCheckBox.Content = Application.Current.Localization.GeoPackageLocalization.SelectImportToAnExistingLayer;
             OkButton.Click += (s, e) => { IsOk = true; Close(); };
             UpdateLayers();
         }
@@ -33,6 +34,12 @@ namespace ObriNo.CarryMap.Client.Desktop.Views
         /// The checked layers, among those the filter shows.
         /// </summary>
         public List<GeoPackageLayerInfoViewModel> SelectedLayers => ShownLayers.Where(layer => layer.IsSelected).ToList();
+
+        /// <summary>
+        /// The chosen layers go into the layers of the GeoPackage already open rather than open as
+        /// a map of their own.
+        /// </summary>
+        public bool IsImportToExistingLayer => ImportToExistingLayerCheckBox.IsChecked == true;
 
         private List<GeoPackageLayerInfoViewModel> ShownLayers => (List<GeoPackageLayerInfoViewModel>)DataContext ?? new List<GeoPackageLayerInfoViewModel>();
 
