@@ -13,7 +13,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         protected Action ExportAction { set => _action = value; }
 
         /// <summary>
-        /// Runs the export; Result holds the error message when it fails.
+        /// Runs the export; Result holds the error message when it fails: the derived export's own
+        /// text, or else the exception's.
         /// </summary>
         public async Task Export()
         {
@@ -23,14 +24,14 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 await Task.Run(_action);
                 Result = null;
             }
-            catch (IOException)
+            catch (IOException exc)
             {
-                Result = IOExceptionMessage;
+                Result = IOExceptionMessage ?? exc.Message;
             }
             catch (Exception exc)
             {
                 ClientLoger.Instance.ReportException(exc);
-                Result = ExportErrorMessage;
+                Result = ExportErrorMessage ?? exc.Message;
             }
             Ready = true;
             NotifyPropertyChanged(nameof(Ready));
