@@ -64,31 +64,30 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         /// <summary>
         /// Compares the running version with the one published at the update address: a newer one
-        /// is offered, the same or an older one counts as installed, and with no address, or none
-        /// to be read there, the check has failed.
+        /// is offered; otherwise the running version is shown as the latest, or, with no address or
+        /// none to be read there, why the check failed.
         /// </summary>
         public static async Task<UpdateViewModel> CheckAsync(string updateAddress)
         {
             VersionModel model = null;
-            if (!string.IsNullOrEmpty(updateAddress))
+            string failure = null;
+            try
             {
-                try
-                {
-                    model = await VersionModel.LoadAsync(updateAddress);
-                }
-                catch (Exception exception) when (exception is HttpRequestException || exception is XmlException
-                    || exception is FormatException || exception is ArgumentException || exception is InvalidOperationException
-                    || exception is TaskCanceledException)
-                {
-                }
+                model = await VersionModel.LoadAsync(updateAddress);
+            }
+            catch (Exception exception) when (exception is HttpRequestException || exception is XmlException
+                || exception is FormatException || exception is ArgumentException || exception is InvalidOperationException
+                || exception is TaskCanceledException)
+            {
+                failure = exception.Message;
             }
             var updateViewModel = new UpdateViewModel();
             if (model == null)
-                updateViewModel.CurrentUpdateViewModel = new UpdateFailedViewModel();
+                updateViewModel.CurrentUpdateViewModel = new UpdateCheckedViewModel(failure);
             else if (model.LastVersion > App.CurrentVersion)
                 updateViewModel.CurrentUpdateViewModel = new UpdateAvailableViewModel(model, model.IsMandatory);
             else
-                updateViewModel.CurrentUpdateViewModel = new UpdateInstaledViewModel();
+                updateViewModel.CurrentUpdateViewModel = new UpdateCheckedViewModel(App.CurrentVersion.ToString());
             return updateViewModel;
         }
     }
