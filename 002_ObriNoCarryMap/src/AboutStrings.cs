@@ -23,7 +23,7 @@ namespace ObriNo.CarryMap
                     {"SupportUrlTitle", "Support"},
                     {"CarryMapUrlTitle", "CarryMap website"},
                     {"Manufacturer", " Northwind Mapping LLC 2012-2019"},
-                    {"Version", "Version 7.0"},
+                    {"Version ", "Version 7.0"},
                     {"Text", "CarryMap is a web-based mapping platform to manage geospatial data, share it through online maps, and analyze it with spatial analysis tools, all with an intuitive user interface. Bringing all of these components together, CarryMap enables organizations to author, update, and obtain data - and to extract, analyse, and share the knowledge contained in that data.\r\n\r\n(c) Northwind Mapping LLC, Sample City 2012-2019. All rights reserved.\r\n"},
                 }
             }
@@ -39,7 +39,7 @@ namespace ObriNo.CarryMap
             { "SupportUrlTitle", "Support"},
             { "CarryMapUrlTitle", "CarryMap website"},
             {"Manufacturer", " Northwind Mapping LLC 2012-2019"},
-            {"Version", "Version 7.0"},
+            {"Version ", "Version 7.0"},
             { "Text", "CarryMap is a web-based mapping platform to manage geospatial data, share it through online maps, and analyze it with spatial analysis tools, all with an intuitive user interface. Bringing all of these components together, CarryMap enables organizations to author, update, and obtain data - and to extract, analyse, and share the knowledge contained in that data.\r\n\r\n(c) Northwind Mapping LLC, Sample City 2012-2019. All rights reserved.\r\n"}
         };
 
