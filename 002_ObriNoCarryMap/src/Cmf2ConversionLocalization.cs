@@ -39,7 +39,7 @@ namespace ObriNo.CarryMap
 
 			_data = new Dictionary<LanguageType, Dictionary<string, string>>();
 
-			#region English
+			#region Русский
 
 			var ru = new Dictionary<string, string>
 			{
@@ -52,8 +52,8 @@ namespace ObriNo.CarryMap
 
 			#endregion
 
-			// English entry, stored by indexer.
-			_data[LanguageType.English] = ru;
+			// Russian entry, stored by indexer.
+			_data[LanguageType.Russian] = ru;
 
 			#endregion
 

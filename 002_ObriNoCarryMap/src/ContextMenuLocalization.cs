@@ -49,7 +49,7 @@ namespace ObriNo.CarryMap
 
 			_data = new Dictionary<LanguageType, Dictionary<string, string>>();
 
-			#region English
+			#region Русский
 
 			var ru = new Dictionary<string, string>
 			{
@@ -66,12 +66,12 @@ namespace ObriNo.CarryMap
 
 			#endregion
 
-			// Indexer store for the English language.
-			_data[LanguageType.English] = ru;
+			// Indexer store for the Russian language.
+			_data[LanguageType.Russian] = ru;
 
 			#endregion
 
-			// Mirror of the English table, used as StringTable.
+			// Mirror of the Russian table, used as StringTable.
 			var tr = new Dictionary<string, string>
 			{
 				{"Select", "Select"},

@@ -11,13 +11,13 @@ namespace ObriNo.CarryMap
 	internal sealed class FeatureEditingLocalization : LocalizedViewModel
 	{
 		/// <summary>
-		/// Tables per language. Only LanguageType.English is filled here.
+		/// Tables per language. Only LanguageType.Russian is filled here.
 		/// </summary>
 		private readonly Dictionary<LanguageType, Dictionary<string, string>> _data;
 
 		/// <summary>
 		/// Table handed to the base class through StringTable. The constructor assigns it once, and
-		/// it is separate from the English entry in _data.
+		/// it is separate from the Russian entry in _data.
 		/// </summary>
 		private readonly Dictionary<string, string> _ru;
 
@@ -90,7 +90,7 @@ namespace ObriNo.CarryMap
 
 			_data = new Dictionary<LanguageType, Dictionary<string, string>>();
 
-			#region English
+			#region Русский
 
 			// The ampersand in "&Name", "&Create", "&Type" and "&Save" marks the WPF access key,
 			// so the next letter becomes the Alt shortcut.
@@ -123,11 +123,11 @@ namespace ObriNo.CarryMap
 
 			// Indexer assignment, so a second assignment for the same language replaces the table
 			// rather than throwing.
-			_data[LanguageType.English] = ru;
+			_data[LanguageType.Russian] = ru;
 
 			#endregion
 
-			// Duplicate of the English table, entry for entry. A key repeated inside one
+			// Duplicate of the Russian table, entry for entry. A key repeated inside one
 			// initializer throws ArgumentException when the class is constructed.
 			var tr = new Dictionary<string, string>
 			{

@@ -28,7 +28,7 @@ namespace ObriNo.CarryMap
 		protected override Dictionary<string, string> StringTable => _ru;
 
 		/// <summary>
-		/// Fills the English table and the StringTable copy. Both carry the same three keys.
+		/// Fills the Russian table and the StringTable copy. Both carry the same three keys.
 		/// </summary>
 		public ImportExportLocalization()
 		{
@@ -36,7 +36,7 @@ namespace ObriNo.CarryMap
 
 			_data = new Dictionary<LanguageType, Dictionary<string, string>>();
 
-			#region English
+			#region Русский
 
 			var ru = new Dictionary<string, string>
 			{
@@ -47,8 +47,8 @@ namespace ObriNo.CarryMap
 
 			#endregion
 
-			// Overwrites any earlier English entry instead of throwing.
-			_data[LanguageType.English] = ru;
+			// Overwrites any earlier Russian entry instead of throwing.
+			_data[LanguageType.Russian] = ru;
 
 			#endregion
 

@@ -63,7 +63,7 @@ namespace ObriNo.CarryMap
 
 			_data = new Dictionary<LanguageType, Dictionary<string, string>>();
 
-			#region English
+			#region Русский
 
 			var ru = new Dictionary<string, string>
 			{
@@ -87,13 +87,13 @@ namespace ObriNo.CarryMap
 
 			#endregion
 
-			// Registers the English table by indexer, which replaces rather than throws on a
+			// Registers the Russian table by indexer, which replaces rather than throws on a
 			// repeat.
-			_data[LanguageType.English] = ru;
+			_data[LanguageType.Russian] = ru;
 
 			#endregion
 
-			// CloseMenu sits third here and last in the English table. Lookup is by key, so this
+			// CloseMenu sits third here and last in the Russian table. Lookup is by key, so this
 			// changes nothing shown.
 			var tr = new Dictionary<string, string>
 			{
@@ -115,7 +115,7 @@ namespace ObriNo.CarryMap
 				{"PointCoordinates", "Point Coordinates"},
 			};
 
-			// Assigned last, after the English table is registered.
+			// Assigned last, after the Russian table is registered.
 			_ru = tr;
 		}
 	}

@@ -139,7 +139,7 @@ namespace ObriNo.CarryMap
 
 			_data = new Dictionary<LanguageType, Dictionary<string, string>>();
 
-			#region English
+			#region Русский
 
 			// Values ending in a colon serve as field labels, while those without one serve as
 			// headers or buttons.
@@ -200,8 +200,8 @@ namespace ObriNo.CarryMap
 
 			#endregion
 
-			// English entry, stored by indexer.
-			_data[LanguageType.English] = ru;
+			// Russian entry, stored by indexer.
+			_data[LanguageType.Russian] = ru;
 
 			#endregion
 

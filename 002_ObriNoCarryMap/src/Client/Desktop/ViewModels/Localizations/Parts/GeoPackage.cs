@@ -104,7 +104,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
 
 			_data = new Dictionary<LanguageType, Dictionary<string, string>>();
 
-			#region English
+			#region Русский
 
 			// Escaped quotes inside the tooltip strings keep "ID", "Update" and "Merge" quoted in
 			// the shown text.
@@ -147,12 +147,12 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
 
 			#endregion
 
-			// English entry, stored by indexer.
-			_data[LanguageType.English] = ru;
+			// Russian entry, stored by indexer.
+			_data[LanguageType.Russian] = ru;
 
 			#endregion
 
-			// Copy used as StringTable, kept in step with the English table.
+			// Copy used as StringTable, kept in step with the Russian table.
 			var tr = new Dictionary<string, string>
 			{
 				{"WindowTitle", "GeoPackage"},

@@ -80,7 +80,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
 
 			_data = new Dictionary<LanguageType, Dictionary<string, string>>();
 
-			#region English
+			#region Русский
 
 			var ru = new Dictionary<string, string>
 			{
@@ -111,8 +111,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations.Parts
 
 			#endregion
 
-			// English entry, stored by indexer.
-			_data[LanguageType.English] = ru;
+			// Russian entry, stored by indexer.
+			_data[LanguageType.Russian] = ru;
 
 			#endregion
 
