@@ -227,8 +227,9 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                     }
 
                     // The full extent is read before the base map is swapped, so the view can
-                    // return to the same area under the new map afterwards.
-                    Envelope oldExtend = ActiveMapViewModel.ActiveMap.FullExtent;
+                    // return to the same area under the new map afterwards; with no map open
+                    // there is none.
+                    Envelope oldExtend = ActiveMapViewModel?.ActiveMap.FullExtent;
 
                     if (old != null)
                     {
@@ -259,9 +260,9 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                         _coreMaps.Insert(0, value);
 
 
-                    // ChangeRoot is skipped until IsInit is set, so a selection made during
-                    // start-up does not rebuild the root.
-                    if (IsInit)
+                    // ChangeRoot starts the view on the new root once a map has started it, and
+                    // at once while no map is open, so a basemap alone shows.
+                    if (IsInit || ActiveMapViewModel == null)
                         await ChangeRoot();
 
                     // The map view takes the new basemap's renderers in place of the old one's.
@@ -278,7 +279,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
                     // The choice is stored in the project only when the active map is a project
                     // and a project is loaded.
-                    if (mapViewModel.IsProject && CarryProject.Current != null)
+                    if (mapViewModel?.IsProject == true && CarryProject.Current != null)
                         CarryProject.Current.SaveBaseLayer(SelectedBaseMap?.StoredLayer);
 
                 });
