@@ -17,9 +17,9 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         public SpatialReference SpatialReference => ActiveMap.SpatialReference;
 
         /// <summary>
-        /// True when the map holds a feature layer.
+        /// True when the map holds a layer drawn from a vector tile service.
         /// </summary>
-        public bool IsContainVectorLayer => ActiveMap.Layers.OfType<FeatureLayer>().Any();
+        public bool IsContainVectorLayer => ActiveMap.Layers.OfType<MapServiceLayer>().Any(layer => (layer.Service as Alravex.eLiteMap.Services.TileMapService)?.IsVector == true);
 
         /// <summary>
         /// The extent the map view shows; setting it moves the view there.
