@@ -120,11 +120,11 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Maps.Basemaps
         }
 
         /// <summary>
-        /// The built-in WMS base maps cannot be removed from the list.
+        /// Every WMS basemap is one the user added, so it can be taken off the list.
         /// </summary>
         public override bool IsDeletable
         {
-            get { return false; }
+            get { return true; }
         }
 
         public override StoredBaseLayer StoredLayer
