@@ -1,6 +1,7 @@
 using System.Linq;
 using Alravex.eLiteMap.Carto;
 using Alravex.eLiteMap.Geometry;
+using ObriNo.CarryMap.Client.Desktop.Models;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
@@ -10,6 +11,10 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     /// </summary>
     internal sealed class MapViewModel : MapApiViewModelBase
     {
+        public MapViewModel(MapViewLightApiModel mapViewLightApiModel) : base(mapViewLightApiModel)
+        {
+        }
+
         public Map ActiveMap { get; set; }
 
         public bool IsProject { get; set; }

@@ -44,7 +44,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             _sourceMaps.Add(map);
             if (engineMap != null)
             {
-                ActiveMapViewModel = new MapViewModel { ActiveMap = engineMap, IsProject = CarryProject.Current != null };
+                ActiveMapViewModel = new MapViewModel(MapViewLightApiModel) { ActiveMap = engineMap, IsProject = CarryProject.Current != null };
                 _coreMaps.Add(new CoreMapHost(map, engineMap, map is GpkgMap));
                 EnsureGraphicNotes();
             }
