@@ -46,11 +46,12 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                     continue;
                 }
                 var sourceInfo = new SourceExtension.SourceInfo(file, SourceExtension.GetSourceType(file));
+                // The project is there before the map opens, so the map opens as a project's map.
+                var project = CarryProject.Current ?? (CarryProject.Current = new CMProject { Uid = Guid.NewGuid(), Layers = new List<StoredLayer>() });
                 var map = await OpenMapAsync(sourceInfo);
                 if (map == null)
                     continue;
                 var name = Path.GetFileNameWithoutExtension(file);
-                var project = CarryProject.Current ?? (CarryProject.Current = new CMProject { Uid = Guid.NewGuid(), Layers = new List<StoredLayer>() });
                 if (project.FilePath == null)
                     project.FilePath = Path.Combine(UserFiles.ProjectsFolder, name + SourceExtension.CMPROJ_EXTENTION);
                 if (project.Layers == null)
