@@ -53,7 +53,13 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                     continue;
                 var name = Path.GetFileNameWithoutExtension(file);
                 if (project.FilePath == null)
-                    project.FilePath = Path.Combine(UserFiles.ProjectsFolder, name + SourceExtension.CMPROJ_EXTENTION);
+                {
+                    // An earlier project of the map's name keeps its file; the new one is numbered.
+                    var fileName = name;
+                    for (var number = 2; File.Exists(Path.Combine(UserFiles.ProjectsFolder, fileName + SourceExtension.CMPROJ_EXTENTION)); number++)
+                        fileName = $"{name} ({number})";
+                    project.FilePath = Path.Combine(UserFiles.ProjectsFolder, fileName + SourceExtension.CMPROJ_EXTENTION);
+                }
                 if (project.Layers == null)
                     project.Layers = new List<StoredLayer>();
                 project.Layers.Add(new StoredLayer { Name = name, Source = file, IsVisible = true, Uid = map.Uid, UidString = map.Uid.ToString() });
