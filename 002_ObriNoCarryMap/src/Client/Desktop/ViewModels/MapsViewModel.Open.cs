@@ -69,13 +69,14 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         }
 
         /// <summary>
-        /// Makes the project current and opens the maps it names; one that does not open stays
-        /// listed as a stored map. The entries of single layers (those with an id) are no maps:
-        /// the legend puts their filters back onto the layers.
+        /// Closes the maps open before, makes the project current and opens the maps it names; one
+        /// that does not open stays listed as a stored map. The entries of single layers (those
+        /// with an id) are no maps: the legend puts their filters back onto the layers.
         /// </summary>
         public async Task OpenProjectAsync(string filePath)
         {
             var project = CMProject.Load(filePath);
+            await CloseMapsAsync();
             CarryProject.Current = project;
             var layers = project.Layers ?? new List<StoredLayer>();
             foreach (var layer in layers.Where(layer => layer.Id == null))
@@ -85,6 +86,26 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             }
             await RootMapViewModel.SelectStoredBaseMap(project.BaseMap);
             await AppViewModel.Instance.RecentsViewModel.AddAsync(project, layers.Select(layer => SourceExtension.GetSourceType(layer.Source)).FirstOrDefault());
+        }
+
+        /// <summary>
+        /// Takes the open maps off the map view, the legend and the root map, and the adapters
+        /// forget them; the basemap stays.
+        /// </summary>
+        private Task CloseMapsAsync()
+        {
+            return _mapsLock.RunAsync(() =>
+            {
+                foreach (var renderer in _rendererMaps?.Keys ?? Enumerable.Empty<DynamicMapRenderer>())
+                    MapViewLightApi?.RemoveRenderer(renderer);
+                _rendererMaps?.Clear();
+                _maps.Clear();
+                foreach (var adapter in _adapters)
+                    adapter.Reset();
+                RootMapViewModel.RemoveSourceMaps();
+                MapViewLightApi?.Refresh();
+                return Task.FromResult(0);
+            });
         }
 
         /// <summary>

@@ -88,7 +88,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 
         public void Dispose()
         {
-            _sourceMaps?.ForEach(map => map.Dispose());
+            RemoveSourceMaps();
             foreach (var map in _coreMaps.OfType<IDisposable>())
                 map.Dispose();
         }

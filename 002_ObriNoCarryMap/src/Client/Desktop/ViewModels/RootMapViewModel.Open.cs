@@ -51,6 +51,22 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             NotifyChanged(nameof(SourceMaps));
         }
 
+        /// <summary>
+        /// Takes the opened maps off the root map and the legend and closes them; the basemap
+        /// stays, and the next map opened starts the view again.
+        /// </summary>
+        public void RemoveSourceMaps()
+        {
+            _sourceMaps.ForEach(map => map.Dispose());
+            _sourceMaps.Clear();
+            foreach (var host in _coreMaps.OfType<CoreMapHost>().ToArray())
+                _coreMaps.Remove(host);
+            ActiveMapViewModel = null;
+            SelectedItems = null;
+            IsInit = false;
+            NotifyChanged(nameof(SourceMaps));
+        }
+
         public void OpenMapInfo()
         {
             var provider = ActiveMapProvider;
