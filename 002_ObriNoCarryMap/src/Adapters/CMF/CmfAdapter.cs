@@ -72,16 +72,24 @@ namespace ObriNo.CarryMap.Adapters.CMF
         }
 
         /// <summary>
-        /// The engine decides: with no password first, and while it refuses (password, device or
-        /// dates), the password window asks again until the engine answers Ok or the user gives up.
+        /// The engine decides: with no password first, and while it asks for a password, the
+        /// password window asks again until the engine no longer does or the user gives up. A
+        /// refusal for the device or the dates is told by the engine's name for it, since the
+        /// localization holds no text for these.
         /// </summary>
         private static bool Authorize(MapCatalog catalog, string mapName)
         {
-            if (catalog.Authorize(null, App.DeviceID) == AuthorizationResult.Ok)
-                return true;
-            var window = new PasswordWindow { Owner = App.RootWindow };
-            window.DataContext = new PasswordViewModel(mapName, password => catalog.Authorize(password, App.DeviceID) == AuthorizationResult.Ok, window);
-            return window.ShowDialog() == true;
+            var result = catalog.Authorize(null, App.DeviceID);
+            if (result == AuthorizationResult.PasswordRequired || result == AuthorizationResult.InvalidPassword)
+            {
+                var window = new PasswordWindow { Owner = App.RootWindow };
+                window.DataContext = new PasswordViewModel(mapName, password => (result = catalog.Authorize(password, App.DeviceID)) != AuthorizationResult.PasswordRequired && result != AuthorizationResult.InvalidPassword, window);
+                if (window.ShowDialog() != true)
+                    return false;
+            }
+            if (result != AuthorizationResult.Ok)
+                System.Windows.MessageBox.Show(result.ToString(), mapName);
+            return result == AuthorizationResult.Ok;
         }
 
         /// <summary>
