@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using Alravex.eLiteMap.Carto;
+using ObriNo.CarryMap.Adapters.Common.Carto;
 using ObriNo.CarryMap.Client.Desktop.Project;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Legend;
 using ObriNo.CarryMap.Engine.Common;
@@ -12,7 +13,7 @@ using ObriNo.CarryMap.Engine.Project;
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
     /// <summary>
-    /// The layers of the map the view shows, the top one first, as the legend's tree lists them.
+    /// The layers of the maps opened, the top one first, as the legend's tree lists them.
     /// </summary>
     internal sealed partial class RootLegendViewModel
     {
@@ -49,11 +50,6 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             }
         }
 
-        private Map ActiveMap
-        {
-            get { return _rootMapViewModel?.ActiveMapViewModel?.ActiveMap; }
-        }
-
         private void OnRootMapChanged()
         {
             _rootMapViewModel.PropertyChanged += OnRootMapPropertyChanged;
@@ -67,23 +63,24 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         }
 
         /// <summary>
-        /// Builds the entries from the engine map; a layer the project keeps brings back its
-        /// stored state, the filter among it.
+        /// Builds the entries from the engine maps of the core maps, the one opened last first; a
+        /// layer the project keeps brings back its stored state, the filter among it.
         /// </summary>
         public void Reload()
         {
             _layers.Clear();
-            var map = ActiveMap;
-            if (map == null)
-                return;
             var storedLayers = CarryProject.Current?.Layers;
-            // A layer the project does not keep comes from the map file the view shows.
-            var source = (_rootMapViewModel.ActiveMapProvider as ISourceInfo)?.Source ?? _rootMapViewModel.SourceMaps.OfType<ISourceInfo>().LastOrDefault()?.Source;
-            foreach (var layer in map.Layers.Reverse())
+            foreach (var host in _rootMapViewModel.CoreMaps.OfType<ICoreMapProvider>().Reverse())
             {
-                var storedLayer = storedLayers?.FirstOrDefault(stored => stored.Id == layer.Uid)
-                    ?? new StoredLayer { Name = layer.Name, Id = layer.Uid, Source = source, IsVisible = layer.IsVisible };
-                _layers.Add(new LayerViewModel(map, layer, storedLayer));
+                var map = host.Map;
+                // A layer the project does not keep comes from the file its map was opened from.
+                var source = host.SourceInfo?.Source;
+                foreach (var layer in map.Layers.Reverse())
+                {
+                    var storedLayer = storedLayers?.FirstOrDefault(stored => stored.Id == layer.Uid)
+                        ?? new StoredLayer { Name = layer.Name, Id = layer.Uid, Source = source, IsVisible = layer.IsVisible };
+                    _layers.Add(new LayerViewModel(map, layer, storedLayer));
+                }
             }
         }
 
@@ -108,17 +105,21 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         }
 
         /// <summary>
-        /// The legend lists the layers top first, the map draws them bottom first.
+        /// The legend lists the layers top first, the map draws them bottom first; a layer moves
+        /// among the layers of its own map, which the legend lists together.
         /// </summary>
         private void MoveSelectedLayer(ValueChangedEventArgs<int> args)
         {
             var layer = _rootMapViewModel?.SelectedItems?.OfType<LayerViewModel>().FirstOrDefault();
-            var map = ActiveMap;
-            if (layer == null || map == null || args.Value < 0 || args.Value >= _layers.Count)
+            if (layer == null || args.Value < 0 || args.Value >= _layers.Count)
+                return;
+            var map = layer.Map;
+            var position = args.Value - _layers.IndexOf(_layers.OfType<LayerViewModel>().First(entry => entry.Map == map));
+            if (position < 0 || position >= map.Layers.Count)
                 return;
             _layers.Move(_layers.IndexOf(layer), args.Value);
             map.Layers.Remove(layer.Layer);
-            map.Layers.Insert(map.Layers.Count - args.Value, layer.Layer);
+            map.Layers.Insert(map.Layers.Count - position, layer.Layer);
             App.MapsViewModel.MapViewLightApi?.Refresh();
         }
     }

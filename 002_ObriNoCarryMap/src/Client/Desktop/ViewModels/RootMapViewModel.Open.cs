@@ -44,8 +44,9 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             _sourceMaps.Add(map);
             if (engineMap != null)
             {
-                ActiveMapViewModel = new MapViewModel(MapViewLightApiModel) { ActiveMap = engineMap, IsProject = CarryProject.Current != null };
+                // The core map comes first, so the legend lists it when the shown map changes.
                 _coreMaps.Add(new CoreMapHost(map, engineMap, map is GpkgMap));
+                ActiveMapViewModel = new MapViewModel(MapViewLightApiModel) { ActiveMap = engineMap, IsProject = CarryProject.Current != null };
                 EnsureGraphicNotes();
             }
             NotifyChanged(nameof(SourceMaps));

@@ -32,6 +32,14 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels.Legend
         }
 
         /// <summary>
+        /// The engine map the layer belongs to.
+        /// </summary>
+        public Map Map
+        {
+            get { return _map; }
+        }
+
+        /// <summary>
         /// The layer's legend, shown under it in the legend and printed with the map; built on
         /// first use and again after the properties window changed the layer.
         /// </summary>
