@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Threading.Tasks;
 using Alravex.eLiteMap.Geometry;
@@ -54,16 +55,23 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         }
 
         /// <summary>
-        /// Makes the first core map, the basemap when there is one, the root and starts it on the
-        /// map view, keeping the scale.
+        /// Makes the first core map, the basemap when there is one, the root whenever the core
+        /// maps change: a map opened or closed, a basemap chosen.
+        /// </summary>
+        private void OnCoreMapsChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            RootMap = _coreMaps.FirstOrDefault();
+            NotifyChanged(nameof(RootMap));
+            NotifyChanged(nameof(MapTitle));
+        }
+
+        /// <summary>
+        /// Starts the root on the map view, keeping the scale.
         /// </summary>
         private Task ChangeRoot()
         {
-            RootMap = _coreMaps.FirstOrDefault();
             if (RootMap != null && MapViewLightApi != null)
                 RootMap.Init(MapViewLightApi, null, true);
-            NotifyChanged(nameof(RootMap));
-            NotifyChanged(nameof(MapTitle));
             return Task.FromResult(0);
         }
 

@@ -15,6 +15,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         public RootMapViewModel(MapViewLightApiModel mapViewLightApiModel) : base(mapViewLightApiModel)
         {
             _coreMaps = new ObservableCollection<IMapParameters>();
+            _coreMaps.CollectionChanged += OnCoreMapsChanged;
             _sourceMaps = new List<IMap>();
 
             _rootSearchViewModel = new RootSearchViewModel(this, mapViewLightApiModel);
