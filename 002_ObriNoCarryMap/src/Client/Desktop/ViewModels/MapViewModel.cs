@@ -1,6 +1,7 @@
 using System.Linq;
 using Alravex.eLiteMap.Carto;
 using Alravex.eLiteMap.Geometry;
+using ObriNo.CarryMap.Client.Desktop.Models;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
@@ -10,6 +11,10 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
     /// </summary>
     internal sealed class MapViewModel : MapApiViewModelBase
     {
+        public MapViewModel(MapViewLightApiModel mapViewLightApiModel) : base(mapViewLightApiModel)
+        {
+        }
+
         public Map ActiveMap { get; set; }
 
         public bool IsProject { get; set; }
@@ -17,9 +22,9 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         public SpatialReference SpatialReference => ActiveMap.SpatialReference;
 
         /// <summary>
-        /// True when the map holds a feature layer.
+        /// True when the map holds a layer drawn from a vector tile service.
         /// </summary>
-        public bool IsContainVectorLayer => ActiveMap.Layers.OfType<FeatureLayer>().Any();
+        public bool IsContainVectorLayer => ActiveMap.Layers.OfType<MapServiceLayer>().Any(layer => (layer.Service as Alravex.eLiteMap.Services.TileMapService)?.IsVector == true);
 
         /// <summary>
         /// The extent the map view shows; setting it moves the view there.

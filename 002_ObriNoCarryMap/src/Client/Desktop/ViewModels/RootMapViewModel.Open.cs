@@ -44,10 +44,27 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             _sourceMaps.Add(map);
             if (engineMap != null)
             {
-                ActiveMapViewModel = new MapViewModel { ActiveMap = engineMap, IsProject = CarryProject.Current != null };
+                // The core map comes first, so the legend lists it when the shown map changes.
                 _coreMaps.Add(new CoreMapHost(map, engineMap, map is GpkgMap));
+                ActiveMapViewModel = new MapViewModel(MapViewLightApiModel) { ActiveMap = engineMap, IsProject = CarryProject.Current != null };
                 EnsureGraphicNotes();
             }
+            NotifyChanged(nameof(SourceMaps));
+        }
+
+        /// <summary>
+        /// Takes the opened maps off the root map and the legend and closes them; the basemap
+        /// stays, and the next map opened starts the view again.
+        /// </summary>
+        public void RemoveSourceMaps()
+        {
+            _sourceMaps.ForEach(map => map.Dispose());
+            _sourceMaps.Clear();
+            foreach (var host in _coreMaps.OfType<CoreMapHost>().ToArray())
+                _coreMaps.Remove(host);
+            ActiveMapViewModel = null;
+            SelectedItems = null;
+            IsInit = false;
             NotifyChanged(nameof(SourceMaps));
         }
 
