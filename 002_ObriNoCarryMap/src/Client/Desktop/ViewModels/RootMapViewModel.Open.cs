@@ -53,8 +53,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         }
 
         /// <summary>
-        /// Takes the opened maps off the root map and the legend and closes them; the basemap
-        /// stays, and the next map opened starts the view again.
+        /// Takes the opened maps off the root map and the legend and closes them, and their notes
+        /// off the view; the basemap stays, and the next map opened starts the view again.
         /// </summary>
         public void RemoveSourceMaps()
         {
@@ -65,6 +65,10 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             ActiveMapViewModel = null;
             SelectedItems = null;
             IsInit = false;
+            // Their notes go with them.
+            _graphicNoteViewModel?.Dispose();
+            _graphicNoteViewModel = null;
+            NotifyChanged(nameof(GraphicNoteViewModel));
             NotifyChanged(nameof(SourceMaps));
         }
 
