@@ -419,7 +419,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// This is the identify tab shown beside the search and legend tabs. It always reports
         /// valid with no error text.
         /// </summary>
-        public class IdentifyTab : AppViewModelBase, ITabViewModel
+        internal class IdentifyTab : AppViewModelBase, ITabViewModel
         {
             public string HeadName
             {
