@@ -90,6 +90,12 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                     OnClearSearchResults?.Invoke(this, EventArgs.Empty);
             }, result => result != null);
             _cancelSearchCommand = RelayCommand.Create(() => _cancellationTokenSource?.Cancel(), () => IsSearching);
+            // With the last result the typed point's marker goes too.
+            OnClearSearchResults += (sender, e) =>
+            {
+                _graphicsRenderer?.RemoveAllElements();
+                _rendererMapView?.Refresh();
+            };
         }
 
         /// <summary>
