@@ -69,6 +69,15 @@ namespace Alravex.eLiteMap.Search
 		}
 
 		/// <summary>
+		/// Initializes an instance of SearchResult for a found feature, with the feature's caption.
+		/// </summary>
+		public SearchResult(FeatureLayer featureLayer, long oid, string caption)
+			: this(featureLayer, oid)
+		{
+			Caption = caption;
+		}
+
+		/// <summary>
 		/// TCX.25284.2: Gets the Oid of the row represented by the search result.
 		/// </summary>
 		public long Oid

@@ -64,7 +64,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                         {
                             token.ThrowIfCancellationRequested();
                             if (row.Oid.HasValue && textFields.Any(name => (row[name] as string)?.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0))
-                                results.Add(new SearchResultViewModel(new SearchResult(layer, row.Oid.Value), host.IsEditable));
+                                results.Add(new SearchResultViewModel(new SearchResult(layer, row.Oid.Value, layer.GetCaption(row.Oid.Value)), host.IsEditable));
                         }
                     }
                 }
