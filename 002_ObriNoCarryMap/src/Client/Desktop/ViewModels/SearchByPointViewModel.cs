@@ -37,7 +37,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 {
                     token.ThrowIfCancellationRequested();
                     var map = host.CoreMapProvider.Map;
-                    var mapPoint = point.Value.Project(SpatialReference.WGS84, map.SpatialReference);
+                    var mapPoint = point.Value.Project(SpatialReference.WGS84, transformation.SpatialReference);
                     results.AddRange(map.Identify(mapPoint, transformation)
                         .Select(row => new SearchResultViewModel(new SearchResult(row), host.IsEditable)));
                 }
