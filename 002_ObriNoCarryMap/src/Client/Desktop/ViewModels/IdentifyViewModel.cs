@@ -166,7 +166,9 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 			EditViewModel.EditFinished += (sender, e) =>
 			{
 				EditViewModel = null;
-				ShowFeature(CurrentFeatureIndex);
+				// A saved or deleted feature is drawn anew; a deleted one has left the list.
+				MapViewLightApi?.Refresh();
+				ShowFeature(Math.Min(CurrentFeatureIndex, TotalCount - 1));
 			};
 			OnPropertyChanged(nameof(EditViewModel));
 		}
@@ -607,18 +609,21 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 		#endregion // Команды
 
 		/// <summary>
-		/// Removes the identified feature from its layer's feature class.
+		/// Removes the identified feature from its layer's feature class, and from the list the
+		/// edit card shares with the card.
 		/// </summary>
-		protected override Task<bool> DeleteFeature()
+		protected override async Task<bool> DeleteFeature()
 		{
-			var result = IdentifiedFeature.Result;
-			return Task.Run(() =>
+			var feature = IdentifiedFeature;
+			var result = feature.Result;
+			await Task.Run(() =>
 			{
 				var filter = new QueryFilter();
 				filter.AddOID(result.Oid);
 				result.Layer.FeatureClass.Delete(filter);
-				return true;
 			});
+			SearchResults.Remove(feature);
+			return true;
 		}
 
 		/// <summary>
