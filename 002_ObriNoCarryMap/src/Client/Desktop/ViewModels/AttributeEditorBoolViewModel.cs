@@ -8,6 +8,13 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         Field _field;
         Tuple<object, string>[] _defaultValues;
 
+        public AttributeEditorBoolViewModel(Field field, object value) : base(field, value)
+        {
+            _field = field;
+            var texts = Application.Current.Localization.ClientDesktop;
+            _defaultValues = new[] { Tuple.Create<object, string>(true, texts.YesButton), Tuple.Create<object, string>(false, texts.NoButton) };
+        }
+
         /// <summary>
         /// Each pair holds a stored value and the text shown for it.
         /// </summary>

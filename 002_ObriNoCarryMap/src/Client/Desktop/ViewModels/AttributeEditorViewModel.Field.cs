@@ -19,5 +19,28 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             _showName = true;
             _isValid = true;
         }
+
+        /// <summary>
+        /// The editor the field's type picks: a yes/no choice for a boolean, a date picker for a
+        /// date, text for the rest (a number field reads its text as a number).
+        /// </summary>
+        public static AttributeEditorViewModel Create(Field field, object value, bool isEditable)
+        {
+            AttributeEditorViewModel editor;
+            switch (field.Type)
+            {
+                case FieldType.Boolean:
+                    editor = new AttributeEditorBoolViewModel(field, value);
+                    break;
+                case FieldType.Date:
+                    editor = new AttributeEditorDateViewModel(field, value);
+                    break;
+                default:
+                    editor = new AttributeEditorViewModel(field, value);
+                    break;
+            }
+            editor.IsEditable = isEditable;
+            return editor;
+        }
     }
 }

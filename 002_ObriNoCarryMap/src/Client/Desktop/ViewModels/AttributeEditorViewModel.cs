@@ -1,6 +1,7 @@
 using Alravex.eLiteMap.Geodatabase;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
@@ -56,7 +57,42 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// </summary>
         public bool IsChanged { get => !Equals(_initialValue, _value); }
 
-        public virtual object Value { get => _value; set => _value = value; }
+        /// <summary>
+        /// Text typed for a number field is read as a number of the field's type, an empty text as
+        /// no value; text that is no number throws, so the binding keeps the value before.
+        /// </summary>
+        public virtual object Value
+        {
+            get => _value;
+            set => _value = value is string text && NumberType != TypeCode.Empty
+                ? (string.IsNullOrWhiteSpace(text) ? null : Convert.ChangeType(text, NumberType, CultureInfo.CurrentCulture))
+                : value;
+        }
+
+        /// <summary>
+        /// The number type of a number field; Empty for the other fields.
+        /// </summary>
+        TypeCode NumberType
+        {
+            get
+            {
+                switch (_field?.Type)
+                {
+                    case FieldType.SmallInteger:
+                        return TypeCode.Int16;
+                    case FieldType.Integer:
+                        return TypeCode.Int32;
+                    case FieldType.BigInteger:
+                        return TypeCode.Int64;
+                    case FieldType.Single:
+                        return TypeCode.Single;
+                    case FieldType.Double:
+                        return TypeCode.Double;
+                    default:
+                        return TypeCode.Empty;
+                }
+            }
+        }
 
         public virtual string DisplayValue { get => Value?.ToString(); }
 

@@ -36,7 +36,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             var featureClass = featureLayer.FeatureClass;
             Attributes = new ObservableCollection<AttributeEditorViewModel>(featureClass.Fields
                 .Where(field => field.Name != featureClass.OIDFieldName && field.Name != featureClass.ShapeFieldName)
-                .Select(field => new AttributeEditorViewModel(field, null) { IsEditable = true }));
+                .Select(field => AttributeEditorViewModel.Create(field, null, true)));
         }
 
         #region Properties

@@ -85,7 +85,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 			_initialGeometry = Geometry;
 			Attributes = new ObservableCollection<AttributeEditorViewModel>(featureClass.Fields
 				.Where(field => field.Type != FieldType.Geometry && field.Name != featureClass.OIDFieldName)
-				.Select(field => new AttributeEditorViewModel(field, row[field.Name]) { IsEditable = true }));
+				.Select(field => AttributeEditorViewModel.Create(field, row[field.Name], true)));
 		}
 
 		/// <summary>

@@ -2,7 +2,7 @@ using System.Windows.Controls;
 
 namespace ObriNo.CarryMap.Client.Desktop.Views
 {
-    public class AttributeEditorControl : Control
+    public class AttributeEditorControl : Controls.ControlBase
     {
     }
 }
