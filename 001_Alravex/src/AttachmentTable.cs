@@ -67,6 +67,14 @@ internal class AttachmentTable : RefCountedNativeObject
     }
   }
 
+  /// <summary>
+  /// The content of the attachment row id, read from its data field.
+  /// </summary>
+  public Stream GetAttachmentData(long id)
+  {
+    return GetAttachmentDataByGdbValue(Table.GetRow(id)[DataFieldName]);
+  }
+
   public void DeleteAttachment(long oid, long objectId)
   {
     NativeRuntime.GetBridge().AttachmentTable_deleteRow(this, oid, objectId);

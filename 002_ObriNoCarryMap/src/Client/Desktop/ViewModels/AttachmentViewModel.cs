@@ -1,8 +1,10 @@
 using Alravex.eLiteMap.Display;
+using Alravex.eLiteMap.Geodatabase;
 using ObriNo.CarryMap.Client.Desktop.Properties;
 using ObriNo.CarryMap.Client.Desktop.Tools;
 using ObriNo.CarryMap.Client.Desktop.ViewModels.Localizations;
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using ObriNo.CarryMap.Client.Desktop.Extensions;
@@ -29,6 +31,58 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         string _workspacePath;
         string _previewFile;
         AttachmentType _type;
+        readonly Func<Stream> _readContent;
+
+        /// <summary>
+        /// An attachment stored with the feature; its content is read when it is opened.
+        /// </summary>
+        public AttachmentViewModel(Attachment attachment, Func<Stream> readContent, EventHandler onAttachmentChanged)
+            : this(onAttachmentChanged)
+        {
+            Attachment = attachment;
+            _readContent = readContent;
+            fileName = attachment.Name;
+            _mimeType = attachment.ContentType;
+            _size = attachment.Size;
+        }
+
+        /// <summary>
+        /// A file to attach: it is stored when the card is saved, and opens from where it is.
+        /// </summary>
+        public AttachmentViewModel(string filePath, EventHandler onAttachmentChanged)
+            : this(onAttachmentChanged)
+        {
+            fileName = Path.GetFileName(filePath);
+            _previewFile = filePath;
+            _exploredSize = new FileInfo(filePath).Length;
+            _isLoaded = true;
+        }
+
+        /// <summary>
+        /// Remove marks the attachment to be removed when the card is saved, and a second time
+        /// takes the mark back; either way the card hears of the change.
+        /// </summary>
+        AttachmentViewModel(EventHandler onAttachmentChanged)
+        {
+            OnAttachmentChanged = onAttachmentChanged;
+            _removeAttachmentCommand = new DelegateCommand(() =>
+            {
+                IsRemoved = !IsRemoved;
+                OnAttachmentChanged?.Invoke(this, EventArgs.Empty);
+            });
+            _loadAttachmentCommand = new DelegateCommand(LoadAttachment);
+        }
+
+        /// <summary>
+        /// The stored attachment; null for a file not stored yet.
+        /// </summary>
+        public Attachment Attachment { get; }
+
+        /// <summary>
+        /// The file on disk: the file to attach, or the preview of a stored attachment once it
+        /// was opened.
+        /// </summary>
+        public string PreviewFile => _previewFile;
         /// <summary>
         /// Gets or sets the type.
         /// </summary>
@@ -85,6 +139,27 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// An attachment whose file has one of the image extensions.
         /// </summary>
         public bool IsImage => FileName != null && _image.Contains(Path.GetExtension(FileName).ToLowerInvariant());
+
+        /// <summary>
+        /// Opens the file with its program; a stored attachment is first read into a preview file
+        /// of its name in a new temporary folder.
+        /// </summary>
+        void LoadAttachment()
+        {
+            if (!_isLoaded)
+            {
+                var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(folder);
+                _previewFile = Path.Combine(folder, FileName);
+                using (var content = _readContent())
+                using (var file = File.Create(_previewFile))
+                    content.CopyTo(file);
+                _exploredSize = new FileInfo(_previewFile).Length;
+                _isLoaded = true;
+                NotifyPropertyChanged(nameof(Size));
+            }
+            Process.Start(_previewFile);
+        }
     }
 
 }

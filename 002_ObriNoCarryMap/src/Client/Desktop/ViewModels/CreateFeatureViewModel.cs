@@ -19,7 +19,6 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         CreateFeatureInLayerViewModel _createFeatureInLayerViewModel;
         ObservableCollection<FeatureLayer> _featureLayers;
         FeatureLayer _featureLayer;
-        readonly List<string> _attachmentFiles = new List<string>();
 
         #endregion
 
@@ -37,6 +36,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             Attributes = new ObservableCollection<AttributeEditorViewModel>(featureClass.Fields
                 .Where(field => field.Name != featureClass.OIDFieldName && field.Name != featureClass.ShapeFieldName)
                 .Select(field => AttributeEditorViewModel.Create(field, null, true)));
+            _attachments = new ObservableCollection<AttachmentViewModel>();
         }
 
         #region Properties
@@ -80,21 +80,24 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 attributes[fields[i]] = values[i];
             attributes[featureClass.ShapeFieldName] = Geometry;
             var className = (FeatureLayer.FeatureClassName as DatasetName)?.Name;
+            var filePaths = _attachments.Where(attachment => !attachment.IsRemoved).Select(attachment => attachment.PreviewFile).ToList();
             return Task.Run(() =>
             {
                 var oid = featureClass.Insert(attributes, null);
-                foreach (var filePath in _attachmentFiles)
+                foreach (var filePath in filePaths)
                     featureClass.AddAttachment(className, oid, Path.GetFileName(filePath), MimeTypeTool.GetMimeType(filePath), File.OpenRead(filePath));
                 return oid;
             });
         }
 
         /// <summary>
-        /// The files are attached to the new feature when it is saved.
+        /// The files are shown, and attached to the new feature when it is saved.
         /// </summary>
         protected override Task<bool> AddAttachments(List<string> filePathList)
         {
-            _attachmentFiles.AddRange(filePathList);
+            foreach (var filePath in filePathList)
+                _attachments.Add(new AttachmentViewModel(filePath, OnAttachmentChanged));
+            OnAttachmentChanged(this, System.EventArgs.Empty);
             return Task.FromResult(true);
         }
     }

@@ -1,7 +1,11 @@
 using System;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
+using System.Windows.Input;
+using Alravex.eLiteMap.Carto;
+using Alravex.eLiteMap.Geodatabase;
 using CM.WpfApplication.Common;
 using Microsoft.Win32;
 
@@ -71,6 +75,28 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 		void FinishEdit()
 		{
 			EditFinished?.Invoke(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Shows the attachments stored with the feature oid of the layer; each reads its content
+		/// from the class's attachment table when it is opened.
+		/// </summary>
+		protected void LoadAttachments(FeatureLayer layer, long oid)
+		{
+			var featureClass = layer.FeatureClass;
+			var className = (layer.FeatureClassName as DatasetName)?.Name;
+			_attachments = new ObservableCollection<AttachmentViewModel>(featureClass.GetAttachments(className, oid)
+				.Select(attachment => new AttachmentViewModel(attachment, () => featureClass.GetAttachmentContent(className, attachment.Id), OnAttachmentChanged)));
+		}
+
+		/// <summary>
+		/// A file added, or an attachment marked to remove, changes the lists and what can be saved.
+		/// </summary>
+		protected void OnAttachmentChanged(object sender, EventArgs e)
+		{
+			OnPropertyChanged(nameof(ImageAttachments));
+			OnPropertyChanged(nameof(FileAttachments));
+			CommandManager.InvalidateRequerySuggested();
 		}
 	}
 }

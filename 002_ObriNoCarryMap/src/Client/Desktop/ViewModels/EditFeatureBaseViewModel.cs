@@ -51,7 +51,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 		protected virtual bool IsChanged => true;
 
 		public ObservableCollection<AttributeEditorViewModel> Attributes { get; set; }
-		ObservableCollection<AttachmentViewModel> _attachments;
+		protected ObservableCollection<AttachmentViewModel> _attachments;
 		public List<AttachmentViewModel> ImageAttachments
 		{
 			// Returns null, not an empty list, while no attachments are loaded, so bindings must

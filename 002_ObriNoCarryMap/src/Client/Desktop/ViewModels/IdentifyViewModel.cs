@@ -20,6 +20,7 @@ using System.Windows.Input;
 using Alravex.eLiteMap.Geodatabase;
 using ObriNo.CarryMap.Client.Desktop.Properties;
 using CM.WpfApplication.Common;
+using ObriNo.CarryMap.Engine.Common.Tools;
 
 namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 {
@@ -86,6 +87,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 			Attributes = new ObservableCollection<AttributeEditorViewModel>(featureClass.Fields
 				.Where(field => field.Type != FieldType.Geometry && field.Name != featureClass.OIDFieldName)
 				.Select(field => AttributeEditorViewModel.Create(field, row[field.Name], true)));
+			LoadAttachments(result.Layer, result.Oid);
 		}
 
 		/// <summary>
@@ -152,6 +154,10 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 			_identifiedFeature = SearchResults != null && index >= 0 && index < SearchResults.Count ? SearchResults[index] : null;
 			var layer = IdentifiedFeature?.Result.Layer;
 			LayerOpacity = layer != null ? layer.Opacity : 1;
+			if (layer != null)
+				LoadAttachments(layer, IdentifiedFeature.Result.Oid);
+			else
+				_attachments = null;
 			// An empty name tells bindings that every property may have changed.
 			OnPropertyChanged(string.Empty);
 			CommandManager.InvalidateRequerySuggested();
@@ -325,8 +331,10 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 				if (Geometry == null)
 					return false;
 				// Equals compares against the geometry captured before editing, so restoring the
-				// original shape turns the change flag off again; an edited attribute counts too.
-				return !Geometry.Equals(_initialGeometry) || Attributes?.Any(n => n.IsChanged) == true;
+				// original shape turns the change flag off again; an edited attribute counts too, and
+				// so does a file added or an attachment marked to remove.
+				return !Geometry.Equals(_initialGeometry) || Attributes?.Any(n => n.IsChanged) == true
+					|| _attachments?.Any(n => n.Attachment == null ? !n.IsRemoved : n.IsRemoved) == true;
 			}
 		}
 		#endregion
@@ -627,7 +635,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 		}
 
 		/// <summary>
-		/// Writes the edited attributes and the geometry back to the identified feature.
+		/// Writes the edited attributes and the geometry back to the identified feature; the files
+		/// added are attached to it and the attachments marked are removed.
 		/// </summary>
 		protected override Task<long> SaveFeature(string[] fields, object[] values)
 		{
@@ -638,19 +647,31 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 				attributes[fields[i]] = values[i];
 			if (Geometry != null)
 				attributes[featureClass.ShapeFieldName] = Geometry;
+			var className = (result.Layer.FeatureClassName as DatasetName)?.Name;
+			var attachments = _attachments.ToList();
 			return Task.Run(() =>
 			{
 				featureClass.Update(result.Oid, attributes, null);
+				foreach (var attachment in attachments)
+				{
+					if (attachment.Attachment == null && !attachment.IsRemoved)
+						featureClass.AddAttachment(className, result.Oid, attachment.FileName, MimeTypeTool.GetMimeType(attachment.PreviewFile), File.OpenRead(attachment.PreviewFile));
+					else if (attachment.Attachment != null && attachment.IsRemoved)
+						featureClass.DeleteAttachment(className, result.Oid, attachment.Attachment.Id);
+				}
 				return result.Oid;
 			});
 		}
 
 		/// <summary>
-		/// The feature card takes no new attachment files.
+		/// The files join the attachments of the edit card, to be attached when it is saved.
 		/// </summary>
 		protected override Task<bool> AddAttachments(List<string> filePathList)
 		{
-			return Task.FromResult(false);
+			foreach (var filePath in filePathList)
+				_attachments.Add(new AttachmentViewModel(filePath, OnAttachmentChanged));
+			OnAttachmentChanged(this, EventArgs.Empty);
+			return Task.FromResult(true);
 		}
 
 		protected override string CloseQuestion
