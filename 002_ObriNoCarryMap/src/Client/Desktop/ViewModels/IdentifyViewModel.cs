@@ -61,6 +61,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 			// Writes the field directly instead of the property.
 			_onlyLocation = onlyLocation;
 			CanEdit = canEdit;
+			// "Pin feature card": the card opens switched to the panel.
+			IsSwitchToPanel = App.OptionsViewModel.IsIdentifySwitched;
 		}
 
 		/// <summary>

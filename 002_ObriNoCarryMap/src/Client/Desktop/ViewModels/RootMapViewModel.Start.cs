@@ -29,6 +29,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             InitLegendCommands();
             InitMapTools();
             InitGps();
+            InitIdentify();
         }
     }
 }
