@@ -30,6 +30,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             InitLegendCommands();
             InitMapTools();
             InitGps();
+            InitIdentify();
         }
     }
 }
