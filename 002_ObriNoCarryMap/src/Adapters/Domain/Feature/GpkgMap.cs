@@ -83,15 +83,26 @@ namespace ObriNo.CarryMap.Adapters.Domain.Feature
             {
                 this.workspace = GDALWorkspace.Open(this.sourceInfo.Source, "GPKG");
                 this.map = new Map();
-                foreach (var name in this.workspace.DatasetNames)
-                {
-                    var featureClass = this.workspace.OpenFeatureClass(name);
-                    if (featureClass != null)
-                        this.map.Layers.Add(new FeatureLayer { Table = featureClass, Name = name });
-                }
-                this.layers.AddRange(this.map.Layers.Select(layer => LayerBase.Create(layer, this.sourceInfo)));
+                AddLayers(this.workspace.DatasetNames);
             }
             return Task.FromResult(this.map);
+        }
+
+        /// <summary>
+        /// Adds a feature layer for each feature class named that the map has no layer of yet,
+        /// such as the classes an import wrote into the package.
+        /// </summary>
+        public void AddLayers(IEnumerable<string> names)
+        {
+            foreach (var name in names.Where(name => this.map.Layers.All(layer => layer.Name != name)).ToList())
+            {
+                var featureClass = this.workspace.OpenFeatureClass(name);
+                if (featureClass == null)
+                    continue;
+                var layer = new FeatureLayer { Table = featureClass, Name = name };
+                this.map.Layers.Add(layer);
+                this.layers.Add(LayerBase.Create(layer, this.sourceInfo));
+            }
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -19,6 +20,15 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
             // The "as" cast yields null when the value is not an IList, rather than throwing.
             get => GetValue(SelectedItemsListProperty) as IList;
             set => SetValue(SelectedItemsListProperty, value);
+        }
+
+        /// <summary>
+        /// Each change of the selection writes a new list of the selected items.
+        /// </summary>
+        protected override void OnSelectionChanged(SelectionChangedEventArgs e)
+        {
+            base.OnSelectionChanged(e);
+            SelectedItemsList = SelectedItems.Cast<object>().ToList();
         }
     }
 

@@ -129,11 +129,13 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         void CopyFeatures(FeatureClass sourceClass, FeatureClass targetClass, string idFieldName, CancellationToken token)
         {
             var progressor = ImportGpkgProgressorViewModel;
-            var targetFields = new HashSet<string>(targetClass.Fields.Select(field => field.Name), StringComparer.OrdinalIgnoreCase);
-            var byId = ImportMode != ViewModels.ImportType.Save && idFieldName != null && targetFields.Contains(idFieldName);
+            // A source field reaches the target field of the same name in any case, under the target's spelling.
+            var targetFields = targetClass.Fields.Select(field => field.Name).ToDictionary(name => name, StringComparer.OrdinalIgnoreCase);
+            var byId = ImportMode != ViewModels.ImportType.Save && idFieldName != null && targetFields.ContainsKey(idFieldName);
+            var targetIdFieldName = byId ? targetFields[idFieldName] : null;
             // Merge reads the features already in the class once, by the value of their ID field.
             var existing = byId && ImportMode == ViewModels.ImportType.Merge
-                ? targetClass.GetFeatures(null, null, false).Where(target => !IsEmpty(target[idFieldName])).ToLookup(target => Convert.ToString(target[idFieldName], CultureInfo.InvariantCulture))
+                ? targetClass.GetFeatures(null, null, false).Where(target => !IsEmpty(target[targetIdFieldName])).ToLookup(target => Convert.ToString(target[targetIdFieldName], CultureInfo.InvariantCulture))
                 : null;
             progressor.FeaturesCount = (int)sourceClass.GetRowCount(new QueryFilter());
             progressor.CurrentFeature = 0;
@@ -141,8 +143,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
             {
                 token.ThrowIfCancellationRequested();
                 var attributes = feature.AttributeNames
-                    .Where(name => name != sourceClass.OIDFieldName && name != sourceClass.ShapeFieldName && targetFields.Contains(name))
-                    .ToDictionary(name => name, name => feature[name]);
+                    .Where(name => name != sourceClass.OIDFieldName && name != sourceClass.ShapeFieldName && targetFields.ContainsKey(name))
+                    .ToDictionary(name => targetFields[name], name => feature[name]);
                 attributes[targetClass.ShapeFieldName] = feature.Geometry;
                 var id = byId ? Convert.ToString(feature[idFieldName], CultureInfo.InvariantCulture) : null;
                 if (existing != null && existing.Contains(id))
@@ -155,7 +157,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                     }
                 }
                 else if (byId && ImportMode == ViewModels.ImportType.Update)
-                    targetClass.InsertOrUpdate(new[] { idFieldName }, attributes, null);
+                    targetClass.InsertOrUpdate(new[] { targetIdFieldName }, attributes, null);
                 else
                     targetClass.Insert(attributes, null);
                 progressor.NextFeature();

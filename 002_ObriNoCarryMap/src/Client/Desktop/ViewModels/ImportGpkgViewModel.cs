@@ -123,7 +123,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// Gets or sets the selected items.
         /// </summary>
         /// <value>The selected items.</value>
-        public IList SelectedItems { get => _selectedItems; set => _selectedItems = value; }
+        public IList SelectedItems { get => _selectedItems; set { _selectedItems = value; NotifyPropertyChanged(nameof(ImportEnabled)); } }
 
         bool _isAddToProject;
 

@@ -174,7 +174,13 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 if (e.PropertyName == nameof(ImportGpkgViewModel.IsImporting) && importViewModel.IsImporting)
                     progressWindow.Show();
             };
-            importViewModel.Imported += (path, names) => MapViewLightApi?.Refresh();
+            importViewModel.Imported += (path, names) =>
+            {
+                // New classes join the open map as layers, and the legend lists them.
+                RootMapViewModel.SourceMaps.OfType<GpkgMap>().FirstOrDefault(map => map.Source == path)?.AddLayers(names);
+                RootMapViewModel.RootLegendViewModel.Reload();
+                MapViewLightApi?.Refresh();
+            };
             window.ShowDialog();
         }
     }
