@@ -138,9 +138,12 @@ internal sealed class DynamicDelegateFactory
 			return returnType.FullName + "@";
 		}
 		System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
-		// Unlike the empty-parameter branch, this path dereferences returnType, so it must be
-		// non-null when parameters are present.
-		stringBuilder.Append(returnType.FullName);
+		// As in the empty-parameter branch, a null returnType contributes nothing before the
+		// separator.
+		if (returnType != null)
+		{
+			stringBuilder.Append(returnType.FullName);
+		}
 		stringBuilder.Append("@");
 		System.Type[] array = parameterTypes;
 		for (int i = 0; i < array.Length; i = checked(i + 1))
