@@ -839,16 +839,16 @@ internal partial class NativeEngineBridge
 
     private ExceptionReporter featureLayerSerializerLoadFn;
 
-    public void FeatureLayerSerializerLoad(NativeObject featureClass)
+    public void FeatureLayerSerializerLoad(NativeObject layer)
     {
         try
         {
-            featureLayerSerializerLoadFn(nativeHandle, NativeHandleConverter.ToHandle(featureClass));
+            featureLayerSerializerLoadFn(nativeHandle, NativeHandleConverter.ToHandle(layer));
         }
         finally
         {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive(featureClass);
+            GC.KeepAlive(layer);
         }
     }
 

@@ -72,7 +72,7 @@ namespace Alravex.eLiteMap.Carto
         internal static IntPtr FeatureLayer_feature_class_name_getter(NativeObject layer) => NativeRuntime.GetBridge().GetPointerValue14(layer);
         internal static void FeatureLayer_feature_class_name_setter(NativeObject layer, NativeObject value) => NativeRuntime.GetBridge().FeatureLayerFeatureClassNameSetter(layer, value);
         internal static void FeatureLayer_SerializerSave(NativeObject layer) => NativeRuntime.GetBridge().FeatureLayerSerializerSave(layer);
-        internal static void FeatureLayer_SerializerLoad(NativeObject featureClass) => NativeRuntime.GetBridge().FeatureLayerSerializerLoad(featureClass);
+        internal static void FeatureLayer_SerializerLoad(NativeObject layer) => NativeRuntime.GetBridge().FeatureLayerSerializerLoad(layer);
         internal static double FeatureLayer_GetTolerance(NativeObject layer, NativeObject transformation) => NativeRuntime.GetBridge().FeatureLayerGetTolerance(layer, transformation);
         // The spatial reference and extent are read from the layer's data source, as for RasterLayer.
         internal static IntPtr FeatureLayer_get_spatial_reference(NativeObject source) => NativeRuntime.GetBridge().DataSourceGetSpatialReference(source);

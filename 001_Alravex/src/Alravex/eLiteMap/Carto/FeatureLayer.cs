@@ -205,9 +205,8 @@ namespace Alravex.eLiteMap.Carto
 
     public void SerializerLoad()
     {
-      // Unlike SerializerSave, this passes the current FeatureClass, so it reads that getter first
-      // and follows whatever class is set then.
-      CartoPINVOKE.FeatureLayer_SerializerLoad(FeatureClass);
+      // Like SerializerSave, this passes the layer itself to native code.
+      CartoPINVOKE.FeatureLayer_SerializerLoad(this);
     }
 
     /// <summary>
