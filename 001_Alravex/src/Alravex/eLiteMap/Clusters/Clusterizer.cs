@@ -112,7 +112,7 @@ namespace Alravex.eLiteMap.Clusters
 
         protected override bool OnDestroy(IntPtr handle)
         {
-            GC.SuppressFinalize(clusterizer);
+            GC.KeepAlive(clusterizer);
             return true;
         }
 
