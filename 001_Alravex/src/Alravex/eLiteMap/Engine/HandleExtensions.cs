@@ -234,7 +234,7 @@ namespace Alravex.eLiteMap.Engine
             // for another throws; setting zero is always allowed.
             set
             {
-                if (_handle != IntPtr.Zero && _handle != value)
+                if (_handle != IntPtr.Zero && value != IntPtr.Zero && _handle != value)
                 {
                     throw new InvalidOperationException(ResourceTableLoader.GetEntry(25406));
                 }
@@ -287,7 +287,10 @@ namespace Alravex.eLiteMap.Engine
             }
             // Finalisation is suppressed only after the native handle and every attached wrapper
             // have been released.
-            GC.SuppressFinalize(this);
+            if (_handle == IntPtr.Zero)
+            {
+                GC.SuppressFinalize(this);
+            }
         }
 
         private void DestroyHandle()
