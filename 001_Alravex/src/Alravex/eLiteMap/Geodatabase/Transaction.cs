@@ -40,7 +40,13 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         ~Transaction()
         {
-            this.Dispose();
+            try
+            {
+                this.Dispose();
+            }
+            catch (Exception)
+            {
+            }
         }
         #endregion
 
