@@ -35,6 +35,12 @@ namespace Alravex.eLiteMap.Tests.Geometry
         }
 
         [Fact]
+        public void WellKnownTextWithAZSuffixBeforeTheParenthesisKeepsItsType()
+        {
+            Assert.Equal(GeometryType.Point, Geometry.FromWkt("POINT Z(1 2 3)").Type);
+        }
+
+        [Fact]
         public void EnsureSpatialReferenceKeepsTheGeometryWhenTheReferenceMatches()
         {
             var polygon = new Geometry(GeometryType.Polygon, Triangle);

@@ -960,7 +960,7 @@ namespace Alravex.eLiteMap.Geometry
                                                null,
                                                false, false);
                 
-                typeText = typeText.Substring(0, typeText.Length - " z".Length - 1);
+                typeText = typeText.Substring(0, typeText.Length - " z".Length);
             }
 
             var m = typeText.EndsWith(" m");
