@@ -316,6 +316,9 @@ namespace Alravex.eLiteMap.IO
         {
             // Strips the base path and its separator; for base "C:\data" and "C:\data\a\b.txt" the
             // name is "a\b.txt". A path not under basePath fails here or gives a wrong name.
+            // A watched single file reports its own path, which has no name part past basePath.
+            if (fullPath.Length <= basePath.Length + 1)
+                return new FileSystemEventArgs(changeTypes, System.IO.Path.GetDirectoryName(fullPath), System.IO.Path.GetFileName(fullPath));
             string name = fullPath.Substring(basePath.Length + 1);
             return new FileSystemEventArgs(changeTypes, basePath, name);
         }
@@ -323,6 +326,9 @@ namespace Alravex.eLiteMap.IO
         [SuppressMessage("Microsoft.Globalization", "CA1303:DoNotPassLiteralsAsLocalizedParameters")]
         private static RenamedEventArgs CreateEventArgs(string basePath, string oldFullPath, string fullPath)
         {
+            // A watched single file is renamed from or to its own path, so its folder is the base.
+            if (oldFullPath.Length <= basePath.Length + 1 || fullPath.Length <= basePath.Length + 1)
+                basePath = System.IO.Path.GetDirectoryName(basePath);
             string oldName = oldFullPath.Substring(basePath.Length + 1);
             string name = fullPath.Substring(basePath.Length + 1);
             return new RenamedEventArgs(WatcherChangeTypes.Renamed, basePath, name, oldName);
