@@ -119,12 +119,13 @@ namespace Alravex.eLiteMap.Services
 
             // Cancelling the token cancels the native context rather than the task; the request
             // then returns whatever the native call yields, which is null when it returns a zero
-            // handle. The registration is not disposed here, so it lives as long as the token.
-            cancellationToken.Register(() => ContextCleanup.Cancel(context));
-
-            // The blocking native render runs on a thread-pool thread; the token is not passed to
-            // Task.Run, so a request that has already started is stopped only through the context.
-            return await Task.Run(() => RequestImage(parameters, context));
+            // handle. The registration is disposed once the request completes.
+            using (cancellationToken.Register(() => ContextCleanup.Cancel(context)))
+            {
+                // The blocking native render runs on a thread-pool thread; the token is not passed to
+                // Task.Run, so a request that has already started is stopped only through the context.
+                return await Task.Run(() => RequestImage(parameters, context));
+            }
         }
 
         /// <summary>
