@@ -189,14 +189,13 @@ namespace Alravex.eLiteMap.Services
 		public Task<IEnumerable<MapServiceFeature>> IdentifyAsync(IdentifyParameters parameters, bool recycling = true)
 		{
 			return Task.Run(delegate {
-				return IdentifyCore(parameters, recycling, null);
+				return (IEnumerable<MapServiceFeature>)IdentifyCore(parameters, recycling, null).ToList ();
 			});
 		}
 
 		/// <summary>
-		/// The context is released on cancellation. Because IdentifyCore is deferred, the context
-		/// is used only when the result is enumerated, which may happen after the task has
-		/// completed.
+		/// The context is released on cancellation. The result is enumerated inside the task, so
+		/// the context is used only while the task runs.
 		/// </summary>
 		public Task<IEnumerable<MapServiceFeature>> IdentifyAsync (IdentifyParameters parameters, CancellationToken cancelationToken, bool recycling = true)
 		{
@@ -207,13 +206,12 @@ namespace Alravex.eLiteMap.Services
 			});
 
 			return Task.Run(delegate {
-				return IdentifyCore(parameters, recycling, cancelationSource);
+				return (IEnumerable<MapServiceFeature>)IdentifyCore(parameters, recycling, cancelationSource).ToList ();
 			}, cancelationToken);
 		}
 
 		/// <summary>
-		/// Deferred like IdentifyCore, so the query runs only when the caller enumerates, not when
-		/// Find or FindAsync returns.
+		/// Deferred like IdentifyCore, so the query runs only when the result is enumerated.
 		/// </summary>
 		private IEnumerable<MapServiceFeature> FindCore (FindParameters parameters, bool recycling, RefCountedNativeHandle context)
 		{
@@ -256,12 +254,12 @@ namespace Alravex.eLiteMap.Services
 		public Task<IEnumerable<MapServiceFeature>> FindAsync(FindParameters parameters, bool recycling = true)
 		{
 			return Task.Run(delegate {
-				return FindCore(parameters, recycling, null);
+				return (IEnumerable<MapServiceFeature>)FindCore(parameters, recycling, null).ToList ();
 			});
 		}
 
 		/// <summary>
-		/// Same cancellation pattern as IdentifyAsync, with the same deferred use of the context.
+		/// Same cancellation pattern as IdentifyAsync, with the context used only inside the task.
 		/// </summary>
 		public Task<IEnumerable<MapServiceFeature>> FindAsync(FindParameters parameters, CancellationToken cancelationToken, bool recycling = true)
 		{
@@ -272,7 +270,7 @@ namespace Alravex.eLiteMap.Services
 			});
 
 			return Task.Run(delegate {
-				return FindCore(parameters, recycling, cancelationSource);
+				return (IEnumerable<MapServiceFeature>)FindCore(parameters, recycling, cancelationSource).ToList ();
 			}, cancelationToken);
 		}
 
