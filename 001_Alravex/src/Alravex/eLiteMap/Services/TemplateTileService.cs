@@ -84,7 +84,7 @@ namespace Alravex.eLiteMap.Services
 
             // The level-0 value scales the constant by inches per meter and by dpi, so changing
             // Dpi without rebuilding Scales leaves the two out of step.
-            double levelRes = 39135.75 * inches2Meter * dpi;
+            double levelRes = 4 * 39135.75 * inches2Meter * dpi;
             for (int i = 0; i <= maxZoom; ++i, levelRes /= 2) res[i] = levelRes;
 
             return res;
