@@ -274,8 +274,10 @@ namespace Alravex.eLiteMap.Services
 			RefCountedNativeHandle context = ContextFactory.Create();
 			// Cancelling the token cancels the native context, and the request then completes
 			// through the cancelled branch below.
-			cancellationToken.Register(() => ContextCleanup.Cancel(context));
-			return RequestTileCore(x, y, level, context);
+			CancellationTokenRegistration registration = cancellationToken.Register(() => ContextCleanup.Cancel(context));
+			Task<MimeData> task = RequestTileCore(x, y, level, context);
+			task.ContinueWith(_ => registration.Dispose(), TaskContinuationOptions.ExecuteSynchronously);
+			return task;
 		}
 
 		private Task<MimeData> RequestTileCore(int x, int y, int level, RefCountedNativeHandle context)
