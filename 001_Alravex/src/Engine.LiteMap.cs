@@ -128,14 +128,14 @@ internal partial class NativeEngineBridge
         }
     }
     /// <summary>
-    /// This reads through the same native entry and slot as GetBoolValue1, so both return the same
-    /// value for the same target.
+    /// This reads through the same native entry as GetBoolValue1 but passes a different slot, mpu.
+    /// The slot argument decides which property is read.
     /// </summary>
     public bool GetBoolValue2(Alravex.eLiteMap.Engine.NativeObject target)
     {
         try
         {
-            return hdo.achc(mps, nativeHandle, NativeHandleConverter.trx(target));
+            return hdo.achc(mpu, nativeHandle, NativeHandleConverter.trx(target));
         }
         finally
         {
@@ -144,14 +144,13 @@ internal partial class NativeEngineBridge
         }
     }
     /// <summary>
-    /// This writes through the same native entry and slot as SetBoolValue1. A value set through
-    /// either one is seen by both GetBoolValue1 and GetBoolValue2.
+    /// This shares hdp.ache with SetBoolValue1 and differs only in the slot passed, mpv.
     /// </summary>
     public void SetBoolValue2(Alravex.eLiteMap.Engine.NativeObject target, bool value)
     {
         try
         {
-            hdp.ache(mpt, nativeHandle, NativeHandleConverter.trx(target), value);
+            hdp.ache(mpv, nativeHandle, NativeHandleConverter.trx(target), value);
         }
         finally
         {

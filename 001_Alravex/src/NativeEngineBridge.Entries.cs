@@ -21,6 +21,10 @@ internal partial class NativeEngineBridge
 
     private NativeEngineBridge.BindBoolFn mpt;
 
+    private NativeEngineBridge.ReadBoolFn mpu;
+
+    private NativeEngineBridge.BindBoolFn mpv;
+
     private NativeEngineBridge.QueryHandleFn mpw;
 
     private NativeEngineBridge.BindHandleFn mpx;
