@@ -94,7 +94,7 @@ internal partial class NativeEngineBridge
 	{
 		try
 		{
-			// Only item is passed to KeepAlive here. The child handle is read before the call
+			// Both item and child are passed to KeepAlive here. The child handle is read before the call
 			// starts.
 			SetChildCall.Invoke(setChildProc, nativeHandle, NativeHandleConverter.ToHandle(item), index, NativeHandleConverter.ToHandle(child));
 		}
@@ -102,6 +102,7 @@ internal partial class NativeEngineBridge
 		{
 			CallScopeReleaser.Release(this);
 			GC.KeepAlive(item);
+			GC.KeepAlive(child);
 		}
 	}
 
@@ -584,13 +585,14 @@ internal partial class NativeEngineBridge
 	{
 		try
 		{
-			// The handle for other is read before the call, but only item is passed to KeepAlive.
+			// The handle for other is read before the call, and both item and other are passed to KeepAlive.
 			Attach2Call.Invoke(attach2Proc, nativeHandle, NativeHandleConverter.ToHandle(item), NativeHandleConverter.ToHandle(other));
 		}
 		finally
 		{
 			CallScopeReleaser.Release(this);
 			GC.KeepAlive(item);
+			GC.KeepAlive(other);
 		}
 	}
 
@@ -783,13 +785,14 @@ internal partial class NativeEngineBridge
 	{
 		try
 		{
-			// The handle for other is read before the call, but only item is passed to KeepAlive.
+			// The handle for other is read before the call, and both item and other are passed to KeepAlive.
 			MergeCall.Invoke(mergeProc, nativeHandle, NativeHandleConverter.ToHandle(item), NativeHandleConverter.ToHandle(other));
 		}
 		finally
 		{
 			CallScopeReleaser.Release(this);
 			GC.KeepAlive(item);
+			GC.KeepAlive(other);
 		}
 	}
 
