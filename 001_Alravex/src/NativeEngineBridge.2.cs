@@ -407,19 +407,16 @@ internal partial class NativeEngineBridge {
         }
     }
     public DateTime?[] GetDateTimeArray(NativeObject target) {
-        // The handle starts as IntPtr.Zero so it is definitely assigned after the try. If the
-        // native call throws, the exception propagates and this value is never read.
-        var handle = IntPtr.Zero;
+        object[] items;
         try {
-            handle = Slot029.Call(getDateTimeArrayProc, nativeHandle, NativeHandleConverter.ToHandle(target));
+            var handle = Slot029.Call(getDateTimeArrayProc, nativeHandle, NativeHandleConverter.ToHandle(target));
+            items = NativeObjectArrayReader.Read(handle);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
-        // The native array is converted only after the finally block has released the call scope
-        // and let go of the target. Here the returned handle is captured inside the try, and
-        // everything after it works only from that handle.
-        var items = NativeObjectArrayReader.Read(handle);
+        // The native array is converted inside the try, before the finally block releases the call
+        // scope and lets go of the target. Everything after it works only from the managed items.
         // The "as DateTime?" cast turns any element that is not a DateTime into null instead of
         // throwing, so the result always has the same length as the native array and may hold
         // nulls in any slot.
