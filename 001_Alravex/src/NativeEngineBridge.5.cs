@@ -34,7 +34,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetIndex3(NativeObject arg1, int arg2) {
         try {
-            Slot374.adwe(nkg, nativeHandle, NativeHandleConverter.trx(arg1), arg2);
+            Slot374.adwe(nkf, nativeHandle, NativeHandleConverter.trx(arg1), arg2);
         } finally {
             CallScopeReleaser.abwm(this);
             GC.KeepAlive((object)arg1);
@@ -42,7 +42,7 @@ internal partial class NativeEngineBridge {
     }
     public int GetIndex3(NativeObject arg1) {
         try {
-            return Slot375.adwg(nkf, nativeHandle, NativeHandleConverter.trx(arg1));
+            return Slot375.adwg(nkg, nativeHandle, NativeHandleConverter.trx(arg1));
         } finally {
             CallScopeReleaser.abwm(this);
             GC.KeepAlive((object)arg1);
@@ -632,7 +632,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetScale3(NativeObject arg1, double arg2) {
         try {
-            Slot450.aeca(nne, nativeHandle, NativeHandleConverter.trx(arg1), arg2);
+            Slot450.aeca(nnd, nativeHandle, NativeHandleConverter.trx(arg1), arg2);
         } finally {
             CallScopeReleaser.abwm(this);
             GC.KeepAlive((object)arg1);
@@ -640,7 +640,7 @@ internal partial class NativeEngineBridge {
     }
     public double GetRotation2(NativeObject arg1) {
         try {
-            return Slot451.aecc(nnd, nativeHandle, NativeHandleConverter.trx(arg1));
+            return Slot451.aecc(nne, nativeHandle, NativeHandleConverter.trx(arg1));
         } finally {
             CallScopeReleaser.abwm(this);
             GC.KeepAlive((object)arg1);

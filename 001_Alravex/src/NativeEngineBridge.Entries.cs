@@ -1007,9 +1007,9 @@ internal partial class NativeEngineBridge
 
     private NativeEngineBridge.ReadHandleFn nkd;
 
-    private NativeEngineBridge.BindIntFn nkg;
+    private NativeEngineBridge.BindIntFn nkf;
 
-    private NativeEngineBridge.ReadIntFn nkf;
+    private NativeEngineBridge.ReadIntFn nkg;
 
     private NativeEngineBridge.ReadHandleFn nkh;
 
@@ -1145,9 +1145,9 @@ internal partial class NativeEngineBridge
 
     private NativeEngineBridge.ReadHandleFn nnc;
 
-    private NativeEngineBridge.BindDoubleFn nne;
+    private NativeEngineBridge.BindDoubleFn nnd;
 
-    private NativeEngineBridge.ReadDoubleFn nnd;
+    private NativeEngineBridge.ReadDoubleFn nne;
 
     private NativeEngineBridge.ExecuteFn nnf;
 
