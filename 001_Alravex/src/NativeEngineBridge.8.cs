@@ -347,7 +347,7 @@ partial class NativeEngineBridge
     public nint GetDefaultHandle2() => GetDefaultHandle2Invoker.Invoke(getDefaultHandle2Entry, nativeHandle);
 
     /// <summary>
-    /// Keeps the wrapper alive across the call. This finally block contains only GC.KeepAlive.
+    /// Keeps the wrapper alive across the call and releases the call scope.
     /// </summary>
     public nint GetObjectVersion(Alravex.eLiteMap.Engine.NativeObject native_object)
     {
@@ -357,6 +357,7 @@ partial class NativeEngineBridge
         }
         finally
         {
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(native_object);
         }
     }
@@ -1679,8 +1680,8 @@ partial class NativeEngineBridge
         }
     }
     /// <summary>
-    /// Two objects are converted in source, target order. Only the call scope is released in
-    /// finally.
+    /// Two objects are converted in source, target order. Both are kept alive until the call
+    /// scope is released in finally.
     /// </summary>
     public void LinkObjects(Alravex.eLiteMap.Engine.NativeObject source, Alravex.eLiteMap.Engine.NativeObject target, bool value)
     {
@@ -1691,6 +1692,8 @@ partial class NativeEngineBridge
         finally
         {
             CallScopeReleaser.Release(this);
+            GC.KeepAlive(source);
+            GC.KeepAlive(target);
         }
     }
     public string GetObjectUri(Alravex.eLiteMap.Engine.NativeObject native_object)
