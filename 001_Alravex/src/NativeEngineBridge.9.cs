@@ -1091,6 +1091,7 @@ internal partial class NativeEngineBridge {
         finally {
             CallScopeReleaser.Release(this);
             System.GC.KeepAlive(obj);
+            System.GC.KeepAlive(other);
         }
     }
 
@@ -1118,6 +1119,7 @@ internal partial class NativeEngineBridge {
         finally {
             CallScopeReleaser.Release(this);
             System.GC.KeepAlive(obj);
+            System.GC.KeepAlive(other);
         }
     }
 
