@@ -599,6 +599,7 @@ internal partial class NativeEngineBridge
         {
             CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
+            GC.KeepAlive(child);
         }
     }
 
