@@ -122,9 +122,9 @@ internal class NativeFeatureClass : FeatureClass
     {
         string[] columnNames, values;
         NativeMarshaller.SplitDictionary(updateColumnsAndValues, out columnNames, out values);
-        // The filter is dereferenced here, so unlike Delete and DoSearch this path throws on a
-        // null filter even though the documentation allows one.
-        ValidateFieldValues(columnNames, values, filter.SpatialReferenceContext);
+        // A null filter yields no spatial reference here, so like Delete and DoSearch this path
+        // accepts a null filter as the documentation allows.
+        ValidateFieldValues(columnNames, values, filter?.SpatialReferenceContext);
         // Column values arrive as strings here, not as objects as in the single-row overloads.
         N.Table.Update(NativeRuntime.GetBridge(), this, filter, columnNames, values);
     }
