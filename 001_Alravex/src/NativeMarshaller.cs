@@ -697,10 +697,11 @@ internal static class NativeMarshaller
                 return new Guid(buffer);
             }
 
-            // Layout after the tag is a 2-byte year, then one byte each for month, day, hour,
-            // minute and second, 7 bytes in all. The cursor is moved past all 7 before any early
-            // return, so a null result still leaves it on the next value.
+            // Layout after the tag is a Utc byte, a 2-byte year, then one byte each for month, day,
+            // hour, minute and second, 8 bytes in all. The cursor is moved past all 8 before any
+            // early return, so a null result still leaves it on the next value.
             case NativeValueKind.DateTime: {
+                ptr += 1;
                 short year = Marshal.ReadInt16(ptr);
                 byte month = Marshal.ReadByte(ptr += 2);
                 byte day = Marshal.ReadByte(ptr += 1);

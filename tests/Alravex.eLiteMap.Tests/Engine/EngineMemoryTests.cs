@@ -19,6 +19,24 @@ namespace Alravex.eLiteMap.Tests.Engine
         }
 
         [Fact]
+        public void ADateFromTheEngineIsReadPastItsUtcByteAndTheNextValueStaysInStep()
+        {
+            var stream = new System.IO.MemoryStream();
+            using (var writer = new System.IO.BinaryWriter(stream))
+            {
+                writer.Write(2);
+                writer.Write(9); writer.Write((byte)1); writer.Write((short)2026);
+                writer.Write(new byte[] { 12, 14, 5, 6, 7 });
+                writer.Write(1); writer.Write(42);
+            }
+            byte[] bytes = stream.ToArray();
+            IntPtr block = NativeRuntime.GetInstance().AllocateMem(bytes.Length);
+            Marshal.Copy(bytes, 0, block, bytes.Length);
+
+            Assert.Equal(new object[] { new DateTime(2026, 12, 14, 5, 6, 7, DateTimeKind.Utc), 42 }, block.ReadObjectArray());
+        }
+
+        [Fact]
         public void StringArraysGiveNullElementsBackAsEmptyStrings()
         {
             IntPtr block = new[] { "a", null, "ü" }.ToNativeStrings();
