@@ -108,9 +108,8 @@ internal class NativeTable : Table
     {
         string[] names, values;
         NativeMarshaller.SplitDictionary(updateColumnsAndValues, out names, out values);
-        // The filter is dereferenced here, so this path throws on a null filter even though the
-        // documentation allows one.
-        ValidateFieldValues(names, values, filter.SpatialReferenceContext);
+        // A null filter updates everything and supplies no spatial reference context.
+        ValidateFieldValues(names, values, filter != null ? filter.SpatialReferenceContext : null);
         N.Table.Update(NativeRuntime.GetBridge(), this, filter, names, values);
     }
 
