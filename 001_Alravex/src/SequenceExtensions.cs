@@ -57,6 +57,7 @@ internal static class SequenceExtensions
                     // threadCount are awaited at once.
                     var complete = await Task.WhenAny(list);
                     list.Remove(complete);
+                    await complete;
                     // Disposing is allowed here because WhenAny only returns a task that has
                     // completed.
                     complete.Dispose();
@@ -64,8 +65,8 @@ internal static class SequenceExtensions
             }
         }
 
-        // A faulted task passed through WhenAny does not throw there, so its exception surfaces
-        // only if it is still in this list.
+        // A faulted task passed through WhenAny does not throw there, so it is awaited once
+        // removed; tasks still in this list surface their exceptions here.
         await Task.WhenAll(list);
     }
 
