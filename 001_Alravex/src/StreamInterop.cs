@@ -170,8 +170,8 @@ static class StreamInterop
     }
 
     /// <summary>
-    /// Reads count bytes and hands them back reversed. The whole buffer is copied even after a
-    /// short read, so unread zero bytes come first.
+    /// Reads count bytes and hands them back reversed. After a short read only the bytesRead
+    /// bytes that were read are reversed and copied back.
     /// </summary>
     static UInt32 MarshalRead2F(IntPtr instance, IntPtr ptrToFirstBytes, int count)
     {
@@ -185,7 +185,7 @@ static class StreamInterop
                 NativeHandles.GetGCHandle<Stream>(instance).Read(bytes, 0, count);
 
             //reverse
-            Marshal.Copy(bytes.Reverse().ToArray(), 0, ptrToFirstBytes, bytes.Length);
+            Marshal.Copy(bytes.Take(bytesRead).Reverse().ToArray(), 0, ptrToFirstBytes, bytesRead);
             return (UInt32)bytesRead;
         }
         catch (Exception e)
