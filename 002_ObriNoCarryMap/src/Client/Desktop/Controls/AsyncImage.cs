@@ -66,6 +66,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
         public AsyncImage()
         {
             IsVisibleChanged += IsVisibleChangedHandler;
+            Loaded += LoadedHandler;
             Unloaded += UnloadedHandlerAsync;
         }
 
@@ -131,8 +132,7 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
                 //  если так и не удалось, то устанавливаем флаг, о том, что запросили смену изображения, и смотрим, что делать дальше.
                 if (!control.isTemplateInit)
                 {
-                    // Nothing reapplies this later by itself; loading happens only on the next
-                    // Source change after the template exists.
+                    // The pending Source is reapplied once the template is applied.
                     control.isSourceChanged = true;
                     return;
                 }
@@ -279,6 +279,19 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls
         async void ShowImageAsync()
         {
             await AnimationsHelper.SwitchOpacityAsync(contentImage, toVisible: true, duration: FastDuration);
+        }
+
+        public override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+            if (isSourceChanged)
+                SourcePropertyChangedAsync(this, new DependencyPropertyChangedEventArgs(SourceProperty, null, Source));
+        }
+
+        void LoadedHandler(object sender, RoutedEventArgs e)
+        {
+            if (!isTemplateInit && contentImage != null && Source != null)
+                SourcePropertyChangedAsync(this, new DependencyPropertyChangedEventArgs(SourceProperty, null, Source));
         }
 
         /// <summary>
