@@ -583,9 +583,8 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
 				double yPoint=CalculateParagraph(xGR,out alignX, out alignY, font, item.DisplayValue);
 				textFormatter.DrawString(item.Name, boldTextFont, XBrushes.Black, new XRect(alignX - (pdfPage.Width - alignX), 100+ lineCounter, paragraphWidth, pdfPage.Height), XStringFormats.TopLeft);
 				textFormatter.DrawString(item.DisplayValue, font, XBrushes.Black, new XRect(alignX - (pdfPage.Width - alignX), 130 + lineCounter, paragraphWidth, pdfPage.Height), XStringFormats.TopLeft);
-				// Each pair moves down by about a full page height less one text line, so only the
-				// first pair lands on the page.
-				lineCounter += yPoint*2;
+				// Each pair moves down by the gap between name and value plus two text lines.
+				lineCounter += 130 - 100 + (xGR.PageSize.Height - yPoint * 2) * 2;
 			}
 
 			SaveFileDialog dialog = new SaveFileDialog();
