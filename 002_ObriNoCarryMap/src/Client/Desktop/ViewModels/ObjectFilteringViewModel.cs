@@ -219,17 +219,21 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                 {
                     _selectedField = value;
                     // Picking another field of the same type keeps the current operator and value,
-                    // and skips reloading the code values.
+                    // but reloads the value kind and code values of the new field.
                     if(value!=null && value.Type == _fieldType)
+                    {
+                        FieldValueType = FieldManager.GetFieldValueType(_selectedField);
+                        CodeValues = GetCodeFieldValues();
+                        NotifyChanged("SelectedField");
+                        NotifyChanged("HasField");
                         return;
+                    }
                     if (value != null)
                     {
                         _fieldType = _selectedField.Type;
                         FieldValueType = FieldManager.GetFieldValueType(_selectedField);
                     }
-                    // The backing field is cleared directly, so no SelectedValue change
-                    // notification is raised here.
-                    _selectedValue = null;
+                    SelectedValue = null;
                     // A field of a new type can make the old operator invalid, so the operator is
                     // reset as well.
                     SelectedOperation = null;
@@ -255,7 +259,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
                         _selectedFilterOperation = _selectedOperation.MathOperation;
                         // Each operator change clears the value, because a value entered for one
                         // operator may not suit another.
-                        _selectedValue = null;
+                        SelectedValue = null;
                     }
                     else
                     {
