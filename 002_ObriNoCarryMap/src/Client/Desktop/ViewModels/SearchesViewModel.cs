@@ -52,7 +52,7 @@ namespace ObriNo.CarryMap.Client.Desktop.ViewModels
         /// <summary>
         /// признак, что по данному запросу ничего не найдено
         /// </summary>
-        public bool IsNoSearch => SearchResults != null && SearchResults.Count > 0 && !SearchResults.Any();
+        public bool IsNoSearch => SearchResults != null && !SearchResults.Any();
         /// <summary>
         /// сообщение
         /// </summary>
