@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 
@@ -28,10 +29,9 @@ namespace ObriNo.CarryMap.Engine.Common.Tools
 		/// </summary>
 		static MimeTypeTool()
 		{
-			// This is a Dictionary with the default comparer, so keys are matched ordinally and
-			// case-sensitively. "PDF" and "pdf" would be separate keys, and GetMimeType does not
-			// change the case of the extension before the lookup.
-			var list = new Dictionary<string, string>();
+			// This is a Dictionary with an ordinal case-insensitive comparer. "PDF" and "pdf" are
+			// the same key, so GetMimeType need not change the case of the extension before the lookup.
+			var list = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
 			// Each entry is a pair of resource numbers: the first gives the extension and the
 			// second gives its MIME type. Keys must be stored without the leading dot, because
@@ -645,8 +645,8 @@ namespace ObriNo.CarryMap.Engine.Common.Tools
 			// leading dots, but GetExtension never returns more than one.
 			string extension = Path.GetExtension(fileName).TrimStart('.');
 			string mimeType;
-			// The match is exact and case-sensitive: "JPG" and "jpg" are different keys unless
-			// both are in the table. An empty extension is looked up as it is, like any other key.
+			// The match is ordinal and ignores letter case: "JPG" and "jpg" find the same key.
+			// An empty extension is looked up as it is, like any other key.
 			if (dic.TryGetValue(extension, out mimeType))
 			{
 				// The same string instance stored in the table is returned on every call for the
@@ -655,8 +655,8 @@ namespace ObriNo.CarryMap.Engine.Common.Tools
 			}
 			else
 			{
-				// This fallback covers every miss: no extension, an extension that differs from
-				// the key only in letter case, and any extension that is simply not in the table.
+				// This fallback covers every miss: no extension, and any extension that is
+				// simply not in the table.
 				// A caller cannot tell a miss from an entry whose value is also "text/html",
 				// because both return the same string.
 				return "text/html";// 不明
