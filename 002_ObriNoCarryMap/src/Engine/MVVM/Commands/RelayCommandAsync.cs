@@ -253,13 +253,41 @@ namespace ObriNo.CarryMap.Engine.MVVM.Commands
                 // When no async test is given, the command can always execute.
                 if (_canExecuteAsync != null)
                 {
-                    IsCanExecuteChecking = true;
-                    // Blocks the calling thread until the async test returns its result.
-                    bool canRun = _canExecuteAsync().Result;
-                    IsCanExecuteChecking = false;
-                    return canRun;
+                    if (!IsCanExecuteChecking)
+                    {
+                        IsCanExecuteChecking = true;
+                        // Starts the async test and returns the last known result meanwhile.
+                        RefreshCanExecuteAsync();
+                    }
+                    return _canExecuteResult;
                 }
                 return true;
+            }
+
+            /// <summary>
+            /// Runs the async test and raises change notification when its result differs.
+            /// </summary>
+            private async void RefreshCanExecuteAsync()
+            {
+                bool canRun;
+                try
+                {
+                    canRun = await _canExecuteAsync();
+                }
+                catch (Exception)
+                {
+                    canRun = false;
+                }
+                finally
+                {
+                    IsCanExecuteChecking = false;
+                }
+                if (canRun != _canExecuteResult)
+                {
+                    _hasCanExecuteResult = true;
+                    _canExecuteResult = canRun;
+                    OnCanExecuteChanged();
+                }
             }
 
             /// <summary>
