@@ -13,6 +13,6 @@ namespace ObriNo.CarryMap.Engine.UI
         /// from a saved placement.
         /// </summary>
         [UserScopedSetting]
-        public WINDOWPLACEMENT? Placement { get; set; }
+        public WINDOWPLACEMENT? Placement { get { return (WINDOWPLACEMENT?)this["Placement"]; } set { this["Placement"] = value; } }
     }
 }
