@@ -68,7 +68,7 @@ namespace ObriNo.CarryMap {
                 return;
             }
 
-            var selectedGeometry = identifyParameters.Geometry;
+            var selectedGeometry = new PointCollection(identifyParameters.Geometry);
 
             if (isDistance) {
                 // Only the caller-supplied tolerance is rescaled; the offsets below always use the
