@@ -381,8 +381,13 @@ namespace ObriNo.CarryMap
 
 			internal void ReadBytes(byte[] buffer, int start, int length)
 			{
-				int num = this.stream.Read(buffer, start, length);
-				this.bytePosition += num << 3;
+				int num;
+				while (length > 0 && (num = this.stream.Read(buffer, start, length)) > 0)
+				{
+					this.bytePosition += num << 3;
+					start += num;
+					length -= num;
+				}
 			}
 
 			private uint bitBuffer;
