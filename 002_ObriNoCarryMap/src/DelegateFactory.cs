@@ -136,7 +136,10 @@ namespace ObriNo.CarryMap
 			else
 			{
 				StringBuilder stringBuilder = new StringBuilder();
-				stringBuilder.Append(A_0.FullName);
+				if (A_0 != null)
+				{
+					stringBuilder.Append(A_0.FullName);
+				}
 				stringBuilder.Append("");
 				for (int i = 0; i < A_1.Length; i++)
 				{
