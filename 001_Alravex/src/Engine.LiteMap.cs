@@ -16,13 +16,13 @@ internal partial class NativeEngineBridge
             // handle. The third is the handle taken from target. If the handle were taken from
             // target with no later use of target, the wrapper could be collected and finalized
             // while native code still used the handle.
-            return hdh.acgo(mpl, nativeHandle, NativeHandleConverter.trx(target));
+            return hdh.acgo(mpl, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
             // This runs on both the normal path and the exception path. Each call through this
             // bridge therefore ends its scope exactly once, even when the native side fails.
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             // This is the last use of target. It keeps the managed wrapper, and so its native
             // handle, alive until after the native call and the scope release have finished. It
             // sits in finally so that this also holds when the call throws.
@@ -37,11 +37,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hdi.acgq(mpm, nativeHandle, NativeHandleConverter.trx(target), value);
+            hdi.acgq(mpm, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -49,17 +49,17 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdj.acgs(mpn, nativeHandle, NativeHandleConverter.trx(target));
+            return hdj.acgs(mpn, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
     /// <summary>
-    /// This links target to a second native object. other goes through NativeHandleNullable.zjo
-    /// rather than NativeHandleConverter.trx, which is the form used where other may be absent.
+    /// This links target to a second native object. other goes through NativeHandleNullable.ToHandle
+    /// rather than NativeHandleConverter.ToHandle, which is the form used where other may be absent.
     /// Only target is kept alive by the finally block.
     /// </summary>
     public void SetObjectRef1(Alravex.eLiteMap.Engine.NativeObject target, Alravex.eLiteMap.Engine.NativeObject other)
@@ -68,11 +68,11 @@ internal partial class NativeEngineBridge
         {
             // other is converted here, in the same argument list as target, so both handles are
             // taken before the native call starts.
-            hdk.acgu(mpo, nativeHandle, NativeHandleConverter.trx(target), NativeHandleNullable.zjo(other));
+            hdk.acgu(mpo, nativeHandle, NativeHandleConverter.ToHandle(target), NativeHandleNullable.ToHandle(other));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -88,18 +88,18 @@ internal partial class NativeEngineBridge
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
         }
     }
     public nint GetIntPtrValue2(Alravex.eLiteMap.Engine.NativeObject target)
     {
         try
         {
-            return hdm.acgy(mpq, nativeHandle, NativeHandleConverter.trx(target));
+            return hdm.acgy(mpq, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -107,11 +107,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdo.achc(mps, nativeHandle, NativeHandleConverter.trx(target));
+            return hdo.achc(mps, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -119,11 +119,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hdp.ache(mpt, nativeHandle, NativeHandleConverter.trx(target), value);
+            hdp.ache(mpt, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -135,11 +135,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdo.achc(mpu, nativeHandle, NativeHandleConverter.trx(target));
+            return hdo.achc(mpu, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -150,11 +150,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hdp.ache(mpv, nativeHandle, NativeHandleConverter.trx(target), value);
+            hdp.ache(mpv, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -166,18 +166,18 @@ internal partial class NativeEngineBridge
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
         }
     }
     public void SetObjectRef2(Alravex.eLiteMap.Engine.NativeObject target, Alravex.eLiteMap.Engine.NativeObject other)
     {
         try
         {
-            hdr.achi(mpx, nativeHandle, NativeHandleConverter.trx(target), NativeHandleNullable.zjo(other));
+            hdr.achi(mpx, nativeHandle, NativeHandleConverter.ToHandle(target), NativeHandleNullable.ToHandle(other));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -185,11 +185,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hds.achk(mpy, nativeHandle, NativeHandleConverter.trx(target));
+            return hds.achk(mpy, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -197,11 +197,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hdt.achm(mpz, nativeHandle, NativeHandleConverter.trx(target), value);
+            hdt.achm(mpz, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -209,11 +209,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdu.acho(mqa, nativeHandle, NativeHandleConverter.trx(target));
+            return hdu.acho(mqa, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -221,11 +221,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hdv.achq(mqb, nativeHandle, NativeHandleConverter.trx(target), value);
+            hdv.achq(mqb, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -233,11 +233,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdw.achs(mqc, nativeHandle, NativeHandleConverter.trx(target));
+            return hdw.achs(mqc, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -245,11 +245,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hdx.achu(mqd, nativeHandle, NativeHandleConverter.trx(target), value);
+            hdx.achu(mqd, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -257,16 +257,16 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdy.achw(mqe, nativeHandle, NativeHandleConverter.trx(target));
+            return hdy.achw(mqe, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
     /// <summary>
-    /// Unlike the members above, this one has no try/finally. It calls no CallScopeReleaser.abwm,
+    /// Unlike the members above, this one has no try/finally. It calls no CallScopeReleaser.Release,
     /// and an exception from the native side propagates directly.
     /// </summary>
     public nint GetIntPtrNoArg3()
@@ -277,11 +277,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hea.acia(mqg, nativeHandle, NativeHandleConverter.trx(target), NativeHandleNullable.zjo(other));
+            hea.acia(mqg, nativeHandle, NativeHandleConverter.ToHandle(target), NativeHandleNullable.ToHandle(other));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -289,11 +289,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return heb.acic(mqh, nativeHandle, NativeHandleConverter.trx(target));
+            return heb.acic(mqh, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -310,31 +310,31 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            // The result of hed.acig goes straight into NativeStringReader.tlt and is not kept
+            // The result of hed.acig goes straight into NativeStringReader.Read and is not kept
             // anywhere else. The managed string returned is the only copy this method hands back.
-            return NativeStringReader.tlt(hed.acig(mqj, nativeHandle, NativeHandleConverter.trx(target)));
+            return NativeStringReader.Read(hed.acig(mqj, nativeHandle, NativeHandleConverter.ToHandle(target)));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
     /// <summary>
-    /// Writes a text property. value is converted by Marker035.zou while the argument list is
+    /// Writes a text property. value is converted by Marker035.ToNative while the argument list is
     /// built, so the conversion happens before the native call.
     /// </summary>
     public void SetStringValue1(Alravex.eLiteMap.Engine.NativeObject target, string value)
     {
         try
         {
-            // If Marker035.zou throws, the native setter is never called. The finally block still
+            // If Marker035.ToNative throws, the native setter is never called. The finally block still
             // releases the scope and keeps target alive.
-            hee.acii(mqk, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(value));
+            hee.acii(mqk, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(value));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -346,11 +346,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            heg.acim(mqm, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(value));
+            heg.acim(mqm, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(value));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -358,11 +358,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return NativeStringReader.tlt(heh.acio(mqn, nativeHandle, NativeHandleConverter.trx(target)));
+            return NativeStringReader.Read(heh.acio(mqn, nativeHandle, NativeHandleConverter.ToHandle(target)));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -370,11 +370,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hei.aciq(mqo, nativeHandle, NativeHandleConverter.trx(target));
+            return hei.aciq(mqo, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -382,11 +382,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hej.acis(mqp, nativeHandle, NativeHandleConverter.trx(target), value);
+            hej.acis(mqp, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -394,11 +394,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hek.aciu(mqq, nativeHandle, NativeHandleConverter.trx(target));
+            return hek.aciu(mqq, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -406,11 +406,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hel.aciw(mqr, nativeHandle, NativeHandleConverter.trx(target), value);
+            hel.aciw(mqr, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -418,11 +418,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hem.aciy(mqs, nativeHandle, NativeHandleConverter.trx(target));
+            return hem.aciy(mqs, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -430,11 +430,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hen.acja(mqt, nativeHandle, NativeHandleConverter.trx(target), value);
+            hen.acja(mqt, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -442,11 +442,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return heo.acjc(mqu, nativeHandle, NativeHandleConverter.trx(target));
+            return heo.acjc(mqu, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -454,11 +454,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hep.acje(mqv, nativeHandle, NativeHandleConverter.trx(target), value);
+            hep.acje(mqv, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -466,11 +466,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return heq.acjg(mqw, nativeHandle, NativeHandleConverter.trx(target));
+            return heq.acjg(mqw, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -478,11 +478,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            her.acji(mqx, nativeHandle, NativeHandleConverter.trx(target), value);
+            her.acji(mqx, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -490,11 +490,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hes.acjk(mqy, nativeHandle, NativeHandleConverter.trx(target));
+            return hes.acjk(mqy, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -502,11 +502,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            het.acjm(mqz, nativeHandle, NativeHandleConverter.trx(target), value);
+            het.acjm(mqz, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -514,11 +514,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return heu.acjo(mra, nativeHandle, NativeHandleConverter.trx(target));
+            return heu.acjo(mra, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -526,28 +526,28 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hev.acjq(mrb, nativeHandle, NativeHandleConverter.trx(target), value);
+            hev.acjq(mrb, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
     /// <summary>
     /// Reads a list of numbers for target, selected by value and name. The native result is read
-    /// into a managed double[] by NativeDoubleArrayReader.vsu inside try, so the read completes
+    /// into a managed double[] by NativeDoubleArrayReader.Read inside try, so the read completes
     /// before the scope is released.
     /// </summary>
     public double[] GetDoubleArrayByName1(Alravex.eLiteMap.Engine.NativeObject target, double value, string name)
     {
         try
         {
-            return NativeDoubleArrayReader.vsu(hew.acjs(mrc, nativeHandle, NativeHandleConverter.trx(target), value, Marker035.zou(name)));
+            return NativeDoubleArrayReader.Read(hew.acjs(mrc, nativeHandle, NativeHandleConverter.ToHandle(target), value, Marker035.ToNative(name)));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -560,37 +560,37 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hex.acju(mrd, nativeHandle, Marker035.zou(name), count, flag);
+            return hex.acju(mrd, nativeHandle, Marker035.ToNative(name), count, flag);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
         }
     }
     /// <summary>
-    /// data is converted by ByteArrayEncoder.yfi and length is passed separately. The two values
+    /// data is converted by ByteArrayEncoder.Encode and length is passed separately. The two values
     /// are not compared against each other here.
     /// </summary>
     public nint GetIntPtrByNameBytes1(string name, byte[] data, int length, bool flag)
     {
         try
         {
-            return hey.acjw(mre, nativeHandle, Marker035.zou(name), ByteArrayEncoder.yfi(data), length, flag);
+            return hey.acjw(mre, nativeHandle, Marker035.ToNative(name), ByteArrayEncoder.Encode(data), length, flag);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
         }
     }
     public void SetBoolValue4(Alravex.eLiteMap.Engine.NativeObject target, bool value)
     {
         try
         {
-            hez.acjy(mrf, nativeHandle, NativeHandleConverter.trx(target), value);
+            hez.acjy(mrf, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -598,11 +598,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return NativeStringReader.tlt(hfa.acka(mrg, nativeHandle, NativeHandleConverter.trx(target)));
+            return NativeStringReader.Read(hfa.acka(mrg, nativeHandle, NativeHandleConverter.ToHandle(target)));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -610,11 +610,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return NativeStringReader.tlt(hfb.ackc(mrh, nativeHandle, NativeHandleConverter.trx(target)));
+            return NativeStringReader.Read(hfb.ackc(mrh, nativeHandle, NativeHandleConverter.ToHandle(target)));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -622,11 +622,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hfc.acke(mri, nativeHandle, NativeHandleConverter.trx(target), value);
+            hfc.acke(mri, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -634,11 +634,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hfd.ackg(mrj, nativeHandle, NativeHandleConverter.trx(target), value);
+            hfd.ackg(mrj, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -646,11 +646,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfe.acki(mrk, nativeHandle, NativeHandleConverter.trx(target));
+            return hfe.acki(mrk, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -658,11 +658,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hff.ackk(mrl, nativeHandle, NativeHandleConverter.trx(target));
+            return hff.ackk(mrl, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -670,11 +670,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfg.ackm(mrm, nativeHandle, NativeHandleConverter.trx(target));
+            return hfg.ackm(mrm, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -682,11 +682,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfh.acko(mrn, nativeHandle, NativeHandleConverter.trx(target));
+            return hfh.acko(mrn, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -698,11 +698,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfj.acks(mrp, nativeHandle, NativeHandleConverter.trx(target));
+            return hfj.acks(mrp, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -710,11 +710,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfl.ackw(mrr, nativeHandle, NativeHandleConverter.trx(target));
+            return hfl.ackw(mrr, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -722,11 +722,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hfm.acky(mrs, nativeHandle, NativeHandleConverter.trx(target), value);
+            hfm.acky(mrs, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -738,11 +738,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfo.aclc(mru, nativeHandle, NativeHandleConverter.trx(target));
+            return hfo.aclc(mru, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -754,11 +754,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfp.acle(mrv, nativeHandle, NativeHandleConverter.trx(target), index);
+            return hfp.acle(mrv, nativeHandle, NativeHandleConverter.ToHandle(target), index);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -770,11 +770,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfs.aclk(mry, nativeHandle, NativeHandleConverter.trx(target));
+            return hfs.aclk(mry, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -782,11 +782,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfu.aclo(msa, nativeHandle, NativeHandleConverter.trx(target));
+            return hfu.aclo(msa, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -794,11 +794,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hfv.aclq(msb, nativeHandle, NativeHandleConverter.trx(target), value);
+            hfv.aclq(msb, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -806,11 +806,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfw.acls(msc, nativeHandle, NativeHandleConverter.trx(target));
+            return hfw.acls(msc, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -818,11 +818,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hfx.aclu(msd, nativeHandle, NativeHandleConverter.trx(target), value);
+            hfx.aclu(msd, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -830,11 +830,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hfy.aclw(mse, nativeHandle, NativeHandleConverter.trx(target), value);
+            hfy.aclw(mse, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -842,11 +842,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfz.acly(msf, nativeHandle, NativeHandleConverter.trx(target));
+            return hfz.acly(msf, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -854,11 +854,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hga.acma(msg, nativeHandle, NativeHandleConverter.trx(target), value);
+            hga.acma(msg, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -866,11 +866,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgb.acmc(msh, nativeHandle, NativeHandleConverter.trx(target));
+            return hgb.acmc(msh, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -882,11 +882,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgd.acmg(msj, nativeHandle, NativeHandleConverter.trx(target));
+            return hgd.acmg(msj, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -898,11 +898,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgg.acmm(msm, nativeHandle, NativeHandleConverter.trx(target));
+            return hgg.acmm(msm, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -914,11 +914,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgj.acms(msp, nativeHandle, NativeHandleConverter.trx(target));
+            return hgj.acms(msp, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -926,11 +926,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hgk.acmu(msq, nativeHandle, NativeHandleConverter.trx(target), value);
+            hgk.acmu(msq, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -938,11 +938,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgl.acmw(msr, nativeHandle, NativeHandleConverter.trx(target));
+            return hgl.acmw(msr, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -950,11 +950,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hgm.acmy(mss, nativeHandle, NativeHandleConverter.trx(target), value);
+            hgm.acmy(mss, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -966,11 +966,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgo.acnc(msu, nativeHandle, NativeHandleConverter.trx(target));
+            return hgo.acnc(msu, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -978,11 +978,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hgp.acne(msv, nativeHandle, NativeHandleConverter.trx(target), value);
+            hgp.acne(msv, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -990,16 +990,16 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgq.acng(msw, nativeHandle, NativeHandleConverter.trx(target));
+            return hgq.acng(msw, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
     /// <summary>
-    /// Returns the number list as a new managed array built by NativeDoubleArrayReader.vsu.
+    /// Returns the number list as a new managed array built by NativeDoubleArrayReader.Read.
     /// Changing that array does not write back to the native object. Use SetDoubleArrayValue1 to
     /// write values back.
     /// </summary>
@@ -1007,27 +1007,27 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return NativeDoubleArrayReader.vsu(hgs.acnk(msy, nativeHandle, NativeHandleConverter.trx(target)));
+            return NativeDoubleArrayReader.Read(hgs.acnk(msy, nativeHandle, NativeHandleConverter.ToHandle(target)));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
     /// <summary>
-    /// values are converted by DoubleArrayEncoder.acnm before the native call. The array length
+    /// values are converted by DoubleArrayEncoder.Encode before the native call. The array length
     /// sent is whatever the caller passed, with no size check on this side.
     /// </summary>
     public void SetDoubleArrayValue1(Alravex.eLiteMap.Engine.NativeObject target, double[] values)
     {
         try
         {
-            hgu.acno(msz, nativeHandle, NativeHandleConverter.trx(target), DoubleArrayEncoder.acnm(values));
+            hgu.acno(msz, nativeHandle, NativeHandleConverter.ToHandle(target), DoubleArrayEncoder.Encode(values));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1035,11 +1035,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgv.acnq(mta, nativeHandle, NativeHandleConverter.trx(target));
+            return hgv.acnq(mta, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1047,11 +1047,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hgw.acns(mtb, nativeHandle, NativeHandleConverter.trx(target), value);
+            hgw.acns(mtb, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1059,11 +1059,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgx.acnu(mtc, nativeHandle, NativeHandleConverter.trx(target));
+            return hgx.acnu(mtc, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1071,11 +1071,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hgy.acnw(mtd, nativeHandle, NativeHandleConverter.trx(target), value);
+            hgy.acnw(mtd, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1083,11 +1083,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgz.acny(mte, nativeHandle, NativeHandleConverter.trx(target));
+            return hgz.acny(mte, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1095,11 +1095,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hha.acoa(mtf, nativeHandle, NativeHandleConverter.trx(target), index);
+            return hha.acoa(mtf, nativeHandle, NativeHandleConverter.ToHandle(target), index);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1111,11 +1111,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhc.acoe(mth, nativeHandle, NativeHandleConverter.trx(target));
+            hhc.acoe(mth, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1123,11 +1123,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhd.acog(mti, nativeHandle, NativeHandleConverter.trx(target));
+            return hhd.acog(mti, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1135,11 +1135,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhf.acok(mtk, nativeHandle, NativeHandleConverter.trx(target));
+            return hhf.acok(mtk, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1147,11 +1147,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhg.acom(mtl, nativeHandle, NativeHandleConverter.trx(target), value);
+            hhg.acom(mtl, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1163,11 +1163,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhi.acoq(mtn, nativeHandle, NativeHandleConverter.trx(target));
+            return hhi.acoq(mtn, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1175,11 +1175,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhk.acou(mtp, nativeHandle, NativeHandleConverter.trx(target));
+            return hhk.acou(mtp, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1187,11 +1187,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhl.acow(mtq, nativeHandle, NativeHandleConverter.trx(target), value);
+            hhl.acow(mtq, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1199,11 +1199,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhm.acoy(mtr, nativeHandle, NativeHandleConverter.trx(target));
+            return hhm.acoy(mtr, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1211,11 +1211,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhn.acpa(mts, nativeHandle, NativeHandleConverter.trx(target), value);
+            hhn.acpa(mts, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1223,11 +1223,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hho.acpc(mtt, nativeHandle, NativeHandleConverter.trx(target));
+            return hho.acpc(mtt, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1235,11 +1235,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhp.acpe(mtu, nativeHandle, NativeHandleConverter.trx(target), value);
+            hhp.acpe(mtu, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1247,11 +1247,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhq.acpg(mtv, nativeHandle, NativeHandleConverter.trx(target));
+            return hhq.acpg(mtv, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1259,11 +1259,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhr.acpi(mtw, nativeHandle, NativeHandleConverter.trx(target), value);
+            hhr.acpi(mtw, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1279,11 +1279,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return NativeDoubleArrayReader.vsu(hht.acpm(mty, nativeHandle, NativeHandleConverter.trx(target), index));
+            return NativeDoubleArrayReader.Read(hht.acpm(mty, nativeHandle, NativeHandleConverter.ToHandle(target), index));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1294,11 +1294,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhu.acpo(mtz, nativeHandle, NativeHandleConverter.trx(target), index, DoubleArrayEncoder.acnm(values));
+            hhu.acpo(mtz, nativeHandle, NativeHandleConverter.ToHandle(target), index, DoubleArrayEncoder.Encode(values));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1309,11 +1309,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhv.acpq(mua, nativeHandle, NativeHandleConverter.trx(target), index);
+            return hhv.acpq(mua, nativeHandle, NativeHandleConverter.ToHandle(target), index);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1321,11 +1321,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhw.acps(mub, nativeHandle, NativeHandleConverter.trx(target), index, value);
+            hhw.acps(mub, nativeHandle, NativeHandleConverter.ToHandle(target), index, value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1333,11 +1333,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhx.acpu(muc, nativeHandle, NativeHandleConverter.trx(target), index);
+            return hhx.acpu(muc, nativeHandle, NativeHandleConverter.ToHandle(target), index);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1345,11 +1345,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhy.acpw(mud, nativeHandle, NativeHandleConverter.trx(target), index, value);
+            hhy.acpw(mud, nativeHandle, NativeHandleConverter.ToHandle(target), index, value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1357,11 +1357,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhz.acpy(mue, nativeHandle, NativeHandleConverter.trx(target));
+            return hhz.acpy(mue, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1369,11 +1369,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hia.acqa(muf, nativeHandle, NativeHandleConverter.trx(target), value);
+            hia.acqa(muf, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1385,11 +1385,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hid.acqg(mui, nativeHandle, NativeHandleConverter.trx(target), value);
+            hid.acqg(mui, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1397,11 +1397,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hie.acqi(muj, nativeHandle, NativeHandleConverter.trx(target));
+            return hie.acqi(muj, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1409,11 +1409,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hif.acqk(muk, nativeHandle, NativeHandleConverter.trx(target), value);
+            hif.acqk(muk, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1421,11 +1421,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hig.acqm(mul, nativeHandle, NativeHandleConverter.trx(target));
+            return hig.acqm(mul, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1437,11 +1437,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hie.acqi(mum, nativeHandle, NativeHandleConverter.trx(target));
+            return hie.acqi(mum, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1452,11 +1452,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hif.acqk(mun, nativeHandle, NativeHandleConverter.trx(target), value);
+            hif.acqk(mun, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1464,11 +1464,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hih.acqo(muo, nativeHandle, NativeHandleConverter.trx(target), value);
+            hih.acqo(muo, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1476,11 +1476,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hii.acqq(mup, nativeHandle, NativeHandleConverter.trx(target));
+            return hii.acqq(mup, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1488,11 +1488,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hij.acqs(muq, nativeHandle, NativeHandleConverter.trx(target), value);
+            hij.acqs(muq, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1500,11 +1500,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hik.acqu(mur, nativeHandle, NativeHandleConverter.trx(target));
+            return hik.acqu(mur, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1516,11 +1516,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            him.acqy(mut, nativeHandle, NativeHandleConverter.trx(target), value);
+            him.acqy(mut, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1528,11 +1528,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hin.acra(muu, nativeHandle, NativeHandleConverter.trx(target));
+            return hin.acra(muu, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1540,11 +1540,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hio.acrc(muv, nativeHandle, NativeHandleConverter.trx(target));
+            return hio.acrc(muv, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1552,11 +1552,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hip.acre(muw, nativeHandle, NativeHandleConverter.trx(target), value);
+            hip.acre(muw, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1564,11 +1564,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hiq.acrg(mux, nativeHandle, NativeHandleConverter.trx(target));
+            return hiq.acrg(mux, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }
@@ -1576,11 +1576,11 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hir.acri(muy, nativeHandle, NativeHandleConverter.trx(target), value);
+            hir.acri(muy, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
-            CallScopeReleaser.abwm(this);
+            CallScopeReleaser.Release(this);
             GC.KeepAlive(target);
         }
     }

@@ -11,8 +11,6 @@ using Alravex.eLiteMap.Engine;
 internal static class CallScopeReleaser
 {
     public static void Release(NativeEngineBridge bridge) => bridge.CheckLastError();
-
-    public static void abwm(NativeEngineBridge bridge) => bridge.CheckLastError();
 }
 
 /// <summary>
@@ -21,8 +19,6 @@ internal static class CallScopeReleaser
 internal static class NativeHandleConverter
 {
     public static IntPtr ToHandle(NativeObject nativeObject) => nativeObject.Handle;
-
-    public static IntPtr trx(NativeObject nativeObject) => nativeObject.Handle;
 
     public static IntPtr ToNative(NativeObject nativeObject) => nativeObject.Handle;
 
@@ -39,16 +35,12 @@ internal static class NativeHandleNullable
 {
     public static IntPtr ToHandle(NativeObject nativeObject) => HandleExtensions.GetHandle(nativeObject);
 
-    public static IntPtr zjo(NativeObject nativeObject) => HandleExtensions.GetHandle(nativeObject);
-
     public static IntPtr FromObject(NativeObject nativeObject) => HandleExtensions.GetHandle(nativeObject);
 }
 
 internal static class Marker035
 {
     public static IntPtr ToNative(string value) => NativeMarshaller.ToNativeString(value);
-
-    public static IntPtr zou(string value) => NativeMarshaller.ToNativeString(value);
 
     public static IntPtr Encode(string value) => NativeMarshaller.ToNativeString(value);
 
@@ -58,36 +50,26 @@ internal static class Marker035
 internal static class NativeStringReader
 {
     public static string Read(IntPtr pointer) => NativeMarshaller.ReadString(pointer);
-
-    public static string tlt(IntPtr pointer) => NativeMarshaller.ReadString(pointer);
 }
 
 internal static class NativeDoubleArrayReader
 {
     public static double[] Read(IntPtr pointer) => NativeMarshaller.ReadDoubleArray(pointer);
-
-    public static double[] vsu(IntPtr pointer) => NativeMarshaller.ReadDoubleArray(pointer);
 }
 
 internal static class NativeObjectArrayReader
 {
     public static object[] Read(IntPtr pointer) => NativeMarshaller.ReadObjectArray(pointer);
-
-    public static object[] vsy(IntPtr pointer) => NativeMarshaller.ReadObjectArray(pointer);
 }
 
 internal static class NativeStringArrayReader
 {
     public static string[] Read(IntPtr pointer) => NativeMarshaller.ReadStringArray(pointer);
-
-    public static string[] yas(IntPtr pointer) => NativeMarshaller.ReadStringArray(pointer);
 }
 
 internal static class ByteArrayDecoder
 {
     public static byte[] Decode(IntPtr pointer) => NativeMarshaller.ReadByteArray(pointer);
-
-    public static byte[] ujq(IntPtr pointer) => NativeMarshaller.ReadByteArray(pointer);
 }
 
 internal static class QueryLongArrayResultInterop
@@ -98,35 +80,25 @@ internal static class QueryLongArrayResultInterop
 internal static class DoubleArrayEncoder
 {
     public static IntPtr Encode(double[] values) => NativeMarshaller.ToNativeDoubles(values);
-
-    public static IntPtr acnm(double[] values) => NativeMarshaller.ToNativeDoubles(values);
 }
 
 internal static class ByteArrayEncoder
 {
     public static IntPtr Encode(byte[] values) => NativeMarshaller.ToNativeBytes(values);
-
-    public static IntPtr yfi(byte[] values) => NativeMarshaller.ToNativeBytes(values);
 }
 
 internal static class NativeStringArrayEncoder
 {
     public static IntPtr Encode(System.Collections.Generic.IEnumerable<string> values) => NativeMarshaller.ToNativeStrings(values);
-
-    public static IntPtr yfm(System.Collections.Generic.IEnumerable<string> values) => NativeMarshaller.ToNativeStrings(values);
 }
 
 internal static class NativeArrayWriter
 {
     public static IntPtr Write(System.Collections.Generic.IEnumerable<object> values) => NativeMarshaller.ToNativeObjects(values);
-
-    public static IntPtr una(System.Collections.Generic.IEnumerable<object> values) => NativeMarshaller.ToNativeObjects(values);
 }
 
 internal static class Slot278
 {
-    public static IntPtr adou(System.Collections.Generic.IEnumerable<object> values) => NativeMarshaller.ToNativeObjects(values);
-
     public static IntPtr Encode(System.Collections.Generic.IEnumerable<object> values) => NativeMarshaller.ToNativeObjects(values);
 
     public static IntPtr Invoke(System.Collections.Generic.IEnumerable<object> values) => NativeMarshaller.ToNativeObjects(values);
@@ -134,21 +106,17 @@ internal static class Slot278
 
 internal static class Slot318
 {
-    public static IntPtr adrw(System.Collections.Generic.IEnumerable<string> values) => NativeMarshaller.ToNativeStrings(values);
+    public static IntPtr Encode(System.Collections.Generic.IEnumerable<string> values) => NativeMarshaller.ToNativeStrings(values);
 }
 
 internal static class Slot293
 {
     public static int[] Read(IntPtr pointer) => NativeMarshaller.ReadInt32Array(pointer);
-
-    public static int[] adpy(IntPtr pointer) => NativeMarshaller.ReadInt32Array(pointer);
 }
 
 internal static class Slot294
 {
     public static IntPtr Encode(int[] values) => NativeMarshaller.ToNativeInt32s(values);
-
-    public static IntPtr adqa(int[] values) => NativeMarshaller.ToNativeInt32s(values);
 }
 
 internal static class Slot531
@@ -160,14 +128,12 @@ internal static class Slot531
 
 internal static class NativeDoubleArrayTransform
 {
-    public static double[] aeyw(IntPtr pointer, int count) => NativeMarshaller.ReadDoublesCounted(pointer, count);
+    public static double[] Read(IntPtr pointer, int count) => NativeMarshaller.ReadDoublesCounted(pointer, count);
 }
 
 internal static class NativeIntPtrArrayEncoder
 {
     public static IntPtr Encode(IntPtr[] handles) => NativeMarshaller.ToNativeIntPtrs(handles);
-
-    public static IntPtr aepg(IntPtr[] handles) => NativeMarshaller.ToNativeIntPtrs(handles);
 }
 
 internal static class HandleArrayReader
@@ -177,24 +143,22 @@ internal static class HandleArrayReader
 
 internal static class NativePointArrayReader
 {
-    public static Alravex.eLiteMap.Geometry.Point[] aewc(IntPtr pointer) => NativeMarshaller.ReadPointArray(pointer);
+    public static Alravex.eLiteMap.Geometry.Point[] Read(IntPtr pointer) => NativeMarshaller.ReadPointArray(pointer);
 }
 
 internal static class NativePointArrayTransform
 {
-    public static Alravex.eLiteMap.Geometry.Point[] aeyk(IntPtr pointer, int count) => NativeMarshaller.ReadPoints(pointer, count);
+    public static Alravex.eLiteMap.Geometry.Point[] Read(IntPtr pointer, int count) => NativeMarshaller.ReadPoints(pointer, count);
 }
 
 internal static class NativePointArrayEncoder
 {
-    public static IntPtr aewe(Alravex.eLiteMap.Geometry.Point[] points, int start, int count) => NativeMarshaller.ToNativePoints(points, start, count);
+    public static IntPtr Encode(Alravex.eLiteMap.Geometry.Point[] points, int start, int count) => NativeMarshaller.ToNativePoints(points, start, count);
 }
 
 internal static class DateTimeToNative
 {
     public static IntPtr Convert(object value) => NativeMarshaller.ToNativeValue(value);
-
-    public static IntPtr wvm(object value) => NativeMarshaller.ToNativeValue(value);
 }
 
 /// <summary>
@@ -210,8 +174,6 @@ internal static class Slot329
 {
     public static object ToObject(IntPtr pointer) => NativeMarshaller.ToObject(pointer);
 
-    public static object adss(IntPtr pointer) => NativeMarshaller.ToObject(pointer);
-
     public static object Read(IntPtr pointer) => NativeMarshaller.ToObject(pointer);
 
     public static object Invoke(IntPtr pointer) => NativeMarshaller.ToObject(pointer);
@@ -223,8 +185,6 @@ internal static class GcHandleAllocator
 {
     public static IntPtr Allocate(object target, IntPtr callback, GCHandleType gcHandleType) => NativeHandles.AllocateHandle(target, callback, gcHandleType);
 
-    public static IntPtr src(object target, IntPtr callback, GCHandleType gcHandleType) => NativeHandles.AllocateHandle(target, callback, gcHandleType);
-
     public static IntPtr CreateCOMObject(object target, IntPtr callback, GCHandleType gcHandleType) => NativeHandles.AllocateHandle(target, callback, gcHandleType);
 }
 
@@ -232,16 +192,12 @@ internal static class GcHandleReleaser
 {
     public static void Release(IntPtr handle) => NativeHandles.FreeHandle(handle);
 
-    public static void sri(IntPtr handle) => NativeHandles.FreeHandle(handle);
-
     public static void CallFreeHandle(IntPtr handle) => NativeHandles.FreeHandle(handle);
 }
 
 internal static class DelegatePointerFactory
 {
     public static IntPtr Create(NativeHandles.FunctionPointerBuilder builder) => builder.Build();
-
-    public static IntPtr sub(NativeHandles.FunctionPointerBuilder builder) => builder.Build();
 
     public static IntPtr CreateVTable(NativeHandles.FunctionPointerBuilder builder) => builder.Build();
 }
@@ -256,8 +212,6 @@ internal static class NativeInterop
 internal static class ContextFactory
 {
     public static RefCountedNativeHandle Create() => new RefCountedNativeHandle();
-
-    public static RefCountedNativeHandle tpx() => new RefCountedNativeHandle();
 }
 
 internal static class ContextCleanup
@@ -265,8 +219,6 @@ internal static class ContextCleanup
     public static void Release(RefCountedNativeHandle context) => context.ReleaseHandle4();
 
     public static void Cancel(RefCountedNativeHandle context) => context.ReleaseHandle4();
-
-    public static void trp(RefCountedNativeHandle context) => context.ReleaseHandle4();
 }
 
 /// <summary>
@@ -275,10 +227,6 @@ internal static class ContextCleanup
 internal static class ExceptionReporter
 {
     public static void Report(NativeEngineBridge bridge, Exception exception) => bridge.ReportException(exception);
-
-    public static void stz(NativeEngineBridge bridge, Exception exception) => bridge.ReportException(exception);
-
-    public static void LEX(NativeEngineBridge bridge, Exception exception) => bridge.ReportException(exception);
 }
 
 /// <summary>
@@ -289,19 +237,9 @@ internal static class NativeReleaser
     public static void Release(NativeEngineBridge bridge, IntPtr handle) => bridge.ReleaseHandle(handle);
 }
 
-internal static class ekm
-{
-    public static void wvg(NativeEngineBridge bridge, IntPtr handle) => bridge.ReleaseHandle(handle);
-}
-
 internal static class NativeRelations
 {
     public static IntPtr GetRelated(NativeEngineBridge bridge, IntPtr handle, int relation) => bridge.QueryOffset(handle, relation);
-}
-
-internal static class ewt
-{
-    public static IntPtr xts(IntPtr handle, int relation, bool releaseInputHandle) => HandleExtensions.GetChildHandle(handle, relation, releaseInputHandle);
 }
 
 /// <summary>
@@ -312,15 +250,11 @@ internal static class NativeWrapperFactory
     public static RefCountedNativeObject Create(IntPtr handle) => new RefCountedNativeObject(handle);
 
     public static RefCountedNativeObject Wrap(IntPtr handle) => new RefCountedNativeObject(handle);
-
-    public static RefCountedNativeObject vfq(IntPtr handle) => new RefCountedNativeObject(handle);
 }
 
 internal static class WatcherHandleReleaser
 {
     public static void Release(NativeObject nativeObject) => nativeObject.Dispose();
-
-    public static void thx(NativeObject nativeObject) => nativeObject.Dispose();
 }
 
 /// <summary>

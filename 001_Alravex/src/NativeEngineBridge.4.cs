@@ -8,13 +8,13 @@ internal partial class NativeEngineBridge {
             // converted and passed in, and the finally block always releases this call's scope. It
             // also keeps the wrapper reachable until the native call has returned, so the wrapper
             // cannot be finalized and its native object freed mid-call.
-            return global::Slot243.admc(nfk, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot243.admc(nfk, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
             // The release runs on both the normal and the exception path, so a failing native call
             // does not leak its scope.
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             // The KeepAlive call must stay after the native call. Moving or removing it lets the
             // collector treat the wrapper as dead once its handle has been extracted.
             global::System.GC.KeepAlive(nativeObject);
@@ -27,11 +27,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot244.adme(nfl, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot244.adme(nfl, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -42,11 +42,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot245.admg(nfm, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot245.admg(nfm, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -57,11 +57,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot246.admi(nfn, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot246.admi(nfn, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -75,11 +75,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot247.admk(nfo, nativeHandle, global::NativeHandleConverter.trx(nativeObject), first, second, third, fourth);
+            return global::Slot247.admk(nfo, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second, third, fourth);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -93,11 +93,11 @@ internal partial class NativeEngineBridge {
             // The native call returns a raw string pointer, which is read into a managed string
             // here. The read happens inside the try, so the object is still alive while it is
             // read.
-            return global::NativeStringReader.tlt(global::Slot249.admo(nfq, nativeHandle, global::NativeHandleConverter.trx(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot249.admo(nfq, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -110,11 +110,11 @@ internal partial class NativeEngineBridge {
         {
             // The managed string is converted to its native form before the call. The conversion
             // runs inside the try, so the scope is released even if the conversion fails.
-            global::Slot250.admq(nfr, nativeHandle, global::NativeHandleConverter.trx(nativeObject), global::Marker035.zou(value));
+            global::Slot250.admq(nfr, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -125,11 +125,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot251.adms(nfs, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot251.adms(nfs, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -140,11 +140,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot252.admu(nft, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot252.admu(nft, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -155,11 +155,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot253.admw(nfu, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot253.admw(nfu, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -170,11 +170,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot254.admy(nfv, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot254.admy(nfv, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -185,11 +185,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot255.adna(nfw, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot255.adna(nfw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -200,11 +200,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot256.adnc(nfx, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot256.adnc(nfx, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -215,11 +215,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot258.adng(nfz, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot258.adng(nfz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -230,11 +230,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot259.adni(nga, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot259.adni(nga, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -245,11 +245,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot260.adnk(ngb, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot260.adnk(ngb, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -260,11 +260,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot261.adnm(ngc, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot261.adnm(ngc, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -275,11 +275,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot262.adno(ngd, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot262.adno(ngd, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -290,11 +290,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot263.adnq(nge, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot263.adnq(nge, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -305,11 +305,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot264.adns(ngf, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot264.adns(ngf, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -320,11 +320,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot265.adnu(ngg, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot265.adnu(ngg, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -335,11 +335,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot266.adnw(ngh, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot266.adnw(ngh, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -350,11 +350,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot267.adny(ngi, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot267.adny(ngi, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -365,11 +365,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot268.adoa(ngj, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot268.adoa(ngj, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -380,11 +380,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.tlt(global::Slot270.adoe(ngl, nativeHandle, global::NativeHandleConverter.trx(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot270.adoe(ngl, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -395,11 +395,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot271.adog(ngm, nativeHandle, global::NativeHandleConverter.trx(nativeObject), global::Marker035.zou(value));
+            global::Slot271.adog(ngm, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -410,11 +410,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.tlt(global::Slot272.adoi(ngn, nativeHandle, global::NativeHandleConverter.trx(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot272.adoi(ngn, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -425,11 +425,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot273.adok(ngo, nativeHandle, global::NativeHandleConverter.trx(nativeObject), global::Marker035.zou(value));
+            global::Slot273.adok(ngo, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -440,11 +440,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.tlt(global::Slot274.adom(ngp, nativeHandle, global::NativeHandleConverter.trx(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot274.adom(ngp, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -455,11 +455,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot275.adoo(ngq, nativeHandle, global::NativeHandleConverter.trx(nativeObject), global::Marker035.zou(value));
+            global::Slot275.adoo(ngq, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -481,7 +481,7 @@ internal partial class NativeEngineBridge {
             // The table object holds the flat array read from the native side. Its two delegates
             // turn an entry position into a key and into a value.
             global::NativeEngineBridge.LookupTable lookup = global::Slot276.adoq();
-            lookup.rlr = global::NativeObjectArrayReader.vsy(global::Slot277.ados(ngr, nativeHandle, global::NativeHandleConverter.trx(nativeObject)));
+            lookup.rlr = global::NativeObjectArrayReader.Read(global::Slot277.ados(ngr, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
             // The entry count is the array length divided by a fixed per-entry width, so each
             // entry spans that many slots. A trailing remainder is ignored by the integer
             // division. ToDictionary throws ArgumentException if two entries yield the same key,
@@ -490,7 +490,7 @@ internal partial class NativeEngineBridge {
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -506,11 +506,11 @@ internal partial class NativeEngineBridge {
         {
             // The dictionary is flattened into key/value objects before it is marshalled, so the
             // native side receives pairs in enumeration order, not a lookup structure.
-            global::Slot279.adow(ngs, nativeHandle, global::NativeHandleConverter.trx(nativeObject), global::Slot278.adou(global::NativeMarshaller.ToKeyValueObjects<string, int>((global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, int>>)value)));
+            global::Slot279.adow(ngs, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Slot278.Encode(global::NativeMarshaller.ToKeyValueObjects<string, int>((global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, int>>)value)));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -523,11 +523,11 @@ internal partial class NativeEngineBridge {
         {
             // The native array result is copied into a managed object array before the scope is
             // released in the finally block.
-            return global::NativeObjectArrayReader.vsy(global::Slot280.adoy(ngt, nativeHandle, global::NativeHandleConverter.trx(nativeObject)));
+            return global::NativeObjectArrayReader.Read(global::Slot280.adoy(ngt, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -540,11 +540,11 @@ internal partial class NativeEngineBridge {
         {
             // The managed array is converted to its native form as an argument, so the conversion
             // happens before the native call begins.
-            global::Slot281.adpa(ngu, nativeHandle, global::NativeHandleConverter.trx(nativeObject), global::NativeArrayWriter.una(values));
+            global::Slot281.adpa(ngu, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::NativeArrayWriter.Write(values));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -564,11 +564,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot283.adpe(ngw, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot283.adpe(ngw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -579,11 +579,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot284.adpg(ngx, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot284.adpg(ngx, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -596,11 +596,11 @@ internal partial class NativeEngineBridge {
         {
             // The index is not validated here. Out-of-range behaviour is whatever the native call
             // does.
-            return global::NativeStringReader.tlt(global::Slot285.adpi(ngy, nativeHandle, global::NativeHandleConverter.trx(nativeObject), index));
+            return global::NativeStringReader.Read(global::Slot285.adpi(ngy, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -611,11 +611,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot286.adpk(ngz, nativeHandle, global::NativeHandleConverter.trx(nativeObject), index, global::Marker035.zou(value));
+            global::Slot286.adpk(ngz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index, global::Marker035.ToNative(value));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -631,11 +631,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot288.adpo(nhb, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot288.adpo(nhb, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -646,11 +646,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot289.adpq(nhc, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot289.adpq(nhc, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -661,11 +661,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot290.adps(nhd, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot290.adps(nhd, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -676,11 +676,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot291.adpu(nhe, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot291.adpu(nhe, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -693,11 +693,11 @@ internal partial class NativeEngineBridge {
         {
             // The raw native result is converted into a managed int array in the same expression,
             // while the object is still kept alive.
-            return global::Slot293.adpy(global::Slot292.adpw(nhf, nativeHandle, global::NativeHandleConverter.trx(nativeObject)));
+            return global::Slot293.Read(global::Slot292.adpw(nhf, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -708,11 +708,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot295.adqc(nhg, nativeHandle, global::NativeHandleConverter.trx(nativeObject), global::Slot294.adqa(values));
+            global::Slot295.adqc(nhg, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Slot294.Encode(values));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -723,11 +723,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot296.adqe(nhh, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot296.adqe(nhh, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -738,11 +738,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot297.adqg(nhi, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot297.adqg(nhi, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -753,11 +753,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot298.adqi(nhj, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot298.adqi(nhj, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -768,11 +768,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot299.adqk(nhk, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot299.adqk(nhk, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -783,11 +783,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot300.adqm(nhl, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot300.adqm(nhl, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -798,11 +798,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot301.adqo(nhm, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot301.adqo(nhm, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -813,11 +813,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot302.adqq(nhn, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot302.adqq(nhn, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -828,11 +828,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot303.adqs(nho, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot303.adqs(nho, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -843,11 +843,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot304.adqu(nhp, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot304.adqu(nhp, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -858,11 +858,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot305.adqw(nhq, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot305.adqw(nhq, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -873,11 +873,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot306.adqy(nhr, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot306.adqy(nhr, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -888,11 +888,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot308.adrc(nht, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot308.adrc(nht, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -903,11 +903,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot309.adre(nhu, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot309.adre(nhu, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -924,7 +924,7 @@ internal partial class NativeEngineBridge {
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
         }
         
         
@@ -934,11 +934,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.tlt(global::Slot311.adri(nhw, nativeHandle, global::NativeHandleConverter.trx(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot311.adri(nhw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -949,11 +949,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot312.adrk(nhx, nativeHandle, global::NativeHandleConverter.trx(nativeObject), global::Marker035.zou(value), flag);
+            global::Slot312.adrk(nhx, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value), flag);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -964,11 +964,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.tlt(global::Slot313.adrm(nhy, nativeHandle, global::NativeHandleConverter.trx(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot313.adrm(nhy, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -979,11 +979,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot314.adro(nhz, nativeHandle, global::NativeHandleConverter.trx(nativeObject), global::Marker035.zou(value));
+            global::Slot314.adro(nhz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -994,11 +994,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot315.adrq(nia, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot315.adrq(nia, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1018,7 +1018,7 @@ internal partial class NativeEngineBridge {
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(handle);
         }
         
@@ -1034,11 +1034,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot321.adsc(nif, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot321.adsc(nif, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1049,11 +1049,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.tlt(global::Slot323.adsg(nih, nativeHandle, global::NativeHandleConverter.trx(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot323.adsg(nih, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1064,11 +1064,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot324.adsi(nii, nativeHandle, global::NativeHandleConverter.trx(nativeObject), global::Marker035.zou(value));
+            global::Slot324.adsi(nii, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1079,11 +1079,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot325.adsk(nij, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot325.adsk(nij, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1094,11 +1094,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.tlt(global::Slot326.adsm(nik, nativeHandle, global::NativeHandleConverter.trx(nativeObject), index));
+            return global::NativeStringReader.Read(global::Slot326.adsm(nik, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1109,11 +1109,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot327.adso(nil, nativeHandle, global::NativeHandleConverter.trx(nativeObject), index);
+            return global::Slot327.adso(nil, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1126,11 +1126,11 @@ internal partial class NativeEngineBridge {
         {
             // The native call returns a native value, which is converted to a managed object
             // before it is returned.
-            return global::Slot329.adss(global::Slot328.adsq(nim, nativeHandle, global::NativeHandleConverter.trx(nativeObject), index));
+            return global::Slot329.ToObject(global::Slot328.adsq(nim, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1143,11 +1143,11 @@ internal partial class NativeEngineBridge {
         {
             // All three ints are passed through unchanged. Their meaning and valid ranges are
             // checked, if at all, on the native side.
-            return global::Slot329.adss(global::Slot330.adsu(nin, nativeHandle, global::NativeHandleConverter.trx(nativeObject), first, second, third));
+            return global::Slot329.ToObject(global::Slot330.adsu(nin, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second, third));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1160,11 +1160,11 @@ internal partial class NativeEngineBridge {
         {
             // The value is converted to its native representation before the call. Which kinds of
             // object the conversion accepts is decided by the converter, not here.
-            global::Slot331.adsw(nio, nativeHandle, global::NativeHandleConverter.trx(nativeObject), first, second, global::DateTimeToNative.wvm(value));
+            global::Slot331.adsw(nio, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second, global::DateTimeToNative.Convert(value));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1175,11 +1175,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot332.adsy(nip, nativeHandle, global::NativeHandleConverter.trx(nativeObject), first, second);
+            return global::Slot332.adsy(nip, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1190,11 +1190,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.tlt(global::Slot334.adtc(nir, nativeHandle, global::NativeHandleConverter.trx(nativeObject), index));
+            return global::NativeStringReader.Read(global::Slot334.adtc(nir, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1205,11 +1205,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot335.adte(nis, nativeHandle, global::NativeHandleConverter.trx(nativeObject), global::Marker035.zou(value));
+            global::Slot335.adte(nis, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1220,11 +1220,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot336.adtg(nit, nativeHandle, global::NativeHandleConverter.trx(nativeObject), handle);
+            global::Slot336.adtg(nit, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), handle);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1236,11 +1236,11 @@ internal partial class NativeEngineBridge {
         try
         {
             // The whole string array is encoded into one native argument before the call.
-            global::Slot337.adti(niu, nativeHandle, global::NativeHandleConverter.trx(nativeObject), global::NativeStringArrayEncoder.yfm(values));
+            global::Slot337.adti(niu, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::NativeStringArrayEncoder.Encode(values));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1251,11 +1251,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot338.adtk(niv, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot338.adtk(niv, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1266,11 +1266,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot339.adtm(niw, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot339.adtm(niw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1281,11 +1281,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot340.adto(nix, nativeHandle, global::NativeHandleConverter.trx(nativeObject), index, global::Marker035.zou(value));
+            global::Slot340.adto(nix, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index, global::Marker035.ToNative(value));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1296,11 +1296,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot342.adts(niz, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot342.adts(niz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1316,11 +1316,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot344.adtw(njb, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot344.adtw(njb, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1331,11 +1331,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeObjectArrayReader.vsy(global::Slot345.adty(njc, nativeHandle, global::NativeHandleConverter.trx(nativeObject), index));
+            return global::NativeObjectArrayReader.Read(global::Slot345.adty(njc, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1347,11 +1347,11 @@ internal partial class NativeEngineBridge {
         try
         {
             // The flag is passed alongside the converted array in the same native call.
-            global::Slot346.adua(njd, nativeHandle, global::NativeHandleConverter.trx(nativeObject), global::NativeArrayWriter.una(values), flag);
+            global::Slot346.adua(njd, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::NativeArrayWriter.Write(values), flag);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1366,11 +1366,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot347.aduc(nje, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            global::Slot347.aduc(nje, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1386,11 +1386,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.tlt(global::Slot349.adug(njg, nativeHandle, global::NativeHandleConverter.trx(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot349.adug(njg, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1401,11 +1401,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot350.adui(njh, nativeHandle, global::NativeHandleConverter.trx(nativeObject), global::Marker035.zou(value));
+            global::Slot350.adui(njh, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1416,11 +1416,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot351.aduk(nji, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot351.aduk(nji, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1431,11 +1431,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot352.adum(njj, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot352.adum(njj, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1446,11 +1446,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot353.aduo(njk, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot353.aduo(njk, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1461,11 +1461,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot354.aduq(njl, nativeHandle, global::NativeHandleConverter.trx(nativeObject), index);
+            return global::Slot354.aduq(njl, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1476,11 +1476,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.tlt(global::Slot355.adus(njm, nativeHandle, global::NativeHandleConverter.trx(nativeObject), index));
+            return global::NativeStringReader.Read(global::Slot355.adus(njm, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1493,11 +1493,11 @@ internal partial class NativeEngineBridge {
         {
             // Index arguments and the flag are forwarded unchanged. No range check is done on the
             // managed side, so out-of-range values reach the native code as-is.
-            return global::Slot356.aduu(njn, nativeHandle, global::NativeHandleConverter.trx(nativeObject), first, second, third, fourth, flag);
+            return global::Slot356.aduu(njn, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second, third, fourth, flag);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1513,11 +1513,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot358.aduy(njp, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot358.aduy(njp, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1529,11 +1529,11 @@ internal partial class NativeEngineBridge {
         try
         {
             // The value comes back as a 64-bit long, wider than the int accessors.
-            return global::Slot359.adva(njq, nativeHandle, global::NativeHandleConverter.trx(nativeObject), index);
+            return global::Slot359.adva(njq, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1544,11 +1544,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot360.advc(njr, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot360.advc(njr, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1562,7 +1562,7 @@ internal partial class NativeEngineBridge {
         
         try
         {
-            int value = global::Slot362.advg(njt, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            int value = global::Slot362.advg(njt, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
             
             // The value read from the native side equals the sentinel below exactly when no number
             // is stored, so the sentinel maps to null and every other value is wrapped. The setter
@@ -1574,7 +1574,7 @@ internal partial class NativeEngineBridge {
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1588,11 +1588,11 @@ internal partial class NativeEngineBridge {
             // A null value is sent as the same sentinel that GetNullableInt reads back as null. A
             // real number equal to the sentinel therefore cannot be stored; it would read back as
             // null.
-            global::Slot363.advi(nju, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value.GetValueOrDefault(global::EmbeddedArrayLoader.GetInt32(55)));
+            global::Slot363.advi(nju, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value.GetValueOrDefault(global::EmbeddedArrayLoader.GetInt32(55)));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1603,11 +1603,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot364.advk(njv, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot364.advk(njv, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1618,11 +1618,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot365.advm(njw, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot365.advm(njw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1633,11 +1633,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot366.advo(njx, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot366.advo(njx, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1648,11 +1648,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot367.advq(njy, nativeHandle, global::NativeHandleConverter.trx(nativeObject), value);
+            global::Slot367.advq(njy, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1663,11 +1663,11 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot368.advs(njz, nativeHandle, global::NativeHandleConverter.trx(nativeObject));
+            return global::Slot368.advs(njz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         
@@ -1685,11 +1685,11 @@ internal partial class NativeEngineBridge {
         {
             // The native result is copied into a managed double array before the scope is
             // released.
-            return global::NativeDoubleArrayReader.vsu(global::Slot370.advw(nkb, nativeHandle, global::NativeHandleConverter.trx(nativeObject)));
+            return global::NativeDoubleArrayReader.Read(global::Slot370.advw(nkb, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
-            global::CallScopeReleaser.abwm(this);
+            global::CallScopeReleaser.Release(this);
             global::System.GC.KeepAlive(nativeObject);
         }
         

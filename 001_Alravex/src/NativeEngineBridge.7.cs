@@ -9,13 +9,13 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetIntValue.aeqg(nto, nativeHandle, NativeHandleConverter.trx(target), value);
+      NativeSetIntValue.aeqg(nto, nativeHandle, NativeHandleConverter.ToHandle(target), value);
     }
     finally
     {
       // The call scope is released in finally, so it is freed even when the native call or
       // argument conversion throws.
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       // This keeps the managed target reachable until the native call returns. Without it the
       // target could be finalized while the engine still uses its handle.
       System.GC.KeepAlive((object) target);
@@ -26,11 +26,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The native result is converted back to a managed object before the finally block runs.
-      return Slot329.adss(NativeGetObjectValue.aeqi(ntp, nativeHandle, NativeHandleConverter.trx(target), index, Marker035.zou(name)));
+      return Slot329.ToObject(NativeGetObjectValue.aeqi(ntp, nativeHandle, NativeHandleConverter.ToHandle(target), index, Marker035.ToNative(name)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -40,11 +40,11 @@ internal partial class NativeEngineBridge
     {
       // The value goes through the same conversion as the key in GetStringByKey before it is sent
       // to the native side.
-      NativeSetNamedValue.aeqk(ntq, nativeHandle, NativeHandleConverter.trx(target), index, Marker035.zou(name), DateTimeToNative.wvm(value));
+      NativeSetNamedValue.aeqk(ntq, nativeHandle, NativeHandleConverter.ToHandle(target), index, Marker035.ToNative(name), DateTimeToNative.Convert(value));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -52,11 +52,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetHandleValue.aeqm(ntr, nativeHandle, NativeHandleConverter.trx(target), handle);
+      NativeSetHandleValue.aeqm(ntr, nativeHandle, NativeHandleConverter.ToHandle(target), handle);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -64,11 +64,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeReleaseHandle.aeqq(ntt, nativeHandle, NativeHandleConverter.trx(target));
+      NativeReleaseHandle.aeqq(ntt, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -78,11 +78,11 @@ internal partial class NativeEngineBridge
     {
       // The returned native string is read into a managed string inside the try block, before the
       // scope is released, so the read happens while the scope is still open.
-      return NativeStringReader.tlt(NativeGetStringByKey.aeqs(ntu, nativeHandle, NativeHandleConverter.trx(target), DateTimeToNative.wvm(key)));
+      return NativeStringReader.Read(NativeGetStringByKey.aeqs(ntu, nativeHandle, NativeHandleConverter.ToHandle(target), DateTimeToNative.Convert(key)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -92,11 +92,11 @@ internal partial class NativeEngineBridge
     {
       // The read-only list is copied into an array first because the encoder takes an array. A
       // null list makes ToArray throw before any native call is made.
-      NativeSetStringListItem.aequ(ntv, nativeHandle, NativeHandleConverter.trx(target), NativeStringArrayEncoder.yfm(System.Linq.Enumerable.ToArray<string>((System.Collections.Generic.IEnumerable<string>) values)), index, Marker035.zou(name));
+      NativeSetStringListItem.aequ(ntv, nativeHandle, NativeHandleConverter.ToHandle(target), NativeStringArrayEncoder.Encode(System.Linq.Enumerable.ToArray<string>((System.Collections.Generic.IEnumerable<string>) values)), index, Marker035.ToNative(name));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -104,11 +104,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetHandleCount.aeqw(ntw, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetHandleCount.aeqw(ntw, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -116,11 +116,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetHandleIndex.aeqy(ntx, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetHandleIndex.aeqy(ntx, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -128,11 +128,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeStringReader.tlt(NativeGetLabel.aera(nty, nativeHandle, NativeHandleConverter.trx(target)));
+      return NativeStringReader.Read(NativeGetLabel.aera(nty, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -140,11 +140,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeDoubleArrayReader.vsu(NativeGetCoordinates.aerc(ntz, nativeHandle, NativeHandleConverter.trx(target)));
+      return NativeDoubleArrayReader.Read(NativeGetCoordinates.aerc(ntz, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -152,11 +152,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetFlags.aere(nua, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetFlags.aere(nua, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -164,11 +164,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetBoolByValue.aerg(nub, nativeHandle, NativeHandleConverter.trx(target), value);
+      return NativeGetBoolByValue.aerg(nub, nativeHandle, NativeHandleConverter.ToHandle(target), value);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -185,11 +185,11 @@ internal partial class NativeEngineBridge
     {
       // A null parent is passed as a zero handle, so this setter can clear the parent. Every other
       // target-taking method converts its argument without a null check.
-      NativeSetParentHandle.aerm(nue, nativeHandle, parent != null ? NativeHandleConverter.trx(parent) : System.IntPtr.Zero);
+      NativeSetParentHandle.aerm(nue, nativeHandle, parent != null ? NativeHandleConverter.ToHandle(parent) : System.IntPtr.Zero);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) parent);
     }
   }
@@ -198,11 +198,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The native string array is read into managed strings before the finally block runs.
-      return NativeStringArrayReader.yas(NativeGetChildNames.aero(nuf, nativeHandle, NativeHandleConverter.trx(target)));
+      return NativeStringArrayReader.Read(NativeGetChildNames.aero(nuf, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -210,11 +210,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetNamedHandle.aerq(nug, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(name));
+      return NativeGetNamedHandle.aerq(nug, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -222,11 +222,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeHasNamedEntry.aers(nuh, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(name));
+      return NativeHasNamedEntry.aers(nuh, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -234,11 +234,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetIntByName.aeru(nui, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetIntByName.aeru(nui, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -246,11 +246,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetHandleByName.aerw(nuj, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetHandleByName.aerw(nuj, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -258,11 +258,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsEnabled.aery(nuk, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeIsEnabled.aery(nuk, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -270,11 +270,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeClearState.aesa(nul, nativeHandle, NativeHandleConverter.trx(target));
+      NativeClearState.aesa(nul, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -282,11 +282,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeResetState.aesc(num, nativeHandle, NativeHandleConverter.trx(target));
+      NativeResetState.aesc(num, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -296,11 +296,11 @@ internal partial class NativeEngineBridge
     {
       // The handle array is encoded before the native call. The returned value comes straight from
       // the engine.
-      return NativeBindHandleArray.aesg(nuo, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(name), NativeIntPtrArrayEncoder.aepg(handles), flag);
+      return NativeBindHandleArray.aesg(nuo, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name), NativeIntPtrArrayEncoder.Encode(handles), flag);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -308,11 +308,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsIndexSet.aesk(nuq, nativeHandle, NativeHandleConverter.trx(target), index);
+      return NativeIsIndexSet.aesk(nuq, nativeHandle, NativeHandleConverter.ToHandle(target), index);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -326,66 +326,66 @@ internal partial class NativeEngineBridge
     {
       // The byte array is encoded before the call, and the returned value is the native handle of
       // the opened source.
-      return NativeOpenByPath.aeso(nus, nativeHandle, Marker035.zou(path), ByteArrayEncoder.yfi(data), flag);
+      return NativeOpenByPath.aeso(nus, nativeHandle, Marker035.ToNative(path), ByteArrayEncoder.Encode(data), flag);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public nint OpenWithFlags(string path, bool first, bool second, bool third)
   {
     try
     {
-      return NativeOpenWithFlags.aesq(nut, nativeHandle, Marker035.zou(path), first, second, third);
+      return NativeOpenWithFlags.aesq(nut, nativeHandle, Marker035.ToNative(path), first, second, third);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public nint OpenWithBytes(string path, byte[] data)
   {
     try
     {
-      return NativeOpenWithBytes.aess(nuu, nativeHandle, Marker035.zou(path), ByteArrayEncoder.yfi(data));
+      return NativeOpenWithBytes.aess(nuu, nativeHandle, Marker035.ToNative(path), ByteArrayEncoder.Encode(data));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public nint OpenWithMode(string path, bool mode)
   {
     try
     {
-      return NativeOpenWithMode.aesu(nuv, nativeHandle, Marker035.zou(path), mode);
+      return NativeOpenWithMode.aesu(nuv, nativeHandle, Marker035.ToNative(path), mode);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public nint OpenByName(string name)
   {
     try
     {
-      return NativeOpenByName.aesw(nuw, nativeHandle, Marker035.zou(name));
+      return NativeOpenByName.aesw(nuw, nativeHandle, Marker035.ToNative(name));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public nint OpenWithOption(string path, bool option)
   {
     try
     {
-      return NativeOpenWithOption.aesy(nux, nativeHandle, Marker035.zou(path), option);
+      return NativeOpenWithOption.aesy(nux, nativeHandle, Marker035.ToNative(path), option);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public nint OpenWithFourStrings(string first, string second, string third, string fourth, bool flag)
@@ -394,33 +394,33 @@ internal partial class NativeEngineBridge
     {
       // The four strings are converted in argument order; swapping two of them changes which
       // native parameter each fills.
-      return NativeOpenWithFourStrings.aeta(nuy, nativeHandle, Marker035.zou(first), Marker035.zou(second), Marker035.zou(third), Marker035.zou(fourth), flag);
+      return NativeOpenWithFourStrings.aeta(nuy, nativeHandle, Marker035.ToNative(first), Marker035.ToNative(second), Marker035.ToNative(third), Marker035.ToNative(fourth), flag);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public nint OpenWithAccess(string path, bool access)
   {
     try
     {
-      return NativeOpenWithAccess.aetc(nuz, nativeHandle, Marker035.zou(path), access);
+      return NativeOpenWithAccess.aetc(nuz, nativeHandle, Marker035.ToNative(path), access);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public nint OpenWithSharing(string path, bool sharing)
   {
     try
     {
-      return NativeOpenWithSharing.aete(nva, nativeHandle, Marker035.zou(path), sharing);
+      return NativeOpenWithSharing.aete(nva, nativeHandle, Marker035.ToNative(path), sharing);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public nint OpenWithTwoStrings(string first, string second, bool firstFlag, bool secondFlag)
@@ -428,11 +428,11 @@ internal partial class NativeEngineBridge
     try
     {
       // Both strings and both flags are passed in declaration order.
-      return NativeOpenWithTwoStrings.aetg(nvb, nativeHandle, Marker035.zou(first), Marker035.zou(second), firstFlag, secondFlag);
+      return NativeOpenWithTwoStrings.aetg(nvb, nativeHandle, Marker035.ToNative(first), Marker035.ToNative(second), firstFlag, secondFlag);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public bool HasPendingOperation()
@@ -444,7 +444,7 @@ internal partial class NativeEngineBridge
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public string GetPendingText(string name, bool flag)
@@ -452,11 +452,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The pending text is read while the scope is still open.
-      return NativeStringReader.tlt(NativeGetPendingText.aetk(nvd, nativeHandle, Marker035.zou(name), flag));
+      return NativeStringReader.Read(NativeGetPendingText.aetk(nvd, nativeHandle, Marker035.ToNative(name), flag));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public string[] GetNameList(bool flag)
@@ -464,11 +464,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The name list is read before the scope is released. flag is passed through unchanged.
-      return NativeStringArrayReader.yas(NativeGetNameList.aetm(nve, nativeHandle, flag));
+      return NativeStringArrayReader.Read(NativeGetNameList.aetm(nve, nativeHandle, flag));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public nint OpenWithLength(string path, long length)
@@ -476,11 +476,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The length is passed as a 64-bit value unchanged.
-      return NativeOpenWithLength.aeto(nvf, nativeHandle, Marker035.zou(path), length);
+      return NativeOpenWithLength.aeto(nvf, nativeHandle, Marker035.ToNative(path), length);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public nint OpenWithEnvelope(string path, int kind, Alravex.eLiteMap.Engine.NativeObject reference, double xMin, double yMin, double xMax, double yMax, long length)
@@ -490,11 +490,11 @@ internal partial class NativeEngineBridge
       // The reference goes through the nullable converter, so a null reference is allowed here,
       // unlike the plain targets elsewhere. The four doubles are passed as xMin, yMin, xMax, yMax
       // in that order.
-      return NativeOpenWithEnvelope.aetq(nvg, nativeHandle, Marker035.zou(path), kind, NativeHandleNullable.zjo(reference), xMin, yMin, xMax, yMax, length);
+      return NativeOpenWithEnvelope.aetq(nvg, nativeHandle, Marker035.ToNative(path), kind, NativeHandleNullable.ToHandle(reference), xMin, yMin, xMax, yMax, length);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       // This keeps the reference reachable until the native open returns. If it is null, the call
       // does nothing.
       System.GC.KeepAlive((object) reference);
@@ -505,11 +505,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The returned native bytes are copied into a managed array before the scope closes.
-      return ByteArrayDecoder.ujq(NativeGetRawBytes.aets(nvh, nativeHandle, NativeHandleConverter.trx(target)));
+      return ByteArrayDecoder.Decode(NativeGetRawBytes.aets(nvh, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -521,18 +521,18 @@ internal partial class NativeEngineBridge
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public bool HasNamedFlag(Alravex.eLiteMap.Engine.NativeObject target, string name)
   {
     try
     {
-      return NativeHasNamedFlag.aetw(nvj, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(name));
+      return NativeHasNamedFlag.aetw(nvj, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -542,11 +542,11 @@ internal partial class NativeEngineBridge
     {
       // The string array is both sent and returned. The result is read from the native reply, not
       // from values.
-      return NativeStringArrayReader.yas(NativeSetStringArray.aety(nvk, nativeHandle, NativeHandleConverter.trx(target), NativeStringArrayEncoder.yfm(values)));
+      return NativeStringArrayReader.Read(NativeSetStringArray.aety(nvk, nativeHandle, NativeHandleConverter.ToHandle(target), NativeStringArrayEncoder.Encode(values)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -559,14 +559,14 @@ internal partial class NativeEngineBridge
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public nint GetDefaultCount(Alravex.eLiteMap.Engine.NativeObject target)
   {
     try
     {
-      return NativeGetDefaultCount.aeuc(nvm, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetDefaultCount.aeuc(nvm, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -574,21 +574,21 @@ internal partial class NativeEngineBridge
       // has already returned by then, so either order keeps the target reachable for the whole
       // call.
       System.GC.KeepAlive((object) target);
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public object GetNamedObject(Alravex.eLiteMap.Engine.NativeObject target, string name)
   {
     try
     {
-      return Slot329.adss(NativeGetNamedObject.aeue(nvn, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(name)));
+      return Slot329.ToObject(NativeGetNamedObject.aeue(nvn, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name)));
     }
     finally
     {
       // KeepAlive comes before the scope release here. Either order is enough, because the native
       // call is already finished when the finally block runs.
       System.GC.KeepAlive((object) target);
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public bool IsReady()
@@ -599,7 +599,7 @@ internal partial class NativeEngineBridge
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public void SetReadyState(bool ready)
@@ -610,18 +610,18 @@ internal partial class NativeEngineBridge
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public string GetDescription()
   {
     try
     {
-      return NativeStringReader.tlt(NativeGetDescription.aeum(nvr, nativeHandle));
+      return NativeStringReader.Read(NativeGetDescription.aeum(nvr, nativeHandle));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public void SetDescription(string description)
@@ -629,11 +629,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The description string is converted before the native call.
-      NativeSetDescription.aeuo(nvs, nativeHandle, Marker035.zou(description));
+      NativeSetDescription.aeuo(nvs, nativeHandle, Marker035.ToNative(description));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public bool IsClosed()
@@ -644,7 +644,7 @@ internal partial class NativeEngineBridge
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public void SetClosedState(bool closed)
@@ -655,18 +655,18 @@ internal partial class NativeEngineBridge
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public string GetVersionText()
   {
     try
     {
-      return NativeStringReader.tlt(NativeGetVersionText.aeuu(nvv, nativeHandle));
+      return NativeStringReader.Read(NativeGetVersionText.aeuu(nvv, nativeHandle));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public void SetTitle(string title)
@@ -675,11 +675,11 @@ internal partial class NativeEngineBridge
     {
       // The title string is converted before the native call, and the scope is released
       // afterwards.
-      NativeSetTitle.aeuw(nvw, nativeHandle, Marker035.zou(title));
+      NativeSetTitle.aeuw(nvw, nativeHandle, Marker035.ToNative(title));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public nint SetNamedFlag(string name, bool flag)
@@ -687,11 +687,11 @@ internal partial class NativeEngineBridge
     try
     {
       // Returns the native result for the named flag; the name is converted first.
-      return NativeSetNamedFlag.aeuy(nvx, nativeHandle, Marker035.zou(name), flag);
+      return NativeSetNamedFlag.aeuy(nvx, nativeHandle, Marker035.ToNative(name), flag);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public void SetHandleCount(nint count)
@@ -702,7 +702,7 @@ internal partial class NativeEngineBridge
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       // Only the call scope needs releasing here. count is a value type, so boxing it for
       // KeepAlive does not keep any native object alive.
       System.GC.KeepAlive((object) count);
@@ -716,18 +716,18 @@ internal partial class NativeEngineBridge
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public bool IsValidHandle(Alravex.eLiteMap.Engine.NativeObject target)
   {
     try
     {
-      return NativeIsValidHandle.aeve(nwa, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeIsValidHandle.aeve(nwa, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -743,11 +743,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeStringReader.tlt(NativeGetDisplayName.aevi(nwc, nativeHandle, NativeHandleConverter.trx(target)));
+      return NativeStringReader.Read(NativeGetDisplayName.aevi(nwc, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -755,11 +755,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetNamedText.aevk(nwd, nativeHandle, NativeHandleConverter.trx(target), Marker035.zou(text));
+      NativeSetNamedText.aevk(nwd, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(text));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -767,11 +767,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsEmpty.aevm(nwe, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeIsEmpty.aevm(nwe, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -779,11 +779,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetEnabledFlag.aevo(nwf, nativeHandle, NativeHandleConverter.trx(target), enabled);
+      NativeSetEnabledFlag.aevo(nwf, nativeHandle, NativeHandleConverter.ToHandle(target), enabled);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -791,11 +791,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetSizeInt.aevq(nwg, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetSizeInt.aevq(nwg, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -803,11 +803,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetIntByIndex.aevs(nwh, nativeHandle, NativeHandleConverter.trx(target), index);
+      return NativeGetIntByIndex.aevs(nwh, nativeHandle, NativeHandleConverter.ToHandle(target), index);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -815,11 +815,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetIntByOffset.aevu(nwi, nativeHandle, NativeHandleConverter.trx(target), offset);
+      return NativeGetIntByOffset.aevu(nwi, nativeHandle, NativeHandleConverter.ToHandle(target), offset);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -827,11 +827,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetIntPair.aevw(nwj, nativeHandle, NativeHandleConverter.trx(target), first, second);
+      NativeSetIntPair.aevw(nwj, nativeHandle, NativeHandleConverter.ToHandle(target), first, second);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -839,11 +839,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetIntCount.aevy(nwk, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetIntCount.aevy(nwk, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -852,11 +852,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The native point buffer is converted to managed points while the target is still held.
-      return NativePointArrayReader.aewc(NativeGetPointBuffer.aewa(nwl, nativeHandle, NativeHandleConverter.trx(target)));
+      return NativePointArrayReader.Read(NativeGetPointBuffer.aewa(nwl, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -866,11 +866,11 @@ internal partial class NativeEngineBridge
     {
       // Only the range from start covering count points is encoded. For example, start 2 and count
       // 3 sends points[2] through points[4].
-      NativeSetPointArray.aewg(nwm, nativeHandle, NativeHandleConverter.trx(target), NativePointArrayEncoder.aewe(points, start, count));
+      NativeSetPointArray.aewg(nwm, nativeHandle, NativeHandleConverter.ToHandle(target), NativePointArrayEncoder.Encode(points, start, count));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -878,11 +878,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeDoubleArrayReader.vsu(NativeGetEnvelopeValues.aewi(nwn, nativeHandle, NativeHandleConverter.trx(target)));
+      return NativeDoubleArrayReader.Read(NativeGetEnvelopeValues.aewi(nwn, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -890,11 +890,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetDoublePair.aewk(nwo, nativeHandle, NativeHandleConverter.trx(target), first, second);
+      NativeSetDoublePair.aewk(nwo, nativeHandle, NativeHandleConverter.ToHandle(target), first, second);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -902,11 +902,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeTestDoubles.aewm(nwp, nativeHandle, NativeHandleConverter.trx(target), x, y, mode);
+      return NativeTestDoubles.aewm(nwp, nativeHandle, NativeHandleConverter.ToHandle(target), x, y, mode);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -914,11 +914,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeTestDoublesAlt.aewo(nwq, nativeHandle, NativeHandleConverter.trx(target), x, y, mode);
+      return NativeTestDoublesAlt.aewo(nwq, nativeHandle, NativeHandleConverter.ToHandle(target), x, y, mode);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -926,11 +926,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeTestBoundsFlag.aewq(nwr, nativeHandle, NativeHandleConverter.trx(target), x, y, mode);
+      return NativeTestBoundsFlag.aewq(nwr, nativeHandle, NativeHandleConverter.ToHandle(target), x, y, mode);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -940,11 +940,11 @@ internal partial class NativeEngineBridge
     {
       // The range is given as start and count, not start and end. For example, start 4 and count 2
       // covers indices 4 and 5.
-      return NativeTestBoundsRange.aews(nws, nativeHandle, NativeHandleConverter.trx(target), x, y, start, count);
+      return NativeTestBoundsRange.aews(nws, nativeHandle, NativeHandleConverter.ToHandle(target), x, y, start, count);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -952,11 +952,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeTestIndexFlag.aewu(nwt, nativeHandle, NativeHandleConverter.trx(target), index);
+      return NativeTestIndexFlag.aewu(nwt, nativeHandle, NativeHandleConverter.ToHandle(target), index);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -965,11 +965,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The range is a start index plus a count, as in TestBoundsRange.
-      return NativeTestIndexRange.aeww(nwu, nativeHandle, NativeHandleConverter.trx(target), start, count);
+      return NativeTestIndexRange.aeww(nwu, nativeHandle, NativeHandleConverter.ToHandle(target), start, count);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -978,11 +978,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The bytes are decoded while the scope is open, as in GetRawBytes.
-      return ByteArrayDecoder.ujq(NativeGetRawHandleBytes.aewy(nwv, nativeHandle, NativeHandleConverter.trx(target)));
+      return ByteArrayDecoder.Decode(NativeGetRawHandleBytes.aewy(nwv, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -991,17 +991,17 @@ internal partial class NativeEngineBridge
   /// </summary>
   public nint OpenFromBytes(byte[] data)
   {
-    return NativeOpenFromBytes.aexa(nww, nativeHandle, ByteArrayEncoder.yfi(data));
+    return NativeOpenFromBytes.aexa(nww, nativeHandle, ByteArrayEncoder.Encode(data));
   }
   public nint GetBlobHandle(Alravex.eLiteMap.Engine.NativeObject target)
   {
     try
     {
-      return NativeGetBlobHandle.aexc(nwx, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetBlobHandle.aexc(nwx, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1009,11 +1009,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeSetBlobFlag.aexe(nwy, nativeHandle, NativeHandleConverter.trx(target), flag);
+      return NativeSetBlobFlag.aexe(nwy, nativeHandle, NativeHandleConverter.ToHandle(target), flag);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1021,11 +1021,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeDoubleArrayReader.vsu(NativeGetDoubleArrayFlag.aexg(nwz, nativeHandle, NativeHandleConverter.trx(target), flag));
+      return NativeDoubleArrayReader.Read(NativeGetDoubleArrayFlag.aexg(nwz, nativeHandle, NativeHandleConverter.ToHandle(target), flag));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1033,11 +1033,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeDoubleArrayReader.vsu(NativeGetDoubleArrayByFlag.aexi(nxa, nativeHandle, NativeHandleConverter.trx(target), flag));
+      return NativeDoubleArrayReader.Read(NativeGetDoubleArrayByFlag.aexi(nxa, nativeHandle, NativeHandleConverter.ToHandle(target), flag));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1045,11 +1045,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeResetCursor.aexk(nxb, nativeHandle, NativeHandleConverter.trx(target));
+      NativeResetCursor.aexk(nxb, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1057,11 +1057,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeResetIndex.aexm(nxc, nativeHandle, NativeHandleConverter.trx(target));
+      NativeResetIndex.aexm(nxc, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1070,11 +1070,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The scale is passed as given; the return value is the native handle result.
-      return NativeSetScaleValue.aexo(nxd, nativeHandle, NativeHandleConverter.trx(target), scale);
+      return NativeSetScaleValue.aexo(nxd, nativeHandle, NativeHandleConverter.ToHandle(target), scale);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1083,11 +1083,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The double array is encoded before the call, and the flag is passed through unchanged.
-      NativeSetDoubleArray.aexq(nxe, nativeHandle, NativeHandleConverter.trx(target), DoubleArrayEncoder.acnm(values), flag);
+      NativeSetDoubleArray.aexq(nxe, nativeHandle, NativeHandleConverter.ToHandle(target), DoubleArrayEncoder.Encode(values), flag);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1095,11 +1095,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsFlagOne.aexs(nxf, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeIsFlagOne.aexs(nxf, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1107,11 +1107,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsFlagTwo.aexu(nxg, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeIsFlagTwo.aexu(nxg, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1119,11 +1119,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetFlagValue.aexw(nxh, nativeHandle, NativeHandleConverter.trx(target), flag);
+      NativeSetFlagValue.aexw(nxh, nativeHandle, NativeHandleConverter.ToHandle(target), flag);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1132,11 +1132,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The native object list is converted to a managed array before the scope is released.
-      return NativeObjectArrayReader.vsy(NativeGetObjectList.aexy(nxi, nativeHandle, NativeHandleConverter.trx(target)));
+      return NativeObjectArrayReader.Read(NativeGetObjectList.aexy(nxi, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1144,11 +1144,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetDoubleValue.aeya(nxj, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetDoubleValue.aeya(nxj, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1156,11 +1156,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsFlagThree.aeyc(nxk, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeIsFlagThree.aeyc(nxk, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1168,11 +1168,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeObjectArrayReader.vsy(NativeGetObjectListAlt.aeye(nxl, nativeHandle, NativeHandleConverter.trx(target)));
+      return NativeObjectArrayReader.Read(NativeGetObjectListAlt.aeye(nxl, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1183,11 +1183,11 @@ internal partial class NativeEngineBridge
       // The index is looked up before the native call, and the same index then shapes the returned
       // point buffer, so both steps must refer to the same target.
       int index = NativeHandleIndexLookup.aeyg(this, target);
-      return NativePointArrayTransform.aeyk(NativeGetPointList.aeyi(nxm, nativeHandle, NativeHandleConverter.trx(target)), index);
+      return NativePointArrayTransform.Read(NativeGetPointList.aeyi(nxm, nativeHandle, NativeHandleConverter.ToHandle(target)), index);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1198,11 +1198,11 @@ internal partial class NativeEngineBridge
       // The index is looked up first and then applied to the raw buffer; changing this order would
       // convert the buffer without the index it depends on.
       int index = NativeHandleIndexLookup.aeyg(this, target);
-      return NativeDoubleArrayTransform.aeyw(NativeGetDoubleBuffer.aeyu(nxo, nativeHandle, NativeHandleConverter.trx(target)), index);
+      return NativeDoubleArrayTransform.Read(NativeGetDoubleBuffer.aeyu(nxo, nativeHandle, NativeHandleConverter.ToHandle(target)), index);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1213,11 +1213,11 @@ internal partial class NativeEngineBridge
       // The index is looked up first and then applied to the raw buffer, as in GetDoubleBuffer, so
       // both getters shape their results the same way.
       int index = NativeHandleIndexLookup.aeyg(this, target);
-      return NativeDoubleArrayTransform.aeyw(NativeGetDoubleBufferAlt.aeyy(nxp, nativeHandle, NativeHandleConverter.trx(target)), index);
+      return NativeDoubleArrayTransform.Read(NativeGetDoubleBufferAlt.aeyy(nxp, nativeHandle, NativeHandleConverter.ToHandle(target)), index);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1227,11 +1227,11 @@ internal partial class NativeEngineBridge
     {
       // The point coordinates come before the target here, unlike the methods that take the target
       // first.
-      return NativeDoubleArrayReader.vsu(NativeGetDoubleArrayAt.aezc(nxr, nativeHandle, x, y, NativeHandleConverter.trx(target)));
+      return NativeDoubleArrayReader.Read(NativeGetDoubleArrayAt.aezc(nxr, nativeHandle, x, y, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1239,16 +1239,16 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      nint values = NativeGetDoubleHandle.aeze(nxs, nativeHandle, NativeHandleConverter.trx(target));
+      nint values = NativeGetDoubleHandle.aeze(nxs, nativeHandle, NativeHandleConverter.ToHandle(target));
       // A zero pointer from the native side is returned as null rather than passed to the array
       // reader, so callers must handle a null result as well as an empty array.
       if (values != System.IntPtr.Zero)
-        return NativeDoubleArrayReader.vsu(values);
+        return NativeDoubleArrayReader.Read(values);
       return null;
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1257,11 +1257,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The coordinates come before the target, as in GetDoubleArrayAt.
-      return NativeTestRangeFlag.aezg(nxt, nativeHandle, x, y, NativeHandleConverter.trx(target));
+      return NativeTestRangeFlag.aezg(nxt, nativeHandle, x, y, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1270,11 +1270,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The argument order is x, y, then target, and it must match the native signature.
-      return NativeDoubleArrayReader.vsu(NativeGetRangeValues.aezi(nxu, nativeHandle, x, y, NativeHandleConverter.trx(target)));
+      return NativeDoubleArrayReader.Read(NativeGetRangeValues.aezi(nxu, nativeHandle, x, y, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1282,11 +1282,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetHandleValue.aezk(nxv, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetHandleValue.aezk(nxv, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1294,11 +1294,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetDoubleValueAlt.aezm(nxw, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetDoubleValueAlt.aezm(nxw, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1306,11 +1306,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetDoubleValueThird.aezq(nxy, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetDoubleValueThird.aezq(nxy, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1318,16 +1318,16 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      nint values = NativeGetDoubleHandleAlt.aezu(nya, nativeHandle, NativeHandleConverter.trx(target));
+      nint values = NativeGetDoubleHandleAlt.aezu(nya, nativeHandle, NativeHandleConverter.ToHandle(target));
       // A zero pointer is returned as null rather than passed to the array reader, so callers must
       // handle a null result as well as an empty array.
       if (values != System.IntPtr.Zero)
-        return NativeDoubleArrayReader.vsu(values);
+        return NativeDoubleArrayReader.Read(values);
       return null;
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1335,11 +1335,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeSetDoubleHandle.afak(nyi, nativeHandle, NativeHandleConverter.trx(target), value);
+      return NativeSetDoubleHandle.afak(nyi, nativeHandle, NativeHandleConverter.ToHandle(target), value);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1352,7 +1352,7 @@ internal partial class NativeEngineBridge
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public bool IsEmptyState()
@@ -1363,18 +1363,18 @@ internal partial class NativeEngineBridge
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public nint GetHandleByKey(Alravex.eLiteMap.Engine.NativeObject target)
   {
     try
     {
-      return NativeGetHandleByKey.afas(nym, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetHandleByKey.afas(nym, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1385,11 +1385,11 @@ internal partial class NativeEngineBridge
       // The envelope is split into its four bounds in the order XMin, YMin, XMax, YMax, and the
       // native side expects exactly this order. A null envelope throws before the native call, and
       // the finally block still runs.
-      return NativeSetEnvelope.afau(nyn, nativeHandle, NativeHandleConverter.trx(target), envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax);
+      return NativeSetEnvelope.afau(nyn, nativeHandle, NativeHandleConverter.ToHandle(target), envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1398,11 +1398,11 @@ internal partial class NativeEngineBridge
     try
     {
       // This uses the same bound order as SetEnvelope: XMin, YMin, XMax, YMax.
-      return NativeTestEnvelope.afaw(nyo, nativeHandle, NativeHandleConverter.trx(target), envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax);
+      return NativeTestEnvelope.afaw(nyo, nativeHandle, NativeHandleConverter.ToHandle(target), envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1410,11 +1410,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeOpenByKey.afay(nyp, nativeHandle, Marker035.zou(key), flag);
+      return NativeOpenByKey.afay(nyp, nativeHandle, Marker035.ToNative(key), flag);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
   public string GetStringAt5(Alravex.eLiteMap.Engine.NativeObject target, int index)
@@ -1422,11 +1422,11 @@ internal partial class NativeEngineBridge
     try
     {
       // The index is passed unchecked. Its range is decided on the native side.
-      return NativeStringReader.tlt(NativeGetStringAt.afbc(nyr, nativeHandle, NativeHandleConverter.trx(target), index));
+      return NativeStringReader.Read(NativeGetStringAt.afbc(nyr, nativeHandle, NativeHandleConverter.ToHandle(target), index));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1434,11 +1434,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetHandleAt.afbe(nys, nativeHandle, NativeHandleConverter.trx(target), flag);
+      return NativeGetHandleAt.afbe(nys, nativeHandle, NativeHandleConverter.ToHandle(target), flag);
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1446,11 +1446,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeObjectArrayReader.vsy(NativeGetObjectsAt.afbg(nyt, nativeHandle, NativeHandleConverter.trx(target)));
+      return NativeObjectArrayReader.Read(NativeGetObjectsAt.afbg(nyt, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1458,11 +1458,11 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetHandleNext.afbi(nyu, nativeHandle, NativeHandleConverter.trx(target));
+      return NativeGetHandleNext.afbi(nyu, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
       System.GC.KeepAlive((object) target);
     }
   }
@@ -1475,7 +1475,7 @@ internal partial class NativeEngineBridge
     }
     finally
     {
-      CallScopeReleaser.abwm(this);
+      CallScopeReleaser.Release(this);
     }
   }
 }

@@ -39,7 +39,7 @@ internal static class NativeObjectResolver
         {
             // A handle that already has a managed object attached is returned as that same object,
             // so one native object never gets a second wrapper.
-            var existing = ewt.xts(handle, EmbeddedArrayLoader.GetInt32(102), EmbeddedArrayLoader.GetInt32(0) != 0);
+            var existing = ChildHandleAccessor.Get(handle, EmbeddedArrayLoader.GetInt32(102), EmbeddedArrayLoader.GetInt32(0) != 0);
             if (existing != IntPtr.Zero)
             {
                 // The object comes from the GCHandle stored on the native side. No factory runs
@@ -48,12 +48,12 @@ internal static class NativeObjectResolver
             }
             // The type code reported by the native side selects the factory. A code with no entry
             // falls through to the unresolved path.
-            var typeCode = diw.ury(NativeRuntime.snv(), handle);
+            var typeCode = diw.ury(NativeRuntime.GetBridge(), handle);
             if (resolvers.TryGetValue(typeCode, out var factory))
             {
                 // The handle is converted to the interface that matches the type code before it is
                 // passed to the factory.
-                var typed = cvv.trt(NativeRuntime.snv(), handle, typeCode);
+                var typed = cvv.trt(NativeRuntime.GetBridge(), handle, typeCode);
                 if (typed != IntPtr.Zero)
                 {
                     return factory(typed);
@@ -61,7 +61,7 @@ internal static class NativeObjectResolver
                 // If that conversion yields zero, the factory is still called, with the handle
                 // converted under a second fixed code. The factory must therefore accept that
                 // handle as well.
-                return factory(cvv.trt(NativeRuntime.snv(), handle, EmbeddedArrayLoader.GetInt32(1)));
+                return factory(cvv.trt(NativeRuntime.GetBridge(), handle, EmbeddedArrayLoader.GetInt32(1)));
             }
             // Only an unrecognised type code lets the caller choose whether the handle is
             // released. Passing false leaves ownership with the caller.
@@ -72,7 +72,7 @@ internal static class NativeObjectResolver
         {
             if (release)
             {
-                ekm.wvg(NativeRuntime.snv(), handle);
+                NativeReleaser.Release(NativeRuntime.GetBridge(), handle);
             }
         }
     }
@@ -92,12 +92,12 @@ internal static class NativeObjectResolver
         }
         if (resolvers.TryGetValue(typeCode, out var factory))
         {
-            var typed = cvv.trt(NativeRuntime.snv(), handle, typeCode);
+            var typed = cvv.trt(NativeRuntime.GetBridge(), handle, typeCode);
             if (typed != IntPtr.Zero)
             {
                 // The original handle is released only after the typed handle is obtained. The
                 // factory receives only the typed handle.
-                ekm.wvg(NativeRuntime.snv(), handle);
+                NativeReleaser.Release(NativeRuntime.GetBridge(), handle);
                 return factory(typed);
             }
         }

@@ -16,27 +16,13 @@ internal static class NativeRuntime
 
     public static NativeEngineBridge GetBridge() => Bridge;
 
-    public static NativeEngineBridge snv() => Bridge;
-
-    public static NativeEngineBridge GetContext() => Bridge;
-
-    public static NativeEngineBridge GetMonoCore() => Bridge;
-
     public static NativeEngineBridge GetInstance() => Bridge;
-
-    public static NativeEngineBridge GetId() => Bridge;
-
-    public static NativeEngineBridge NativeHandle() => Bridge;
-
-    public static NativeEngineBridge Native() => Bridge;
 
     public static NativeEngineBridge GetCurrent() => Bridge;
 
     public static NativeEngineBridge Current => Bridge;
 
     public static NativeEngineBridge Instance => Bridge;
-
-    public static NativeEngineBridge EngineHandle => Bridge;
 }
 
 /// <summary>

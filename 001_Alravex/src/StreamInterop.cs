@@ -85,7 +85,7 @@ static class StreamInterop
         }
         catch (Exception e)
         {
-            ExceptionReporter.LEX(NativeRuntime.GetMonoCore(), e);
+            ExceptionReporter.Report(NativeRuntime.GetBridge(), e);
         }
 
     }
@@ -102,7 +102,7 @@ static class StreamInterop
         }
         catch (Exception e)
         {
-            ExceptionReporter.LEX(NativeRuntime.GetMonoCore(), e);
+            ExceptionReporter.Report(NativeRuntime.GetBridge(), e);
             return 0;
         }
     }
@@ -122,7 +122,7 @@ static class StreamInterop
         }
         catch (Exception e)
         {
-            ExceptionReporter.LEX(NativeRuntime.GetMonoCore(), e);
+            ExceptionReporter.Report(NativeRuntime.GetBridge(), e);
         }
 
     }
@@ -148,7 +148,7 @@ static class StreamInterop
         }
         catch (Exception e)
         {
-            ExceptionReporter.LEX(NativeRuntime.GetMonoCore(), e);
+            ExceptionReporter.Report(NativeRuntime.GetBridge(), e);
             return 0;
         } 
     }
@@ -165,7 +165,7 @@ static class StreamInterop
         }
         catch (Exception e)
         {
-            ExceptionReporter.LEX(NativeRuntime.GetMonoCore(), e);
+            ExceptionReporter.Report(NativeRuntime.GetBridge(), e);
         }
     }
 
@@ -190,7 +190,7 @@ static class StreamInterop
         }
         catch (Exception e)
         {
-            ExceptionReporter.LEX(NativeRuntime.GetMonoCore(), e);
+            ExceptionReporter.Report(NativeRuntime.GetBridge(), e);
             return 0;
         }
     }
@@ -204,7 +204,7 @@ static class StreamInterop
         }
         catch (Exception e)
         {
-            ExceptionReporter.LEX(NativeRuntime.GetMonoCore(), e);
+            ExceptionReporter.Report(NativeRuntime.GetBridge(), e);
         }
     }
 
@@ -225,7 +225,7 @@ static class StreamInterop
         }
         catch (Exception e)
         {
-            ExceptionReporter.LEX(NativeRuntime.GetMonoCore(), e);
+            ExceptionReporter.Report(NativeRuntime.GetBridge(), e);
             return false;
         }
     }

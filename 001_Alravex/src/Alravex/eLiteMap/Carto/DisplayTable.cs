@@ -20,7 +20,7 @@ namespace Alravex.eLiteMap.Carto
 		/// Creates a new native display table and wraps its handle; the internal constructor below
 		/// wraps a handle that already exists.
 		/// </summary>
-		public DisplayTable() : this(Marker115.zuy(NativeRuntime.snv()))
+		public DisplayTable() : this(Marker115.zuy(NativeRuntime.GetBridge()))
 		{
 		}
 
@@ -46,11 +46,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker116.zva(NativeRuntime.snv(), this);
+				return Marker116.zva(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				Marker117.zvc(NativeRuntime.snv(), this, value);
+				Marker117.zvc(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -58,18 +58,18 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker118.zve(NativeRuntime.snv(), this);
+				return Marker118.zve(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				Marker119.zvg(NativeRuntime.snv(), this, value);
+				Marker119.zvg(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
 
 		public string GetCaption(long OID)
 		{
-			return Marker120.zvi(NativeRuntime.snv(), this, OID);
+			return Marker120.zvi(NativeRuntime.GetBridge(), this, OID);
 		}
 
 		/// <summary>
@@ -79,7 +79,7 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker121.zvk(NativeRuntime.snv(), this);
+				return Marker121.zvk(NativeRuntime.GetBridge(), this);
 			}
 		}
 
@@ -102,7 +102,7 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return AttachToNativeObject<Alravex.eLiteMap.Geodatabase.Table>(eht.wpu(Marker123.zvo(NativeRuntime.snv(), this)));
+				return AttachToNativeObject<Alravex.eLiteMap.Geodatabase.Table>(eht.wpu(Marker123.zvo(NativeRuntime.GetBridge(), this)));
 			}
 			set
 			{
@@ -111,10 +111,10 @@ namespace Alravex.eLiteMap.Carto
 				_idxToFieldInfo.Clear();
 				_nameToFieldInfo.Clear();
 				AttachToNativeObject<Alravex.eLiteMap.Geodatabase.Table>(value);
-				Marker124.zvq(NativeRuntime.snv(), this, value);
+				Marker124.zvq(NativeRuntime.GetBridge(), this, value);
 				// Passes the native table that is current after the assignment, so the wrapper
 				// stays tied to the new table.
-				DetachFromNativeObject(Marker123.zvo(NativeRuntime.snv(), this), true);
+				DetachFromNativeObject(Marker123.zvo(NativeRuntime.GetBridge(), this), true);
 			}
 		}
 
@@ -128,11 +128,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return HandleExtensions.ToObject<Alravex.eLiteMap.Common.Name>(Marker125.zvs(NativeRuntime.snv(), this));
+				return HandleExtensions.ToObject<Alravex.eLiteMap.Common.Name>(Marker125.zvs(NativeRuntime.GetBridge(), this));
 			}
 			set
 			{
-				Marker126.zvu(NativeRuntime.snv(), this, value);
+				Marker126.zvu(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -150,7 +150,7 @@ namespace Alravex.eLiteMap.Carto
 			// caches are cleared.
 			return (Table != null) ? _idxToFieldInfo.GetOrAdd(idx, delegate(int i)
 			{
-				IntPtr intPtr = Marker156.zyc(NativeRuntime.snv(), this, i);
+				IntPtr intPtr = Marker156.zyc(NativeRuntime.GetBridge(), this, i);
 				// The wrapper is built from the native field info plus the table's field at the
 				// same index, so the index must be valid for the table's field list too.
 				return (intPtr != IntPtr.Zero) ? AttachToNativeObject<Alravex.eLiteMap.Geodatabase.FieldInfo>(Marker157.zye(intPtr, csb.tkf(Table)[i])) : null;
@@ -170,7 +170,7 @@ namespace Alravex.eLiteMap.Carto
 			// cached as separate entries. A null result is cached as well.
 			return _nameToFieldInfo.GetOrAdd(name, delegate(string n)
 			{
-				IntPtr intPtr = Marker159.zyi(NativeRuntime.snv(), this, name);
+				IntPtr intPtr = Marker159.zyi(NativeRuntime.GetBridge(), this, name);
 				// With a table attached, the table's field of that name is combined with the
 				// native info; without one, only the name is used. Whichever form is built first
 				// stays cached until the caches are cleared.
@@ -180,7 +180,7 @@ namespace Alravex.eLiteMap.Carto
 
 		public void SetField(string name, Alravex.eLiteMap.Geodatabase.FieldInfo fieldInfo)
 		{
-			Marker129.zwa(NativeRuntime.snv(), this, name, NativeHandleConverter.trx(fieldInfo));
+			Marker129.zwa(NativeRuntime.GetBridge(), this, name, NativeHandleConverter.ToHandle(fieldInfo));
 			// Both caches are cleared after the native change, so the next lookup reads the
 			// updated field.
 			_idxToFieldInfo.Clear();
@@ -196,11 +196,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker130.zwc(NativeRuntime.snv(), this);
+				return Marker130.zwc(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				Marker131.zwe(NativeRuntime.snv(), this, value);
+				Marker131.zwe(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -211,11 +211,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker132.zwg(NativeRuntime.snv(), this);
+				return Marker132.zwg(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				Marker133.zwi(NativeRuntime.snv(), this, value);
+				Marker133.zwi(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -275,7 +275,7 @@ namespace Alravex.eLiteMap.Carto
 			{
 				if (flag)
 				{
-					WatcherHandleReleaser.thx(filter);
+					WatcherHandleReleaser.Release(filter);
 				}
 			}
 			return result;
@@ -288,11 +288,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker137.zwq(NativeRuntime.snv(), this);
+				return Marker137.zwq(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				Marker138.zws(NativeRuntime.snv(), this, value);
+				Marker138.zws(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -303,11 +303,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker139.zwu(NativeRuntime.snv(), this, true);
+				return Marker139.zwu(NativeRuntime.GetBridge(), this, true);
 			}
 			set
 			{
-				Marker140.zww(NativeRuntime.snv(), this, value, true);
+				Marker140.zww(NativeRuntime.GetBridge(), this, value, true);
 			}
 		}
 
@@ -318,11 +318,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker139.zwu(NativeRuntime.snv(), this, false);
+				return Marker139.zwu(NativeRuntime.GetBridge(), this, false);
 			}
 			set
 			{
-				Marker140.zww(NativeRuntime.snv(), this, value, false);
+				Marker140.zww(NativeRuntime.GetBridge(), this, value, false);
 			}
 		}
 
@@ -333,11 +333,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker141.zwy(NativeRuntime.snv(), this);
+				return Marker141.zwy(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				Marker142.zxa(NativeRuntime.snv(), this, value);
+				Marker142.zxa(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -351,7 +351,7 @@ namespace Alravex.eLiteMap.Carto
 		{
 			// The native call is expected to return two entries, start then end. Either can be
 			// null, leaving that side of the extent open.
-			DateTime?[] array = Marker143.zxc(NativeRuntime.snv(), this);
+			DateTime?[] array = Marker143.zxc(NativeRuntime.GetBridge(), this);
 			TimeExtent timeExtent = new TimeExtent();
 			timeExtent.From = array[0];
 			timeExtent.To = array[1];
@@ -363,7 +363,7 @@ namespace Alravex.eLiteMap.Carto
 			// A null extent passes null for both ends.
 			DateTime? from = (extent == null) ? default(DateTime?) : extent.From;
 			DateTime? to = (extent == null) ? default(DateTime?) : extent.To;
-			Marker145.zxg(NativeRuntime.snv(), this, filter, from, to);
+			Marker145.zxg(NativeRuntime.GetBridge(), this, filter, from, to);
 		}
 
 		protected virtual void UpdateFilter(Alravex.eLiteMap.Geodatabase.QueryFilter filter)
@@ -391,15 +391,15 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return AttachToNativeObject<DisplayTable>(HandleExtensions.ToObject<DisplayTable>(Marker152.zxu(NativeRuntime.snv(), this)));
+				return AttachToNativeObject<DisplayTable>(HandleExtensions.ToObject<DisplayTable>(Marker152.zxu(NativeRuntime.GetBridge(), this)));
 			}
 			set
 			{
 				// Releases the currently attached attachments table before the new one is attached
 				// and assigned.
-				DetachFromNativeObject(Marker152.zxu(NativeRuntime.snv(), this), true);
+				DetachFromNativeObject(Marker152.zxu(NativeRuntime.GetBridge(), this), true);
 				AttachToNativeObject<DisplayTable>(value);
-				Marker153.zxw(NativeRuntime.snv(), this, value);
+				Marker153.zxw(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 		#endregion

@@ -9,12 +9,12 @@ namespace Alravex.eLiteMap.Common
             get
             {
                 // Read from the native engine each time.
-                return Marker027.Invoke(NativeRuntime.GetContext());
+                return Marker027.Invoke(NativeRuntime.GetBridge());
             }
 
             set
             {
-                Marker028.Invoke(NativeRuntime.GetContext(), value);
+                Marker028.Invoke(NativeRuntime.GetBridge(), value);
             }
         }
 
@@ -24,7 +24,7 @@ namespace Alravex.eLiteMap.Common
             get
             {
                 // Reports current use, which can differ from MaxSize.
-                return Marker029.Invoke(NativeRuntime.GetContext());
+                return Marker029.Invoke(NativeRuntime.GetBridge());
             }
         }
 
@@ -33,7 +33,7 @@ namespace Alravex.eLiteMap.Common
         public static void SetStorageFileName(string name)
         {
             // The name is passed to the engine unchanged.
-            Marker030.Invoke(NativeRuntime.GetContext(), name);
+            Marker030.Invoke(NativeRuntime.GetBridge(), name);
         }
     }
 }

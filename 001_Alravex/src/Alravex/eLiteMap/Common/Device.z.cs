@@ -11,7 +11,7 @@ namespace Alravex.eLiteMap.Common
 		/// </summary>
 		static Device()
         {
-            id = Marker031.Invoke(NativeRuntime.GetContext());
+            id = Marker031.Invoke(NativeRuntime.GetBridge());
 		}
 
         /// <summary>Gets the Id of the device.</summary>

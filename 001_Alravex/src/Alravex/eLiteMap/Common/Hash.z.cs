@@ -11,7 +11,7 @@ namespace Alravex.eLiteMap.Common
         public static byte[] ComputeHash(this string value)
         {
             // Extension method; the hash is computed natively and returned as bytes.
-            return Marker032.Invoke(NativeRuntime.GetContext(), value);
+            return Marker032.Invoke(NativeRuntime.GetBridge(), value);
         }
 
         /// <summary>Computes the checksum of a byte array.</summary>
@@ -22,7 +22,7 @@ namespace Alravex.eLiteMap.Common
         public static uint ComputeChecksum(this byte[] bytes)
         {
             // Extension method; returns the native 32-bit checksum.
-            return Marker033.Invoke(NativeRuntime.GetContext(), bytes);
+            return Marker033.Invoke(NativeRuntime.GetBridge(), bytes);
         }
     }
 }

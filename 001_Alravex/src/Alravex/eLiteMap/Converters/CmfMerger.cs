@@ -22,7 +22,7 @@ namespace Alravex.eLiteMap.Converters
         /// <param name="metaInfo">User descriptions of the map.</param>
         /// <param name="encrypted">If true , then keep the map image encrypted.</param>
         public CmfMerger(string outputFileName, IReadOnlyDictionary<string, object> metaInfo, bool encrypted)
-            : this(Marker017.Invoke(NativeRuntime.GetContext(), outputFileName, Marker016.Invoke(metaInfo), encrypted, null))
+            : this(Marker017.Invoke(NativeRuntime.GetBridge(), outputFileName, Marker016.Invoke(metaInfo), encrypted, null))
         {
         }
 
@@ -31,7 +31,7 @@ namespace Alravex.eLiteMap.Converters
         /// <param name="metaInfo">User descriptions of the map.</param>
         /// <param name="password">Encrypt password.</param>
         public CmfMerger(string outputFileName, IReadOnlyDictionary<string, object> metaInfo, string password = null)
-            : this(Marker017.Invoke(NativeRuntime.GetContext(), outputFileName, Marker016.Invoke(metaInfo), (string.IsNullOrEmpty(password) ? 1 : 0) == EmbeddedArrayLoader.GetInt32(0), password))
+            : this(Marker017.Invoke(NativeRuntime.GetBridge(), outputFileName, Marker016.Invoke(metaInfo), (string.IsNullOrEmpty(password) ? 1 : 0) == EmbeddedArrayLoader.GetInt32(0), password))
         {
         }
 
@@ -52,7 +52,7 @@ namespace Alravex.eLiteMap.Converters
             mapDecoratorCallback = new MapDecoratorCallback(OnDecorateMap);
             IntPtr b = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate<MapDecoratorCallback>(mapDecoratorCallback);
             // Registers the callback natively; after this the engine may call OnDecorateMap.
-            Marker018.Invoke(NativeRuntime.GetContext(), this, b);
+            Marker018.Invoke(NativeRuntime.GetBridge(), this, b);
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace Alravex.eLiteMap.Converters
         public void SetLogo(string mimeType, byte[] data)
         {
             // The MIME type and image bytes are passed as given, with no check here.
-            Marker020.Invoke(NativeRuntime.GetContext(), this, mimeType, data);
+            Marker020.Invoke(NativeRuntime.GetBridge(), this, mimeType, data);
         }
 
         /// <summary>Adds map catalog and cartographic data from another ZIP-file.</summary>
@@ -98,7 +98,7 @@ namespace Alravex.eLiteMap.Converters
         public void Add(string fileName, float opacity)
         {
             // Adds the catalog and data of another archive with the given opacity.
-            Marker021.Invoke(NativeRuntime.GetContext(), this, fileName, opacity);
+            Marker021.Invoke(NativeRuntime.GetBridge(), this, fileName, opacity);
         }
 
         /// <summary>Writes the merged data into the ZIP-file.</summary>
@@ -106,21 +106,21 @@ namespace Alravex.eLiteMap.Converters
         {
             // The merged output is written only by this call; settings made earlier take effect
             // here.
-            Marker022.Invoke(NativeRuntime.GetContext(), this);
+            Marker022.Invoke(NativeRuntime.GetBridge(), this);
         }
 
         /// <summary>Gets the writer of the internal map catalog.</summary>
         public Alravex.eLiteMap.Adapters.MapCatalogWriter CatalogWriter
         {
             // Each read wraps the native writer through the factory.
-            get { return HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Adapters.MapCatalogWriter>(Marker023.Invoke(NativeRuntime.GetContext(), this), handle => Marker026.Invoke(handle)); }
+            get { return HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Adapters.MapCatalogWriter>(Marker023.Invoke(NativeRuntime.GetBridge(), this), handle => Marker026.Invoke(handle)); }
         }
 
         /// <summary>Shares CmfMerger with native code.</summary>
         public void SetShared()
         {
             // Marks the native object as shared with native code.
-            Marker024.Invoke(NativeRuntime.GetContext(), this);
+            Marker024.Invoke(NativeRuntime.GetBridge(), this);
         }
 
         /// <summary>

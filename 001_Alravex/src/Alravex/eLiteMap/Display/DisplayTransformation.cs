@@ -48,7 +48,7 @@ namespace Alravex.eLiteMap.Display
 		private IntPtr selfHandle;
 
 		public DisplayTransformation(double dpi, Units units)
-			: this(fle.ywo(NativeRuntime.snv(), dpi, (int)units))
+			: this(fle.ywo(NativeRuntime.GetBridge(), dpi, (int)units))
 		{
 		}
 
@@ -85,8 +85,8 @@ namespace Alravex.eLiteMap.Display
 		{
 			// The handle must exist before registration, because registration hands it to the
 			// native side.
-			selfHandle = GcHandleAllocator.src(this, callbackPointer, (GCHandleType)EmbeddedArrayLoader.GetInt32(0));
-			callbackRegistration = flj.ywy(NativeRuntime.snv(), this, selfHandle);
+			selfHandle = GcHandleAllocator.Allocate(this, callbackPointer, (GCHandleType)EmbeddedArrayLoader.GetInt32(0));
+			callbackRegistration = flj.ywy(NativeRuntime.GetBridge(), this, selfHandle);
 		}
 
 		internal static DisplayTransformation Create(IntPtr handle)
@@ -98,21 +98,21 @@ namespace Alravex.eLiteMap.Display
 		{
 			// Unregister before freeing the GC handle, so no event can arrive for a handle that is
 			// already gone.
-			flk.yxa(NativeRuntime.snv(), handle, callbackRegistration);
-			GcHandleReleaser.sri(selfHandle);
+			flk.yxa(NativeRuntime.GetBridge(), handle, callbackRegistration);
+			GcHandleReleaser.Release(selfHandle);
 			return base.OnDestroy(handle);
 		}
 
 		public void SetPosition(Point point, double scale)
 		{
-			fll.yxc(NativeRuntime.snv(), this, point.X, point.Y, scale);
+			fll.yxc(NativeRuntime.GetBridge(), this, point.X, point.Y, scale);
 		}
 
 		public Point Position
 		{
 			get
 			{
-				return ddy.uia(flm.yxe(NativeRuntime.snv(), this));
+				return ddy.uia(flm.yxe(NativeRuntime.GetBridge(), this));
 			}
 			set
 			{
@@ -127,20 +127,20 @@ namespace Alravex.eLiteMap.Display
 			// The extent is first brought into this transformation's coordinate system, then
 			// applied by its corners.
 			ciw.sru(extent, flp.yxk(this), null);
-			flq.yxm(NativeRuntime.snv(), this, extent.XMin, extent.YMin, extent.XMax, extent.YMax);
+			flq.yxm(NativeRuntime.GetBridge(), this, extent.XMin, extent.YMin, extent.XMax, extent.YMax);
 		}
 
-		public Envelope FittedBounds => cqd.tgj(flr.yxo(NativeRuntime.snv(), this), flp.yxk(this));
+		public Envelope FittedBounds => cqd.tgj(flr.yxo(NativeRuntime.GetBridge(), this), flp.yxk(this));
 
 		public Rect DeviceRect
 		{
 			get
 			{
-				return flt.yxs(fls.yxq(NativeRuntime.snv(), this));
+				return flt.yxs(fls.yxq(NativeRuntime.GetBridge(), this));
 			}
 			set
 			{
-				flu.yxu(NativeRuntime.snv(), this, value.XMin, value.YMin, value.XMax, value.YMax);
+				flu.yxu(NativeRuntime.GetBridge(), this, value.XMin, value.YMin, value.XMax, value.YMax);
 			}
 		}
 
@@ -148,7 +148,7 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				IntPtr a = flv.yxw(NativeRuntime.snv(), this);
+				IntPtr a = flv.yxw(NativeRuntime.GetBridge(), this);
 				// A zero native pointer means no spatial reference is set, reported as null.
 				if (a == IntPtr.Zero)
 				{
@@ -158,7 +158,7 @@ namespace Alravex.eLiteMap.Display
 			}
 			set
 			{
-				flw.yxy(NativeRuntime.snv(), this, value);
+				flw.yxy(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -166,21 +166,21 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return flx.yya(NativeRuntime.snv(), this);
+				return flx.yya(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fly.yyc(NativeRuntime.snv(), this, value);
+				fly.yyc(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
-		public bool UseReferenceScale => flz.yye(NativeRuntime.snv(), this);
+		public bool UseReferenceScale => flz.yye(NativeRuntime.GetBridge(), this);
 
 		public double Scale
 		{
 			get
 			{
-				return fma.yyg(NativeRuntime.snv(), this);
+				return fma.yyg(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
@@ -188,17 +188,17 @@ namespace Alravex.eLiteMap.Display
 			}
 		}
 
-		public double GeodesicScale => fmc.yyk(NativeRuntime.snv(), this);
+		public double GeodesicScale => fmc.yyk(NativeRuntime.GetBridge(), this);
 
 		public double Rotation
 		{
 			get
 			{
-				return fmd.yym(NativeRuntime.snv(), this);
+				return fmd.yym(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fme.yyo(NativeRuntime.snv(), this, value);
+				fme.yyo(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -210,54 +210,54 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return fla.ywg(NativeRuntime.snv());
+				return fla.ywg(NativeRuntime.GetBridge());
 			}
 			set
 			{
-				flb.ywi(NativeRuntime.snv(), value);
+				flb.ywi(NativeRuntime.GetBridge(), value);
 			}
 		}
 
 		public Point[] MapToDevice(Point[] points)
 		{
-			return egn.wni(fmf.yyq(NativeRuntime.snv(), this, egl.wne(points)));
+			return egn.wni(fmf.yyq(NativeRuntime.GetBridge(), this, egl.wne(points)));
 		}
 
 		public Envelope MapToDevice(Envelope envelope)
 		{
 			// The result carries no spatial reference, because device space has none.
-			return cqd.tgj(fmg.yys(NativeRuntime.snv(), this, envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax), null);
+			return cqd.tgj(fmg.yys(NativeRuntime.GetBridge(), this, envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax), null);
 		}
 
 		public double MapToDevice(double distance)
 		{
-			return fmh.yyu(NativeRuntime.snv(), this, distance);
+			return fmh.yyu(NativeRuntime.GetBridge(), this, distance);
 		}
 
 		public Point[] DeviceToMap(Point[] points)
 		{
-			return egn.wni(fmi.yyw(NativeRuntime.snv(), this, egl.wne(points)));
+			return egn.wni(fmi.yyw(NativeRuntime.GetBridge(), this, egl.wne(points)));
 		}
 
 		public Envelope DeviceToMap(Envelope envelope)
 		{
-			return cqd.tgj(fmj.yyy(NativeRuntime.snv(), this, envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax), null);
+			return cqd.tgj(fmj.yyy(NativeRuntime.GetBridge(), this, envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax), null);
 		}
 
 		public double DeviceToMap(double distance)
 		{
-			return fmk.yza(NativeRuntime.snv(), this, distance);
+			return fmk.yza(NativeRuntime.GetBridge(), this, distance);
 		}
 
 		public bool VerticalFlip
 		{
 			get
 			{
-				return fml.yzc(NativeRuntime.snv(), this);
+				return fml.yzc(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fmm.yze(NativeRuntime.snv(), this, value);
+				fmm.yze(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -340,13 +340,13 @@ namespace Alravex.eLiteMap.Display
 			}
 			catch (Exception ex)
 			{
-				ExceptionReporter.stz(NativeRuntime.snv(), ex);
+				ExceptionReporter.Report(NativeRuntime.GetBridge(), ex);
 			}
 		}
 
 		static DisplayTransformation()
 		{
-			callbackPointer = DelegatePointerFactory.sub(NativeHandles.CreateFunctionPointer<NativeEventCallback>(new NativeEventCallback(OnNativeEvent)));
+			callbackPointer = DelegatePointerFactory.Create(NativeHandles.CreateFunctionPointer<NativeEventCallback>(new NativeEventCallback(OnNativeEvent)));
 		}
 	}
 }

@@ -19,12 +19,12 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return new Color(fms.yzq(NativeRuntime.snv(), this));
+				return new Color(fms.yzq(NativeRuntime.GetBridge(), this));
 			}
 			set
 			{
 				// The color crosses to the native side as its packed RGBA value.
-				fmt.yzs(NativeRuntime.snv(), this, value.Rgba);
+				fmt.yzs(NativeRuntime.GetBridge(), this, value.Rgba);
 			}
 		}
 
@@ -32,11 +32,11 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return HandleExtensions.ToObject<Symbol>(fmu.yzu(NativeRuntime.snv(), this));
+				return HandleExtensions.ToObject<Symbol>(fmu.yzu(NativeRuntime.GetBridge(), this));
 			}
 			set
 			{
-				fmv.yzw(NativeRuntime.snv(), this, value);
+				fmv.yzw(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 	}

@@ -10,7 +10,7 @@ namespace Alravex.eLiteMap.Display
 	public class HashLineSymbol : CartographicLineSymbol, IAlongLineSizeBehavior
 	{
 		public HashLineSymbol()
-			: base(fmw.yzy(NativeRuntime.snv()))
+			: base(fmw.yzy(NativeRuntime.GetBridge()))
 		{
 		}
 
@@ -23,11 +23,11 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return HandleExtensions.ToObject<Symbol>(fmx.zaa(NativeRuntime.snv(), this));
+				return HandleExtensions.ToObject<Symbol>(fmx.zaa(NativeRuntime.GetBridge(), this));
 			}
 			set
 			{
-				fmy.zac(NativeRuntime.snv(), this, value);
+				fmy.zac(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -35,11 +35,11 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return fmz.zae(NativeRuntime.snv(), this);
+				return fmz.zae(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fna.zag(NativeRuntime.snv(), this, value);
+				fna.zag(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -47,11 +47,11 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return fnb.zai(NativeRuntime.snv(), this);
+				return fnb.zai(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fnc.zak(NativeRuntime.snv(), this, value);
+				fnc.zak(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -63,11 +63,11 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return (AlongLineSizeBehavior)fnd.zam(NativeRuntime.snv(), this);
+				return (AlongLineSizeBehavior)fnd.zam(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fne.zao(NativeRuntime.snv(), this, (int)value);
+				fne.zao(NativeRuntime.GetBridge(), this, (int)value);
 			}
 		}
 
@@ -89,11 +89,11 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return fnh.zau(NativeRuntime.snv(), this);
+				return fnh.zau(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fni.zaw(NativeRuntime.snv(), this, value);
+				fni.zaw(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 	}

@@ -21,43 +21,43 @@ namespace Alravex.eLiteMap.Display
 		/// </summary>
 		public double[] GetDecorationPositions(int idx)
 		{
-			return fnj.zay(NativeRuntime.snv(), this, idx);
+			return fnj.zay(NativeRuntime.GetBridge(), this, idx);
 		}
 
 		public void SetDecorationPositions(int idx, double[] positions)
 		{
-			fnk.zba(NativeRuntime.snv(), this, idx, positions);
+			fnk.zba(NativeRuntime.GetBridge(), this, idx, positions);
 		}
 
 		public bool GetFlipFirst(int idx)
 		{
-			return fnl.zbc(NativeRuntime.snv(), this, idx);
+			return fnl.zbc(NativeRuntime.GetBridge(), this, idx);
 		}
 
 		public void SetFlipFirst(int idx, bool value)
 		{
-			fnm.zbe(NativeRuntime.snv(), this, idx, value);
+			fnm.zbe(NativeRuntime.GetBridge(), this, idx, value);
 		}
 
 		public bool GetFlipAll(int idx)
 		{
-			return fnn.zbg(NativeRuntime.snv(), this, idx);
+			return fnn.zbg(NativeRuntime.GetBridge(), this, idx);
 		}
 
 		public void SetFlipAll(int idx, bool value)
 		{
-			fno.zbi(NativeRuntime.snv(), this, idx, value);
+			fno.zbi(NativeRuntime.GetBridge(), this, idx, value);
 		}
 
 		public bool PerFeature
 		{
 			get
 			{
-				return fnp.zbk(NativeRuntime.snv(), this);
+				return fnp.zbk(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fnq.zbm(NativeRuntime.snv(), this, value);
+				fnq.zbm(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 	}

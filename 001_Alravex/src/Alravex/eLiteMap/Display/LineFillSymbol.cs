@@ -9,7 +9,7 @@ namespace Alravex.eLiteMap.Display
     {
         /// <summary>Construct LineFillSymbol.</summary>
         public LineFillSymbol()
-            : base(LineFillSymbolCreate.Invoke(NativeRuntime.GetContext()))
+            : base(LineFillSymbolCreate.Invoke(NativeRuntime.GetBridge()))
         {
         }
 
@@ -29,13 +29,13 @@ namespace Alravex.eLiteMap.Display
             {
                 // The native result is mapped to a managed Symbol, so the returned object can be
                 // any Symbol subclass.
-                return HandleExtensions.ToObject<Symbol>(LineFillSymbolGetLineSymbol.Invoke(NativeRuntime.GetContext(), this));
+                return HandleExtensions.ToObject<Symbol>(LineFillSymbolGetLineSymbol.Invoke(NativeRuntime.GetBridge(), this));
             }
 
             set
             {
                 // The value goes to the native side as is; no check is made here.
-                LineFillSymbolSetLineSymbol.Invoke(NativeRuntime.GetContext(), this, value);
+                LineFillSymbolSetLineSymbol.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -46,12 +46,12 @@ namespace Alravex.eLiteMap.Display
             {
                 // Each read asks the native object, so the value is never cached on the managed
                 // side.
-                return LineFillSymbolGetAngle.Invoke(NativeRuntime.GetContext(), this);
+                return LineFillSymbolGetAngle.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                LineFillSymbolSetAngle.Invoke(NativeRuntime.GetContext(), this, value);
+                LineFillSymbolSetAngle.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -60,12 +60,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return LineFillSymbolGetOffset.Invoke(NativeRuntime.GetContext(), this);
+                return LineFillSymbolGetOffset.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                LineFillSymbolSetOffset.Invoke(NativeRuntime.GetContext(), this, value);
+                LineFillSymbolSetOffset.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -75,12 +75,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // Read live from the native symbol on every access.
-                return LineFillSymbolGetSeparation.Invoke(NativeRuntime.GetContext(), this);
+                return LineFillSymbolGetSeparation.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                LineFillSymbolSetSeparation.Invoke(NativeRuntime.GetContext(), this, value);
+                LineFillSymbolSetSeparation.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

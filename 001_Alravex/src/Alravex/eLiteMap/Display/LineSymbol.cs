@@ -21,13 +21,13 @@ namespace Alravex.eLiteMap.Display
             {
                 // The native side returns a packed RGBA value, which is wrapped in a new Color on
                 // every read.
-                return new Alravex.eLiteMap.Drawing.Color(LineSymbolGetColor.Invoke(NativeRuntime.GetContext(), this));
+                return new Alravex.eLiteMap.Drawing.Color(LineSymbolGetColor.Invoke(NativeRuntime.GetBridge(), this));
             }
 
             set
             {
                 // Only the packed Rgba value crosses to native code, so Color is passed by value.
-                LineSymbolSetColor.Invoke(NativeRuntime.GetContext(), this, value.Rgba);
+                LineSymbolSetColor.Invoke(NativeRuntime.GetBridge(), this, value.Rgba);
             }
         }
 
@@ -36,12 +36,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return LineSymbolGetWidth.Invoke(NativeRuntime.GetContext(), this);
+                return LineSymbolGetWidth.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                LineSymbolSetWidth.Invoke(NativeRuntime.GetContext(), this, value);
+                LineSymbolSetWidth.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -52,7 +52,7 @@ namespace Alravex.eLiteMap.Display
             {
                 // There is no setter; callers change the decoration through the object this
                 // returns.
-                return LineDecorationFactory.FromHandle(LineSymbolGetDecoration.Invoke(NativeRuntime.GetContext(), this));
+                return LineDecorationFactory.FromHandle(LineSymbolGetDecoration.Invoke(NativeRuntime.GetBridge(), this));
             }
         }
 
@@ -61,13 +61,13 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return LineSymbolGetMinPixelWidth.Invoke(NativeRuntime.GetContext(), this);
+                return LineSymbolGetMinPixelWidth.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
                 // Sets a lower bound in pixels, separate from Width.
-                LineSymbolSetMinPixelWidth.Invoke(NativeRuntime.GetContext(), this, value);
+                LineSymbolSetMinPixelWidth.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

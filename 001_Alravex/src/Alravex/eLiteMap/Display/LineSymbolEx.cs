@@ -20,13 +20,13 @@ namespace Alravex.eLiteMap.Display
             {
                 // The native int is cast straight to the enum, so an undefined value is not
                 // rejected.
-                return (Alravex.eLiteMap.Drawing.CapType)LineSymbolExGetCapType.Invoke(NativeRuntime.GetContext(), this);
+                return (Alravex.eLiteMap.Drawing.CapType)LineSymbolExGetCapType.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
                 // The enum is sent as its int value.
-                LineSymbolExSetCapType.Invoke(NativeRuntime.GetContext(), this, (int)value);
+                LineSymbolExSetCapType.Invoke(NativeRuntime.GetBridge(), this, (int)value);
             }
         }
 
@@ -35,13 +35,13 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return (Alravex.eLiteMap.Drawing.JoinType)LineSymbolExGetJoinType.Invoke(NativeRuntime.GetContext(), this);
+                return (Alravex.eLiteMap.Drawing.JoinType)LineSymbolExGetJoinType.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
                 // The enum is sent as its int value, with no range check here.
-                LineSymbolExSetJoinType.Invoke(NativeRuntime.GetContext(), this, (int)value);
+                LineSymbolExSetJoinType.Invoke(NativeRuntime.GetBridge(), this, (int)value);
             }
         }
     }

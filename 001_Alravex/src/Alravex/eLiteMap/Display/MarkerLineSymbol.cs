@@ -8,7 +8,7 @@ namespace Alravex.eLiteMap.Display
     {
         /// <summary>Construct MarkerLineSymbol.</summary>
         public MarkerLineSymbol()
-            : base(MarkerLineSymbolCreate.Invoke(NativeRuntime.GetContext()))
+            : base(MarkerLineSymbolCreate.Invoke(NativeRuntime.GetBridge()))
         {
         }
 
@@ -26,12 +26,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // The native result is mapped to a managed Symbol subclass.
-                return HandleExtensions.ToObject<Symbol>(MarkerLineSymbolGetMarkerSymbol.Invoke(NativeRuntime.GetContext(), this));
+                return HandleExtensions.ToObject<Symbol>(MarkerLineSymbolGetMarkerSymbol.Invoke(NativeRuntime.GetBridge(), this));
             }
 
             set
             {
-                MarkerLineSymbolSetMarkerSymbol.Invoke(NativeRuntime.GetContext(), this, value);
+                MarkerLineSymbolSetMarkerSymbol.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -40,12 +40,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return MarkerLineSymbolGetBeginOffset.Invoke(NativeRuntime.GetContext(), this);
+                return MarkerLineSymbolGetBeginOffset.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                MarkerLineSymbolSetBeginOffset.Invoke(NativeRuntime.GetContext(), this, value);
+                MarkerLineSymbolSetBeginOffset.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -54,12 +54,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return MarkerLineSymbolGetRotateMarker.Invoke(NativeRuntime.GetContext(), this);
+                return MarkerLineSymbolGetRotateMarker.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                MarkerLineSymbolSetRotateMarker.Invoke(NativeRuntime.GetContext(), this, value);
+                MarkerLineSymbolSetRotateMarker.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -72,12 +72,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // The native int is cast to the enum with no validation.
-                return (AlongLineSizeBehavior)MarkerLineSymbolGetBehavior.Invoke(NativeRuntime.GetContext(), this);
+                return (AlongLineSizeBehavior)MarkerLineSymbolGetBehavior.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                MarkerLineSymbolSetBehavior.Invoke(NativeRuntime.GetContext(), this, (int)value);
+                MarkerLineSymbolSetBehavior.Invoke(NativeRuntime.GetBridge(), this, (int)value);
             }
         }
 
@@ -104,12 +104,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // Read directly from the native marker line symbol.
-                return MarkerLineSymbolGetMaxSize.Invoke(NativeRuntime.GetContext(), this);
+                return MarkerLineSymbolGetMaxSize.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                MarkerLineSymbolSetMaxSize.Invoke(NativeRuntime.GetContext(), this, value);
+                MarkerLineSymbolSetMaxSize.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

@@ -19,12 +19,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // Read from the native symbol on every access.
-                return MarkerSymbolGetAngle.Invoke(NativeRuntime.GetContext(), this);
+                return MarkerSymbolGetAngle.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                MarkerSymbolSetAngle.Invoke(NativeRuntime.GetContext(), this, value);
+                MarkerSymbolSetAngle.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -34,13 +34,13 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // The packed RGBA from native code is wrapped in a new Color.
-                return new Alravex.eLiteMap.Drawing.Color(MarkerSymbolGetColor.Invoke(NativeRuntime.GetContext(), this));
+                return new Alravex.eLiteMap.Drawing.Color(MarkerSymbolGetColor.Invoke(NativeRuntime.GetBridge(), this));
             }
 
             set
             {
                 // Only the packed Rgba value is sent.
-                MarkerSymbolSetColor.Invoke(NativeRuntime.GetContext(), this, value.Rgba);
+                MarkerSymbolSetColor.Invoke(NativeRuntime.GetBridge(), this, value.Rgba);
             }
         }
 
@@ -49,12 +49,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return MarkerSymbolGetSize.Invoke(NativeRuntime.GetContext(), this);
+                return MarkerSymbolGetSize.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                MarkerSymbolSetSize.Invoke(NativeRuntime.GetContext(), this, value);
+                MarkerSymbolSetSize.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -63,12 +63,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return MarkerSymbolGetXOffset.Invoke(NativeRuntime.GetContext(), this);
+                return MarkerSymbolGetXOffset.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                MarkerSymbolSetXOffset.Invoke(NativeRuntime.GetContext(), this, value);
+                MarkerSymbolSetXOffset.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -77,12 +77,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return MarkerSymbolGetYOffset.Invoke(NativeRuntime.GetContext(), this);
+                return MarkerSymbolGetYOffset.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                MarkerSymbolSetYOffset.Invoke(NativeRuntime.GetContext(), this, value);
+                MarkerSymbolSetYOffset.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -92,12 +92,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // When true, the marker keeps its orientation when the map rotates.
-                return MarkerSymbolGetIgnoreRotation.Invoke(NativeRuntime.GetContext(), this);
+                return MarkerSymbolGetIgnoreRotation.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                MarkerSymbolSetIgnoreRotation.Invoke(NativeRuntime.GetContext(), this, value);
+                MarkerSymbolSetIgnoreRotation.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -107,12 +107,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // Width and Height are separate native values and are not derived from Size here.
-                return MarkerSymbolGetWidth.Invoke(NativeRuntime.GetContext(), this);
+                return MarkerSymbolGetWidth.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                MarkerSymbolSetWidth.Invoke(NativeRuntime.GetContext(), this, value);
+                MarkerSymbolSetWidth.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -121,12 +121,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return MarkerSymbolGetHeight.Invoke(NativeRuntime.GetContext(), this);
+                return MarkerSymbolGetHeight.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                MarkerSymbolSetHeight.Invoke(NativeRuntime.GetContext(), this, value);
+                MarkerSymbolSetHeight.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

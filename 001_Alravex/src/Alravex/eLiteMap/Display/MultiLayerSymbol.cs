@@ -9,7 +9,7 @@ namespace Alravex.eLiteMap.Display
     {
         /// <summary>Construct MultiLayerSymbol.</summary>
         public MultiLayerSymbol()
-            : base(MultiLayerSymbolCreate.Invoke(NativeRuntime.GetContext()))
+            : base(MultiLayerSymbolCreate.Invoke(NativeRuntime.GetBridge()))
         {
         }
 
@@ -29,7 +29,7 @@ namespace Alravex.eLiteMap.Display
                 // Builds the list by asking the engine for the count, then fetching each layer by
                 // index, so each read returns a fresh array; changes to it do not affect the
                 // symbol.
-                return Enumerable.Range(EmbeddedArrayLoader.GetInt32(0), MultiLayerSymbolGetLayerCount.Invoke(NativeRuntime.GetContext(), this)).Select(GetLayer).ToArray<Symbol>();
+                return Enumerable.Range(EmbeddedArrayLoader.GetInt32(0), MultiLayerSymbolGetLayerCount.Invoke(NativeRuntime.GetBridge(), this)).Select(GetLayer).ToArray<Symbol>();
             }
         }
 
@@ -39,13 +39,13 @@ namespace Alravex.eLiteMap.Display
         {
             // The layer handle is passed to native code; ownership after the call rests with the
             // engine.
-            MultiLayerSymbolAddLayer.Invoke(NativeRuntime.GetContext(), this, layer);
+            MultiLayerSymbolAddLayer.Invoke(NativeRuntime.GetBridge(), this, layer);
         }
 
         private Symbol GetLayer(int index)
         {
             // Maps the native layer handle to a managed Symbol subclass.
-            return HandleExtensions.ToObject<Symbol>(MultiLayerSymbolGetLayer.Invoke(NativeRuntime.GetContext(), this, index));
+            return HandleExtensions.ToObject<Symbol>(MultiLayerSymbolGetLayer.Invoke(NativeRuntime.GetBridge(), this, index));
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Alravex.eLiteMap.Display
     {
         /// <summary>Construct PictureFillSymbol.</summary>
         public PictureFillSymbol()
-            : base(PictureFillSymbolCreate.Invoke(NativeRuntime.GetContext()))
+            : base(PictureFillSymbolCreate.Invoke(NativeRuntime.GetBridge()))
         {
         }
 
@@ -26,12 +26,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // The bitmap is rebuilt from the native handle on each read.
-                return BitmapFactory.FromHandle(PictureFillSymbolGetBitmap.Invoke(NativeRuntime.GetContext(), this));
+                return BitmapFactory.FromHandle(PictureFillSymbolGetBitmap.Invoke(NativeRuntime.GetBridge(), this));
             }
 
             set
             {
-                PictureFillSymbolSetBitmap.Invoke(NativeRuntime.GetContext(), this, value);
+                PictureFillSymbolSetBitmap.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -41,13 +41,13 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // The native value is narrowed to a byte, covering 0 to 255.
-                return (byte)PictureFillSymbolGetAlpha.Invoke(NativeRuntime.GetContext(), this);
+                return (byte)PictureFillSymbolGetAlpha.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
                 // The byte value is sent as is.
-                PictureFillSymbolSetAlpha.Invoke(NativeRuntime.GetContext(), this, value);
+                PictureFillSymbolSetAlpha.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -56,12 +56,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return PictureFillSymbolGetAngle.Invoke(NativeRuntime.GetContext(), this);
+                return PictureFillSymbolGetAngle.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                PictureFillSymbolSetAngle.Invoke(NativeRuntime.GetContext(), this, value);
+                PictureFillSymbolSetAngle.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -70,13 +70,13 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return PictureFillSymbolGetHorizontalInterval.Invoke(NativeRuntime.GetContext(), this);
+                return PictureFillSymbolGetHorizontalInterval.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
                 // Spacing between the tiled pictures, read and written natively.
-                PictureFillSymbolSetHorizontalInterval.Invoke(NativeRuntime.GetContext(), this, value);
+                PictureFillSymbolSetHorizontalInterval.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -85,12 +85,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return PictureFillSymbolGetVerticalInterval.Invoke(NativeRuntime.GetContext(), this);
+                return PictureFillSymbolGetVerticalInterval.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                PictureFillSymbolSetVerticalInterval.Invoke(NativeRuntime.GetContext(), this, value);
+                PictureFillSymbolSetVerticalInterval.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

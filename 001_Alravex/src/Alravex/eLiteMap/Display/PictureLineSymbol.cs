@@ -8,7 +8,7 @@ namespace Alravex.eLiteMap.Display
     {
         /// <summary>Constructs an PictureLineSymbol.</summary>
         public PictureLineSymbol()
-            : base(PictureLineSymbolCreate.Invoke(NativeRuntime.GetContext()))
+            : base(PictureLineSymbolCreate.Invoke(NativeRuntime.GetBridge()))
         {
         }
 
@@ -26,12 +26,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // A Bitmap wrapper is built from the native handle on each read.
-                return BitmapFactory.FromHandle(PictureLineSymbolGetBitmap.Invoke(NativeRuntime.GetContext(), this));
+                return BitmapFactory.FromHandle(PictureLineSymbolGetBitmap.Invoke(NativeRuntime.GetBridge(), this));
             }
 
             set
             {
-                PictureLineSymbolSetBitmap.Invoke(NativeRuntime.GetContext(), this, value);
+                PictureLineSymbolSetBitmap.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

@@ -8,7 +8,7 @@ namespace Alravex.eLiteMap.Display
     {
         /// <summary>Construct PictureMarkerSymbol.</summary>
         public PictureMarkerSymbol()
-            : base(PictureMarkerSymbolCreate.Invoke(NativeRuntime.GetContext()))
+            : base(PictureMarkerSymbolCreate.Invoke(NativeRuntime.GetBridge()))
         {
         }
 
@@ -27,12 +27,12 @@ namespace Alravex.eLiteMap.Display
             {
                 // Unlike the other bitmap getters, this goes through ToCreatedObject with
                 // BitmapFactory as the factory for the handle.
-                return HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Drawing.Bitmap>(PictureMarkerSymbolGetBitmap.Invoke(NativeRuntime.GetContext(), this), handle => BitmapFactory.FromHandle(handle));
+                return HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Drawing.Bitmap>(PictureMarkerSymbolGetBitmap.Invoke(NativeRuntime.GetBridge(), this), handle => BitmapFactory.FromHandle(handle));
             }
 
             set
             {
-                PictureMarkerSymbolSetBitmap.Invoke(NativeRuntime.GetContext(), this, value);
+                PictureMarkerSymbolSetBitmap.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

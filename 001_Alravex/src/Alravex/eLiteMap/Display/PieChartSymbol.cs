@@ -8,7 +8,7 @@ namespace Alravex.eLiteMap.Display
     {
         /// <summary>Construct PieChartSymbol.</summary>
         public PieChartSymbol()
-            : this(PieChartSymbolCreate.Invoke(NativeRuntime.GetContext()))
+            : this(PieChartSymbolCreate.Invoke(NativeRuntime.GetBridge()))
         {
         }
 
@@ -27,12 +27,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // Read from the native pie symbol each time.
-                return PieChartSymbolGetIsClockwise.Invoke(NativeRuntime.GetContext(), this);
+                return PieChartSymbolGetIsClockwise.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                PieChartSymbolSetIsClockwise.Invoke(NativeRuntime.GetContext(), this, value);
+                PieChartSymbolSetIsClockwise.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -41,12 +41,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return PieChartSymbolGetTilt.Invoke(NativeRuntime.GetContext(), this);
+                return PieChartSymbolGetTilt.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                PieChartSymbolSetTilt.Invoke(NativeRuntime.GetContext(), this, value);
+                PieChartSymbolSetTilt.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -55,13 +55,13 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return PieChartSymbolGetStartAngle.Invoke(NativeRuntime.GetContext(), this);
+                return PieChartSymbolGetStartAngle.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
                 // Sets the angle at which the first sector begins.
-                PieChartSymbolSetStartAngle.Invoke(NativeRuntime.GetContext(), this, value);
+                PieChartSymbolSetStartAngle.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

@@ -8,7 +8,7 @@ namespace Alravex.eLiteMap.Display
     {
         /// <summary>Construct SimpleFillSymbol.</summary>
         public SimpleFillSymbol()
-            : base(SimpleFillSymbolCreate.Invoke(NativeRuntime.GetContext()))
+            : base(SimpleFillSymbolCreate.Invoke(NativeRuntime.GetBridge()))
         {
         }
 
@@ -26,12 +26,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // The native int is cast to SimpleFillStyle with no validation.
-                return (SimpleFillStyle)SimpleFillSymbolGetStyle.Invoke(NativeRuntime.GetContext(), this);
+                return (SimpleFillStyle)SimpleFillSymbolGetStyle.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                SimpleFillSymbolSetStyle.Invoke(NativeRuntime.GetContext(), this, (int)value);
+                SimpleFillSymbolSetStyle.Invoke(NativeRuntime.GetBridge(), this, (int)value);
             }
         }
 
@@ -40,13 +40,13 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return new Alravex.eLiteMap.Drawing.Color(SimpleFillSymbolGetBackgroundColor.Invoke(NativeRuntime.GetContext(), this));
+                return new Alravex.eLiteMap.Drawing.Color(SimpleFillSymbolGetBackgroundColor.Invoke(NativeRuntime.GetBridge(), this));
             }
 
             set
             {
                 // Only the packed Rgba value is sent.
-                SimpleFillSymbolSetBackgroundColor.Invoke(NativeRuntime.GetContext(), this, value.Rgba);
+                SimpleFillSymbolSetBackgroundColor.Invoke(NativeRuntime.GetBridge(), this, value.Rgba);
             }
         }
     }

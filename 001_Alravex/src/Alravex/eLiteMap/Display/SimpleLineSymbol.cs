@@ -8,7 +8,7 @@ namespace Alravex.eLiteMap.Display
     {
         /// <summary>Construct SimpleLineSymbol.</summary>
         public SimpleLineSymbol()
-            : base(SimpleLineSymbolCreate.Invoke(NativeRuntime.GetContext()))
+            : base(SimpleLineSymbolCreate.Invoke(NativeRuntime.GetBridge()))
         {
         }
 
@@ -26,13 +26,13 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // The native int is cast to SimpleLineStyle with no check.
-                return (SimpleLineStyle)SimpleLineSymbolGetStyle.Invoke(NativeRuntime.GetContext(), this);
+                return (SimpleLineStyle)SimpleLineSymbolGetStyle.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
                 // The enum is sent as its int value.
-                SimpleLineSymbolSetStyle.Invoke(NativeRuntime.GetContext(), this, (int)value);
+                SimpleLineSymbolSetStyle.Invoke(NativeRuntime.GetBridge(), this, (int)value);
             }
         }
     }

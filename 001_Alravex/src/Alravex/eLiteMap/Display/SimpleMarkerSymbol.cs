@@ -8,7 +8,7 @@ namespace Alravex.eLiteMap.Display
     {
         /// <summary>Construct SimpleMarkerSymbol.</summary>
         public SimpleMarkerSymbol()
-            : base(SimpleMarkerSymbolCreate.Invoke(NativeRuntime.GetContext()))
+            : base(SimpleMarkerSymbolCreate.Invoke(NativeRuntime.GetBridge()))
         {
         }
 
@@ -26,12 +26,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // The native int is cast to SimpleMarkerStyle with no check.
-                return (SimpleMarkerStyle)SimpleMarkerSymbolGetStyle.Invoke(NativeRuntime.GetContext(), this);
+                return (SimpleMarkerStyle)SimpleMarkerSymbolGetStyle.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                SimpleMarkerSymbolSetStyle.Invoke(NativeRuntime.GetContext(), this, (int)value);
+                SimpleMarkerSymbolSetStyle.Invoke(NativeRuntime.GetBridge(), this, (int)value);
             }
         }
 
@@ -42,12 +42,12 @@ namespace Alravex.eLiteMap.Display
             {
                 // The fill symbol may be any Symbol type; the outline helpers below require a
                 // FillSymbol.
-                return HandleExtensions.ToObject<Symbol>(SimpleMarkerSymbolGetFillSymbol.Invoke(NativeRuntime.GetContext(), this));
+                return HandleExtensions.ToObject<Symbol>(SimpleMarkerSymbolGetFillSymbol.Invoke(NativeRuntime.GetBridge(), this));
             }
 
             set
             {
-                SimpleMarkerSymbolSetFillSymbol.Invoke(NativeRuntime.GetContext(), this, value);
+                SimpleMarkerSymbolSetFillSymbol.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

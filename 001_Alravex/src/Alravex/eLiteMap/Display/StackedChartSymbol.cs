@@ -8,7 +8,7 @@ namespace Alravex.eLiteMap.Display
     {
         /// <summary>Construct StackedChartSymbol.</summary>
         public StackedChartSymbol()
-            : this(StackedChartSymbolCreate.Invoke(NativeRuntime.GetContext()))
+            : this(StackedChartSymbolCreate.Invoke(NativeRuntime.GetBridge()))
         {
         }
 
@@ -26,12 +26,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // Read from the native stacked chart each time.
-                return StackedChartSymbolGetIsVertical.Invoke(NativeRuntime.GetContext(), this);
+                return StackedChartSymbolGetIsVertical.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                StackedChartSymbolSetIsVertical.Invoke(NativeRuntime.GetContext(), this, value);
+                StackedChartSymbolSetIsVertical.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -40,12 +40,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return StackedChartSymbolGetWidth.Invoke(NativeRuntime.GetContext(), this);
+                return StackedChartSymbolGetWidth.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                StackedChartSymbolSetWidth.Invoke(NativeRuntime.GetContext(), this, value);
+                StackedChartSymbolSetWidth.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

@@ -24,12 +24,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // Read live from the native symbol.
-                return SymbolGetScaleDependent.Invoke(NativeRuntime.GetContext(), this);
+                return SymbolGetScaleDependent.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                SymbolSetScaleDependent.Invoke(NativeRuntime.GetContext(), this, value);
+                SymbolSetScaleDependent.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -38,12 +38,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return SymbolGetIgnoreSizeFactor.Invoke(NativeRuntime.GetContext(), this);
+                return SymbolGetIgnoreSizeFactor.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                SymbolSetIgnoreSizeFactor.Invoke(NativeRuntime.GetContext(), this, value);
+                SymbolSetIgnoreSizeFactor.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -59,7 +59,7 @@ namespace Alravex.eLiteMap.Display
         {
             // The default GeometryType.Null is passed through as its int value; native code picks
             // the thumbnail shape.
-            IntPtr a = SymbolGetThumbnail.Invoke(NativeRuntime.GetContext(), this, width, height, dpi, (int)geometryType);
+            IntPtr a = SymbolGetThumbnail.Invoke(NativeRuntime.GetBridge(), this, width, height, dpi, (int)geometryType);
             // A zero handle means no thumbnail could be produced, and the method returns null.
             if ((a != System.IntPtr.Zero ? 0 : 1) == 0)
             {
@@ -87,7 +87,7 @@ namespace Alravex.eLiteMap.Display
             NativeStream nativeStream = stream as NativeStream;
             if (nativeStream != null)
             {
-                SymbolSaveWithTypeInfo.Invoke(NativeRuntime.GetContext(), NativeHandleNullable.FromObject(symbol), ContentHandleGetter.GetHandle(nativeStream));
+                SymbolSaveWithTypeInfo.Invoke(NativeRuntime.GetBridge(), NativeHandleNullable.FromObject(symbol), ContentHandleGetter.GetHandle(nativeStream));
                 // Keeps the stream alive until the native call returns, so its handle is not
                 // finalized while in use.
                 GC.KeepAlive(nativeStream);
@@ -95,7 +95,7 @@ namespace Alravex.eLiteMap.Display
             }
 
             // Any other Stream is wrapped so the native code can write to it.
-            SymbolSaveWithTypeInfo.Invoke(NativeRuntime.GetContext(), NativeHandleNullable.FromObject(symbol), ContentWrapper.Wrap(stream));
+            SymbolSaveWithTypeInfo.Invoke(NativeRuntime.GetBridge(), NativeHandleNullable.FromObject(symbol), ContentWrapper.Wrap(stream));
         }
 
         /// <summary>Draws a geometry with the symbol.</summary>
@@ -122,7 +122,7 @@ namespace Alravex.eLiteMap.Display
 
             // A geometry with no spatial reference, or one already matching the display, is drawn
             // unchanged.
-            SymbolDraw.Invoke(NativeRuntime.GetContext(), this, DisplayHandleGetter.Invoke(display), DisplayTransformationGetter.Invoke(display), geometry);
+            SymbolDraw.Invoke(NativeRuntime.GetBridge(), this, DisplayHandleGetter.Invoke(display), DisplayTransformationGetter.Invoke(display), geometry);
         }
 
         /// <summary>Gets or sets the name of the symbol.</summary>
@@ -130,12 +130,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return SymbolGetName.Invoke(NativeRuntime.GetContext(), this);
+                return SymbolGetName.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                SymbolSetName.Invoke(NativeRuntime.GetContext(), this, value);
+                SymbolSetName.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -148,12 +148,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // Expected range 0.0 to 1.0; the value is not clamped here.
-                return SymbolGetOpacity.Invoke(NativeRuntime.GetContext(), this);
+                return SymbolGetOpacity.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                SymbolSetOpacity.Invoke(NativeRuntime.GetContext(), this, value);
+                SymbolSetOpacity.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -165,12 +165,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return SymbolGetScaling.Invoke(NativeRuntime.GetContext(), this);
+                return SymbolGetScaling.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                SymbolSetScaling.Invoke(NativeRuntime.GetContext(), this, value);
+                SymbolSetScaling.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -184,12 +184,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // The native int is cast to the flags enum, so combined bits pass through.
-                return (ScaleDependentBehaviorFlags)SymbolGetScaleDependentBehavior.Invoke(NativeRuntime.GetContext(), this);
+                return (ScaleDependentBehaviorFlags)SymbolGetScaleDependentBehavior.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                SymbolSetScaleDependentBehavior.Invoke(NativeRuntime.GetContext(), this, (int)value);
+                SymbolSetScaleDependentBehavior.Invoke(NativeRuntime.GetBridge(), this, (int)value);
             }
         }
 
@@ -202,7 +202,7 @@ namespace Alravex.eLiteMap.Display
         public Alravex.eLiteMap.Geometry.Envelope QueryBoundary(DisplayTransformation tr, Alravex.eLiteMap.Geometry.Geometry geometry)
         {
             // The envelope is built from the native handle with a null second argument.
-            return EnvelopeFactory.FromHandle(SymbolQueryBoundary.Invoke(NativeRuntime.GetContext(), this, tr, geometry), null);
+            return EnvelopeFactory.FromHandle(SymbolQueryBoundary.Invoke(NativeRuntime.GetBridge(), this, tr, geometry), null);
         }
     }
 }

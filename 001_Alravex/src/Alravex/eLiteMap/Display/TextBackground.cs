@@ -8,7 +8,7 @@ namespace Alravex.eLiteMap.Display
     {
         /// <summary>Construct TextBackground.</summary>
         public TextBackground()
-            : base(TextBackgroundCreate.Invoke(NativeRuntime.GetContext()))
+            : base(TextBackgroundCreate.Invoke(NativeRuntime.GetBridge()))
         {
         }
 
@@ -25,12 +25,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return TextBackgroundGetScaleToFit.Invoke(NativeRuntime.GetContext(), this);
+                return TextBackgroundGetScaleToFit.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                TextBackgroundSetScaleToFit.Invoke(NativeRuntime.GetContext(), this, value);
+                TextBackgroundSetScaleToFit.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -40,13 +40,13 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // Maps the native handle to a managed Symbol subclass.
-                return HandleExtensions.ToObject<Symbol>(TextBackgroundGetMarkerSymbol.Invoke(NativeRuntime.GetContext(), this));
+                return HandleExtensions.ToObject<Symbol>(TextBackgroundGetMarkerSymbol.Invoke(NativeRuntime.GetBridge(), this));
             }
 
             set
             {
                 // The value goes to native code without a type check.
-                TextBackgroundSetMarkerSymbol.Invoke(NativeRuntime.GetContext(), this, value);
+                TextBackgroundSetMarkerSymbol.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

@@ -8,7 +8,7 @@ namespace Alravex.eLiteMap.Display
     {
         /// <summary>Construct TextFillSymbol.</summary>
         public TextFillSymbol()
-            : base(TextFillSymbolCreate.Invoke(NativeRuntime.GetContext()))
+            : base(TextFillSymbolCreate.Invoke(NativeRuntime.GetBridge()))
         {
         }
 
@@ -26,12 +26,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // Maps the handle to a TextSymbol.
-                return HandleExtensions.ToObject<TextSymbol>(TextFillSymbolGetTextSymbol.Invoke(NativeRuntime.GetContext(), this));
+                return HandleExtensions.ToObject<TextSymbol>(TextFillSymbolGetTextSymbol.Invoke(NativeRuntime.GetBridge(), this));
             }
 
             set
             {
-                TextFillSymbolSetTextSymbol.Invoke(NativeRuntime.GetContext(), this, value);
+                TextFillSymbolSetTextSymbol.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -40,13 +40,13 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return TextFillSymbolGetText.Invoke(NativeRuntime.GetContext(), this);
+                return TextFillSymbolGetText.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
                 // The string is passed to the native side as is.
-                TextFillSymbolSetText.Invoke(NativeRuntime.GetContext(), this, value);
+                TextFillSymbolSetText.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -55,13 +55,13 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return TextFillSymbolGetHorizontalInterval.Invoke(NativeRuntime.GetContext(), this);
+                return TextFillSymbolGetHorizontalInterval.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
                 // Horizontal spacing between the repeated texts.
-                TextFillSymbolSetHorizontalInterval.Invoke(NativeRuntime.GetContext(), this, value);
+                TextFillSymbolSetHorizontalInterval.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -70,12 +70,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return TextFillSymbolGetVerticalInterval.Invoke(NativeRuntime.GetContext(), this);
+                return TextFillSymbolGetVerticalInterval.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                TextFillSymbolSetVerticalInterval.Invoke(NativeRuntime.GetContext(), this, value);
+                TextFillSymbolSetVerticalInterval.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

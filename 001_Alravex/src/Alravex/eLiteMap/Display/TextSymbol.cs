@@ -8,7 +8,7 @@ namespace Alravex.eLiteMap.Display
     {
         /// <summary>Construct TextSymbol.</summary>
         public TextSymbol()
-            : base(TextSymbolCreate.Invoke(NativeRuntime.GetContext()))
+            : base(TextSymbolCreate.Invoke(NativeRuntime.GetBridge()))
         {
         }
 
@@ -26,12 +26,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // A FontDef wrapper is built from the native handle on each read.
-                return FontDefFactory.FromHandle(TextSymbolGetFontDef.Invoke(NativeRuntime.GetContext(), this));
+                return FontDefFactory.FromHandle(TextSymbolGetFontDef.Invoke(NativeRuntime.GetBridge(), this));
             }
 
             set
             {
-                TextSymbolSetFontDef.Invoke(NativeRuntime.GetContext(), this, value);
+                TextSymbolSetFontDef.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -40,12 +40,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return TextSymbolGetSize.Invoke(NativeRuntime.GetContext(), this);
+                return TextSymbolGetSize.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                TextSymbolSetSize.Invoke(NativeRuntime.GetContext(), this, value);
+                TextSymbolSetSize.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -54,12 +54,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return Marker001.Invoke(NativeRuntime.GetContext(), this);
+                return Marker001.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                Marker002.Invoke(NativeRuntime.GetContext(), this, value);
+                Marker002.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -68,12 +68,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return new Alravex.eLiteMap.Drawing.Color(Marker003.Invoke(NativeRuntime.GetContext(), this));
+                return new Alravex.eLiteMap.Drawing.Color(Marker003.Invoke(NativeRuntime.GetBridge(), this));
             }
 
             set
             {
-                Marker004.Invoke(NativeRuntime.GetContext(), this, value.Rgba);
+                Marker004.Invoke(NativeRuntime.GetBridge(), this, value.Rgba);
             }
         }
 
@@ -83,13 +83,13 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // The native value is wrapped in a new Point on each read.
-                return new Alravex.eLiteMap.Geometry.Point(Marker005.Invoke(NativeRuntime.GetContext(), this));
+                return new Alravex.eLiteMap.Geometry.Point(Marker005.Invoke(NativeRuntime.GetBridge(), this));
             }
 
             set
             {
                 // The point is sent as separate X and Y values.
-                Marker006.Invoke(NativeRuntime.GetContext(), this, value.X, value.Y);
+                Marker006.Invoke(NativeRuntime.GetBridge(), this, value.X, value.Y);
             }
         }
 
@@ -99,10 +99,10 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // A zero native handle means no background, and null is returned.
-                if ((Marker007.Invoke(NativeRuntime.GetContext(), this) != System.IntPtr.Zero ? 0 : 1) == 0)
+                if ((Marker007.Invoke(NativeRuntime.GetBridge(), this) != System.IntPtr.Zero ? 0 : 1) == 0)
                 {
                     // The handle is fetched again and wrapped as a TextBackground.
-                    return Marker008.Invoke(Marker007.Invoke(NativeRuntime.GetContext(), this));
+                    return Marker008.Invoke(Marker007.Invoke(NativeRuntime.GetBridge(), this));
                 }
 
                 return null;
@@ -110,7 +110,7 @@ namespace Alravex.eLiteMap.Display
 
             set
             {
-                Marker009.Invoke(NativeRuntime.GetContext(), this, value);
+                Marker009.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -119,12 +119,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return Marker010.Invoke(NativeRuntime.GetContext(), this);
+                return Marker010.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                Marker011.Invoke(NativeRuntime.GetContext(), this, value);
+                Marker011.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -135,12 +135,12 @@ namespace Alravex.eLiteMap.Display
             {
                 // XOffset and YOffset share one native accessor; the flag picks the axis, and
                 // XOffset uses embedded entry 1.
-                return Marker012.Invoke(NativeRuntime.GetContext(), this, EmbeddedArrayLoader.GetInt32(1) != 0);
+                return Marker012.Invoke(NativeRuntime.GetBridge(), this, EmbeddedArrayLoader.GetInt32(1) != 0);
             }
 
             set
             {
-                Marker013.Invoke(NativeRuntime.GetContext(), this, value, EmbeddedArrayLoader.GetInt32(1) != 0);
+                Marker013.Invoke(NativeRuntime.GetBridge(), this, value, EmbeddedArrayLoader.GetInt32(1) != 0);
             }
         }
 
@@ -150,12 +150,12 @@ namespace Alravex.eLiteMap.Display
             get
             {
                 // Same accessor as XOffset, with embedded entry 0 choosing the other axis.
-                return Marker012.Invoke(NativeRuntime.GetContext(), this, EmbeddedArrayLoader.GetInt32(0) != 0);
+                return Marker012.Invoke(NativeRuntime.GetBridge(), this, EmbeddedArrayLoader.GetInt32(0) != 0);
             }
 
             set
             {
-                Marker013.Invoke(NativeRuntime.GetContext(), this, value, EmbeddedArrayLoader.GetInt32(0) != 0);
+                Marker013.Invoke(NativeRuntime.GetBridge(), this, value, EmbeddedArrayLoader.GetInt32(0) != 0);
             }
         }
 
@@ -164,12 +164,12 @@ namespace Alravex.eLiteMap.Display
         {
             get
             {
-                return Marker014.Invoke(NativeRuntime.GetContext(), this);
+                return Marker014.Invoke(NativeRuntime.GetBridge(), this);
             }
 
             set
             {
-                Marker015.Invoke(NativeRuntime.GetContext(), this, value);
+                Marker015.Invoke(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

@@ -71,7 +71,7 @@ internal static class HandleExtensions
         T result = create(handle);
         if (result == null)
         {
-            NativeReleaser.Release(NativeRuntime.GetContext(), handle);
+            NativeReleaser.Release(NativeRuntime.GetBridge(), handle);
         }
         return result;
     }
@@ -82,18 +82,18 @@ internal static class HandleExtensions
         {
             return default(T);
         }
-        int typeId = NativeTypeQuery.GetTypeId(NativeRuntime.GetContext(), handle);
+        int typeId = NativeTypeQuery.GetTypeId(NativeRuntime.GetBridge(), handle);
         T result = create(handle, typeId);
         if (result == null)
         {
-            NativeReleaser.Release(NativeRuntime.GetContext(), handle);
+            NativeReleaser.Release(NativeRuntime.GetBridge(), handle);
         }
         return result;
     }
 
     public static int GetTypeId(this IntPtr handle)
     {
-        return NativeTypeQuery.GetTypeId(NativeRuntime.GetContext(), handle);
+        return NativeTypeQuery.GetTypeId(NativeRuntime.GetBridge(), handle);
     }
 
     public static IntPtr GetChildHandle(this IntPtr handle, int relation, bool releaseInputHandle)
@@ -102,19 +102,19 @@ internal static class HandleExtensions
         {
             return IntPtr.Zero;
         }
-        IntPtr child = NativeRelations.GetRelated(NativeRuntime.GetContext(), handle, relation);
+        IntPtr child = NativeRelations.GetRelated(NativeRuntime.GetBridge(), handle, relation);
         // The related handle is fetched before the input is released, because the lookup needs the
         // input handle to still be valid.
         if (releaseInputHandle)
         {
-            NativeReleaser.Release(NativeRuntime.GetContext(), handle);
+            NativeReleaser.Release(NativeRuntime.GetBridge(), handle);
         }
         return child;
     }
 
     public static object ToRelatedObject(this IntPtr handle)
     {
-        return NativeHandles.GetGCHandle<object>(NativeRelations.GetRelated(NativeRuntime.GetContext(), handle, EmbeddedArrayLoader.GetInt32(102)));
+        return NativeHandles.GetGCHandle<object>(NativeRelations.GetRelated(NativeRuntime.GetBridge(), handle, EmbeddedArrayLoader.GetInt32(102)));
     }
 
     /// <summary>
@@ -151,7 +151,7 @@ internal static class HandleExtensions
         // call is still using the raw pointer taken from it.
         try
         {
-            return NativeRelations.GetRelated(NativeRuntime.GetContext(), NativeHandleConverter.ToHandle(nativeObject), relation);
+            return NativeRelations.GetRelated(NativeRuntime.GetBridge(), NativeHandleConverter.ToHandle(nativeObject), relation);
         }
         finally
         {
@@ -180,7 +180,7 @@ internal static class HandleExtensions
         {
             return default(T);
         }
-        return ResolveNativeObjectAt<T>(nativeObject, NativeTypeQuery.GetTypeId(NativeRuntime.GetContext(), NativeHandleConverter.ToHandle(nativeObject)), create);
+        return ResolveNativeObjectAt<T>(nativeObject, NativeTypeQuery.GetTypeId(NativeRuntime.GetBridge(), NativeHandleConverter.ToHandle(nativeObject)), create);
     }
 
     public static T ResolveNativeObjectAt<T>(this T nativeObject, int relation, Func<IntPtr, T> create) where T : NativeObject
@@ -189,7 +189,7 @@ internal static class HandleExtensions
         {
             return default(T);
         }
-        IntPtr related = NativeRelations.GetRelated(NativeRuntime.GetContext(), NativeHandleConverter.ToHandle(nativeObject), relation);
+        IntPtr related = NativeRelations.GetRelated(NativeRuntime.GetBridge(), NativeHandleConverter.ToHandle(nativeObject), relation);
         if (related == IntPtr.Zero)
         {
             return default(T);
@@ -380,7 +380,7 @@ namespace Alravex.eLiteMap.Engine
             }
             if (releaseInputHandle)
             {
-                NativeReleaser.Release(NativeRuntime.GetContext(), handle);
+                NativeReleaser.Release(NativeRuntime.GetBridge(), handle);
             }
         }
     }
@@ -415,7 +415,7 @@ namespace Alravex.eLiteMap.Engine
                     // inside the engine outlasts this call.
                     using (RefCountedNativeObject linked = NativeWrapperFactory.Create(linkedHandle))
                     {
-                        NativeLinker.Link(NativeRuntime.GetContext(), linked, handle);
+                        NativeLinker.Link(NativeRuntime.GetBridge(), linked, handle);
                     }
                 }
                 return HandleAllocator.Allocate(instance, 1);
@@ -429,7 +429,7 @@ namespace Alravex.eLiteMap.Engine
         static RefCountedNativeObject()
         {
             s_resolveHandle = new ResolveHandleDelegate(ResolveHandle);
-            NativeCallbackRegistry.Register(NativeRuntime.GetContext(), EmbeddedArrayLoader.GetInt32(102), Marshal.GetFunctionPointerForDelegate<ResolveHandleDelegate>(s_resolveHandle));
+            NativeCallbackRegistry.Register(NativeRuntime.GetBridge(), EmbeddedArrayLoader.GetInt32(102), Marshal.GetFunctionPointerForDelegate<ResolveHandleDelegate>(s_resolveHandle));
         }
 
         /// <summary>
@@ -448,7 +448,7 @@ namespace Alravex.eLiteMap.Engine
             }
             if (canDestroy)
             {
-                NativeReleaser.Release(NativeRuntime.GetContext(), handle);
+                NativeReleaser.Release(NativeRuntime.GetBridge(), handle);
             }
             return canDestroy;
         }
@@ -457,7 +457,7 @@ namespace Alravex.eLiteMap.Engine
         {
             get
             {
-                return NativeTypeQuery.GetTypeId(NativeRuntime.GetContext(), HandleAccessor.GetHandle(this));
+                return NativeTypeQuery.GetTypeId(NativeRuntime.GetBridge(), HandleAccessor.GetHandle(this));
             }
         }
 
@@ -530,7 +530,7 @@ namespace Alravex.eLiteMap.Engine
 
         internal void ExecuteWithRelated(int relation, Action<RefCountedNativeObject> action)
         {
-            IntPtr related = NativeRelations.GetRelated(NativeRuntime.GetContext(), HandleAccessor.GetHandle(this), relation);
+            IntPtr related = NativeRelations.GetRelated(NativeRuntime.GetBridge(), HandleAccessor.GetHandle(this), relation);
             // A zero related handle gives the action null; a using statement on null is a no-op,
             // so nothing is disposed in that case.
             RefCountedNativeObject relatedObject = related != IntPtr.Zero ? NativeWrapperFactory.Create(related) : null;
@@ -542,7 +542,7 @@ namespace Alravex.eLiteMap.Engine
 
         internal T ExecuteWithRelatedResult<T>(int relation, Func<RefCountedNativeObject, T> func)
         {
-            IntPtr related = NativeRelations.GetRelated(NativeRuntime.GetContext(), HandleAccessor.GetHandle(this), relation);
+            IntPtr related = NativeRelations.GetRelated(NativeRuntime.GetBridge(), HandleAccessor.GetHandle(this), relation);
             RefCountedNativeObject relatedObject = related != IntPtr.Zero ? NativeWrapperFactory.Create(related) : null;
             using (relatedObject)
             {

@@ -11,7 +11,7 @@ namespace Alravex.eLiteMap.GPS
 	/// </summary>
 	public class GPXWriter : Writer
 	{
-		public GPXWriter(string fileName, string creator) : base(NativeIO.CreateGPXWriter(NativeRuntime.GetMonoCore(), fileName, creator))
+		public GPXWriter(string fileName, string creator) : base(NativeIO.CreateGPXWriter(NativeRuntime.GetBridge(), fileName, creator))
 		{
 		}
 	}
@@ -25,12 +25,12 @@ namespace Alravex.eLiteMap.GPS
         {
         }
 
-        public Metadata Metadata => NativeIO.Object_GetMetadata(NativeRuntime.GetMonoCore(), this).ToCreatedObject((ptr) => new Metadata(ptr));
+        public Metadata Metadata => NativeIO.Object_GetMetadata(NativeRuntime.GetBridge(), this).ToCreatedObject((ptr) => new Metadata(ptr));
     }
 
     public class Metadata : RefCountedNativeObject
     {
-        public Metadata() : base(NativeIO.CreateMetadata(NativeRuntime.GetMonoCore()))
+        public Metadata() : base(NativeIO.CreateMetadata(NativeRuntime.GetBridge()))
         {
         }
 
@@ -38,9 +38,9 @@ namespace Alravex.eLiteMap.GPS
         {
         }
 
-        public string Name { get => NativeIO.Metadata_GetName(NativeRuntime.GetMonoCore(), this); set => NativeIO.Metadata_SetName(NativeRuntime.GetMonoCore(), this, value); }
-        public string Description { get => NativeIO.Metadata_GetDescription(NativeRuntime.GetMonoCore(), this); set => NativeIO.Metadata_SetDescription(NativeRuntime.GetMonoCore(), this, value); }
-        public DateTime? Date { get => NativeIO.Metadata_GetDate(NativeRuntime.GetMonoCore(), this); set => NativeIO.Metadata_SetDate(NativeRuntime.GetMonoCore(), this, value); }
+        public string Name { get => NativeIO.Metadata_GetName(NativeRuntime.GetBridge(), this); set => NativeIO.Metadata_SetName(NativeRuntime.GetBridge(), this, value); }
+        public string Description { get => NativeIO.Metadata_GetDescription(NativeRuntime.GetBridge(), this); set => NativeIO.Metadata_SetDescription(NativeRuntime.GetBridge(), this, value); }
+        public DateTime? Date { get => NativeIO.Metadata_GetDate(NativeRuntime.GetBridge(), this); set => NativeIO.Metadata_SetDate(NativeRuntime.GetBridge(), this, value); }
     }
 
     public class Point
@@ -75,15 +75,15 @@ namespace Alravex.eLiteMap.GPS
         {
         }
 
-        public static Reader Open(string fileName) => NativeIO.OpenGPS(NativeRuntime.GetMonoCore(), fileName).ToCreatedObject((ptr) => new Reader(ptr));
+        public static Reader Open(string fileName) => NativeIO.OpenGPS(NativeRuntime.GetBridge(), fileName).ToCreatedObject((ptr) => new Reader(ptr));
 
         /// <summary>
         /// Returns objects one at a time. The native type code picks the subclass, which is why
         /// Track, Route and WayPoint carry a TypeCodeAttribute.
         /// </summary>
-        public Object NextObject() => NativeIO.Reader_NextObject(NativeRuntime.GetMonoCore(), this).ToObject<Object>();
+        public Object NextObject() => NativeIO.Reader_NextObject(NativeRuntime.GetBridge(), this).ToObject<Object>();
 
-        public Metadata Metadata => NativeIO.Reader_GetMetadata(NativeRuntime.GetMonoCore(), this).ToCreatedObject((ptr) => new Metadata(ptr));
+        public Metadata Metadata => NativeIO.Reader_GetMetadata(NativeRuntime.GetBridge(), this).ToCreatedObject((ptr) => new Metadata(ptr));
     }
 
     [TypeCodeAttribute(50002)]
@@ -95,7 +95,7 @@ namespace Alravex.eLiteMap.GPS
         /// <summary>
         /// Iterator-style: each call advances to the next waypoint of the route.
         /// </summary>
-        public WayPoint NextWayPoint() => NativeIO.Route_NextWayPoint(NativeRuntime.GetMonoCore(), this).ToCreatedObject((ptr) => new WayPoint(ptr));
+        public WayPoint NextWayPoint() => NativeIO.Route_NextWayPoint(NativeRuntime.GetBridge(), this).ToCreatedObject((ptr) => new WayPoint(ptr));
     }
 
     [TypeCodeAttribute(50001)]
@@ -104,7 +104,7 @@ namespace Alravex.eLiteMap.GPS
         internal Track(IntPtr nativePtr) : base(nativePtr)
         {
         }
-        public TrackSegment NextSegment() => NativeIO.Track_NextSegment(NativeRuntime.GetMonoCore(), this).ToCreatedObject((ptr) => new TrackSegment(ptr));
+        public TrackSegment NextSegment() => NativeIO.Track_NextSegment(NativeRuntime.GetBridge(), this).ToCreatedObject((ptr) => new TrackSegment(ptr));
     }
 
     public class TrackSegment : Object
@@ -116,14 +116,14 @@ namespace Alravex.eLiteMap.GPS
         /// <summary>
         /// Advances to the next point of the segment; the result comes from MarshalToPoint.
         /// </summary>
-        public Point NextPoint() => NativeIO.TrackSegment_NextPoint(NativeRuntime.GetMonoCore(), this).MarshalToPoint();
+        public Point NextPoint() => NativeIO.TrackSegment_NextPoint(NativeRuntime.GetBridge(), this).MarshalToPoint();
     }
 
     [TypeCodeAttribute(50003)]
     public class WayPoint : Object
     {
        
-        public WayPoint() : this(NativeIO.CreateWayPoint(NativeRuntime.GetMonoCore()))
+        public WayPoint() : this(NativeIO.CreateWayPoint(NativeRuntime.GetBridge()))
         {
         }
 
@@ -131,12 +131,12 @@ namespace Alravex.eLiteMap.GPS
         {
         }
 
-        public Point Point => NativeIO.WayPoint_GetPoint(NativeRuntime.GetMonoCore(), this).MarshalToPoint();
+        public Point Point => NativeIO.WayPoint_GetPoint(NativeRuntime.GetBridge(), this).MarshalToPoint();
 
         /// <summary>
         /// Copies only latitude, longitude, altitude and time; point must not be null.
         /// </summary>
-        public void SetPoint(Point point) => NativeIO.WayPoint_SetPoint(NativeRuntime.GetMonoCore(), this,
+        public void SetPoint(Point point) => NativeIO.WayPoint_SetPoint(NativeRuntime.GetBridge(), this,
             point.Lat, point.Lon, point.Alt, point.Time);
     }
 
@@ -150,19 +150,19 @@ namespace Alravex.eLiteMap.GPS
         {
         }
 
-        public void WriteMetadata(Metadata metadata) => NativeIO.Writer_WriteMetadata(NativeRuntime.GetMonoCore(), this, metadata);
-        public void BeginTrack() => NativeIO.Writer_BeginTrack(NativeRuntime.GetMonoCore(),this);
-        public void BeginTrackSegment() => NativeIO.Writer_BeginTrackSegment(NativeRuntime.GetMonoCore(), this);
+        public void WriteMetadata(Metadata metadata) => NativeIO.Writer_WriteMetadata(NativeRuntime.GetBridge(), this, metadata);
+        public void BeginTrack() => NativeIO.Writer_BeginTrack(NativeRuntime.GetBridge(),this);
+        public void BeginTrackSegment() => NativeIO.Writer_BeginTrackSegment(NativeRuntime.GetBridge(), this);
 
         public void WritePoint(Point point)
         {
-            NativeIO.Writer_WritePoint(NativeRuntime.GetMonoCore(), this,
+            NativeIO.Writer_WritePoint(NativeRuntime.GetBridge(), this,
                 point.Lat, point.Lon, point.Alt, point.Time);
         }
 
-        public void BeginRoute() => NativeIO.Writer_BeginRoute(NativeRuntime.GetMonoCore(), this);
+        public void BeginRoute() => NativeIO.Writer_BeginRoute(NativeRuntime.GetBridge(), this);
 
-        public void WriteWayPoint(WayPoint wp) => NativeIO.Writer_WriteWayPoint(NativeRuntime.GetMonoCore(), this , wp);
-        public void WriterEndElement() => NativeIO.Writer_WriterEndElement(NativeRuntime.GetMonoCore(), this);
+        public void WriteWayPoint(WayPoint wp) => NativeIO.Writer_WriteWayPoint(NativeRuntime.GetBridge(), this , wp);
+        public void WriterEndElement() => NativeIO.Writer_WriterEndElement(NativeRuntime.GetBridge(), this);
     }
 }

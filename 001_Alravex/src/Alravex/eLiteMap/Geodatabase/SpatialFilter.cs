@@ -18,7 +18,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// Creates a new instance of <see cref="SpatialFilter"/>.
         /// </summary>
         public SpatialFilter()
-            : this(exr.xvo(NativeRuntime.snv()))
+            : this(exr.xvo(NativeRuntime.GetBridge()))
         {
         }
 
@@ -52,7 +52,7 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             exu.xvu(this,
                 HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Geometry.Geometry>(
-                    ext.xvs(NativeRuntime.snv(), this),
+                    ext.xvs(NativeRuntime.GetBridge(), this),
                     (handle) =>
                     {
                         var nativeGeometry = cxe.tum(handle);
@@ -67,7 +67,7 @@ namespace Alravex.eLiteMap.Geodatabase
             {
                 var extent =
                     cqd.tgj(
-                        exv.xvw(NativeRuntime.snv(), this), sr);
+                        exv.xvw(NativeRuntime.GetBridge(), this), sr);
 
                 exu.xvu(this,
                     ces.sjl(extent));
@@ -84,11 +84,11 @@ namespace Alravex.eLiteMap.Geodatabase
             get
             {
                 return (Alravex.eLiteMap.Geometry.SpatialRelation)
-                    exw.xvy(NativeRuntime.snv(), this);
+                    exw.xvy(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                exx.xwa(NativeRuntime.snv(), this, (int)value);
+                exx.xwa(NativeRuntime.GetBridge(), this, (int)value);
             }
         }
 
@@ -123,9 +123,9 @@ namespace Alravex.eLiteMap.Geodatabase
                 // share one spatial reference.
                 var envelope = ceu.sjp(filterGeometry);
 
-                exz.xwe(NativeRuntime.snv(), this, filterGeometry);
+                exz.xwe(NativeRuntime.GetBridge(), this, filterGeometry);
 
-                css.tln(NativeRuntime.snv(), this,
+                css.tln(NativeRuntime.GetBridge(), this,
                     envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax);
             }
 

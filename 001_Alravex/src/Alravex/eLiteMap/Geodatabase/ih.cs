@@ -10,7 +10,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// Creates a new instance of <see cref="QueryFilter"/>.
         /// </summary>
         public QueryFilter()
-            : this(euy.xqc(NativeRuntime.snv()))
+            : this(euy.xqc(NativeRuntime.GetBridge()))
         {
         }
 
@@ -27,7 +27,7 @@ namespace Alravex.eLiteMap.Geodatabase
             // The native side produces the copy, and CreateClone decides which managed wrapper
             // type is built around the new handle.
             return HandleExtensions.ToCreatedObject<QueryFilter>(
-                euz.xqe(NativeRuntime.snv(), this),
+                euz.xqe(NativeRuntime.GetBridge(), this),
                 CreateClone);
         }
 
@@ -36,7 +36,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         public void AddField(string field)
         {
-            eva.xqg(NativeRuntime.snv(), this, field);
+            eva.xqg(NativeRuntime.GetBridge(), this, field);
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         public void AddField(Field field)
         {
-            eva.xqg(NativeRuntime.snv(), this, ctd.tmj(field));
+            eva.xqg(NativeRuntime.GetBridge(), this, ctd.tmj(field));
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return evc.xqk(NativeRuntime.snv(), this);
+                return evc.xqk(NativeRuntime.GetBridge(), this);
             }
             set
             {
@@ -95,7 +95,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         public void ClearFields()
         {
-            eve.xqo(NativeRuntime.snv(), this);
+            eve.xqo(NativeRuntime.GetBridge(), this);
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         public void AddOID(long oid)
         {
-            evf.xqq(NativeRuntime.snv(), this, oid);
+            evf.xqq(NativeRuntime.GetBridge(), this, oid);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         public void ClearOIDs()
         {
-            evh.xqu(NativeRuntime.snv(), this);
+            evh.xqu(NativeRuntime.GetBridge(), this);
         }
 
         /// <summary>
@@ -131,11 +131,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return evi.xqw(NativeRuntime.snv(), this);
+                return evi.xqw(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                evj.xqy(NativeRuntime.snv(), this, value);
+                evj.xqy(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -147,11 +147,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return evl.xrc(NativeRuntime.snv(), this);
+                return evl.xrc(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                evk.xra(NativeRuntime.snv(), this, value);
+                evk.xra(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -163,11 +163,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return evn.xrg(NativeRuntime.snv(), this);
+                return evn.xrg(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                evm.xre(NativeRuntime.snv(), this, value);
+                evm.xre(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -179,11 +179,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return evo.xri(NativeRuntime.snv(), this);
+                return evo.xri(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                evp.xrk(NativeRuntime.snv(), this, value);
+                evp.xrk(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -197,11 +197,11 @@ namespace Alravex.eLiteMap.Geodatabase
             {
                 // The native spatial reference handle is wrapped into a managed object on every
                 // read, so two reads can return different instances.
-                return evr.xro(evq.xrm(NativeRuntime.snv(), this));
+                return evr.xro(evq.xrm(NativeRuntime.GetBridge(), this));
             }
             set
             {
-                evs.xrq(NativeRuntime.snv(), this, value);
+                evs.xrq(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -213,11 +213,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return evt.xrs(NativeRuntime.snv(), this);
+                return evt.xrs(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                evu.xru(NativeRuntime.snv(), this, value);
+                evu.xru(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -231,7 +231,7 @@ namespace Alravex.eLiteMap.Geodatabase
             {
                 // A new property bag wrapper is created around the native handle on each read.
                 return HandleExtensions.ToCreatedObject<NativePropertyBag>(
-                    evv.xrw(NativeRuntime.snv(), this),
+                    evv.xrw(NativeRuntime.GetBridge(), this),
                     (handle) => crf.tin(handle));
             }
         }
@@ -246,7 +246,7 @@ namespace Alravex.eLiteMap.Geodatabase
             {
                 // A native value of zero or less reads back as null. For example, setting Limit to
                 // 0 and then reading it gives null, not 0.
-                var limit = evw.xry(NativeRuntime.snv(), this);
+                var limit = evw.xry(NativeRuntime.GetBridge(), this);
 
                 return limit > EmbeddedArrayLoader.GetInt32(0)
                     ? limit
@@ -255,7 +255,7 @@ namespace Alravex.eLiteMap.Geodatabase
             set
             {
                 // Null is stored as zero, which the getter turns back into null.
-                evx.xsa(NativeRuntime.snv(), this, value ?? default);
+                evx.xsa(NativeRuntime.GetBridge(), this, value ?? default);
             }
         }
 
@@ -268,7 +268,7 @@ namespace Alravex.eLiteMap.Geodatabase
             get
             {
                 // Like Limit, a native value of zero or less reads back as null.
-                var offset = evy.xsc(NativeRuntime.snv(), this);
+                var offset = evy.xsc(NativeRuntime.GetBridge(), this);
 
                 return offset > EmbeddedArrayLoader.GetInt32(0)
                     ? offset
@@ -278,7 +278,7 @@ namespace Alravex.eLiteMap.Geodatabase
             {
                 // Null is stored as zero, so clearing the offset and setting it to 0 behave the
                 // same way.
-                evz.xse(NativeRuntime.snv(), this, value ?? default);
+                evz.xse(NativeRuntime.GetBridge(), this, value ?? default);
             }
         }
 
@@ -290,11 +290,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return ewa.xsg(NativeRuntime.snv(), this);
+                return ewa.xsg(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                ewb.xsi(NativeRuntime.snv(), this, value);
+                ewb.xsi(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -306,11 +306,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return ewc.xsk(NativeRuntime.snv(), this);
+                return ewc.xsk(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                ewd.xsm(NativeRuntime.snv(), this, value);
+                ewd.xsm(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -326,11 +326,11 @@ namespace Alravex.eLiteMap.Geodatabase
             // The context is wrapped again from its native handle on each read.
             get =>
                 HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Geometry.SpatialReferenceContext>(
-                    ewe.xso(NativeRuntime.snv(), this),
+                    ewe.xso(NativeRuntime.GetBridge(), this),
                     (handle) => dxq.vvm(handle));
             set
             {
-                ewf.xsq(NativeRuntime.snv(), this, value);
+                ewf.xsq(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -342,11 +342,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return ewg.xss(NativeRuntime.snv(), this);
+                return ewg.xss(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                ewh.xsu(NativeRuntime.snv(), this, value);
+                ewh.xsu(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -432,7 +432,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// exists when Initialize registers this instance with the native side.
         /// </summary>
         private System.IntPtr searchCallbackPointer =
-            DelegatePointerFactory.sub(elv.wxy().jrx<NativeCallback>(
+            DelegatePointerFactory.Create(elv.wxy().jrx<NativeCallback>(
                 SearchCallback));
         internal RasterDataset(System.IntPtr noPtr)
             : base(noPtr)
@@ -459,7 +459,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         public Alravex.eLiteMap.Geometry.Envelope Extent =>
             cqd.tgj(
-                ewm.xte(NativeRuntime.snv(), this),
+                ewm.xte(NativeRuntime.GetBridge(), this),
                 eni.xaw(this));
 
         /// <summary>
@@ -468,14 +468,14 @@ namespace Alravex.eLiteMap.Geodatabase
         public Alravex.eLiteMap.Geometry.SpatialReference
             SpatialReference =>
             HandleExtensions.ToObject<Alravex.eLiteMap.Geometry.SpatialReference>(
-                ewn.xtg(NativeRuntime.snv(), this));
+                ewn.xtg(NativeRuntime.GetBridge(), this));
 
         /// <summary>
         /// Gets the pixel format of the raster dataset.
         /// </summary>
         public PixelFormat PixelFormat =>
             ewp.xtk(
-                ewo.xti(NativeRuntime.snv(), this));
+                ewo.xti(NativeRuntime.GetBridge(), this));
 
         /// <summary>
         /// Gets the cell spacing in x (width) and y (height) of the raster dataset.
@@ -484,13 +484,13 @@ namespace Alravex.eLiteMap.Geodatabase
             Resolution =>
             ddy.uia(
                 ewq.xtm(
-                    NativeRuntime.snv(), this));
+                    NativeRuntime.GetBridge(), this));
 
         /// <summary>
         /// Gets the pixel value that represents no data.
         /// </summary>
         public double NoData =>
-            ewr.xto(NativeRuntime.snv(), this);
+            ewr.xto(NativeRuntime.GetBridge(), this);
 
         /// <summary>
         /// Called from native code to run the managed Search override. It must never throw across
@@ -513,15 +513,15 @@ namespace Alravex.eLiteMap.Geodatabase
                     // The native filter is read only inside this block. Its extent and its second
                     // property are copied into a new managed RasterFilter before the wrapper is
                     // disposed.
-                    using (var nativeFilter = NativeWrapperFactory.vfq(ewt.xts(filterHandle, EmbeddedArrayLoader.GetInt32(1), EmbeddedArrayLoader.GetInt32(0) != 0)))
+                    using (var nativeFilter = NativeWrapperFactory.Create(ChildHandleAccessor.Get(filterHandle, EmbeddedArrayLoader.GetInt32(1), EmbeddedArrayLoader.GetInt32(0) != 0)))
                     {
                         ewv.xtw(filter,
                             cqd.tgj(
-                                ewu.xtu(NativeRuntime.snv(), nativeFilter),
+                                ewu.xtu(NativeRuntime.GetBridge(), nativeFilter),
                                 null));
 
                         ewx.xua(filter,
-                            eww.xty(NativeRuntime.snv(), nativeFilter));
+                            eww.xty(NativeRuntime.GetBridge(), nativeFilter));
                     }
                 }
 
@@ -531,7 +531,7 @@ namespace Alravex.eLiteMap.Geodatabase
             }
             catch (System.Exception exception)
             {
-                ExceptionReporter.stz(NativeRuntime.snv(), exception);
+                ExceptionReporter.Report(NativeRuntime.GetBridge(), exception);
 
                 return default;
             }
@@ -548,31 +548,31 @@ namespace Alravex.eLiteMap.Geodatabase
         internal static RasterDataset FromHandle(
             System.IntPtr noPtr)
         {
-            var rasterHandle = ewt.xts(noPtr, EmbeddedArrayLoader.GetInt32(118), EmbeddedArrayLoader.GetInt32(0) != 0);
+            var rasterHandle = ChildHandleAccessor.Get(noPtr, EmbeddedArrayLoader.GetInt32(118), EmbeddedArrayLoader.GetInt32(0) != 0);
 
             if (rasterHandle != default)
             {
-                var managedHandle = ewt.xts(rasterHandle, EmbeddedArrayLoader.GetInt32(102), EmbeddedArrayLoader.GetInt32(0) != 0);
+                var managedHandle = ChildHandleAccessor.Get(rasterHandle, EmbeddedArrayLoader.GetInt32(102), EmbeddedArrayLoader.GetInt32(0) != 0);
 
                 // wvg is called on noPtr once the raster handle is obtained, on every path that
                 // follows.
-                ekm.wvg(NativeRuntime.snv(), noPtr);
+                NativeReleaser.Release(NativeRuntime.GetBridge(), noPtr);
 
                 // When a managed instance is already linked to this raster, that instance is
                 // returned, so managed subclasses keep their identity.
                 if (managedHandle != default)
                 {
-                    ekm.wvg(NativeRuntime.snv(), rasterHandle);
+                    NativeReleaser.Release(NativeRuntime.GetBridge(), rasterHandle);
 
                     return
                         NativeHandles.GetGCHandle<RasterDataset>(managedHandle);
                 }
 
-                var derivedHandle = ewt.xts(rasterHandle, EmbeddedArrayLoader.GetInt32(119), EmbeddedArrayLoader.GetInt32(0) != 0);
+                var derivedHandle = ChildHandleAccessor.Get(rasterHandle, EmbeddedArrayLoader.GetInt32(119), EmbeddedArrayLoader.GetInt32(0) != 0);
 
                 if (derivedHandle != default)
                 {
-                    ekm.wvg(NativeRuntime.snv(), rasterHandle);
+                    NativeReleaser.Release(NativeRuntime.GetBridge(), rasterHandle);
 
                     return ewz.xue(derivedHandle);
                 }
@@ -597,11 +597,11 @@ namespace Alravex.eLiteMap.Geodatabase
             double nodata)
         {
             // The handle is weak, so the native side does not keep this dataset alive on its own.
-            var handle = GcHandleAllocator.src(this, searchCallbackPointer, System.Runtime.InteropServices.GCHandleType.Weak);
+            var handle = GcHandleAllocator.Allocate(this, searchCallbackPointer, System.Runtime.InteropServices.GCHandleType.Weak);
 
             els.wxs(
                 this, exa.xug(
-                    NativeRuntime.snv(),
+                    NativeRuntime.GetBridge(),
                     handle,
                     name,
                     workspace,
@@ -623,7 +623,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         public bool CanCreatePyramid =>
             exb.xui(
-                NativeRuntime.snv(), this);
+                NativeRuntime.GetBridge(), this);
 
         /// <summary>
         /// Creates a pyramid and returns a raster dataset based on the found or created pyramid.
@@ -640,11 +640,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             // The context handle is created before the native call so that cancelling the token
             // can reach the work already in progress through this handle.
-            RefCountedNativeHandle pyramidHandle = ContextFactory.tpx();
+            RefCountedNativeHandle pyramidHandle = ContextFactory.Create();
 
-            cancellationToken.Register(() => ContextCleanup.trp(pyramidHandle));
+            cancellationToken.Register(() => ContextCleanup.Release(pyramidHandle));
 
-            return exe.xuo(exd.xum(NativeRuntime.snv(), this, pyramidHandle, pyramidDirectory));
+            return exe.xuo(exd.xum(NativeRuntime.GetBridge(), this, pyramidHandle, pyramidDirectory));
         }
 
         /// <summary>
@@ -690,7 +690,7 @@ namespace Alravex.eLiteMap.Geodatabase
 
             return
                 exe.xuo(
-                    exg.xus(NativeRuntime.snv(), path,
+                    exg.xus(NativeRuntime.GetBridge(), path,
                         pyramidDirectory, extent.XMin, extent.YMin, extent.XMax, extent.YMax, cit.sro(extent)));
         }
 
@@ -703,12 +703,12 @@ namespace Alravex.eLiteMap.Geodatabase
             {
                 // These switches are static and act on the native runtime as a whole, not on any
                 // single dataset.
-                return exh.xuu(NativeRuntime.snv());
+                return exh.xuu(NativeRuntime.GetBridge());
             }
             set
             {
                 exi.xuw(
-                    NativeRuntime.snv(),
+                    NativeRuntime.GetBridge(),
                     value);
             }
         }
@@ -723,12 +723,12 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return exj.xuy(NativeRuntime.snv());
+                return exj.xuy(NativeRuntime.GetBridge());
             }
             set
             {
                 exk.xva(
-                    NativeRuntime.snv(),
+                    NativeRuntime.GetBridge(),
                     value);
             }
         }
@@ -740,12 +740,12 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return exl.xvc(NativeRuntime.snv());
+                return exl.xvc(NativeRuntime.GetBridge());
             }
             set
             {
                 exm.xve(
-                    NativeRuntime.snv(),
+                    NativeRuntime.GetBridge(),
                     value);
             }
         }
@@ -758,12 +758,12 @@ namespace Alravex.eLiteMap.Geodatabase
             get
             {
                 return exn.xvg(
-                    NativeRuntime.snv());
+                    NativeRuntime.GetBridge());
             }
             set
             {
                 exo.xvi(
-                    NativeRuntime.snv(),
+                    NativeRuntime.GetBridge(),
                     value);
             }
         }

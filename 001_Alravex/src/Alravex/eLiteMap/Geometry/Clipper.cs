@@ -20,7 +20,7 @@ namespace Alravex.eLiteMap.Geometry
 			{
 			}
 
-			public Clipper(Geometry geometry) : this(NativeGeometry.CreateClipper(NativeRuntime.GetMonoCore(),  geometry))
+			public Clipper(Geometry geometry) : this(NativeGeometry.CreateClipper(NativeRuntime.GetBridge(),  geometry))
             {
 				spatialReference = geometry.GetSpatialReference();
 			}
@@ -34,7 +34,7 @@ namespace Alravex.eLiteMap.Geometry
 
 				// The envelope is put into the clipper's spatial reference before the test, so
 				// envelopes can come in other references.
-				return NativeGeometry.Clipper_Contains(NativeRuntime.GetMonoCore(), this,
+				return NativeGeometry.Clipper_Contains(NativeRuntime.GetBridge(), this,
 					NativeGeometry.AsSRObject(envelope, ISR));
 			}
 			public bool Intersects(Envelope envelope)
@@ -44,7 +44,7 @@ namespace Alravex.eLiteMap.Geometry
 					throw new ArgumentNullException(nameof(envelope));
 				}
 
-				return NativeGeometry.Clipper_Intersects(NativeRuntime.GetMonoCore(), this,
+				return NativeGeometry.Clipper_Intersects(NativeRuntime.GetBridge(), this,
 					NativeGeometry.AsSRObject(envelope, ISR));
 			}
 		}

@@ -16,7 +16,7 @@ namespace Alravex.eLiteMap.Geometry
         {
             // A null answer from the native side counts as a null envelope, so the method returns
             // true.
-            return NativeMethods.EnvelopeExtension.IsNull(NativeRuntime.GetId(), envelope) ?? true;
+            return NativeMethods.EnvelopeExtension.IsNull(NativeRuntime.GetBridge(), envelope) ?? true;
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Alravex.eLiteMap.Geometry
         {
             // The native result is one flat array: three counts, then two values per point, three
             // indices per triangle, and one value per height, read strictly in that order.
-            var mesh = NativeMethods.Triangulate(NativeRuntime.GetContext(), geometry);
+            var mesh = NativeMethods.Triangulate(NativeRuntime.GetBridge(), geometry);
 
             // Each slot holds a boxed value, so the cast must match the stored type exactly or it
             // throws.

@@ -13,7 +13,7 @@ namespace Alravex.eLiteMap.Geometry
     {
         public SpatialReferenceContext()
             :
-            this(NativeMethods.proj_create_operation_factory_context(NativeRuntime.GetContext()))
+            this(NativeMethods.proj_create_operation_factory_context(NativeRuntime.GetBridge()))
         { }
 
         internal SpatialReferenceContext(IntPtr p)
@@ -23,7 +23,7 @@ namespace Alravex.eLiteMap.Geometry
         public void AddTransformation(SpatialReferenceOperation op)
         {
             // Hands this operation to the native context as an extent setting.
-            NativeMethods.proj_operation_factory_context_set_extent(NativeRuntime.GetContext(), this, op);
+            NativeMethods.proj_operation_factory_context_set_extent(NativeRuntime.GetBridge(), this, op);
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace Alravex.eLiteMap.Geometry
         /// </summary>
         public SpatialReferenceContext Join(SpatialReferenceContext commonContext)
         {
-            return HandleExtensions.ToCreatedObject<SpatialReferenceContext>(NativeMethods.proj_operation_factory_context_combine(NativeRuntime.GetContext(), this, commonContext), 
+            return HandleExtensions.ToCreatedObject<SpatialReferenceContext>(NativeMethods.proj_operation_factory_context_combine(NativeRuntime.GetBridge(), this, commonContext), 
                 handle => new SpatialReferenceContext(handle));
         }
 
@@ -41,7 +41,7 @@ namespace Alravex.eLiteMap.Geometry
             {
                 // The native call returns a non-generic sequence, so each element is cast and a
                 // wrong element type throws.
-                return ((System.Collections.IEnumerable)NativeMethods.proj_operation_factory_context_get_extent(NativeRuntime.GetContext(), this)).Cast<SpatialReferenceOperation>().ToArray();
+                return ((System.Collections.IEnumerable)NativeMethods.proj_operation_factory_context_get_extent(NativeRuntime.GetBridge(), this)).Cast<SpatialReferenceOperation>().ToArray();
             }
         }
     }

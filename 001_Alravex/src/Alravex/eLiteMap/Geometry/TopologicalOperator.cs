@@ -24,7 +24,7 @@ namespace Alravex.eLiteMap.Geometry
         {
             // The native call returns three values: the distance at index 0 and the X and Y of the
             // closest point at indices 1 and 2.
-            double[] result = NativeMethods.TopologicalOperator.Distance(NativeRuntime.GetId(), point.X, point.Y, geometry);
+            double[] result = NativeMethods.TopologicalOperator.Distance(NativeRuntime.GetBridge(), point.X, point.Y, geometry);
             closestPoint = new Point(result[1], result[2]);
             return result[0];
         }
@@ -37,7 +37,7 @@ namespace Alravex.eLiteMap.Geometry
         /// </remarks>
         public static Point? Centroid(this Geometry geometry)
         {
-            var c = NativeMethods.TopologicalOperator.Centroid(NativeRuntime.GetId(), geometry);
+            var c = NativeMethods.TopologicalOperator.Centroid(NativeRuntime.GetBridge(), geometry);
             return c != null ? (Point?)new Point(c) : null;
         }
 
@@ -219,7 +219,7 @@ namespace Alravex.eLiteMap.Geometry
         /// </returns>
         public static bool IsInsidePolygon(this Point point, Geometry polygon)
         {
-            return NativeMethods.TopologicalOperator.IsInsidePolygon(NativeRuntime.GetId(), point.X, point.Y, polygon);
+            return NativeMethods.TopologicalOperator.IsInsidePolygon(NativeRuntime.GetBridge(), point.X, point.Y, polygon);
         }
         ///<summary>
         /// Simplifies a Geometry by making sure topologically the geometry is correct.
@@ -234,7 +234,7 @@ namespace Alravex.eLiteMap.Geometry
         {
             // After simplifying, the spatial reference of the input is set on the result again
             // through the non-native path.
-            Geometry result = GeometryEngine.CreateGeometryFromNativePointer(NativeMethods.TopologicalOperator.Simplify(NativeRuntime.GetId(), geometry));
+            Geometry result = GeometryEngine.CreateGeometryFromNativePointer(NativeMethods.TopologicalOperator.Simplify(NativeRuntime.GetBridge(), geometry));
             //simplify with SR seems to lose original SR;
             GeometryEngine.SetSpatialReferenceNonNative(result, geometry.SpatialReference);
             return result;
@@ -245,7 +245,7 @@ namespace Alravex.eLiteMap.Geometry
         /// <returns>The length of polyline or polygon geometry. For any other geometry is zero.</returns>
         public static double Length(this Geometry geometry)
         {
-            return NativeMethods.TopologicalOperator.Length(NativeRuntime.GetId(), geometry);
+            return NativeMethods.TopologicalOperator.Length(NativeRuntime.GetBridge(), geometry);
         }
         /// <summary>
         /// Calculates the geodesic length of the geometry.
@@ -258,7 +258,7 @@ namespace Alravex.eLiteMap.Geometry
             // When there is no spatial reference, a WGS84 fallback is used, and the units argument
             // is ignored.
             if (geometry.SpatialReference != null)
-                return NativeMethods.TopologicalOperator.GeodesicLength(NativeRuntime.GetId(), geometry, geometry.SpatialReference, (int)units);
+                return NativeMethods.TopologicalOperator.GeodesicLength(NativeRuntime.GetBridge(), geometry, geometry.SpatialReference, (int)units);
             return GeodeticDistanceOnWGS84Ex(geometry);
         }
 
@@ -271,7 +271,7 @@ namespace Alravex.eLiteMap.Geometry
         /// </summary>
         private static double GeodeticDistanceOnWGS84Ex(Geometry geometry)
         {
-            return NativeMethods.TopologicalOperator.GeodesicLength(NativeRuntime.GetId(), geometry, SpatialReference.WGS84, (int)Units.Meters);
+            return NativeMethods.TopologicalOperator.GeodesicLength(NativeRuntime.GetBridge(), geometry, SpatialReference.WGS84, (int)Units.Meters);
         }
 
         /// <summary>
@@ -279,12 +279,12 @@ namespace Alravex.eLiteMap.Geometry
         /// </summary>
         private static double GeodeticAreaOnWGS84Ex(Geometry geometry)
         {
-            return NativeMethods.TopologicalOperator.GeodesicArea(NativeRuntime.GetId(), geometry, SpatialReference.WGS84, (int)AreaUnits.SquareMeters);
+            return NativeMethods.TopologicalOperator.GeodesicArea(NativeRuntime.GetBridge(), geometry, SpatialReference.WGS84, (int)AreaUnits.SquareMeters);
         }
 
         public static double Area(this Geometry geometry)
         {
-            return NativeMethods.TopologicalOperator.Area(NativeRuntime.GetId(), geometry);
+            return NativeMethods.TopologicalOperator.Area(NativeRuntime.GetBridge(), geometry);
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace Alravex.eLiteMap.Geometry
             // When there is no spatial reference, a WGS84 fallback is used, and the units argument
             // is ignored.
             if (geometry.SpatialReference != null)
-                return NativeMethods.TopologicalOperator.GeodesicArea(NativeRuntime.GetId(), geometry, geometry.SpatialReference, (int)units);
+                return NativeMethods.TopologicalOperator.GeodesicArea(NativeRuntime.GetBridge(), geometry, geometry.SpatialReference, (int)units);
             return GeodeticAreaOnWGS84Ex(geometry);
         }
         /// <summary>
@@ -312,7 +312,7 @@ namespace Alravex.eLiteMap.Geometry
         /// <returns>null or the result of the function.</returns>
         public static Point? LabelPoint(this Geometry geometry)
         {
-            var l = NativeMethods.TopologicalOperator.LabelPoint(NativeRuntime.GetId(), geometry);
+            var l = NativeMethods.TopologicalOperator.LabelPoint(NativeRuntime.GetBridge(), geometry);
             return l != null ? (Point?)new Point(l) : null;
         }
         /// <summary>
@@ -325,7 +325,7 @@ namespace Alravex.eLiteMap.Geometry
             // passed through without any check.
             if (!SpatialReference.IsNullOrEmpty(left.SpatialReference) && !left.SpatialReference.Equals(right.SpatialReference))
                 throw new InvalidOperationException(Message.SR_MATCH_NULL);
-            return NativeMethods.TopologicalOperator.Distance(NativeRuntime.GetId(), left, right);
+            return NativeMethods.TopologicalOperator.Distance(NativeRuntime.GetBridge(), left, right);
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace Alravex.eLiteMap.Geometry
             // is given the spatial reference of left before the call.
             if (left.SpatialReference == null)
                 throw new ArgumentException(Message.CS_REQUIRED);
-            return NativeMethods.TopologicalOperator.GeodesicDistance(NativeRuntime.GetId(), left, right.SpatialReference == null ? right.SetSpatialReference(left.SpatialReference) : right, left.SpatialReference, (int)units);
+            return NativeMethods.TopologicalOperator.GeodesicDistance(NativeRuntime.GetBridge(), left, right.SpatialReference == null ? right.SetSpatialReference(left.SpatialReference) : right, left.SpatialReference, (int)units);
         }
 
         /// <summary>
@@ -407,7 +407,7 @@ namespace Alravex.eLiteMap.Geometry
         {
             // When geometry2 has no spatial reference, it takes the one from geometry1 so the
             // native test sees matching references.
-            return NativeMethods.TopologicalOperator.HasRelation(NativeRuntime.GetId(), geometry1, geometry2.SpatialReference == null ? geometry2.SetSpatialReference(geometry1.SpatialReference) : geometry2, (int)relation);
+            return NativeMethods.TopologicalOperator.HasRelation(NativeRuntime.GetBridge(), geometry1, geometry2.SpatialReference == null ? geometry2.SetSpatialReference(geometry1.SpatialReference) : geometry2, (int)relation);
         }
 
         /// <summary>
@@ -421,7 +421,7 @@ namespace Alravex.eLiteMap.Geometry
         {
             // The result always receives the spatial reference of the clipper. The other overlay
             // methods below follow the same pattern.
-            return NativeMethods.TopologicalOperator.Intersect(NativeRuntime.GetId(), clipper, geometry.SpatialReference == null ? geometry.SetSpatialReference(clipper.SpatialReference) : geometry).ToCreatedObject(p => { var r = GeometryEngine.CreateGeometryFromNativePointer(p); GeometryEngine.SetSpatialReferenceNonNative(r, clipper.SpatialReference); return r; });
+            return NativeMethods.TopologicalOperator.Intersect(NativeRuntime.GetBridge(), clipper, geometry.SpatialReference == null ? geometry.SetSpatialReference(clipper.SpatialReference) : geometry).ToCreatedObject(p => { var r = GeometryEngine.CreateGeometryFromNativePointer(p); GeometryEngine.SetSpatialReferenceNonNative(r, clipper.SpatialReference); return r; });
         }
         /// <summary>
         /// Creates a geometry based on the union of geometry with clipper. Union combines two geometries which may overlap in total or in part into one new geometry.
@@ -434,7 +434,7 @@ namespace Alravex.eLiteMap.Geometry
         ///</remarks>
         public static Geometry Union(this Geometry clipper, Geometry geometry)
         {
-            return NativeMethods.TopologicalOperator.Union(NativeRuntime.GetId(), clipper, geometry.SpatialReference == null ? geometry.SetSpatialReference(clipper.SpatialReference) : geometry).ToCreatedObject(p => { var r = GeometryEngine.CreateGeometryFromNativePointer(p); GeometryEngine.SetSpatialReferenceNonNative(r, clipper.SpatialReference); return r; });
+            return NativeMethods.TopologicalOperator.Union(NativeRuntime.GetBridge(), clipper, geometry.SpatialReference == null ? geometry.SetSpatialReference(clipper.SpatialReference) : geometry).ToCreatedObject(p => { var r = GeometryEngine.CreateGeometryFromNativePointer(p); GeometryEngine.SetSpatialReferenceNonNative(r, clipper.SpatialReference); return r; });
         }
         
         /// <summary>
@@ -454,7 +454,7 @@ namespace Alravex.eLiteMap.Geometry
                 // The running union carries the spatial reference of the first geometry, and that
                 // reference is applied to every later result.
                 if (result == null) result = geometry;
-                else result = NativeMethods.TopologicalOperator.Union(NativeRuntime.GetId(), result, geometry.SpatialReference == null ? geometry.SetSpatialReference(result.SpatialReference) : geometry).ToCreatedObject(p => { var r = GeometryEngine.CreateGeometryFromNativePointer(p); GeometryEngine.SetSpatialReferenceNonNative(r, result.SpatialReference); return r; });
+                else result = NativeMethods.TopologicalOperator.Union(NativeRuntime.GetBridge(), result, geometry.SpatialReference == null ? geometry.SetSpatialReference(result.SpatialReference) : geometry).ToCreatedObject(p => { var r = GeometryEngine.CreateGeometryFromNativePointer(p); GeometryEngine.SetSpatialReferenceNonNative(r, result.SpatialReference); return r; });
             }
             return result;
         }
@@ -472,7 +472,7 @@ namespace Alravex.eLiteMap.Geometry
         /// </remarks>
         public static Geometry Difference(this Geometry clipper, Geometry geometry)
         {
-            return NativeMethods.TopologicalOperator.Difference(NativeRuntime.GetId(), clipper, geometry.SpatialReference == null ? geometry.SetSpatialReference(clipper.SpatialReference) : geometry).ToCreatedObject(p => { var r = GeometryEngine.CreateGeometryFromNativePointer(p); GeometryEngine.SetSpatialReferenceNonNative(r, clipper.SpatialReference); return r; });
+            return NativeMethods.TopologicalOperator.Difference(NativeRuntime.GetBridge(), clipper, geometry.SpatialReference == null ? geometry.SetSpatialReference(clipper.SpatialReference) : geometry).ToCreatedObject(p => { var r = GeometryEngine.CreateGeometryFromNativePointer(p); GeometryEngine.SetSpatialReferenceNonNative(r, clipper.SpatialReference); return r; });
         }
         /// <summary>
         /// Creates a geometry based exclusive OR (XOR) operation of geometry geometry1 and the geometry geometry2.
@@ -486,7 +486,7 @@ namespace Alravex.eLiteMap.Geometry
         /// </remarks>
         public static Geometry Xor(this Geometry clipper, Geometry geometry)
         {
-            return NativeMethods.TopologicalOperator.Xor(NativeRuntime.GetId(), clipper, geometry.SpatialReference == null ? geometry.SetSpatialReference(clipper.SpatialReference) : geometry).ToCreatedObject(p => { var r = GeometryEngine.CreateGeometryFromNativePointer(p); GeometryEngine.SetSpatialReferenceNonNative(r, clipper.SpatialReference); return r; });
+            return NativeMethods.TopologicalOperator.Xor(NativeRuntime.GetBridge(), clipper, geometry.SpatialReference == null ? geometry.SetSpatialReference(clipper.SpatialReference) : geometry).ToCreatedObject(p => { var r = GeometryEngine.CreateGeometryFromNativePointer(p); GeometryEngine.SetSpatialReferenceNonNative(r, clipper.SpatialReference); return r; });
         }
         ///<summary>Creates a new geometry which is the set of all points which are less than or equal to the specified distance from the geometry.</summary>
         ///<param name="geometry">The geometry.</param>
@@ -495,7 +495,7 @@ namespace Alravex.eLiteMap.Geometry
         /// <remarks>Buffers of negative distances are supported for polygon geometries only.If a negative distance is greater than the internal radius of a polygon, the buffer method returns an empty polygon.</remarks>
         public static Geometry Buffer(this Geometry geometry, double distance)
         {
-            return NativeMethods.TopologicalOperator.Buffer(NativeRuntime.GetId(), geometry, distance).ToCreatedObject(p => { var r = GeometryEngine.CreateGeometryFromNativePointer(p); GeometryEngine.SetSpatialReferenceNonNative(r, geometry.SpatialReference); return r; });
+            return NativeMethods.TopologicalOperator.Buffer(NativeRuntime.GetBridge(), geometry, distance).ToCreatedObject(p => { var r = GeometryEngine.CreateGeometryFromNativePointer(p); GeometryEngine.SetSpatialReferenceNonNative(r, geometry.SpatialReference); return r; });
         }
         ///<summary>Creates a new geometry which is the set of all points which are less than or equal to the specified distance in meters from the geometry.</summary>
         ///<param name="geometry">The geometry.</param>
@@ -506,7 +506,7 @@ namespace Alravex.eLiteMap.Geometry
         {
             // Unlike Buffer, the distance here is always in meters, whatever units the spatial
             // reference uses.
-            return NativeMethods.TopologicalOperator.GeodesicBuffer(NativeRuntime.GetId(), geometry, geometry.SpatialReference, distanceInMeters).ToCreatedObject(p => { var r = GeometryEngine.CreateGeometryFromNativePointer(p); GeometryEngine.SetSpatialReferenceNonNative(r, geometry.SpatialReference); return r; });
+            return NativeMethods.TopologicalOperator.GeodesicBuffer(NativeRuntime.GetBridge(), geometry, geometry.SpatialReference, distanceInMeters).ToCreatedObject(p => { var r = GeometryEngine.CreateGeometryFromNativePointer(p); GeometryEngine.SetSpatialReferenceNonNative(r, geometry.SpatialReference); return r; });
         }
         /// <summary>
         /// This property determines whether topological operations, such as <see cref="Union(IEnumerable{Geometry})"/> and <see cref="Difference(Geometry, Geometry)"/>, use 16-bit or 32-bit integer snap grid tiles.
@@ -522,11 +522,11 @@ namespace Alravex.eLiteMap.Geometry
             // field.
             get
             {
-                return NativeMethods.TopologicalOperator.GetHighPrecision(NativeRuntime.GetId());
+                return NativeMethods.TopologicalOperator.GetHighPrecision(NativeRuntime.GetBridge());
             }
             set
             {
-                NativeMethods.TopologicalOperator.SetHighPrecision(NativeRuntime.GetId(), value);
+                NativeMethods.TopologicalOperator.SetHighPrecision(NativeRuntime.GetBridge(), value);
             }
         }
     }

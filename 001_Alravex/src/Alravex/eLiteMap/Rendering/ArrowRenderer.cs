@@ -12,7 +12,7 @@ namespace Alravex.eLiteMap.Rendering
 		/// <summary>
 		/// TCX.29051.3: Initailizes an instance of ArrowRenderer with the specified MapView object.
 		/// </summary>
-		public ArrowRenderer(MapView mapView) : base(Api.EltARCreate(NativeRuntime.EngineHandle, mapView))
+		public ArrowRenderer(MapView mapView) : base(Api.EltARCreate(NativeRuntime.GetBridge(), mapView))
 		{
 		}
 		
@@ -24,7 +24,7 @@ namespace Alravex.eLiteMap.Rendering
 		public void Begin(Color color, double width)
 		{
 			// The color is passed as its packed Rgba value; width is in display pixels.
-			Api.EltARBegin(NativeRuntime.EngineHandle, this, color.Rgba, width);
+			Api.EltARBegin(NativeRuntime.GetBridge(), this, color.Rgba, width);
 		}
 
 		/// <summary>
@@ -33,7 +33,7 @@ namespace Alravex.eLiteMap.Rendering
 		public Geometry.Geometry End()
 		{
 			// The arrow geometry is read from the renderer and wrapped as a Geometry object.
-			return HandleExtensions.ToCreatedObject(Api.EltARGetGeometry(NativeRuntime.EngineHandle, this), p => p.ToGeometry());
+			return HandleExtensions.ToCreatedObject(Api.EltARGetGeometry(NativeRuntime.GetBridge(), this), p => p.ToGeometry());
 		}
 
 		/// <summary>
@@ -42,7 +42,7 @@ namespace Alravex.eLiteMap.Rendering
 		public void SetStyle(Color color, double width)
 		{
 			// Uses the same color and width encoding as Begin.
-			Api.EltARSetStyle(NativeRuntime.EngineHandle, this, color.Rgba, width);
+			Api.EltARSetStyle(NativeRuntime.GetBridge(), this, color.Rgba, width);
 		}
 	}
 }

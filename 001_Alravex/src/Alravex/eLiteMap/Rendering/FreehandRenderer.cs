@@ -12,7 +12,7 @@ namespace Alravex.eLiteMap.Rendering
 		/// <summary>
 		/// TCX.29051.5: Initailizes an instance of FreehandRenderer with the specified MapView object.
 		/// </summary>
-		public FreehandRenderer(MapView mapView) : base(Api.EltFRCreate(NativeRuntime.EngineHandle, mapView))
+		public FreehandRenderer(MapView mapView) : base(Api.EltFRCreate(NativeRuntime.GetBridge(), mapView))
 		{
 		}
 		
@@ -25,7 +25,7 @@ namespace Alravex.eLiteMap.Rendering
 		{
 			// Begin and BeginPolygon share one native call; false and a zero fill select a
 			// polyline with no fill.
-			Api.EltFRBegin(NativeRuntime.EngineHandle, this, color.Rgba, width, System.Convert.ToBoolean(0), 0);
+			Api.EltFRBegin(NativeRuntime.GetBridge(), this, color.Rgba, width, System.Convert.ToBoolean(0), 0);
 		}
 
 		/// <summary>
@@ -37,7 +37,7 @@ namespace Alravex.eLiteMap.Rendering
 		public void BeginPolygon(Color color, double width, Color fillColor)
 		{
 			// True selects polygon mode, with fillColor passed as its packed Rgba value.
-			Api.EltFRBegin(NativeRuntime.EngineHandle, this, color.Rgba, width, System.Convert.ToBoolean(1), fillColor.Rgba);
+			Api.EltFRBegin(NativeRuntime.GetBridge(), this, color.Rgba, width, System.Convert.ToBoolean(1), fillColor.Rgba);
 		}
 
 		/// <summary>
@@ -47,7 +47,7 @@ namespace Alravex.eLiteMap.Rendering
 		public Geometry.Geometry End()
 		{
 			// Ends the session on the native side and wraps the returned handle as a Geometry.
-			return HandleExtensions.ToCreatedObject(Api.EltFREnd(NativeRuntime.EngineHandle, this), p => p.ToGeometry());
+			return HandleExtensions.ToCreatedObject(Api.EltFREnd(NativeRuntime.GetBridge(), this), p => p.ToGeometry());
 		}
 
 		/// <summary>
@@ -60,7 +60,7 @@ namespace Alravex.eLiteMap.Rendering
 			{
 				// The raw geometry may be a Point, Polyline or Polygon, so callers must check its
 				// type.
-				return HandleExtensions.ToCreatedObject(Api.EltFRGetRawGeometry(NativeRuntime.EngineHandle, this), p => p.ToGeometry());
+				return HandleExtensions.ToCreatedObject(Api.EltFRGetRawGeometry(NativeRuntime.GetBridge(), this), p => p.ToGeometry());
 			}
 		}
 
@@ -70,7 +70,7 @@ namespace Alravex.eLiteMap.Rendering
 		public void SetStyle(Color color, double width)
 		{
 			// A fill value of 0 is passed, so this call sets only the stroke color and width.
-			Api.EltFRSetStyle(NativeRuntime.EngineHandle, this, color.Rgba, width, 0);
+			Api.EltFRSetStyle(NativeRuntime.GetBridge(), this, color.Rgba, width, 0);
 		}
 
 		/// <summary>
@@ -80,7 +80,7 @@ namespace Alravex.eLiteMap.Rendering
 		{
 			// Shares the native style call with SetStyle, adding fillColor as its packed Rgba
 			// value.
-			Api.EltFRSetStyle(NativeRuntime.EngineHandle, this, color.Rgba, width, fillColor.Rgba);
+			Api.EltFRSetStyle(NativeRuntime.GetBridge(), this, color.Rgba, width, fillColor.Rgba);
 		}
 
 		/// <summary>
@@ -90,13 +90,13 @@ namespace Alravex.eLiteMap.Rendering
 		{
 			get
 			{
-				return Api.EltFRIsDrawing(NativeRuntime.EngineHandle, this);
+				return Api.EltFRIsDrawing(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
 				// Sets the drawing state on the native side; the getter reads it back from there
 				// as well.
-				Api.EltFRSetIsDrawing(NativeRuntime.EngineHandle, this, value);
+				Api.EltFRSetIsDrawing(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 	}

@@ -187,7 +187,7 @@ namespace Alravex.eLiteMap.Search
 		protected override bool OnDestroy(nint handle)
 		{
 			// The current row is released before the cursor itself is unreferenced.
-			NativeSearch.Api.EltWSltEnd(NativeRuntime.EngineHandle, _self);
+			NativeSearch.Api.EltWSltEnd(NativeRuntime.GetBridge(), _self);
 			return base.OnDestroy(handle);
 		}
 
@@ -198,8 +198,8 @@ namespace Alravex.eLiteMap.Search
 		{
 			// The previous row is released before the next one is fetched, so only one row handle
 			// is held at a time.
-			NativeSearch.Api.EltWSltEnd(NativeRuntime.EngineHandle, _self);
-			_self = NativeSearch.Api.EltWSltNext(NativeRuntime.EngineHandle, this);
+			NativeSearch.Api.EltWSltEnd(NativeRuntime.GetBridge(), _self);
+			_self = NativeSearch.Api.EltWSltNext(NativeRuntime.GetBridge(), this);
 			// A zero row handle means the results are exhausted; the row getters then throw.
 			return _self != IntPtr.Zero;
 		}
@@ -215,7 +215,7 @@ namespace Alravex.eLiteMap.Search
 				// MoveNext last reached.
 				if (_self == IntPtr.Zero)
 					throw new System.IO.EndOfStreamException();
-				return NativeSearch.Api.EltWSltGetOBJECTID(NativeRuntime.EngineHandle, _self);
+				return NativeSearch.Api.EltWSltGetOBJECTID(NativeRuntime.GetBridge(), _self);
 			}
 		}
 
@@ -228,7 +228,7 @@ namespace Alravex.eLiteMap.Search
 			{
 				if (_self == IntPtr.Zero)
 					throw new System.IO.EndOfStreamException();
-				return NativeSearch.Api.EltWSltGetCAPTION(NativeRuntime.EngineHandle, _self);
+				return NativeSearch.Api.EltWSltGetCAPTION(NativeRuntime.GetBridge(), _self);
 			}
 		}
 
@@ -241,7 +241,7 @@ namespace Alravex.eLiteMap.Search
 			{
 				if (_self == IntPtr.Zero)
 					throw new System.IO.EndOfStreamException();
-				return NativeSearch.Api.EltWSltGetLAYERNAME(NativeRuntime.EngineHandle, _self);
+				return NativeSearch.Api.EltWSltGetLAYERNAME(NativeRuntime.GetBridge(), _self);
 			}
 		}
 
@@ -254,7 +254,7 @@ namespace Alravex.eLiteMap.Search
 			{
 				if (_self == IntPtr.Zero)
 					throw new System.IO.EndOfStreamException();
-				return NativeSearch.Api.EltWSltGetLAYERID(NativeRuntime.EngineHandle, _self);
+				return NativeSearch.Api.EltWSltGetLAYERID(NativeRuntime.GetBridge(), _self);
 			}
 		}
 
@@ -269,7 +269,7 @@ namespace Alravex.eLiteMap.Search
 					throw new System.IO.EndOfStreamException();
 				// The native point is converted to a Point; its coordinates are in the cursor's
 				// SpatialReference.
-				return NativePoint.ToPoint(NativeSearch.Api.EltWSltGetLABELPOINT(NativeRuntime.EngineHandle, _self));
+				return NativePoint.ToPoint(NativeSearch.Api.EltWSltGetLABELPOINT(NativeRuntime.GetBridge(), _self));
 			}
 		}
 

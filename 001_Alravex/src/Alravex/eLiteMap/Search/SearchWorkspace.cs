@@ -22,7 +22,7 @@ namespace Alravex.eLiteMap.Search
 		/// <returns>A SearchWorkspace instance.</returns>
 		public static SearchWorkspace FromLayer(FeatureLayer layer)
 		{
-			return new SearchWorkspace(NativeSearch.Api.EltWSFromLayer(NativeRuntime.EngineHandle, layer));
+			return new SearchWorkspace(NativeSearch.Api.EltWSFromLayer(NativeRuntime.GetBridge(), layer));
 		}
 
 		/// <summary>
@@ -32,7 +32,7 @@ namespace Alravex.eLiteMap.Search
 		/// <returns>A SearchWorkspace instance.</returns>
 		public static SearchWorkspace FromMap(Map map)
 		{
-			return new SearchWorkspace(NativeSearch.Api.EltWSFromMap(NativeRuntime.EngineHandle, map));
+			return new SearchWorkspace(NativeSearch.Api.EltWSFromMap(NativeRuntime.GetBridge(), map));
 		}
 
 		/// <summary>
@@ -42,7 +42,7 @@ namespace Alravex.eLiteMap.Search
 		{
 			get
 			{
-				return NativeSearch.Api.EltWSGetDefinitionCount(NativeRuntime.EngineHandle, this);
+				return NativeSearch.Api.EltWSGetDefinitionCount(NativeRuntime.GetBridge(), this);
 			}
 		}
 
@@ -59,10 +59,10 @@ namespace Alravex.eLiteMap.Search
 				// current definition count.
 				if (index < 0 || index >= Count)
 					throw new IndexOutOfRangeException();
-				var handle = NativeSearch.Api.EltWSGetDefinition(NativeRuntime.EngineHandle, this, index);
+				var handle = NativeSearch.Api.EltWSGetDefinition(NativeRuntime.GetBridge(), this, index);
 				// The native definition type picks the wrapper: Tb gives a TableSearchDefinition,
 				// any other value a LayerSearchDefinition.
-				if (NativeSearch.Api.EltWSDGetDefinitionType(NativeRuntime.EngineHandle, handle) == (int)SearchDefinition.SearchDefinitionType.Tb)
+				if (NativeSearch.Api.EltWSDGetDefinitionType(NativeRuntime.GetBridge(), handle) == (int)SearchDefinition.SearchDefinitionType.Tb)
 					return new TableSearchDefinition(handle);
 				return new LayerSearchDefinition(handle);
 			}

@@ -10,7 +10,7 @@ namespace Alravex.eLiteMap.Services
 	/// </summary>
 	public class LabelImageService : ImageMapService
 	{
-		public LabelImageService () : base (cwk.tsy(NativeRuntime.snv())) { }
+		public LabelImageService () : base (cwk.tsy(NativeRuntime.GetBridge())) { }
 
 		protected override Renderer CreateRendererBase (MapView mapView)
 		{
@@ -22,12 +22,12 @@ namespace Alravex.eLiteMap.Services
 		/// </summary>
 		public void AddMap (Carto.Map map)
 		{
-			cwm.ttc(NativeRuntime.snv(), this, map);
+			cwm.ttc(NativeRuntime.GetBridge(), this, map);
 		}
 
 		public void RemoveMap (Carto.Map map)
 		{
-			cwn.tte(NativeRuntime.snv(), this, map);
+			cwn.tte(NativeRuntime.GetBridge(), this, map);
 		}
 	}
 }

@@ -24,19 +24,19 @@ namespace Alravex.eLiteMap.Services
 
 		public Envelope FullExtent {
 			get {
-				return Envelope.FromArray (MapServiceFullExtent (NativeRuntime.NativeHandle (), this), SpatialReference);
+				return Envelope.FromArray (MapServiceFullExtent (NativeRuntime.GetBridge(), this), SpatialReference);
 			}
 		}
 
 		public Envelope InitialExtent {
 			get {
-				return Envelope.FromArray (MapServiceInitialExtent (NativeRuntime.NativeHandle (), this), SpatialReference);
+				return Envelope.FromArray (MapServiceInitialExtent (NativeRuntime.GetBridge(), this), SpatialReference);
 			}
 		}
 
 		public SpatialReference SpatialReference {
 			get {
-				var spatialReferenceHandle = MapServiceSpatialReference(NativeRuntime.NativeHandle(), this);
+				var spatialReferenceHandle = MapServiceSpatialReference(NativeRuntime.GetBridge(), this);
 
 				// A zero native handle means the service has no spatial reference, and null is
 				// returned instead of wrapping it.
@@ -50,7 +50,7 @@ namespace Alravex.eLiteMap.Services
 
 		public Units Units {
 			get {
-				return (Units)MapServiceUnits(NativeRuntime.NativeHandle(), this);
+				return (Units)MapServiceUnits(NativeRuntime.GetBridge(), this);
 			}
 		}
 
@@ -67,24 +67,24 @@ namespace Alravex.eLiteMap.Services
 
 		public MapServiceGroupLayer Layers {
 			get {
-				return HandleExtensions.ToObject<MapServiceGroupLayer> (MapServiceLayers (NativeRuntime.NativeHandle (), this));
+				return HandleExtensions.ToObject<MapServiceGroupLayer> (MapServiceLayers (NativeRuntime.GetBridge(), this));
 			}
 		}
 
 		public MapServiceLayer FindLayerById (int id)
 		{
-				return HandleExtensions.ToObject<MapServiceLayer> (MapServiceFindLayerById (NativeRuntime.NativeHandle (), this, id));
+				return HandleExtensions.ToObject<MapServiceLayer> (MapServiceFindLayerById (NativeRuntime.GetBridge(), this, id));
 		}
 
 		public bool IsValid {
 			get {
-				return MapServiceIsValid (NativeRuntime.NativeHandle (), this);
+				return MapServiceIsValid (NativeRuntime.GetBridge(), this);
 			}
 		}
 
 		private bool LoadLegendCore (RefCountedNativeHandle context)
 		{
-			return MapServiceLoadLegend (NativeRuntime.NativeHandle (), this, context);
+			return MapServiceLoadLegend (NativeRuntime.GetBridge(), this, context);
 		}
 
 		/// <summary>
@@ -143,7 +143,7 @@ namespace Alravex.eLiteMap.Services
 			// collections. A null accessor is allowed here, since a using block skips Dispose on
 			// null.
 			using (var accessor = HandleExtensions.ToObject<FeatureAccessor> (MapServiceIdentify (
-				NativeRuntime.NativeHandle (),
+				NativeRuntime.GetBridge(),
 				this,
 				parameters.Geometry,
 				parameters.Geometry.SpatialReference,
@@ -220,7 +220,7 @@ namespace Alravex.eLiteMap.Services
 			var timeExtent = parameters.TimeExtent;
 
 			using (var accessor = HandleExtensions.ToObject<FeatureAccessor> (MapServiceFind (
-				NativeRuntime.NativeHandle (),
+				NativeRuntime.GetBridge(),
 				this,
 				parameters.Text,
 				parameters.OutputSpatialReference,
@@ -276,13 +276,13 @@ namespace Alravex.eLiteMap.Services
 
 		public string Description {
 			get {
-				return MapServiceDescription (NativeRuntime.NativeHandle (), this);
+				return MapServiceDescription (NativeRuntime.GetBridge(), this);
 			}
 		}
 
 		public string Name {
 			get {
-				return MapServiceName (NativeRuntime.NativeHandle (), this);
+				return MapServiceName (NativeRuntime.GetBridge(), this);
 			}
 		}
 	}

@@ -14,18 +14,18 @@ namespace Alravex.eLiteMap.Services
 	[TypeCode (40008)]
 	public class MapServiceDynamicLayer : RefCountedNativeObject
 	{
-		public MapServiceDynamicLayer () : this (cwt.ttq(NativeRuntime.snv())) { }
+		public MapServiceDynamicLayer () : this (cwt.ttq(NativeRuntime.GetBridge())) { }
 
 		internal MapServiceDynamicLayer (System.IntPtr handle) : base (handle) { }
 
 		public int Id {
-			get { return cwu.tts(NativeRuntime.snv(), this); }
-			set { cwv.ttu(NativeRuntime.snv(), this, value); }
+			get { return cwu.tts(NativeRuntime.GetBridge(), this); }
+			set { cwv.ttu(NativeRuntime.GetBridge(), this, value); }
 		}
 
 		public MapServiceDataSource DataSource {
-			get { return HandleExtensions.ToObject<MapServiceDataSource>(cww.ttw(NativeRuntime.snv(), this)); }
-			set { cwx.tty(NativeRuntime.snv(), this, value); }
+			get { return HandleExtensions.ToObject<MapServiceDataSource>(cww.ttw(NativeRuntime.GetBridge(), this)); }
+			set { cwx.tty(NativeRuntime.GetBridge(), this, value); }
 		}
 
 		/// <summary>
@@ -76,7 +76,7 @@ namespace Alravex.eLiteMap.Services
 		/// A wrapper is created from the native handle on every access. Nothing is cached on the
 		/// managed side.
 		/// </summary>
-		internal IDictionary<string, object> Properties { get { return HandleExtensions.ToCreatedObject<NativePropertyBag>(cwz.tuc(NativeRuntime.snv(), this), handle => crf.tin(handle)); } }
+		internal IDictionary<string, object> Properties { get { return HandleExtensions.ToCreatedObject<NativePropertyBag>(cwz.tuc(NativeRuntime.GetBridge(), this), handle => crf.tin(handle)); } }
 
 		/// <summary>
 		/// These are the plain attribute names for the settings above.

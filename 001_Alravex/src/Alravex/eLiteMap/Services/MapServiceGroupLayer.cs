@@ -15,11 +15,11 @@ namespace Alravex.eLiteMap.Services
 		internal MapServiceGroupLayer (System.IntPtr handle) : base (handle) { }
 
 		public MapServiceLayer this [int index] {
-			get { return HandleExtensions.ToObject<MapServiceLayer>(cxm.tvc(NativeRuntime.snv(), this, index)); }
+			get { return HandleExtensions.ToObject<MapServiceLayer>(cxm.tvc(NativeRuntime.GetBridge(), this, index)); }
 		}
 
 		public int Count {
-			get { return cxn.tve(NativeRuntime.snv(), this); }
+			get { return cxn.tve(NativeRuntime.GetBridge(), this); }
 		}
 
 		/// <summary>

@@ -10,13 +10,13 @@ namespace Alravex.eLiteMap.Services
 	[TypeCode (40007)]
 	public class MapServiceLayerDataSource : MapServiceDataSource
 	{
-		public MapServiceLayerDataSource () : this (cxy.twa(NativeRuntime.snv())) { }
+		public MapServiceLayerDataSource () : this (cxy.twa(NativeRuntime.GetBridge())) { }
 
 		internal MapServiceLayerDataSource (System.IntPtr handle) : base (handle) { }
 
 		public int LayerId {
-			get { return cxz.twc(NativeRuntime.snv(), this); }
-			set { cya.twe(NativeRuntime.snv(), this, value); }
+			get { return cxz.twc(NativeRuntime.GetBridge(), this); }
+			set { cya.twe(NativeRuntime.GetBridge(), this, value); }
 		}
 	}
 }

@@ -13,12 +13,12 @@ namespace Alravex.eLiteMap.Services
 	{
 		internal MapServiceLayerFeature (System.IntPtr handle) : base (handle) { }
 
-		public int LayerId { get { return cyb.twg(NativeRuntime.snv(), this); } }
+		public int LayerId { get { return cyb.twg(NativeRuntime.GetBridge(), this); } }
 
-		public string LayerName { get { return cyc.twi(NativeRuntime.snv(), this); } }
+		public string LayerName { get { return cyc.twi(NativeRuntime.GetBridge(), this); } }
 
-		public string Name { get { return cyd.twk(NativeRuntime.snv(), this); } }
+		public string Name { get { return cyd.twk(NativeRuntime.GetBridge(), this); } }
 
-		public string DisplayFieldName { get { return cye.twm(NativeRuntime.snv(), this); } }
+		public string DisplayFieldName { get { return cye.twm(NativeRuntime.GetBridge(), this); } }
 	}
 }

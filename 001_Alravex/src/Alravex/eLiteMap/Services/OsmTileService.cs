@@ -9,7 +9,7 @@ namespace Alravex.eLiteMap.Services
     public class OsmTileService : TileMapService, IOnlineService
     {
         public OsmTileService()
-            : this(NativeHandleFactory.uhc(NativeRuntime.snv()))
+            : this(NativeHandleFactory.uhc(NativeRuntime.GetBridge()))
         {
 
         }
@@ -21,7 +21,7 @@ namespace Alravex.eLiteMap.Services
 
         public void Connect()
         {
-            ConnectionBinder.uhe(NativeRuntime.snv(), this);
+            ConnectionBinder.uhe(NativeRuntime.GetBridge(), this);
         }
 
         /// <summary>
@@ -39,22 +39,22 @@ namespace Alravex.eLiteMap.Services
         /// </summary>
         public void AddCertificate(byte[] cert)
         {
-            CertificateBinder.tzq(NativeRuntime.snv(), this, cert);
+            CertificateBinder.tzq(NativeRuntime.GetBridge(), this, cert);
         }
 
         public void SetCustomHeader(string name, string value)
         {
-            HeaderBinder.tzs(NativeRuntime.snv(), this, name, value);
+            HeaderBinder.tzs(NativeRuntime.GetBridge(), this, name, value);
         }
 
         public void SetHttpCredentials(string user, string password)
         {
-            CredentialBinder.tzu(NativeRuntime.snv(), this, user, password);
+            CredentialBinder.tzu(NativeRuntime.GetBridge(), this, user, password);
         }
 
         public void SetCustomQueryValue(string name, string[] values)
         {
-            QueryValueBinder.tzw(NativeRuntime.snv(), this, name, values);
+            QueryValueBinder.tzw(NativeRuntime.GetBridge(), this, name, values);
         }
 
         private void ConnectTaskWorker()

@@ -10,6 +10,6 @@ public class Block : RefCountedNativeObject {
 
 	public void AddRow(object[] values) {
 		// Native call; each element of values is handed over as it is.
-		NativeRuntime.Native().cfef1146a21(this, values);
+		NativeRuntime.GetBridge().cfef1146a21(this, values);
 	}
 }

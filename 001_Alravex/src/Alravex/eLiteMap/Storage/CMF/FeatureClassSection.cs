@@ -7,7 +7,7 @@ public class FeatureClassSection : TableSection {
 	}
 
 	public Envelope Extent
-		=> NativeRuntime.Native().FCS_Extent(this, null);
+		=> NativeRuntime.GetBridge().FCS_Extent(this, null);
 
 	public void SetExtent(Envelope extent)
 	{
@@ -17,7 +17,7 @@ public class FeatureClassSection : TableSection {
 		this.SetExtent(extent, cellSize);
 	}
 	public void SetExtent(Envelope extent, double cellSize) {
-		NativeRuntime.Native().c9339586d35(this, extent.XMin, extent.YMin, extent.XMax, extent.YMax, cellSize);
+		NativeRuntime.GetBridge().c9339586d35(this, extent.XMin, extent.YMin, extent.XMax, extent.YMax, cellSize);
 
 		var spatialReference = extent.SpatialReference;
 		if (spatialReference != default) {
@@ -30,7 +30,7 @@ public class FeatureClassSection : TableSection {
 
 	public GeometryType GeometryType {
 		// The native geometry type is carried as an int.
-		get => (GeometryType)NativeRuntime.Native().e1944c7cac6(this);
-		set => NativeRuntime.Native().c69366f259e(this, (int)value);
+		get => (GeometryType)NativeRuntime.GetBridge().e1944c7cac6(this);
+		set => NativeRuntime.GetBridge().c69366f259e(this, (int)value);
 	}
 }
