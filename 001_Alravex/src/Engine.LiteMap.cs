@@ -16,7 +16,7 @@ internal partial class NativeEngineBridge
             // handle. The third is the handle taken from target. If the handle were taken from
             // target with no later use of target, the wrapper could be collected and finalized
             // while native code still used the handle.
-            return hdh.acgo(mpl, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hdh.Invoke(mpl, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -37,7 +37,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hdi.acgq(mpm, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hdi.Invoke(mpm, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -49,7 +49,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdj.acgs(mpn, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hdj.Invoke(mpn, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -68,7 +68,7 @@ internal partial class NativeEngineBridge
         {
             // other is converted here, in the same argument list as target, so both handles are
             // taken before the native call starts.
-            hdk.acgu(mpo, nativeHandle, NativeHandleConverter.ToHandle(target), NativeHandleNullable.ToHandle(other));
+            hdk.Invoke(mpo, nativeHandle, NativeHandleConverter.ToHandle(target), NativeHandleNullable.ToHandle(other));
         }
         finally
         {
@@ -84,7 +84,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdl.acgw(mpp, nativeHandle);
+            return hdl.Invoke(mpp, nativeHandle);
         }
         finally
         {
@@ -95,7 +95,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdm.acgy(mpq, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hdm.Invoke(mpq, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -107,7 +107,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdo.achc(mps, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hdo.Invoke(mps, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -119,7 +119,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hdp.ache(mpt, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hdp.Invoke(mpt, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -135,7 +135,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdo.achc(mpu, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hdo.Invoke(mpu, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -144,13 +144,13 @@ internal partial class NativeEngineBridge
         }
     }
     /// <summary>
-    /// This shares hdp.ache with SetBoolValue1 and differs only in the slot passed, mpv.
+    /// This shares hdp.Invoke with SetBoolValue1 and differs only in the slot passed, mpv.
     /// </summary>
     public void SetBoolValue2(Alravex.eLiteMap.Engine.NativeObject target, bool value)
     {
         try
         {
-            hdp.ache(mpv, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hdp.Invoke(mpv, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -162,7 +162,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdq.achg(mpw, nativeHandle);
+            return hdq.Invoke(mpw, nativeHandle);
         }
         finally
         {
@@ -173,7 +173,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hdr.achi(mpx, nativeHandle, NativeHandleConverter.ToHandle(target), NativeHandleNullable.ToHandle(other));
+            hdr.Invoke(mpx, nativeHandle, NativeHandleConverter.ToHandle(target), NativeHandleNullable.ToHandle(other));
         }
         finally
         {
@@ -185,7 +185,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hds.achk(mpy, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hds.Invoke(mpy, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -197,7 +197,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hdt.achm(mpz, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hdt.Invoke(mpz, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -209,7 +209,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdu.acho(mqa, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hdu.Invoke(mqa, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -221,7 +221,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hdv.achq(mqb, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hdv.Invoke(mqb, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -233,7 +233,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdw.achs(mqc, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hdw.Invoke(mqc, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -245,7 +245,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hdx.achu(mqd, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hdx.Invoke(mqd, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -257,7 +257,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hdy.achw(mqe, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hdy.Invoke(mqe, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -271,13 +271,13 @@ internal partial class NativeEngineBridge
     /// </summary>
     public nint GetIntPtrNoArg3()
     {
-        return hdz.achy(mqf, nativeHandle);
+        return hdz.Invoke(mqf, nativeHandle);
     }
     public void SetObjectRef3(Alravex.eLiteMap.Engine.NativeObject target, Alravex.eLiteMap.Engine.NativeObject other)
     {
         try
         {
-            hea.acia(mqg, nativeHandle, NativeHandleConverter.ToHandle(target), NativeHandleNullable.ToHandle(other));
+            hea.Invoke(mqg, nativeHandle, NativeHandleConverter.ToHandle(target), NativeHandleNullable.ToHandle(other));
         }
         finally
         {
@@ -289,7 +289,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return heb.acic(mqh, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return heb.Invoke(mqh, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -299,7 +299,7 @@ internal partial class NativeEngineBridge
     }
     public nint GetIntPtrNoArg4()
     {
-        return hec.acie(mqi, nativeHandle);
+        return hec.Invoke(mqi, nativeHandle);
     }
     /// <summary>
     /// Reads a text property. The native result is turned into a managed string inside try, before
@@ -310,9 +310,9 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            // The result of hed.acig goes straight into NativeStringReader.Read and is not kept
+            // The result of hed.Invoke goes straight into NativeStringReader.Read and is not kept
             // anywhere else. The managed string returned is the only copy this method hands back.
-            return NativeStringReader.Read(hed.acig(mqj, nativeHandle, NativeHandleConverter.ToHandle(target)));
+            return NativeStringReader.Read(hed.Invoke(mqj, nativeHandle, NativeHandleConverter.ToHandle(target)));
         }
         finally
         {
@@ -330,7 +330,7 @@ internal partial class NativeEngineBridge
         {
             // If Marker035.ToNative throws, the native setter is never called. The finally block still
             // releases the scope and keeps target alive.
-            hee.acii(mqk, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(value));
+            hee.Invoke(mqk, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(value));
         }
         finally
         {
@@ -340,13 +340,13 @@ internal partial class NativeEngineBridge
     }
     public nint GetIntPtrNoArg5()
     {
-        return hef.acik(mql, nativeHandle);
+        return hef.Invoke(mql, nativeHandle);
     }
     public void SetStringValue2(Alravex.eLiteMap.Engine.NativeObject target, string value)
     {
         try
         {
-            heg.acim(mqm, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(value));
+            heg.Invoke(mqm, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(value));
         }
         finally
         {
@@ -358,7 +358,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return NativeStringReader.Read(heh.acio(mqn, nativeHandle, NativeHandleConverter.ToHandle(target)));
+            return NativeStringReader.Read(heh.Invoke(mqn, nativeHandle, NativeHandleConverter.ToHandle(target)));
         }
         finally
         {
@@ -370,7 +370,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hei.aciq(mqo, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hei.Invoke(mqo, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -382,7 +382,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hej.acis(mqp, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hej.Invoke(mqp, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -394,7 +394,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hek.aciu(mqq, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hek.Invoke(mqq, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -406,7 +406,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hel.aciw(mqr, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hel.Invoke(mqr, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -418,7 +418,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hem.aciy(mqs, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hem.Invoke(mqs, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -430,7 +430,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hen.acja(mqt, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hen.Invoke(mqt, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -442,7 +442,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return heo.acjc(mqu, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return heo.Invoke(mqu, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -454,7 +454,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hep.acje(mqv, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hep.Invoke(mqv, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -466,7 +466,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return heq.acjg(mqw, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return heq.Invoke(mqw, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -478,7 +478,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            her.acji(mqx, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            her.Invoke(mqx, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -490,7 +490,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hes.acjk(mqy, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hes.Invoke(mqy, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -502,7 +502,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            het.acjm(mqz, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            het.Invoke(mqz, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -514,7 +514,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return heu.acjo(mra, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return heu.Invoke(mra, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -526,7 +526,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hev.acjq(mrb, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hev.Invoke(mrb, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -543,7 +543,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return NativeDoubleArrayReader.Read(hew.acjs(mrc, nativeHandle, NativeHandleConverter.ToHandle(target), value, Marker035.ToNative(name)));
+            return NativeDoubleArrayReader.Read(hew.Invoke(mrc, nativeHandle, NativeHandleConverter.ToHandle(target), value, Marker035.ToNative(name)));
         }
         finally
         {
@@ -560,7 +560,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hex.acju(mrd, nativeHandle, Marker035.ToNative(name), count, flag);
+            return hex.Invoke(mrd, nativeHandle, Marker035.ToNative(name), count, flag);
         }
         finally
         {
@@ -575,7 +575,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hey.acjw(mre, nativeHandle, Marker035.ToNative(name), ByteArrayEncoder.Encode(data), length, flag);
+            return hey.Invoke(mre, nativeHandle, Marker035.ToNative(name), ByteArrayEncoder.Encode(data), length, flag);
         }
         finally
         {
@@ -586,7 +586,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hez.acjy(mrf, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hez.Invoke(mrf, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -598,7 +598,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return NativeStringReader.Read(hfa.acka(mrg, nativeHandle, NativeHandleConverter.ToHandle(target)));
+            return NativeStringReader.Read(hfa.Invoke(mrg, nativeHandle, NativeHandleConverter.ToHandle(target)));
         }
         finally
         {
@@ -610,7 +610,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return NativeStringReader.Read(hfb.ackc(mrh, nativeHandle, NativeHandleConverter.ToHandle(target)));
+            return NativeStringReader.Read(hfb.Invoke(mrh, nativeHandle, NativeHandleConverter.ToHandle(target)));
         }
         finally
         {
@@ -622,7 +622,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hfc.acke(mri, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hfc.Invoke(mri, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -634,7 +634,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hfd.ackg(mrj, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hfd.Invoke(mrj, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -646,7 +646,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfe.acki(mrk, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hfe.Invoke(mrk, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -658,7 +658,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hff.ackk(mrl, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hff.Invoke(mrl, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -670,7 +670,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfg.ackm(mrm, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hfg.Invoke(mrm, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -682,7 +682,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfh.acko(mrn, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hfh.Invoke(mrn, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -692,13 +692,13 @@ internal partial class NativeEngineBridge
     }
     public nint GetIntPtrNoArg6()
     {
-        return hfi.ackq(mro, nativeHandle);
+        return hfi.Invoke(mro, nativeHandle);
     }
     public nint GetIntPtrValue6(Alravex.eLiteMap.Engine.NativeObject target)
     {
         try
         {
-            return hfj.acks(mrp, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hfj.Invoke(mrp, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -710,7 +710,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfl.ackw(mrr, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hfl.Invoke(mrr, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -722,7 +722,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hfm.acky(mrs, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hfm.Invoke(mrs, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -732,13 +732,13 @@ internal partial class NativeEngineBridge
     }
     public nint GetIntPtrNoArg7()
     {
-        return hfn.acla(mrt, nativeHandle);
+        return hfn.Invoke(mrt, nativeHandle);
     }
     public int GetIntValue7(Alravex.eLiteMap.Engine.NativeObject target)
     {
         try
         {
-            return hfo.aclc(mru, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hfo.Invoke(mru, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -754,7 +754,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfp.acle(mrv, nativeHandle, NativeHandleConverter.ToHandle(target), index);
+            return hfp.Invoke(mrv, nativeHandle, NativeHandleConverter.ToHandle(target), index);
         }
         finally
         {
@@ -764,13 +764,13 @@ internal partial class NativeEngineBridge
     }
     public nint GetIntPtrNoArg8()
     {
-        return hfr.acli(mrx, nativeHandle);
+        return hfr.Invoke(mrx, nativeHandle);
     }
     public nint GetIntPtrValue7(Alravex.eLiteMap.Engine.NativeObject target)
     {
         try
         {
-            return hfs.aclk(mry, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hfs.Invoke(mry, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -782,7 +782,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfu.aclo(msa, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hfu.Invoke(msa, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -794,7 +794,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hfv.aclq(msb, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hfv.Invoke(msb, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -806,7 +806,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfw.acls(msc, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hfw.Invoke(msc, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -818,7 +818,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hfx.aclu(msd, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hfx.Invoke(msd, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -830,7 +830,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hfy.aclw(mse, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hfy.Invoke(mse, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -842,7 +842,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hfz.acly(msf, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hfz.Invoke(msf, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -854,7 +854,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hga.acma(msg, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hga.Invoke(msg, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -866,7 +866,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgb.acmc(msh, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hgb.Invoke(msh, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -876,13 +876,13 @@ internal partial class NativeEngineBridge
     }
     public nint GetIntPtrNoArg9()
     {
-        return hgc.acme(msi, nativeHandle);
+        return hgc.Invoke(msi, nativeHandle);
     }
     public nint GetIntPtrValue8(Alravex.eLiteMap.Engine.NativeObject target)
     {
         try
         {
-            return hgd.acmg(msj, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hgd.Invoke(msj, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -892,13 +892,13 @@ internal partial class NativeEngineBridge
     }
     public nint GetIntPtrNoArg10()
     {
-        return hgf.acmk(msl, nativeHandle);
+        return hgf.Invoke(msl, nativeHandle);
     }
     public nint GetIntPtrValue9(Alravex.eLiteMap.Engine.NativeObject target)
     {
         try
         {
-            return hgg.acmm(msm, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hgg.Invoke(msm, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -908,13 +908,13 @@ internal partial class NativeEngineBridge
     }
     public nint GetIntPtrNoArg11()
     {
-        return hgi.acmq(mso, nativeHandle);
+        return hgi.Invoke(mso, nativeHandle);
     }
     public int GetIntValue9(Alravex.eLiteMap.Engine.NativeObject target)
     {
         try
         {
-            return hgj.acms(msp, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hgj.Invoke(msp, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -926,7 +926,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hgk.acmu(msq, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hgk.Invoke(msq, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -938,7 +938,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgl.acmw(msr, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hgl.Invoke(msr, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -950,7 +950,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hgm.acmy(mss, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hgm.Invoke(mss, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -960,13 +960,13 @@ internal partial class NativeEngineBridge
     }
     public nint GetIntPtrNoArg12()
     {
-        return hgn.acna(mst, nativeHandle);
+        return hgn.Invoke(mst, nativeHandle);
     }
     public int GetIntValue11(Alravex.eLiteMap.Engine.NativeObject target)
     {
         try
         {
-            return hgo.acnc(msu, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hgo.Invoke(msu, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -978,7 +978,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hgp.acne(msv, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hgp.Invoke(msv, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -990,7 +990,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgq.acng(msw, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hgq.Invoke(msw, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1007,7 +1007,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return NativeDoubleArrayReader.Read(hgs.acnk(msy, nativeHandle, NativeHandleConverter.ToHandle(target)));
+            return NativeDoubleArrayReader.Read(hgs.Invoke(msy, nativeHandle, NativeHandleConverter.ToHandle(target)));
         }
         finally
         {
@@ -1023,7 +1023,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hgu.acno(msz, nativeHandle, NativeHandleConverter.ToHandle(target), DoubleArrayEncoder.Encode(values));
+            hgu.Invoke(msz, nativeHandle, NativeHandleConverter.ToHandle(target), DoubleArrayEncoder.Encode(values));
         }
         finally
         {
@@ -1035,7 +1035,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgv.acnq(mta, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hgv.Invoke(mta, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1047,7 +1047,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hgw.acns(mtb, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hgw.Invoke(mtb, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1059,7 +1059,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgx.acnu(mtc, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hgx.Invoke(mtc, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1071,7 +1071,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hgy.acnw(mtd, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hgy.Invoke(mtd, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1083,7 +1083,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hgz.acny(mte, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hgz.Invoke(mte, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1095,7 +1095,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hha.acoa(mtf, nativeHandle, NativeHandleConverter.ToHandle(target), index);
+            return hha.Invoke(mtf, nativeHandle, NativeHandleConverter.ToHandle(target), index);
         }
         finally
         {
@@ -1111,7 +1111,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhc.acoe(mth, nativeHandle, NativeHandleConverter.ToHandle(target));
+            hhc.Invoke(mth, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1123,7 +1123,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhd.acog(mti, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hhd.Invoke(mti, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1135,7 +1135,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhf.acok(mtk, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hhf.Invoke(mtk, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1147,7 +1147,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhg.acom(mtl, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hhg.Invoke(mtl, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1157,13 +1157,13 @@ internal partial class NativeEngineBridge
     }
     public nint GetIntPtrNoArg13()
     {
-        return hhh.acoo(mtm, nativeHandle);
+        return hhh.Invoke(mtm, nativeHandle);
     }
     public nint GetIntPtrValue12(Alravex.eLiteMap.Engine.NativeObject target)
     {
         try
         {
-            return hhi.acoq(mtn, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hhi.Invoke(mtn, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1175,7 +1175,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhk.acou(mtp, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hhk.Invoke(mtp, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1187,7 +1187,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhl.acow(mtq, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hhl.Invoke(mtq, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1199,7 +1199,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhm.acoy(mtr, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hhm.Invoke(mtr, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1211,7 +1211,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhn.acpa(mts, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hhn.Invoke(mts, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1223,7 +1223,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hho.acpc(mtt, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hho.Invoke(mtt, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1235,7 +1235,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhp.acpe(mtu, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hhp.Invoke(mtu, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1247,7 +1247,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhq.acpg(mtv, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hhq.Invoke(mtv, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1259,7 +1259,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhr.acpi(mtw, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hhr.Invoke(mtw, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1269,7 +1269,7 @@ internal partial class NativeEngineBridge
     }
     public nint GetIntPtrNoArg14()
     {
-        return hhs.acpk(mtx, nativeHandle);
+        return hhs.Invoke(mtx, nativeHandle);
     }
     /// <summary>
     /// index selects which number list of target is read. The result is a new managed array, as in
@@ -1279,7 +1279,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return NativeDoubleArrayReader.Read(hht.acpm(mty, nativeHandle, NativeHandleConverter.ToHandle(target), index));
+            return NativeDoubleArrayReader.Read(hht.Invoke(mty, nativeHandle, NativeHandleConverter.ToHandle(target), index));
         }
         finally
         {
@@ -1294,7 +1294,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhu.acpo(mtz, nativeHandle, NativeHandleConverter.ToHandle(target), index, DoubleArrayEncoder.Encode(values));
+            hhu.Invoke(mtz, nativeHandle, NativeHandleConverter.ToHandle(target), index, DoubleArrayEncoder.Encode(values));
         }
         finally
         {
@@ -1309,7 +1309,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhv.acpq(mua, nativeHandle, NativeHandleConverter.ToHandle(target), index);
+            return hhv.Invoke(mua, nativeHandle, NativeHandleConverter.ToHandle(target), index);
         }
         finally
         {
@@ -1321,7 +1321,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhw.acps(mub, nativeHandle, NativeHandleConverter.ToHandle(target), index, value);
+            hhw.Invoke(mub, nativeHandle, NativeHandleConverter.ToHandle(target), index, value);
         }
         finally
         {
@@ -1333,7 +1333,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhx.acpu(muc, nativeHandle, NativeHandleConverter.ToHandle(target), index);
+            return hhx.Invoke(muc, nativeHandle, NativeHandleConverter.ToHandle(target), index);
         }
         finally
         {
@@ -1345,7 +1345,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hhy.acpw(mud, nativeHandle, NativeHandleConverter.ToHandle(target), index, value);
+            hhy.Invoke(mud, nativeHandle, NativeHandleConverter.ToHandle(target), index, value);
         }
         finally
         {
@@ -1357,7 +1357,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hhz.acpy(mue, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hhz.Invoke(mue, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1369,7 +1369,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hia.acqa(muf, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hia.Invoke(muf, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1379,13 +1379,13 @@ internal partial class NativeEngineBridge
     }
     public nint GetIntPtrNoArg15()
     {
-        return hib.acqc(mug, nativeHandle);
+        return hib.Invoke(mug, nativeHandle);
     }
     public void SetDoubleValue15(Alravex.eLiteMap.Engine.NativeObject target, double value)
     {
         try
         {
-            hid.acqg(mui, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hid.Invoke(mui, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1397,7 +1397,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hie.acqi(muj, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hie.Invoke(muj, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1409,7 +1409,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hif.acqk(muk, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hif.Invoke(muk, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1421,7 +1421,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hig.acqm(mul, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hig.Invoke(mul, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1430,14 +1430,14 @@ internal partial class NativeEngineBridge
         }
     }
     /// <summary>
-    /// This uses the same native entry, hie.acqi, as GetDoubleValue16 but passes a different slot,
+    /// This uses the same native entry, hie.Invoke, as GetDoubleValue16 but passes a different slot,
     /// mum. The slot argument decides which property is read.
     /// </summary>
     public double GetDoubleValue17(Alravex.eLiteMap.Engine.NativeObject target)
     {
         try
         {
-            return hie.acqi(mum, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hie.Invoke(mum, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1446,13 +1446,13 @@ internal partial class NativeEngineBridge
         }
     }
     /// <summary>
-    /// This shares hif.acqk with SetDoubleValue16 and differs only in the slot passed, mun.
+    /// This shares hif.Invoke with SetDoubleValue16 and differs only in the slot passed, mun.
     /// </summary>
     public void SetDoubleValue17(Alravex.eLiteMap.Engine.NativeObject target, double value)
     {
         try
         {
-            hif.acqk(mun, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hif.Invoke(mun, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1464,7 +1464,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hih.acqo(muo, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hih.Invoke(muo, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1476,7 +1476,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hii.acqq(mup, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hii.Invoke(mup, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1488,7 +1488,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hij.acqs(muq, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hij.Invoke(muq, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1500,7 +1500,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hik.acqu(mur, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hik.Invoke(mur, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1510,13 +1510,13 @@ internal partial class NativeEngineBridge
     }
     public nint GetIntPtrNoArg16()
     {
-        return hil.acqw(mus, nativeHandle);
+        return hil.Invoke(mus, nativeHandle);
     }
     public void SetIntValue15(Alravex.eLiteMap.Engine.NativeObject target, int value)
     {
         try
         {
-            him.acqy(mut, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            him.Invoke(mut, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1528,7 +1528,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hin.acra(muu, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hin.Invoke(muu, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1540,7 +1540,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hio.acrc(muv, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hio.Invoke(muv, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1552,7 +1552,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hip.acre(muw, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hip.Invoke(muw, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {
@@ -1564,7 +1564,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            return hiq.acrg(mux, nativeHandle, NativeHandleConverter.ToHandle(target));
+            return hiq.Invoke(mux, nativeHandle, NativeHandleConverter.ToHandle(target));
         }
         finally
         {
@@ -1576,7 +1576,7 @@ internal partial class NativeEngineBridge
     {
         try
         {
-            hir.acri(muy, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+            hir.Invoke(muy, nativeHandle, NativeHandleConverter.ToHandle(target), value);
         }
         finally
         {

@@ -8,7 +8,7 @@ internal partial class NativeEngineBridge {
             // converted and passed in, and the finally block always releases this call's scope. It
             // also keeps the wrapper reachable until the native call has returned, so the wrapper
             // cannot be finalized and its native object freed mid-call.
-            return global::Slot243.admc(nfk, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot243.Invoke(nfk, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -27,7 +27,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot244.adme(nfl, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot244.Invoke(nfl, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -42,7 +42,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot245.admg(nfm, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot245.Invoke(nfm, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -57,7 +57,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot246.admi(nfn, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot246.Invoke(nfn, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -75,7 +75,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot247.admk(nfo, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second, third, fourth);
+            return global::Slot247.Invoke(nfo, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second, third, fourth);
         }
         finally
         {
@@ -93,7 +93,7 @@ internal partial class NativeEngineBridge {
             // The native call returns a raw string pointer, which is read into a managed string
             // here. The read happens inside the try, so the object is still alive while it is
             // read.
-            return global::NativeStringReader.Read(global::Slot249.admo(nfq, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot249.Invoke(nfq, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
@@ -110,7 +110,7 @@ internal partial class NativeEngineBridge {
         {
             // The managed string is converted to its native form before the call. The conversion
             // runs inside the try, so the scope is released even if the conversion fails.
-            global::Slot250.admq(nfr, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
+            global::Slot250.Invoke(nfr, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
@@ -125,7 +125,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot251.adms(nfs, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot251.Invoke(nfs, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -140,7 +140,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot252.admu(nft, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot252.Invoke(nft, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -155,7 +155,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot253.admw(nfu, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot253.Invoke(nfu, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -170,7 +170,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot254.admy(nfv, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot254.Invoke(nfv, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -185,7 +185,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot255.adna(nfw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot255.Invoke(nfw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -200,7 +200,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot256.adnc(nfx, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot256.Invoke(nfx, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -215,7 +215,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot258.adng(nfz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot258.Invoke(nfz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -230,7 +230,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot259.adni(nga, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot259.Invoke(nga, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -245,7 +245,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot260.adnk(ngb, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot260.Invoke(ngb, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -260,7 +260,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot261.adnm(ngc, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot261.Invoke(ngc, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -275,7 +275,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot262.adno(ngd, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot262.Invoke(ngd, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -290,7 +290,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot263.adnq(nge, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot263.Invoke(nge, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -305,7 +305,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot264.adns(ngf, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot264.Invoke(ngf, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -320,7 +320,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot265.adnu(ngg, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot265.Invoke(ngg, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -335,7 +335,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot266.adnw(ngh, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot266.Invoke(ngh, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -350,7 +350,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot267.adny(ngi, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot267.Invoke(ngi, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -365,7 +365,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot268.adoa(ngj, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot268.Invoke(ngj, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -380,7 +380,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.Read(global::Slot270.adoe(ngl, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot270.Invoke(ngl, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
@@ -395,7 +395,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot271.adog(ngm, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
+            global::Slot271.Invoke(ngm, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
@@ -410,7 +410,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.Read(global::Slot272.adoi(ngn, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot272.Invoke(ngn, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
@@ -425,7 +425,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot273.adok(ngo, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
+            global::Slot273.Invoke(ngo, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
@@ -440,7 +440,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.Read(global::Slot274.adom(ngp, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot274.Invoke(ngp, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
@@ -455,7 +455,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot275.adoo(ngq, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
+            global::Slot275.Invoke(ngq, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
@@ -480,8 +480,8 @@ internal partial class NativeEngineBridge {
         {
             // The table object holds the flat array read from the native side. Its two delegates
             // turn an entry position into a key and into a value.
-            global::NativeEngineBridge.LookupTable lookup = global::Slot276.adoq();
-            lookup.rlr = global::NativeObjectArrayReader.Read(global::Slot277.ados(ngr, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
+            global::NativeEngineBridge.LookupTable lookup = global::Slot276.Create();
+            lookup.rlr = global::NativeObjectArrayReader.Read(global::Slot277.Invoke(ngr, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
             // The entry count is the array length divided by a fixed per-entry width, so each
             // entry spans that many slots. A trailing remainder is ignored by the integer
             // division. ToDictionary throws ArgumentException if two entries yield the same key,
@@ -506,7 +506,7 @@ internal partial class NativeEngineBridge {
         {
             // The dictionary is flattened into key/value objects before it is marshalled, so the
             // native side receives pairs in enumeration order, not a lookup structure.
-            global::Slot279.adow(ngs, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Slot278.Encode(global::NativeMarshaller.ToKeyValueObjects<string, int>((global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, int>>)value)));
+            global::Slot279.Invoke(ngs, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Slot278.Encode(global::NativeMarshaller.ToKeyValueObjects<string, int>((global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, int>>)value)));
         }
         finally
         {
@@ -523,7 +523,7 @@ internal partial class NativeEngineBridge {
         {
             // The native array result is copied into a managed object array before the scope is
             // released in the finally block.
-            return global::NativeObjectArrayReader.Read(global::Slot280.adoy(ngt, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
+            return global::NativeObjectArrayReader.Read(global::Slot280.Invoke(ngt, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
@@ -540,7 +540,7 @@ internal partial class NativeEngineBridge {
         {
             // The managed array is converted to its native form as an argument, so the conversion
             // happens before the native call begins.
-            global::Slot281.adpa(ngu, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::NativeArrayWriter.Write(values));
+            global::Slot281.Invoke(ngu, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::NativeArrayWriter.Write(values));
         }
         finally
         {
@@ -557,14 +557,14 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public nint GetIntPtr22()
     {
-        return global::Slot282.adpc(ngv, nativeHandle);
+        return global::Slot282.Invoke(ngv, nativeHandle);
     }
     
     public bool GetBool32(global::Alravex.eLiteMap.Engine.NativeObject nativeObject)
     {
         try
         {
-            return global::Slot283.adpe(ngw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot283.Invoke(ngw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -579,7 +579,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot284.adpg(ngx, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot284.Invoke(ngx, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -596,7 +596,7 @@ internal partial class NativeEngineBridge {
         {
             // The index is not validated here. Out-of-range behaviour is whatever the native call
             // does.
-            return global::NativeStringReader.Read(global::Slot285.adpi(ngy, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
+            return global::NativeStringReader.Read(global::Slot285.Invoke(ngy, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
         }
         finally
         {
@@ -611,7 +611,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot286.adpk(ngz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index, global::Marker035.ToNative(value));
+            global::Slot286.Invoke(ngz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index, global::Marker035.ToNative(value));
         }
         finally
         {
@@ -624,14 +624,14 @@ internal partial class NativeEngineBridge {
     
     public nint GetIntPtr3()
     {
-        return global::Slot287.adpm(nha, nativeHandle);
+        return global::Slot287.Invoke(nha, nativeHandle);
     }
     
     public int GetInt42(global::Alravex.eLiteMap.Engine.NativeObject nativeObject)
     {
         try
         {
-            return global::Slot288.adpo(nhb, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot288.Invoke(nhb, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -646,7 +646,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot289.adpq(nhc, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot289.Invoke(nhc, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -661,7 +661,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot290.adps(nhd, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot290.Invoke(nhd, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -676,7 +676,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot291.adpu(nhe, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot291.Invoke(nhe, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -693,7 +693,7 @@ internal partial class NativeEngineBridge {
         {
             // The raw native result is converted into a managed int array in the same expression,
             // while the object is still kept alive.
-            return global::Slot293.Read(global::Slot292.adpw(nhf, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
+            return global::Slot293.Read(global::Slot292.Invoke(nhf, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
@@ -708,7 +708,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot295.adqc(nhg, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Slot294.Encode(values));
+            global::Slot295.Invoke(nhg, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Slot294.Encode(values));
         }
         finally
         {
@@ -723,7 +723,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot296.adqe(nhh, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot296.Invoke(nhh, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -738,7 +738,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot297.adqg(nhi, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot297.Invoke(nhi, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -753,7 +753,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot298.adqi(nhj, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot298.Invoke(nhj, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -768,7 +768,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot299.adqk(nhk, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot299.Invoke(nhk, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -783,7 +783,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot300.adqm(nhl, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot300.Invoke(nhl, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -798,7 +798,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot301.adqo(nhm, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot301.Invoke(nhm, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -813,7 +813,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot302.adqq(nhn, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot302.Invoke(nhn, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -828,7 +828,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot303.adqs(nho, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot303.Invoke(nho, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -843,7 +843,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot304.adqu(nhp, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot304.Invoke(nhp, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -858,7 +858,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot305.adqw(nhq, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot305.Invoke(nhq, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -873,7 +873,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot306.adqy(nhr, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot306.Invoke(nhr, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -888,7 +888,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot308.adrc(nht, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot308.Invoke(nht, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -903,7 +903,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot309.adre(nhu, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot309.Invoke(nhu, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -920,7 +920,7 @@ internal partial class NativeEngineBridge {
         {
             // Unlike the other accessors without an object, this one releases the call scope.
             // There is no wrapper to keep alive, so there is no KeepAlive.
-            return global::Slot310.adrg(nhv, nativeHandle);
+            return global::Slot310.Invoke(nhv, nativeHandle);
         }
         finally
         {
@@ -934,7 +934,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.Read(global::Slot311.adri(nhw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot311.Invoke(nhw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
@@ -949,7 +949,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot312.adrk(nhx, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value), flag);
+            global::Slot312.Invoke(nhx, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value), flag);
         }
         finally
         {
@@ -964,7 +964,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.Read(global::Slot313.adrm(nhy, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot313.Invoke(nhy, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
@@ -979,7 +979,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot314.adro(nhz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
+            global::Slot314.Invoke(nhz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
@@ -994,7 +994,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot315.adrq(nia, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot315.Invoke(nia, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -1014,7 +1014,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot317.adru(nic, nativeHandle, handle);
+            return global::Slot317.Invoke(nic, nativeHandle, handle);
         }
         finally
         {
@@ -1027,14 +1027,14 @@ internal partial class NativeEngineBridge {
     
     public nint GetIntPtr7()
     {
-        return global::Slot320.adsa(nie, nativeHandle);
+        return global::Slot320.Invoke(nie, nativeHandle);
     }
     
     public nint GetIntPtr82(global::Alravex.eLiteMap.Engine.NativeObject nativeObject)
     {
         try
         {
-            return global::Slot321.adsc(nif, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot321.Invoke(nif, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -1049,7 +1049,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.Read(global::Slot323.adsg(nih, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot323.Invoke(nih, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
@@ -1064,7 +1064,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot324.adsi(nii, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
+            global::Slot324.Invoke(nii, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
@@ -1079,7 +1079,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot325.adsk(nij, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot325.Invoke(nij, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -1094,7 +1094,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.Read(global::Slot326.adsm(nik, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
+            return global::NativeStringReader.Read(global::Slot326.Invoke(nik, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
         }
         finally
         {
@@ -1109,7 +1109,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot327.adso(nil, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index);
+            return global::Slot327.Invoke(nil, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index);
         }
         finally
         {
@@ -1126,7 +1126,7 @@ internal partial class NativeEngineBridge {
         {
             // The native call returns a native value, which is converted to a managed object
             // before it is returned.
-            return global::Slot329.ToObject(global::Slot328.adsq(nim, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
+            return global::Slot329.ToObject(global::Slot328.Invoke(nim, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
         }
         finally
         {
@@ -1143,7 +1143,7 @@ internal partial class NativeEngineBridge {
         {
             // All three ints are passed through unchanged. Their meaning and valid ranges are
             // checked, if at all, on the native side.
-            return global::Slot329.ToObject(global::Slot330.adsu(nin, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second, third));
+            return global::Slot329.ToObject(global::Slot330.Invoke(nin, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second, third));
         }
         finally
         {
@@ -1160,7 +1160,7 @@ internal partial class NativeEngineBridge {
         {
             // The value is converted to its native representation before the call. Which kinds of
             // object the conversion accepts is decided by the converter, not here.
-            global::Slot331.adsw(nio, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second, global::DateTimeToNative.Convert(value));
+            global::Slot331.Invoke(nio, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second, global::DateTimeToNative.Convert(value));
         }
         finally
         {
@@ -1175,7 +1175,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot332.adsy(nip, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second);
+            return global::Slot332.Invoke(nip, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second);
         }
         finally
         {
@@ -1190,7 +1190,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.Read(global::Slot334.adtc(nir, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
+            return global::NativeStringReader.Read(global::Slot334.Invoke(nir, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
         }
         finally
         {
@@ -1205,7 +1205,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot335.adte(nis, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
+            global::Slot335.Invoke(nis, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
@@ -1220,7 +1220,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot336.adtg(nit, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), handle);
+            global::Slot336.Invoke(nit, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), handle);
         }
         finally
         {
@@ -1236,7 +1236,7 @@ internal partial class NativeEngineBridge {
         try
         {
             // The whole string array is encoded into one native argument before the call.
-            global::Slot337.adti(niu, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::NativeStringArrayEncoder.Encode(values));
+            global::Slot337.Invoke(niu, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::NativeStringArrayEncoder.Encode(values));
         }
         finally
         {
@@ -1251,7 +1251,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot338.adtk(niv, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot338.Invoke(niv, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -1266,7 +1266,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot339.adtm(niw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot339.Invoke(niw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -1281,7 +1281,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot340.adto(nix, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index, global::Marker035.ToNative(value));
+            global::Slot340.Invoke(nix, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index, global::Marker035.ToNative(value));
         }
         finally
         {
@@ -1296,7 +1296,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot342.adts(niz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot342.Invoke(niz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -1309,14 +1309,14 @@ internal partial class NativeEngineBridge {
     
     public nint GetIntPtr9()
     {
-        return global::Slot343.adtu(nja, nativeHandle);
+        return global::Slot343.Invoke(nja, nativeHandle);
     }
     
     public int GetInt12(global::Alravex.eLiteMap.Engine.NativeObject nativeObject)
     {
         try
         {
-            return global::Slot344.adtw(njb, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot344.Invoke(njb, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -1331,7 +1331,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeObjectArrayReader.Read(global::Slot345.adty(njc, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
+            return global::NativeObjectArrayReader.Read(global::Slot345.Invoke(njc, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
         }
         finally
         {
@@ -1347,7 +1347,7 @@ internal partial class NativeEngineBridge {
         try
         {
             // The flag is passed alongside the converted array in the same native call.
-            global::Slot346.adua(njd, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::NativeArrayWriter.Write(values), flag);
+            global::Slot346.Invoke(njd, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::NativeArrayWriter.Write(values), flag);
         }
         finally
         {
@@ -1366,7 +1366,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot347.aduc(nje, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            global::Slot347.Invoke(nje, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -1379,14 +1379,14 @@ internal partial class NativeEngineBridge {
     
     public nint GetIntPtr10()
     {
-        return global::Slot348.adue(njf, nativeHandle);
+        return global::Slot348.Invoke(njf, nativeHandle);
     }
     
     public string GetString8(global::Alravex.eLiteMap.Engine.NativeObject nativeObject)
     {
         try
         {
-            return global::NativeStringReader.Read(global::Slot349.adug(njg, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
+            return global::NativeStringReader.Read(global::Slot349.Invoke(njg, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {
@@ -1401,7 +1401,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot350.adui(njh, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
+            global::Slot350.Invoke(njh, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), global::Marker035.ToNative(value));
         }
         finally
         {
@@ -1416,7 +1416,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot351.aduk(nji, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot351.Invoke(nji, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -1431,7 +1431,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot352.adum(njj, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot352.Invoke(njj, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -1446,7 +1446,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot353.aduo(njk, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot353.Invoke(njk, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -1461,7 +1461,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot354.aduq(njl, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index);
+            return global::Slot354.Invoke(njl, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index);
         }
         finally
         {
@@ -1476,7 +1476,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::NativeStringReader.Read(global::Slot355.adus(njm, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
+            return global::NativeStringReader.Read(global::Slot355.Invoke(njm, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index));
         }
         finally
         {
@@ -1493,7 +1493,7 @@ internal partial class NativeEngineBridge {
         {
             // Index arguments and the flag are forwarded unchanged. No range check is done on the
             // managed side, so out-of-range values reach the native code as-is.
-            return global::Slot356.aduu(njn, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second, third, fourth, flag);
+            return global::Slot356.Invoke(njn, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), first, second, third, fourth, flag);
         }
         finally
         {
@@ -1506,14 +1506,14 @@ internal partial class NativeEngineBridge {
     
     public nint GetIntPtr11()
     {
-        return global::Slot357.aduw(njo, nativeHandle);
+        return global::Slot357.Invoke(njo, nativeHandle);
     }
     
     public int GetInt14(global::Alravex.eLiteMap.Engine.NativeObject nativeObject)
     {
         try
         {
-            return global::Slot358.aduy(njp, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot358.Invoke(njp, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -1529,7 +1529,7 @@ internal partial class NativeEngineBridge {
         try
         {
             // The value comes back as a 64-bit long, wider than the int accessors.
-            return global::Slot359.adva(njq, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index);
+            return global::Slot359.Invoke(njq, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), index);
         }
         finally
         {
@@ -1544,7 +1544,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot360.advc(njr, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot360.Invoke(njr, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -1562,7 +1562,7 @@ internal partial class NativeEngineBridge {
         
         try
         {
-            int value = global::Slot362.advg(njt, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            int value = global::Slot362.Invoke(njt, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
             
             // The value read from the native side equals the sentinel below exactly when no number
             // is stored, so the sentinel maps to null and every other value is wrapped. The setter
@@ -1588,7 +1588,7 @@ internal partial class NativeEngineBridge {
             // A null value is sent as the same sentinel that GetNullableInt reads back as null. A
             // real number equal to the sentinel therefore cannot be stored; it would read back as
             // null.
-            global::Slot363.advi(nju, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value.GetValueOrDefault(global::EmbeddedArrayLoader.GetInt32(55)));
+            global::Slot363.Invoke(nju, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value.GetValueOrDefault(global::EmbeddedArrayLoader.GetInt32(55)));
         }
         finally
         {
@@ -1603,7 +1603,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot364.advk(njv, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot364.Invoke(njv, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -1618,7 +1618,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot365.advm(njw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot365.Invoke(njw, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -1633,7 +1633,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot366.advo(njx, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot366.Invoke(njx, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -1648,7 +1648,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            global::Slot367.advq(njy, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
+            global::Slot367.Invoke(njy, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject), value);
         }
         finally
         {
@@ -1663,7 +1663,7 @@ internal partial class NativeEngineBridge {
     {
         try
         {
-            return global::Slot368.advs(njz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
+            return global::Slot368.Invoke(njz, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject));
         }
         finally
         {
@@ -1676,7 +1676,7 @@ internal partial class NativeEngineBridge {
     
     public nint GetIntPtr14()
     {
-        return global::Slot369.advu(nka, nativeHandle);
+        return global::Slot369.Invoke(nka, nativeHandle);
     }
     
     public double[] GetDoubleArray(global::Alravex.eLiteMap.Engine.NativeObject nativeObject)
@@ -1685,7 +1685,7 @@ internal partial class NativeEngineBridge {
         {
             // The native result is copied into a managed double array before the scope is
             // released.
-            return global::NativeDoubleArrayReader.Read(global::Slot370.advw(nkb, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
+            return global::NativeDoubleArrayReader.Read(global::Slot370.Invoke(nkb, nativeHandle, global::NativeHandleConverter.ToHandle(nativeObject)));
         }
         finally
         {

@@ -11,7 +11,7 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public void SetRect(NativeObject arg1, double arg2, double arg3, double arg4, double arg5) {
         try {
-            Slot371.advy(nkc, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3, arg4, arg5);
+            Slot371.Invoke(nkc, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3, arg4, arg5);
         } finally {
             CallScopeReleaser.Release(this);
             // KeepAlive must stay after the native call. Moving it before the call, or out of
@@ -26,7 +26,7 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public nint GetHandle2(NativeObject arg1) {
         try {
-            return Slot372.adwa(nkd, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot372.Invoke(nkd, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -34,7 +34,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetIndex3(NativeObject arg1, int arg2) {
         try {
-            Slot374.adwe(nkf, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            Slot374.Invoke(nkf, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -42,7 +42,7 @@ internal partial class NativeEngineBridge {
     }
     public int GetIndex3(NativeObject arg1) {
         try {
-            return Slot375.adwg(nkg, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot375.Invoke(nkg, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -55,7 +55,7 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public string GetName2(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot376.adwi(nkh, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot376.Invoke(nkh, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -63,7 +63,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetName2(NativeObject arg1, string arg2) {
         try {
-            Slot377.adwk(nki, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot377.Invoke(nki, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -71,7 +71,7 @@ internal partial class NativeEngineBridge {
     }
     public string GetTitle2(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot378.adwm(nkj, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot378.Invoke(nkj, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -79,7 +79,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetTitle2(NativeObject arg1, string arg2) {
         try {
-            Slot379.adwo(nkk, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot379.Invoke(nkk, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -91,14 +91,14 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public nint CreateFromPaths(string arg1, string arg2, string arg3) {
         try {
-            return Slot380.adwq(nkl, nativeHandle, Marker035.ToNative(arg1), Marker035.ToNative(arg2), Marker035.ToNative(arg3));
+            return Slot380.Invoke(nkl, nativeHandle, Marker035.ToNative(arg1), Marker035.ToNative(arg2), Marker035.ToNative(arg3));
         } finally {
             CallScopeReleaser.Release(this);
         }
     }
     public string GetSource3(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot381.adws(nkm, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot381.Invoke(nkm, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -106,7 +106,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetSource2(NativeObject arg1, string arg2) {
         try {
-            Slot382.adwu(nkn, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot382.Invoke(nkn, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -118,14 +118,14 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public nint CreateWithHandle(string arg1, string arg2, nint arg3) {
         try {
-            return Slot383.adww(nko, nativeHandle, Marker035.ToNative(arg1), Marker035.ToNative(arg2), arg3);
+            return Slot383.Invoke(nko, nativeHandle, Marker035.ToNative(arg1), Marker035.ToNative(arg2), arg3);
         } finally {
             CallScopeReleaser.Release(this);
         }
     }
     public string GetDescription2(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot384.adwy(nkp, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot384.Invoke(nkp, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -133,7 +133,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetDescription2(NativeObject arg1, string arg2) {
         try {
-            Slot385.adxa(nkq, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot385.Invoke(nkq, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -141,7 +141,7 @@ internal partial class NativeEngineBridge {
     }
     public string GetLabel3(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot386.adxc(nkr, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot386.Invoke(nkr, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -149,7 +149,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetLabel3(NativeObject arg1, string arg2) {
         try {
-            Slot387.adxe(nks, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot387.Invoke(nks, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -161,7 +161,7 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public object[] GetValues2(NativeObject arg1) {
         try {
-            return NativeObjectArrayReader.Read(Slot388.adxg(nkt, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeObjectArrayReader.Read(Slot388.Invoke(nkt, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -173,7 +173,7 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public nint CreateEmpty() {
         try {
-            return Slot389.adxi(nku, nativeHandle);
+            return Slot389.Invoke(nku, nativeHandle);
         } finally {
             CallScopeReleaser.Release(this);
         }
@@ -182,7 +182,7 @@ internal partial class NativeEngineBridge {
         try {
             // arg2 goes through DateTimeToNative.Convert rather than being passed as is. Any value the
             // engine receives for it is the converted form. arg1 is the only argument kept alive.
-            Slot390.adxk(nkv, nativeHandle, NativeHandleConverter.ToHandle(arg1), DateTimeToNative.Convert(arg2), Marker035.ToNative(arg3));
+            Slot390.Invoke(nkv, nativeHandle, NativeHandleConverter.ToHandle(arg1), DateTimeToNative.Convert(arg2), Marker035.ToNative(arg3));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -190,7 +190,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetValue(NativeObject arg1, object arg2) {
         try {
-            Slot391.adxm(nkw, nativeHandle, NativeHandleConverter.ToHandle(arg1), DateTimeToNative.Convert(arg2));
+            Slot391.Invoke(nkw, nativeHandle, NativeHandleConverter.ToHandle(arg1), DateTimeToNative.Convert(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -198,7 +198,7 @@ internal partial class NativeEngineBridge {
     }
     public int GetCount3(NativeObject arg1) {
         try {
-            return Slot392.adxo(nkx, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot392.Invoke(nkx, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -206,7 +206,7 @@ internal partial class NativeEngineBridge {
     }
     public string GetItemText(NativeObject arg1, int arg2) {
         try {
-            return NativeStringReader.Read(Slot393.adxq(nky, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2));
+            return NativeStringReader.Read(Slot393.Invoke(nky, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -216,7 +216,7 @@ internal partial class NativeEngineBridge {
         try {
             // The raw native result is turned into a managed object by Slot329.ToObject inside try, so
             // the conversion happens before the scope release.
-            return Slot329.ToObject(Slot394.adxs(nkz, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2));
+            return Slot329.ToObject(Slot394.Invoke(nkz, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -224,14 +224,14 @@ internal partial class NativeEngineBridge {
     }
     public nint CreateDefault() {
         try {
-            return Slot395.adxu(nla, nativeHandle);
+            return Slot395.Invoke(nla, nativeHandle);
         } finally {
             CallScopeReleaser.Release(this);
         }
     }
     public nint GetOwnerHandle2(NativeObject arg1) {
         try {
-            return Slot396.adxw(nlb, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot396.Invoke(nlb, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -239,7 +239,7 @@ internal partial class NativeEngineBridge {
     }
     public string GetKey2(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot398.adya(nld, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot398.Invoke(nld, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -247,7 +247,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetKey2(NativeObject arg1, string arg2) {
         try {
-            Slot399.adyc(nle, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot399.Invoke(nle, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -255,7 +255,7 @@ internal partial class NativeEngineBridge {
     }
     public string GetUrl(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot400.adye(nlf, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot400.Invoke(nlf, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -263,7 +263,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetUrl(NativeObject arg1, string arg2) {
         try {
-            Slot401.adyg(nlg, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot401.Invoke(nlg, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -271,7 +271,7 @@ internal partial class NativeEngineBridge {
     }
     public string GetMimeType(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot402.adyi(nlh, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot402.Invoke(nlh, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -279,7 +279,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetMimeType(NativeObject arg1, string arg2) {
         try {
-            Slot403.adyk(nli, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot403.Invoke(nli, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -287,7 +287,7 @@ internal partial class NativeEngineBridge {
     }
     public void Invalidate(NativeObject arg1) {
         try {
-            Slot404.adym(nlj, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            Slot404.Invoke(nlj, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -299,11 +299,11 @@ internal partial class NativeEngineBridge {
     /// per call.
     /// </summary>
     public nint GetRootHandle2() {
-        return Slot405.adyo(nlk, nativeHandle);
+        return Slot405.Invoke(nlk, nativeHandle);
     }
     public string GetFileName(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot406.adyq(nll, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot406.Invoke(nll, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -311,7 +311,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetFileName(NativeObject arg1, string arg2) {
         try {
-            Slot407.adys(nlm, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot407.Invoke(nlm, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -319,7 +319,7 @@ internal partial class NativeEngineBridge {
     }
     public string GetHostName(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot408.adyu(nln, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot408.Invoke(nln, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -327,7 +327,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetHostName(NativeObject arg1, string arg2) {
         try {
-            Slot409.adyw(nlo, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot409.Invoke(nlo, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -335,7 +335,7 @@ internal partial class NativeEngineBridge {
     }
     public string GetPath(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot410.adyy(nlp, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot410.Invoke(nlp, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -343,7 +343,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetPath(NativeObject arg1, string arg2) {
         try {
-            Slot411.adza(nlq, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot411.Invoke(nlq, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -351,7 +351,7 @@ internal partial class NativeEngineBridge {
     }
     public string GetVersion(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot412.adzc(nlr, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot412.Invoke(nlr, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -359,7 +359,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetVersion(NativeObject arg1, string arg2) {
         try {
-            Slot413.adze(nls, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot413.Invoke(nls, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -367,7 +367,7 @@ internal partial class NativeEngineBridge {
     }
     public int GetPriority3(NativeObject arg1) {
         try {
-            return Slot414.adzg(nlt, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot414.Invoke(nlt, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -375,7 +375,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetPriority3(NativeObject arg1, int arg2) {
         try {
-            Slot415.adzi(nlu, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            Slot415.Invoke(nlu, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -383,7 +383,7 @@ internal partial class NativeEngineBridge {
     }
     public nint GetParentHandle2(NativeObject arg1) {
         try {
-            return Slot416.adzk(nlv, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot416.Invoke(nlv, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -391,7 +391,7 @@ internal partial class NativeEngineBridge {
     }
     public double[] GetBounds2(NativeObject arg1) {
         try {
-            return NativeDoubleArrayReader.Read(Slot418.adzo(nlx, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeDoubleArrayReader.Read(Slot418.Invoke(nlx, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -399,7 +399,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetBoundsRect(NativeObject arg1, double arg2, double arg3, double arg4, double arg5) {
         try {
-            Slot419.adzq(nly, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3, arg4, arg5);
+            Slot419.Invoke(nly, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3, arg4, arg5);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -407,7 +407,7 @@ internal partial class NativeEngineBridge {
     }
     public nint GetContentHandle(NativeObject arg1) {
         try {
-            return Slot420.adzs(nlz, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot420.Invoke(nlz, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -415,7 +415,7 @@ internal partial class NativeEngineBridge {
     }
     public bool IsVisible3(NativeObject arg1) {
         try {
-            return Slot421.adzu(nma, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot421.Invoke(nma, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -423,7 +423,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetVisible3(NativeObject arg1, bool arg2) {
         try {
-            Slot422.adzw(nmb, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            Slot422.Invoke(nmb, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -431,7 +431,7 @@ internal partial class NativeEngineBridge {
     }
     public int GetZOrder(NativeObject arg1) {
         try {
-            return Slot423.adzy(nmc, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot423.Invoke(nmc, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -439,7 +439,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetZOrder(NativeObject arg1, int arg2) {
         try {
-            Slot424.aeaa(nmd, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            Slot424.Invoke(nmd, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -447,7 +447,7 @@ internal partial class NativeEngineBridge {
     }
     public bool ToggleFlag(NativeObject arg1, bool arg2) {
         try {
-            return Slot425.aeac(nme, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            return Slot425.Invoke(nme, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -455,7 +455,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetFlags(NativeObject arg1, bool arg2, bool arg3) {
         try {
-            Slot426.aeae(nmf, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
+            Slot426.Invoke(nmf, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -463,7 +463,7 @@ internal partial class NativeEngineBridge {
     }
     public nint GetStateHandle(NativeObject arg1) {
         try {
-            return Slot428.aeai(nmh, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot428.Invoke(nmh, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -475,7 +475,7 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public bool AddChildren(NativeObject arg1, System.Collections.Generic.IEnumerable<NativeObject> arg2) {
         try {
-            return Slot429.aeak(nmi, nativeHandle, NativeHandleConverter.ToHandle(arg1), Slot278.Encode(arg2));
+            return Slot429.Invoke(nmi, nativeHandle, NativeHandleConverter.ToHandle(arg1), Slot278.Encode(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -487,7 +487,7 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public nint FindChild(NativeObject arg1, long arg2, bool arg3) {
         try {
-            return Slot430.aeam(nmj, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
+            return Slot430.Invoke(nmj, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -495,7 +495,7 @@ internal partial class NativeEngineBridge {
     }
     public nint FindSibling(NativeObject arg1, long arg2, bool arg3) {
         try {
-            return Slot431.aeao(nmk, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
+            return Slot431.Invoke(nmk, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -503,7 +503,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetRange(NativeObject arg1, long arg2, long arg3) {
         try {
-            Slot433.aeas(nmm, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
+            Slot433.Invoke(nmm, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -516,7 +516,7 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public long InvokeWithArgs(NativeObject arg1, long arg2, string arg3, string arg4, long arg5, nint arg6, System.Collections.Generic.IEnumerable<object> arg7) {
         try {
-            return Slot434.aeau(nmn, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, Marker035.ToNative(arg3), Marker035.ToNative(arg4), arg5, arg6, Slot278.Encode(arg7));
+            return Slot434.Invoke(nmn, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, Marker035.ToNative(arg3), Marker035.ToNative(arg4), arg5, arg6, Slot278.Encode(arg7));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -524,7 +524,7 @@ internal partial class NativeEngineBridge {
     }
     public long InvokeScripted(NativeObject arg1, long arg2, string arg3, string arg4, long arg5, nint arg6, System.Collections.Generic.IEnumerable<object> arg7) {
         try {
-            return Slot435.aeaw(nmo, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, Marker035.ToNative(arg3), Marker035.ToNative(arg4), arg5, arg6, Slot278.Encode(arg7));
+            return Slot435.Invoke(nmo, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, Marker035.ToNative(arg3), Marker035.ToNative(arg4), arg5, arg6, Slot278.Encode(arg7));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -537,7 +537,7 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public bool ConnectNodes(NativeObject arg1, NativeObject arg2, string arg3, NativeObject arg4, NativeObject arg5, bool arg6, bool arg7, bool arg8) {
         try {
-            return Slot436.aeay(nmp, nativeHandle, NativeHandleConverter.ToHandle(arg1), NativeHandleConverter.ToHandle(arg2), Marker035.ToNative(arg3), NativeHandleNullable.ToHandle(arg4), NativeHandleNullable.ToHandle(arg5), arg6, arg7, arg8);
+            return Slot436.Invoke(nmp, nativeHandle, NativeHandleConverter.ToHandle(arg1), NativeHandleConverter.ToHandle(arg2), Marker035.ToNative(arg3), NativeHandleNullable.ToHandle(arg4), NativeHandleNullable.ToHandle(arg5), arg6, arg7, arg8);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -545,7 +545,7 @@ internal partial class NativeEngineBridge {
     }
     public nint GetLayoutHandle(NativeObject arg1) {
         try {
-            return Slot438.aebc(nmr, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot438.Invoke(nmr, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -553,7 +553,7 @@ internal partial class NativeEngineBridge {
     }
     public double[] GetTransform(NativeObject arg1) {
         try {
-            return NativeDoubleArrayReader.Read(Slot439.aebe(nms, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeDoubleArrayReader.Read(Slot439.Invoke(nms, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -561,7 +561,7 @@ internal partial class NativeEngineBridge {
     }
     public double[] GetExtents(NativeObject arg1) {
         try {
-            return NativeDoubleArrayReader.Read(Slot440.aebg(nmt, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeDoubleArrayReader.Read(Slot440.Invoke(nmt, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -569,7 +569,7 @@ internal partial class NativeEngineBridge {
     }
     public double GetOpacity3(NativeObject arg1) {
         try {
-            return Slot441.aebi(nmu, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot441.Invoke(nmu, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -577,7 +577,7 @@ internal partial class NativeEngineBridge {
     }
     public int[] GetSelection(NativeObject arg1) {
         try {
-            return Slot293.Read(Slot442.aebk(nmv, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return Slot293.Read(Slot442.Invoke(nmv, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -585,7 +585,7 @@ internal partial class NativeEngineBridge {
     }
     public bool IsEnabled3(NativeObject arg1) {
         try {
-            return Slot444.aebo(nmw, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot444.Invoke(nmw, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -597,7 +597,7 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public nint CreateAtPosition(string arg1, string arg2, double arg3, double arg4, double arg5, double arg6, NativeObject arg7) {
         try {
-            return Slot446.aebs(nmz, nativeHandle, Marker035.ToNative(arg1), Marker035.ToNative(arg2), arg3, arg4, arg5, arg6, NativeHandleNullable.ToHandle(arg7));
+            return Slot446.Invoke(nmz, nativeHandle, Marker035.ToNative(arg1), Marker035.ToNative(arg2), arg3, arg4, arg5, arg6, NativeHandleNullable.ToHandle(arg7));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg7);
@@ -605,7 +605,7 @@ internal partial class NativeEngineBridge {
     }
     public nint CreateSession() {
         try {
-            return Slot447.aebu(nna, nativeHandle);
+            return Slot447.Invoke(nna, nativeHandle);
         } finally {
             CallScopeReleaser.Release(this);
         }
@@ -616,7 +616,7 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public void MoveTo(NativeObject arg1, double arg2, double arg3, double arg4, double arg5) {
         try {
-            Slot448.aebw(nnb, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3, arg4, arg5);
+            Slot448.Invoke(nnb, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3, arg4, arg5);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -624,7 +624,7 @@ internal partial class NativeEngineBridge {
     }
     public double[] GetOffsets(NativeObject arg1) {
         try {
-            return NativeDoubleArrayReader.Read(Slot449.aeby(nnc, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeDoubleArrayReader.Read(Slot449.Invoke(nnc, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -632,7 +632,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetScale3(NativeObject arg1, double arg2) {
         try {
-            Slot450.aeca(nnd, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            Slot450.Invoke(nnd, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -640,7 +640,7 @@ internal partial class NativeEngineBridge {
     }
     public double GetRotation2(NativeObject arg1) {
         try {
-            return Slot451.aecc(nne, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot451.Invoke(nne, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -648,7 +648,7 @@ internal partial class NativeEngineBridge {
     }
     public void Detach(NativeObject arg1) {
         try {
-            Slot452.aece(nnf, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            Slot452.Invoke(nnf, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -656,7 +656,7 @@ internal partial class NativeEngineBridge {
     }
     public nint GetAttachedHandle(NativeObject arg1) {
         try {
-            return Slot453.aecg(nng, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot453.Invoke(nng, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -664,14 +664,14 @@ internal partial class NativeEngineBridge {
     }
     public nint CreateRootHandle() {
         try {
-            return Slot455.aeck(nni, nativeHandle);
+            return Slot455.Invoke(nni, nativeHandle);
         } finally {
             CallScopeReleaser.Release(this);
         }
     }
     public int GetDepth2(NativeObject arg1) {
         try {
-            return Slot456.aecm(nnj, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot456.Invoke(nnj, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -679,7 +679,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetDepth(NativeObject arg1, int arg2) {
         try {
-            Slot457.aeco(nnk, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            Slot457.Invoke(nnk, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -687,7 +687,7 @@ internal partial class NativeEngineBridge {
     }
     public nint GetRefHandle(NativeObject arg1) {
         try {
-            return Slot458.aecq(nnl, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot458.Invoke(nnl, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -695,7 +695,7 @@ internal partial class NativeEngineBridge {
     }
     public nint CreateBuffer() {
         try {
-            return Slot460.aecu(nnn, nativeHandle);
+            return Slot460.Invoke(nnn, nativeHandle);
         } finally {
             CallScopeReleaser.Release(this);
         }
@@ -706,14 +706,14 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public void Attach(int arg1, nint arg2) {
         try {
-            Slot461.aecw(nno, nativeHandle, arg1, arg2);
+            Slot461.Invoke(nno, nativeHandle, arg1, arg2);
         } finally {
             CallScopeReleaser.Release(this);
         }
     }
     public nint GetTargetHandle2(NativeObject arg1) {
         try {
-            return Slot462.aecy(nnp, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot462.Invoke(nnp, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -721,7 +721,7 @@ internal partial class NativeEngineBridge {
     }
     public string GetCaption2(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot464.aedc(nnr, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot464.Invoke(nnr, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             // Here KeepAlive runs before the scope release, the reverse of most wrappers. Both are
             // in finally, so both still run whether or not the native call throws.
@@ -731,7 +731,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetCaption2(NativeObject arg1, string arg2) {
         try {
-            Slot465.aede(nns, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot465.Invoke(nns, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             GC.KeepAlive((object)arg1);
             CallScopeReleaser.Release(this);
@@ -739,21 +739,21 @@ internal partial class NativeEngineBridge {
     }
     public nint CreateContext() {
         try {
-            return Slot466.aedg(nnt, nativeHandle);
+            return Slot466.Invoke(nnt, nativeHandle);
         } finally {
             CallScopeReleaser.Release(this);
         }
     }
     public nint CreateMarker() {
         try {
-            return Slot467.aedi(nnu, nativeHandle);
+            return Slot467.Invoke(nnu, nativeHandle);
         } finally {
             CallScopeReleaser.Release(this);
         }
     }
     public int GetMode(NativeObject arg1) {
         try {
-            return Slot468.aedk(nnv, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot468.Invoke(nnv, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -761,7 +761,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetMode(NativeObject arg1, int arg2) {
         try {
-            Slot469.aedm(nnw, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            Slot469.Invoke(nnw, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -769,7 +769,7 @@ internal partial class NativeEngineBridge {
     }
     public bool ApplyFlag(NativeObject arg1, bool arg2) {
         try {
-            return Slot470.aedo(nnx, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            return Slot470.Invoke(nnx, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -777,7 +777,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetPairFlags(NativeObject arg1, bool arg2, bool arg3) {
         try {
-            Slot471.aedq(nny, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
+            Slot471.Invoke(nny, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -785,21 +785,21 @@ internal partial class NativeEngineBridge {
     }
     public nint CreateGroup() {
         try {
-            return Slot472.aeds(nnz, nativeHandle);
+            return Slot472.Invoke(nnz, nativeHandle);
         } finally {
             CallScopeReleaser.Release(this);
         }
     }
     public nint CreateLayer() {
         try {
-            return Slot473.aedu(noa, nativeHandle);
+            return Slot473.Invoke(noa, nativeHandle);
         } finally {
             CallScopeReleaser.Release(this);
         }
     }
     public nint GetLinkHandle2(NativeObject arg1) {
         try {
-            return Slot474.aedw(nob, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot474.Invoke(nob, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -807,14 +807,14 @@ internal partial class NativeEngineBridge {
     }
     public nint CreateSlot() {
         try {
-            return Slot476.aeea(nod, nativeHandle);
+            return Slot476.Invoke(nod, nativeHandle);
         } finally {
             CallScopeReleaser.Release(this);
         }
     }
     public object[] GetArguments(NativeObject arg1) {
         try {
-            return NativeObjectArrayReader.Read(Slot477.aeec(noe, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeObjectArrayReader.Read(Slot477.Invoke(noe, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -824,7 +824,7 @@ internal partial class NativeEngineBridge {
         try {
             // The managed array is converted by NativeArrayWriter.Write before the call. Only arg1,
             // not the elements of arg2, is passed to GC.KeepAlive.
-            Slot478.aeee(nof, nativeHandle, NativeHandleConverter.ToHandle(arg1), NativeArrayWriter.Write(arg2));
+            Slot478.Invoke(nof, nativeHandle, NativeHandleConverter.ToHandle(arg1), NativeArrayWriter.Write(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -832,14 +832,14 @@ internal partial class NativeEngineBridge {
     }
     public nint CreateNamed(string arg1) {
         try {
-            return Slot479.aeeg(nog, nativeHandle, Marker035.ToNative(arg1));
+            return Slot479.Invoke(nog, nativeHandle, Marker035.ToNative(arg1));
         } finally {
             CallScopeReleaser.Release(this);
         }
     }
     public nint GetNextHandle(NativeObject arg1) {
         try {
-            return Slot481.aeek(noi, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot481.Invoke(noi, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -847,7 +847,7 @@ internal partial class NativeEngineBridge {
     }
     public string GetDisplayText(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot483.aeeo(nok, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot483.Invoke(nok, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -860,26 +860,26 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public object InvokeWithParams(string arg1, System.Collections.Generic.IReadOnlyDictionary<string, object> arg2) {
         try {
-            return Slot329.ToObject(Slot484.aeeq(nol, nativeHandle, Marker035.ToNative(arg1), Slot318.Encode(arg2.Keys), Slot278.Encode(arg2.Values)));
+            return Slot329.ToObject(Slot484.Invoke(nol, nativeHandle, Marker035.ToNative(arg1), Slot318.Encode(arg2.Keys), Slot278.Encode(arg2.Values)));
         } finally {
             CallScopeReleaser.Release(this);
         }
     }
     /// <summary>
-    /// ResolveHandle and ResolveParentHandle call the same Slot485.aees. They differ only in the
+    /// ResolveHandle and ResolveParentHandle call the same Slot485.Invoke. They differ only in the
     /// first argument, nom here and non below. Swapping those fields swaps the meaning of the two
     /// methods.
     /// </summary>
     public nint ResolveHandle(nint arg1) {
         try {
-            return Slot485.aees(nom, nativeHandle, arg1);
+            return Slot485.Invoke(nom, nativeHandle, arg1);
         } finally {
             CallScopeReleaser.Release(this);
         }
     }
     public nint ResolveParentHandle(nint arg1) {
         try {
-            return Slot485.aees(non, nativeHandle, arg1);
+            return Slot485.Invoke(non, nativeHandle, arg1);
         } finally {
             CallScopeReleaser.Release(this);
         }
@@ -889,11 +889,11 @@ internal partial class NativeEngineBridge {
     /// call.
     /// </summary>
     public int GetHandleKind(nint arg1) {
-        return Slot486.aeeu(noo, nativeHandle, arg1);
+        return Slot486.Invoke(noo, nativeHandle, arg1);
     }
     public string GetTooltip(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot487.aeew(nop, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot487.Invoke(nop, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -901,7 +901,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetTooltip(NativeObject arg1, string arg2) {
         try {
-            Slot488.aeey(noq, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot488.Invoke(noq, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -909,7 +909,7 @@ internal partial class NativeEngineBridge {
     }
     public double GetWeight(NativeObject arg1) {
         try {
-            return Slot489.aefa(nor, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot489.Invoke(nor, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -917,7 +917,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetWeight(NativeObject arg1, double arg2) {
         try {
-            Slot490.aefc(nos, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            Slot490.Invoke(nos, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -925,7 +925,7 @@ internal partial class NativeEngineBridge {
     }
     public double GetThreshold(NativeObject arg1) {
         try {
-            return Slot491.aefe(nou, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot491.Invoke(nou, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -933,7 +933,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetThreshold(NativeObject arg1, double arg2) {
         try {
-            Slot492.aefg(nov, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            Slot492.Invoke(nov, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -941,7 +941,7 @@ internal partial class NativeEngineBridge {
     }
     public bool IsLocked3(NativeObject arg1) {
         try {
-            return Slot493.aefi(now, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot493.Invoke(now, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -949,7 +949,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetLocked3(NativeObject arg1, bool arg2) {
         try {
-            Slot494.aefk(nox, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            Slot494.Invoke(nox, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -957,7 +957,7 @@ internal partial class NativeEngineBridge {
     }
     public bool IsBelow(NativeObject arg1, double arg2) {
         try {
-            return Slot495.aefm(noy, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            return Slot495.Invoke(noy, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -965,7 +965,7 @@ internal partial class NativeEngineBridge {
     }
     public bool IsReady2(NativeObject arg1) {
         try {
-            return Slot496.aefo(noz, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot496.Invoke(noz, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -973,7 +973,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetReady2(NativeObject arg1, bool arg2) {
         try {
-            Slot497.aefq(npa, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            Slot497.Invoke(npa, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -981,7 +981,7 @@ internal partial class NativeEngineBridge {
     }
     public nint GetCursorHandle2(NativeObject arg1) {
         try {
-            return Slot498.aefs(npb, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot498.Invoke(npb, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -989,7 +989,7 @@ internal partial class NativeEngineBridge {
     }
     public bool IsHidden(NativeObject arg1) {
         try {
-            return Slot499.aefu(npc, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot499.Invoke(npc, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -997,7 +997,7 @@ internal partial class NativeEngineBridge {
     }
     public int GetIndexOrder(NativeObject arg1) {
         try {
-            return Slot500.aefw(npd, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot500.Invoke(npd, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -1005,7 +1005,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetIndexOrder(NativeObject arg1, int arg2) {
         try {
-            Slot501.aefy(npe, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            Slot501.Invoke(npe, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -1017,7 +1017,7 @@ internal partial class NativeEngineBridge {
     /// </summary>
     public float GetScaleFactor(NativeObject arg1) {
         try {
-            return Slot502.aega(npf, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot502.Invoke(npf, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -1025,7 +1025,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetScaleFactor(NativeObject arg1, float arg2) {
         try {
-            Slot503.aegc(npg, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            Slot503.Invoke(npg, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -1033,7 +1033,7 @@ internal partial class NativeEngineBridge {
     }
     public double GetDelay(NativeObject arg1) {
         try {
-            return Slot504.aege(nph, nativeHandle, NativeHandleConverter.ToHandle(arg1));
+            return Slot504.Invoke(nph, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -1041,7 +1041,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetDelay(NativeObject arg1, double arg2) {
         try {
-            Slot505.aegg(npi, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
+            Slot505.Invoke(npi, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -1049,7 +1049,7 @@ internal partial class NativeEngineBridge {
     }
     public string GetIdentifier(NativeObject arg1) {
         try {
-            return NativeStringReader.Read(Slot506.aegi(npj, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
+            return NativeStringReader.Read(Slot506.Invoke(npj, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);
@@ -1057,7 +1057,7 @@ internal partial class NativeEngineBridge {
     }
     public void SetIdentifier(NativeObject arg1, string arg2) {
         try {
-            Slot507.aegk(npk, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
+            Slot507.Invoke(npk, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
             GC.KeepAlive((object)arg1);

@@ -9,7 +9,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetIntValue.aeqg(nto, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+      NativeSetIntValue.Invoke(nto, nativeHandle, NativeHandleConverter.ToHandle(target), value);
     }
     finally
     {
@@ -26,7 +26,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The native result is converted back to a managed object before the finally block runs.
-      return Slot329.ToObject(NativeGetObjectValue.aeqi(ntp, nativeHandle, NativeHandleConverter.ToHandle(target), index, Marker035.ToNative(name)));
+      return Slot329.ToObject(NativeGetObjectValue.Invoke(ntp, nativeHandle, NativeHandleConverter.ToHandle(target), index, Marker035.ToNative(name)));
     }
     finally
     {
@@ -40,7 +40,7 @@ internal partial class NativeEngineBridge
     {
       // The value goes through the same conversion as the key in GetStringByKey before it is sent
       // to the native side.
-      NativeSetNamedValue.aeqk(ntq, nativeHandle, NativeHandleConverter.ToHandle(target), index, Marker035.ToNative(name), DateTimeToNative.Convert(value));
+      NativeSetNamedValue.Invoke(ntq, nativeHandle, NativeHandleConverter.ToHandle(target), index, Marker035.ToNative(name), DateTimeToNative.Convert(value));
     }
     finally
     {
@@ -52,7 +52,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetHandleValue.aeqm(ntr, nativeHandle, NativeHandleConverter.ToHandle(target), handle);
+      NativeSetHandleValue.Invoke(ntr, nativeHandle, NativeHandleConverter.ToHandle(target), handle);
     }
     finally
     {
@@ -64,7 +64,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeReleaseHandle.aeqq(ntt, nativeHandle, NativeHandleConverter.ToHandle(target));
+      NativeReleaseHandle.Invoke(ntt, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -78,7 +78,7 @@ internal partial class NativeEngineBridge
     {
       // The returned native string is read into a managed string inside the try block, before the
       // scope is released, so the read happens while the scope is still open.
-      return NativeStringReader.Read(NativeGetStringByKey.aeqs(ntu, nativeHandle, NativeHandleConverter.ToHandle(target), DateTimeToNative.Convert(key)));
+      return NativeStringReader.Read(NativeGetStringByKey.Invoke(ntu, nativeHandle, NativeHandleConverter.ToHandle(target), DateTimeToNative.Convert(key)));
     }
     finally
     {
@@ -92,7 +92,7 @@ internal partial class NativeEngineBridge
     {
       // The read-only list is copied into an array first because the encoder takes an array. A
       // null list makes ToArray throw before any native call is made.
-      NativeSetStringListItem.aequ(ntv, nativeHandle, NativeHandleConverter.ToHandle(target), NativeStringArrayEncoder.Encode(System.Linq.Enumerable.ToArray<string>((System.Collections.Generic.IEnumerable<string>) values)), index, Marker035.ToNative(name));
+      NativeSetStringListItem.Invoke(ntv, nativeHandle, NativeHandleConverter.ToHandle(target), NativeStringArrayEncoder.Encode(System.Linq.Enumerable.ToArray<string>((System.Collections.Generic.IEnumerable<string>) values)), index, Marker035.ToNative(name));
     }
     finally
     {
@@ -104,7 +104,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetHandleCount.aeqw(ntw, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetHandleCount.Invoke(ntw, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -116,7 +116,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetHandleIndex.aeqy(ntx, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetHandleIndex.Invoke(ntx, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -128,7 +128,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeStringReader.Read(NativeGetLabel.aera(nty, nativeHandle, NativeHandleConverter.ToHandle(target)));
+      return NativeStringReader.Read(NativeGetLabel.Invoke(nty, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
@@ -140,7 +140,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeDoubleArrayReader.Read(NativeGetCoordinates.aerc(ntz, nativeHandle, NativeHandleConverter.ToHandle(target)));
+      return NativeDoubleArrayReader.Read(NativeGetCoordinates.Invoke(ntz, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
@@ -152,7 +152,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetFlags.aere(nua, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetFlags.Invoke(nua, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -164,7 +164,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetBoolByValue.aerg(nub, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+      return NativeGetBoolByValue.Invoke(nub, nativeHandle, NativeHandleConverter.ToHandle(target), value);
     }
     finally
     {
@@ -177,7 +177,7 @@ internal partial class NativeEngineBridge
   /// </summary>
   public nint GetDefaultHandle3()
   {
-    return NativeGetDefaultHandle.aerk(nud, nativeHandle);
+    return NativeGetDefaultHandle.Invoke(nud, nativeHandle);
   }
   public void SetParentHandle(Alravex.eLiteMap.Engine.NativeObject parent)
   {
@@ -185,7 +185,7 @@ internal partial class NativeEngineBridge
     {
       // A null parent is passed as a zero handle, so this setter can clear the parent. Every other
       // target-taking method converts its argument without a null check.
-      NativeSetParentHandle.aerm(nue, nativeHandle, parent != null ? NativeHandleConverter.ToHandle(parent) : System.IntPtr.Zero);
+      NativeSetParentHandle.Invoke(nue, nativeHandle, parent != null ? NativeHandleConverter.ToHandle(parent) : System.IntPtr.Zero);
     }
     finally
     {
@@ -198,7 +198,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The native string array is read into managed strings before the finally block runs.
-      return NativeStringArrayReader.Read(NativeGetChildNames.aero(nuf, nativeHandle, NativeHandleConverter.ToHandle(target)));
+      return NativeStringArrayReader.Read(NativeGetChildNames.Invoke(nuf, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
@@ -210,7 +210,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetNamedHandle.aerq(nug, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name));
+      return NativeGetNamedHandle.Invoke(nug, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name));
     }
     finally
     {
@@ -222,7 +222,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeHasNamedEntry.aers(nuh, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name));
+      return NativeHasNamedEntry.Invoke(nuh, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name));
     }
     finally
     {
@@ -234,7 +234,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetIntByName.aeru(nui, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetIntByName.Invoke(nui, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -246,7 +246,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetHandleByName.aerw(nuj, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetHandleByName.Invoke(nuj, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -258,7 +258,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsEnabled.aery(nuk, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeIsEnabled.Invoke(nuk, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -270,7 +270,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeClearState.aesa(nul, nativeHandle, NativeHandleConverter.ToHandle(target));
+      NativeClearState.Invoke(nul, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -282,7 +282,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeResetState.aesc(num, nativeHandle, NativeHandleConverter.ToHandle(target));
+      NativeResetState.Invoke(num, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -296,7 +296,7 @@ internal partial class NativeEngineBridge
     {
       // The handle array is encoded before the native call. The returned value comes straight from
       // the engine.
-      return NativeBindHandleArray.aesg(nuo, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name), NativeIntPtrArrayEncoder.Encode(handles), flag);
+      return NativeBindHandleArray.Invoke(nuo, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name), NativeIntPtrArrayEncoder.Encode(handles), flag);
     }
     finally
     {
@@ -308,7 +308,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsIndexSet.aesk(nuq, nativeHandle, NativeHandleConverter.ToHandle(target), index);
+      return NativeIsIndexSet.Invoke(nuq, nativeHandle, NativeHandleConverter.ToHandle(target), index);
     }
     finally
     {
@@ -326,7 +326,7 @@ internal partial class NativeEngineBridge
     {
       // The byte array is encoded before the call, and the returned value is the native handle of
       // the opened source.
-      return NativeOpenByPath.aeso(nus, nativeHandle, Marker035.ToNative(path), ByteArrayEncoder.Encode(data), flag);
+      return NativeOpenByPath.Invoke(nus, nativeHandle, Marker035.ToNative(path), ByteArrayEncoder.Encode(data), flag);
     }
     finally
     {
@@ -337,7 +337,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeOpenWithFlags.aesq(nut, nativeHandle, Marker035.ToNative(path), first, second, third);
+      return NativeOpenWithFlags.Invoke(nut, nativeHandle, Marker035.ToNative(path), first, second, third);
     }
     finally
     {
@@ -348,7 +348,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeOpenWithBytes.aess(nuu, nativeHandle, Marker035.ToNative(path), ByteArrayEncoder.Encode(data));
+      return NativeOpenWithBytes.Invoke(nuu, nativeHandle, Marker035.ToNative(path), ByteArrayEncoder.Encode(data));
     }
     finally
     {
@@ -359,7 +359,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeOpenWithMode.aesu(nuv, nativeHandle, Marker035.ToNative(path), mode);
+      return NativeOpenWithMode.Invoke(nuv, nativeHandle, Marker035.ToNative(path), mode);
     }
     finally
     {
@@ -370,7 +370,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeOpenByName.aesw(nuw, nativeHandle, Marker035.ToNative(name));
+      return NativeOpenByName.Invoke(nuw, nativeHandle, Marker035.ToNative(name));
     }
     finally
     {
@@ -381,7 +381,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeOpenWithOption.aesy(nux, nativeHandle, Marker035.ToNative(path), option);
+      return NativeOpenWithOption.Invoke(nux, nativeHandle, Marker035.ToNative(path), option);
     }
     finally
     {
@@ -394,7 +394,7 @@ internal partial class NativeEngineBridge
     {
       // The four strings are converted in argument order; swapping two of them changes which
       // native parameter each fills.
-      return NativeOpenWithFourStrings.aeta(nuy, nativeHandle, Marker035.ToNative(first), Marker035.ToNative(second), Marker035.ToNative(third), Marker035.ToNative(fourth), flag);
+      return NativeOpenWithFourStrings.Invoke(nuy, nativeHandle, Marker035.ToNative(first), Marker035.ToNative(second), Marker035.ToNative(third), Marker035.ToNative(fourth), flag);
     }
     finally
     {
@@ -405,7 +405,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeOpenWithAccess.aetc(nuz, nativeHandle, Marker035.ToNative(path), access);
+      return NativeOpenWithAccess.Invoke(nuz, nativeHandle, Marker035.ToNative(path), access);
     }
     finally
     {
@@ -416,7 +416,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeOpenWithSharing.aete(nva, nativeHandle, Marker035.ToNative(path), sharing);
+      return NativeOpenWithSharing.Invoke(nva, nativeHandle, Marker035.ToNative(path), sharing);
     }
     finally
     {
@@ -428,7 +428,7 @@ internal partial class NativeEngineBridge
     try
     {
       // Both strings and both flags are passed in declaration order.
-      return NativeOpenWithTwoStrings.aetg(nvb, nativeHandle, Marker035.ToNative(first), Marker035.ToNative(second), firstFlag, secondFlag);
+      return NativeOpenWithTwoStrings.Invoke(nvb, nativeHandle, Marker035.ToNative(first), Marker035.ToNative(second), firstFlag, secondFlag);
     }
     finally
     {
@@ -440,7 +440,7 @@ internal partial class NativeEngineBridge
     try
     {
       // There is no target argument, so only the scope release is needed.
-      return NativeHasPendingOperation.aeti(nvc, nativeHandle);
+      return NativeHasPendingOperation.Invoke(nvc, nativeHandle);
     }
     finally
     {
@@ -452,7 +452,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The pending text is read while the scope is still open.
-      return NativeStringReader.Read(NativeGetPendingText.aetk(nvd, nativeHandle, Marker035.ToNative(name), flag));
+      return NativeStringReader.Read(NativeGetPendingText.Invoke(nvd, nativeHandle, Marker035.ToNative(name), flag));
     }
     finally
     {
@@ -464,7 +464,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The name list is read before the scope is released. flag is passed through unchanged.
-      return NativeStringArrayReader.Read(NativeGetNameList.aetm(nve, nativeHandle, flag));
+      return NativeStringArrayReader.Read(NativeGetNameList.Invoke(nve, nativeHandle, flag));
     }
     finally
     {
@@ -476,7 +476,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The length is passed as a 64-bit value unchanged.
-      return NativeOpenWithLength.aeto(nvf, nativeHandle, Marker035.ToNative(path), length);
+      return NativeOpenWithLength.Invoke(nvf, nativeHandle, Marker035.ToNative(path), length);
     }
     finally
     {
@@ -490,7 +490,7 @@ internal partial class NativeEngineBridge
       // The reference goes through the nullable converter, so a null reference is allowed here,
       // unlike the plain targets elsewhere. The four doubles are passed as xMin, yMin, xMax, yMax
       // in that order.
-      return NativeOpenWithEnvelope.aetq(nvg, nativeHandle, Marker035.ToNative(path), kind, NativeHandleNullable.ToHandle(reference), xMin, yMin, xMax, yMax, length);
+      return NativeOpenWithEnvelope.Invoke(nvg, nativeHandle, Marker035.ToNative(path), kind, NativeHandleNullable.ToHandle(reference), xMin, yMin, xMax, yMax, length);
     }
     finally
     {
@@ -505,7 +505,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The returned native bytes are copied into a managed array before the scope closes.
-      return ByteArrayDecoder.Decode(NativeGetRawBytes.aets(nvh, nativeHandle, NativeHandleConverter.ToHandle(target)));
+      return ByteArrayDecoder.Decode(NativeGetRawBytes.Invoke(nvh, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
@@ -517,7 +517,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetHandleFromPointer.aetu(nvi, nativeHandle, pointer);
+      return NativeGetHandleFromPointer.Invoke(nvi, nativeHandle, pointer);
     }
     finally
     {
@@ -528,7 +528,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeHasNamedFlag.aetw(nvj, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name));
+      return NativeHasNamedFlag.Invoke(nvj, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name));
     }
     finally
     {
@@ -542,7 +542,7 @@ internal partial class NativeEngineBridge
     {
       // The string array is both sent and returned. The result is read from the native reply, not
       // from values.
-      return NativeStringArrayReader.Read(NativeSetStringArray.aety(nvk, nativeHandle, NativeHandleConverter.ToHandle(target), NativeStringArrayEncoder.Encode(values)));
+      return NativeStringArrayReader.Read(NativeSetStringArray.Invoke(nvk, nativeHandle, NativeHandleConverter.ToHandle(target), NativeStringArrayEncoder.Encode(values)));
     }
     finally
     {
@@ -555,7 +555,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The flag is passed unchanged, and the scope is always released afterwards.
-      NativeSetCachingMode.aeua(nvl, nativeHandle, enabled);
+      NativeSetCachingMode.Invoke(nvl, nativeHandle, enabled);
     }
     finally
     {
@@ -566,7 +566,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetDefaultCount.aeuc(nvm, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetDefaultCount.Invoke(nvm, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -581,7 +581,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return Slot329.ToObject(NativeGetNamedObject.aeue(nvn, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name)));
+      return Slot329.ToObject(NativeGetNamedObject.Invoke(nvn, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(name)));
     }
     finally
     {
@@ -595,7 +595,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsReady.aeui(nvp, nativeHandle);
+      return NativeIsReady.Invoke(nvp, nativeHandle);
     }
     finally
     {
@@ -606,7 +606,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetReadyState.aeuk(nvq, nativeHandle, ready);
+      NativeSetReadyState.Invoke(nvq, nativeHandle, ready);
     }
     finally
     {
@@ -617,7 +617,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeStringReader.Read(NativeGetDescription.aeum(nvr, nativeHandle));
+      return NativeStringReader.Read(NativeGetDescription.Invoke(nvr, nativeHandle));
     }
     finally
     {
@@ -629,7 +629,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The description string is converted before the native call.
-      NativeSetDescription.aeuo(nvs, nativeHandle, Marker035.ToNative(description));
+      NativeSetDescription.Invoke(nvs, nativeHandle, Marker035.ToNative(description));
     }
     finally
     {
@@ -640,7 +640,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsClosed.aeuq(nvt, nativeHandle);
+      return NativeIsClosed.Invoke(nvt, nativeHandle);
     }
     finally
     {
@@ -651,7 +651,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetClosedState.aeus(nvu, nativeHandle, closed);
+      NativeSetClosedState.Invoke(nvu, nativeHandle, closed);
     }
     finally
     {
@@ -662,7 +662,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeStringReader.Read(NativeGetVersionText.aeuu(nvv, nativeHandle));
+      return NativeStringReader.Read(NativeGetVersionText.Invoke(nvv, nativeHandle));
     }
     finally
     {
@@ -675,7 +675,7 @@ internal partial class NativeEngineBridge
     {
       // The title string is converted before the native call, and the scope is released
       // afterwards.
-      NativeSetTitle.aeuw(nvw, nativeHandle, Marker035.ToNative(title));
+      NativeSetTitle.Invoke(nvw, nativeHandle, Marker035.ToNative(title));
     }
     finally
     {
@@ -687,7 +687,7 @@ internal partial class NativeEngineBridge
     try
     {
       // Returns the native result for the named flag; the name is converted first.
-      return NativeSetNamedFlag.aeuy(nvx, nativeHandle, Marker035.ToNative(name), flag);
+      return NativeSetNamedFlag.Invoke(nvx, nativeHandle, Marker035.ToNative(name), flag);
     }
     finally
     {
@@ -698,7 +698,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetHandleCount.aeva(nvy, nativeHandle, count);
+      NativeSetHandleCount.Invoke(nvy, nativeHandle, count);
     }
     finally
     {
@@ -712,7 +712,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetCurrentHandle.aevc(nvz, nativeHandle);
+      return NativeGetCurrentHandle.Invoke(nvz, nativeHandle);
     }
     finally
     {
@@ -723,7 +723,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsValidHandle.aeve(nwa, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeIsValidHandle.Invoke(nwa, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -737,13 +737,13 @@ internal partial class NativeEngineBridge
   /// </summary>
   public nint GetRootHandle4()
   {
-    return NativeGetRootHandle.aevg(nwb, nativeHandle);
+    return NativeGetRootHandle.Invoke(nwb, nativeHandle);
   }
   public string GetDisplayName(Alravex.eLiteMap.Engine.NativeObject target)
   {
     try
     {
-      return NativeStringReader.Read(NativeGetDisplayName.aevi(nwc, nativeHandle, NativeHandleConverter.ToHandle(target)));
+      return NativeStringReader.Read(NativeGetDisplayName.Invoke(nwc, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
@@ -755,7 +755,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetNamedText.aevk(nwd, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(text));
+      NativeSetNamedText.Invoke(nwd, nativeHandle, NativeHandleConverter.ToHandle(target), Marker035.ToNative(text));
     }
     finally
     {
@@ -767,7 +767,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsEmpty.aevm(nwe, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeIsEmpty.Invoke(nwe, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -779,7 +779,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetEnabledFlag.aevo(nwf, nativeHandle, NativeHandleConverter.ToHandle(target), enabled);
+      NativeSetEnabledFlag.Invoke(nwf, nativeHandle, NativeHandleConverter.ToHandle(target), enabled);
     }
     finally
     {
@@ -791,7 +791,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetSizeInt.aevq(nwg, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetSizeInt.Invoke(nwg, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -803,7 +803,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetIntByIndex.aevs(nwh, nativeHandle, NativeHandleConverter.ToHandle(target), index);
+      return NativeGetIntByIndex.Invoke(nwh, nativeHandle, NativeHandleConverter.ToHandle(target), index);
     }
     finally
     {
@@ -815,7 +815,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetIntByOffset.aevu(nwi, nativeHandle, NativeHandleConverter.ToHandle(target), offset);
+      return NativeGetIntByOffset.Invoke(nwi, nativeHandle, NativeHandleConverter.ToHandle(target), offset);
     }
     finally
     {
@@ -827,7 +827,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetIntPair.aevw(nwj, nativeHandle, NativeHandleConverter.ToHandle(target), first, second);
+      NativeSetIntPair.Invoke(nwj, nativeHandle, NativeHandleConverter.ToHandle(target), first, second);
     }
     finally
     {
@@ -839,7 +839,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetIntCount.aevy(nwk, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetIntCount.Invoke(nwk, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -852,7 +852,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The native point buffer is converted to managed points while the target is still held.
-      return NativePointArrayReader.Read(NativeGetPointBuffer.aewa(nwl, nativeHandle, NativeHandleConverter.ToHandle(target)));
+      return NativePointArrayReader.Read(NativeGetPointBuffer.Invoke(nwl, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
@@ -866,7 +866,7 @@ internal partial class NativeEngineBridge
     {
       // Only the range from start covering count points is encoded. For example, start 2 and count
       // 3 sends points[2] through points[4].
-      NativeSetPointArray.aewg(nwm, nativeHandle, NativeHandleConverter.ToHandle(target), NativePointArrayEncoder.Encode(points, start, count));
+      NativeSetPointArray.Invoke(nwm, nativeHandle, NativeHandleConverter.ToHandle(target), NativePointArrayEncoder.Encode(points, start, count));
     }
     finally
     {
@@ -878,7 +878,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeDoubleArrayReader.Read(NativeGetEnvelopeValues.aewi(nwn, nativeHandle, NativeHandleConverter.ToHandle(target)));
+      return NativeDoubleArrayReader.Read(NativeGetEnvelopeValues.Invoke(nwn, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
@@ -890,7 +890,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetDoublePair.aewk(nwo, nativeHandle, NativeHandleConverter.ToHandle(target), first, second);
+      NativeSetDoublePair.Invoke(nwo, nativeHandle, NativeHandleConverter.ToHandle(target), first, second);
     }
     finally
     {
@@ -902,7 +902,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeTestDoubles.aewm(nwp, nativeHandle, NativeHandleConverter.ToHandle(target), x, y, mode);
+      return NativeTestDoubles.Invoke(nwp, nativeHandle, NativeHandleConverter.ToHandle(target), x, y, mode);
     }
     finally
     {
@@ -914,7 +914,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeTestDoublesAlt.aewo(nwq, nativeHandle, NativeHandleConverter.ToHandle(target), x, y, mode);
+      return NativeTestDoublesAlt.Invoke(nwq, nativeHandle, NativeHandleConverter.ToHandle(target), x, y, mode);
     }
     finally
     {
@@ -926,7 +926,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeTestBoundsFlag.aewq(nwr, nativeHandle, NativeHandleConverter.ToHandle(target), x, y, mode);
+      return NativeTestBoundsFlag.Invoke(nwr, nativeHandle, NativeHandleConverter.ToHandle(target), x, y, mode);
     }
     finally
     {
@@ -940,7 +940,7 @@ internal partial class NativeEngineBridge
     {
       // The range is given as start and count, not start and end. For example, start 4 and count 2
       // covers indices 4 and 5.
-      return NativeTestBoundsRange.aews(nws, nativeHandle, NativeHandleConverter.ToHandle(target), x, y, start, count);
+      return NativeTestBoundsRange.Invoke(nws, nativeHandle, NativeHandleConverter.ToHandle(target), x, y, start, count);
     }
     finally
     {
@@ -952,7 +952,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeTestIndexFlag.aewu(nwt, nativeHandle, NativeHandleConverter.ToHandle(target), index);
+      return NativeTestIndexFlag.Invoke(nwt, nativeHandle, NativeHandleConverter.ToHandle(target), index);
     }
     finally
     {
@@ -965,7 +965,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The range is a start index plus a count, as in TestBoundsRange.
-      return NativeTestIndexRange.aeww(nwu, nativeHandle, NativeHandleConverter.ToHandle(target), start, count);
+      return NativeTestIndexRange.Invoke(nwu, nativeHandle, NativeHandleConverter.ToHandle(target), start, count);
     }
     finally
     {
@@ -978,7 +978,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The bytes are decoded while the scope is open, as in GetRawBytes.
-      return ByteArrayDecoder.Decode(NativeGetRawHandleBytes.aewy(nwv, nativeHandle, NativeHandleConverter.ToHandle(target)));
+      return ByteArrayDecoder.Decode(NativeGetRawHandleBytes.Invoke(nwv, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
@@ -991,13 +991,13 @@ internal partial class NativeEngineBridge
   /// </summary>
   public nint OpenFromBytes(byte[] data)
   {
-    return NativeOpenFromBytes.aexa(nww, nativeHandle, ByteArrayEncoder.Encode(data));
+    return NativeOpenFromBytes.Invoke(nww, nativeHandle, ByteArrayEncoder.Encode(data));
   }
   public nint GetBlobHandle(Alravex.eLiteMap.Engine.NativeObject target)
   {
     try
     {
-      return NativeGetBlobHandle.aexc(nwx, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetBlobHandle.Invoke(nwx, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -1009,7 +1009,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeSetBlobFlag.aexe(nwy, nativeHandle, NativeHandleConverter.ToHandle(target), flag);
+      return NativeSetBlobFlag.Invoke(nwy, nativeHandle, NativeHandleConverter.ToHandle(target), flag);
     }
     finally
     {
@@ -1021,7 +1021,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeDoubleArrayReader.Read(NativeGetDoubleArrayFlag.aexg(nwz, nativeHandle, NativeHandleConverter.ToHandle(target), flag));
+      return NativeDoubleArrayReader.Read(NativeGetDoubleArrayFlag.Invoke(nwz, nativeHandle, NativeHandleConverter.ToHandle(target), flag));
     }
     finally
     {
@@ -1033,7 +1033,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeDoubleArrayReader.Read(NativeGetDoubleArrayByFlag.aexi(nxa, nativeHandle, NativeHandleConverter.ToHandle(target), flag));
+      return NativeDoubleArrayReader.Read(NativeGetDoubleArrayByFlag.Invoke(nxa, nativeHandle, NativeHandleConverter.ToHandle(target), flag));
     }
     finally
     {
@@ -1045,7 +1045,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeResetCursor.aexk(nxb, nativeHandle, NativeHandleConverter.ToHandle(target));
+      NativeResetCursor.Invoke(nxb, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -1057,7 +1057,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeResetIndex.aexm(nxc, nativeHandle, NativeHandleConverter.ToHandle(target));
+      NativeResetIndex.Invoke(nxc, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -1070,7 +1070,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The scale is passed as given; the return value is the native handle result.
-      return NativeSetScaleValue.aexo(nxd, nativeHandle, NativeHandleConverter.ToHandle(target), scale);
+      return NativeSetScaleValue.Invoke(nxd, nativeHandle, NativeHandleConverter.ToHandle(target), scale);
     }
     finally
     {
@@ -1083,7 +1083,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The double array is encoded before the call, and the flag is passed through unchanged.
-      NativeSetDoubleArray.aexq(nxe, nativeHandle, NativeHandleConverter.ToHandle(target), DoubleArrayEncoder.Encode(values), flag);
+      NativeSetDoubleArray.Invoke(nxe, nativeHandle, NativeHandleConverter.ToHandle(target), DoubleArrayEncoder.Encode(values), flag);
     }
     finally
     {
@@ -1095,7 +1095,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsFlagOne.aexs(nxf, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeIsFlagOne.Invoke(nxf, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -1107,7 +1107,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsFlagTwo.aexu(nxg, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeIsFlagTwo.Invoke(nxg, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -1119,7 +1119,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      NativeSetFlagValue.aexw(nxh, nativeHandle, NativeHandleConverter.ToHandle(target), flag);
+      NativeSetFlagValue.Invoke(nxh, nativeHandle, NativeHandleConverter.ToHandle(target), flag);
     }
     finally
     {
@@ -1132,7 +1132,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The native object list is converted to a managed array before the scope is released.
-      return NativeObjectArrayReader.Read(NativeGetObjectList.aexy(nxi, nativeHandle, NativeHandleConverter.ToHandle(target)));
+      return NativeObjectArrayReader.Read(NativeGetObjectList.Invoke(nxi, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
@@ -1144,7 +1144,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetDoubleValue.aeya(nxj, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetDoubleValue.Invoke(nxj, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -1156,7 +1156,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsFlagThree.aeyc(nxk, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeIsFlagThree.Invoke(nxk, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -1168,7 +1168,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeObjectArrayReader.Read(NativeGetObjectListAlt.aeye(nxl, nativeHandle, NativeHandleConverter.ToHandle(target)));
+      return NativeObjectArrayReader.Read(NativeGetObjectListAlt.Invoke(nxl, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
@@ -1182,8 +1182,8 @@ internal partial class NativeEngineBridge
     {
       // The index is looked up before the native call, and the same index then shapes the returned
       // point buffer, so both steps must refer to the same target.
-      int index = NativeHandleIndexLookup.aeyg(this, target);
-      return NativePointArrayTransform.Read(NativeGetPointList.aeyi(nxm, nativeHandle, NativeHandleConverter.ToHandle(target)), index);
+      int index = NativeHandleIndexLookup.GetIntCount(this, target);
+      return NativePointArrayTransform.Read(NativeGetPointList.Invoke(nxm, nativeHandle, NativeHandleConverter.ToHandle(target)), index);
     }
     finally
     {
@@ -1197,8 +1197,8 @@ internal partial class NativeEngineBridge
     {
       // The index is looked up first and then applied to the raw buffer; changing this order would
       // convert the buffer without the index it depends on.
-      int index = NativeHandleIndexLookup.aeyg(this, target);
-      return NativeDoubleArrayTransform.Read(NativeGetDoubleBuffer.aeyu(nxo, nativeHandle, NativeHandleConverter.ToHandle(target)), index);
+      int index = NativeHandleIndexLookup.GetIntCount(this, target);
+      return NativeDoubleArrayTransform.Read(NativeGetDoubleBuffer.Invoke(nxo, nativeHandle, NativeHandleConverter.ToHandle(target)), index);
     }
     finally
     {
@@ -1212,8 +1212,8 @@ internal partial class NativeEngineBridge
     {
       // The index is looked up first and then applied to the raw buffer, as in GetDoubleBuffer, so
       // both getters shape their results the same way.
-      int index = NativeHandleIndexLookup.aeyg(this, target);
-      return NativeDoubleArrayTransform.Read(NativeGetDoubleBufferAlt.aeyy(nxp, nativeHandle, NativeHandleConverter.ToHandle(target)), index);
+      int index = NativeHandleIndexLookup.GetIntCount(this, target);
+      return NativeDoubleArrayTransform.Read(NativeGetDoubleBufferAlt.Invoke(nxp, nativeHandle, NativeHandleConverter.ToHandle(target)), index);
     }
     finally
     {
@@ -1227,7 +1227,7 @@ internal partial class NativeEngineBridge
     {
       // The point coordinates come before the target here, unlike the methods that take the target
       // first.
-      return NativeDoubleArrayReader.Read(NativeGetDoubleArrayAt.aezc(nxr, nativeHandle, x, y, NativeHandleConverter.ToHandle(target)));
+      return NativeDoubleArrayReader.Read(NativeGetDoubleArrayAt.Invoke(nxr, nativeHandle, x, y, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
@@ -1239,7 +1239,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      nint values = NativeGetDoubleHandle.aeze(nxs, nativeHandle, NativeHandleConverter.ToHandle(target));
+      nint values = NativeGetDoubleHandle.Invoke(nxs, nativeHandle, NativeHandleConverter.ToHandle(target));
       // A zero pointer from the native side is returned as null rather than passed to the array
       // reader, so callers must handle a null result as well as an empty array.
       if (values != System.IntPtr.Zero)
@@ -1257,7 +1257,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The coordinates come before the target, as in GetDoubleArrayAt.
-      return NativeTestRangeFlag.aezg(nxt, nativeHandle, x, y, NativeHandleConverter.ToHandle(target));
+      return NativeTestRangeFlag.Invoke(nxt, nativeHandle, x, y, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -1270,7 +1270,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The argument order is x, y, then target, and it must match the native signature.
-      return NativeDoubleArrayReader.Read(NativeGetRangeValues.aezi(nxu, nativeHandle, x, y, NativeHandleConverter.ToHandle(target)));
+      return NativeDoubleArrayReader.Read(NativeGetRangeValues.Invoke(nxu, nativeHandle, x, y, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
@@ -1282,7 +1282,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetHandleValue.aezk(nxv, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetHandleValue.Invoke(nxv, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -1294,7 +1294,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetDoubleValueAlt.aezm(nxw, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetDoubleValueAlt.Invoke(nxw, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -1306,7 +1306,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetDoubleValueThird.aezq(nxy, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetDoubleValueThird.Invoke(nxy, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -1318,7 +1318,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      nint values = NativeGetDoubleHandleAlt.aezu(nya, nativeHandle, NativeHandleConverter.ToHandle(target));
+      nint values = NativeGetDoubleHandleAlt.Invoke(nya, nativeHandle, NativeHandleConverter.ToHandle(target));
       // A zero pointer is returned as null rather than passed to the array reader, so callers must
       // handle a null result as well as an empty array.
       if (values != System.IntPtr.Zero)
@@ -1335,7 +1335,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeSetDoubleHandle.afak(nyi, nativeHandle, NativeHandleConverter.ToHandle(target), value);
+      return NativeSetDoubleHandle.Invoke(nyi, nativeHandle, NativeHandleConverter.ToHandle(target), value);
     }
     finally
     {
@@ -1348,7 +1348,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The flag value is passed through directly.
-      NativeSetFlagOff.afao(nyk, nativeHandle, flag);
+      NativeSetFlagOff.Invoke(nyk, nativeHandle, flag);
     }
     finally
     {
@@ -1359,7 +1359,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeIsEmptyState.afaq(nyl, nativeHandle);
+      return NativeIsEmptyState.Invoke(nyl, nativeHandle);
     }
     finally
     {
@@ -1370,7 +1370,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetHandleByKey.afas(nym, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetHandleByKey.Invoke(nym, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -1385,7 +1385,7 @@ internal partial class NativeEngineBridge
       // The envelope is split into its four bounds in the order XMin, YMin, XMax, YMax, and the
       // native side expects exactly this order. A null envelope throws before the native call, and
       // the finally block still runs.
-      return NativeSetEnvelope.afau(nyn, nativeHandle, NativeHandleConverter.ToHandle(target), envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax);
+      return NativeSetEnvelope.Invoke(nyn, nativeHandle, NativeHandleConverter.ToHandle(target), envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax);
     }
     finally
     {
@@ -1398,7 +1398,7 @@ internal partial class NativeEngineBridge
     try
     {
       // This uses the same bound order as SetEnvelope: XMin, YMin, XMax, YMax.
-      return NativeTestEnvelope.afaw(nyo, nativeHandle, NativeHandleConverter.ToHandle(target), envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax);
+      return NativeTestEnvelope.Invoke(nyo, nativeHandle, NativeHandleConverter.ToHandle(target), envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax);
     }
     finally
     {
@@ -1410,7 +1410,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeOpenByKey.afay(nyp, nativeHandle, Marker035.ToNative(key), flag);
+      return NativeOpenByKey.Invoke(nyp, nativeHandle, Marker035.ToNative(key), flag);
     }
     finally
     {
@@ -1422,7 +1422,7 @@ internal partial class NativeEngineBridge
     try
     {
       // The index is passed unchecked. Its range is decided on the native side.
-      return NativeStringReader.Read(NativeGetStringAt.afbc(nyr, nativeHandle, NativeHandleConverter.ToHandle(target), index));
+      return NativeStringReader.Read(NativeGetStringAt.Invoke(nyr, nativeHandle, NativeHandleConverter.ToHandle(target), index));
     }
     finally
     {
@@ -1434,7 +1434,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetHandleAt.afbe(nys, nativeHandle, NativeHandleConverter.ToHandle(target), flag);
+      return NativeGetHandleAt.Invoke(nys, nativeHandle, NativeHandleConverter.ToHandle(target), flag);
     }
     finally
     {
@@ -1446,7 +1446,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeObjectArrayReader.Read(NativeGetObjectsAt.afbg(nyt, nativeHandle, NativeHandleConverter.ToHandle(target)));
+      return NativeObjectArrayReader.Read(NativeGetObjectsAt.Invoke(nyt, nativeHandle, NativeHandleConverter.ToHandle(target)));
     }
     finally
     {
@@ -1458,7 +1458,7 @@ internal partial class NativeEngineBridge
   {
     try
     {
-      return NativeGetHandleNext.afbi(nyu, nativeHandle, NativeHandleConverter.ToHandle(target));
+      return NativeGetHandleNext.Invoke(nyu, nativeHandle, NativeHandleConverter.ToHandle(target));
     }
     finally
     {
@@ -1471,7 +1471,7 @@ internal partial class NativeEngineBridge
     try
     {
       // There is no target here, so only the call scope is released.
-      return NativeGetHandleLast.afbk(nyv, nativeHandle);
+      return NativeGetHandleLast.Invoke(nyv, nativeHandle);
     }
     finally
     {

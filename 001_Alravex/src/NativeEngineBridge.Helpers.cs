@@ -30,7 +30,7 @@ internal partial class NativeEngineBridge
 
 internal static class Slot276
 {
-    internal static NativeEngineBridge.LookupTable adoq() => new NativeEngineBridge.LookupTable();
+    internal static NativeEngineBridge.LookupTable Create() => new NativeEngineBridge.LookupTable();
 }
 
 internal static class PropertyDictionaryStateCall
@@ -44,5 +44,5 @@ internal static class PropertyDictionaryStateCall
 /// </summary>
 internal static class NativeHandleIndexLookup
 {
-    internal static int aeyg(NativeEngineBridge bridge, NativeObject target) => bridge.GetIntCount(target);
+    internal static int GetIntCount(NativeEngineBridge bridge, NativeObject target) => bridge.GetIntCount(target);
 }

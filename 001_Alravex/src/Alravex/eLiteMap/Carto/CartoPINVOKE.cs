@@ -76,7 +76,7 @@ namespace Alravex.eLiteMap.Carto
         internal static double FeatureLayer_GetTolerance(NativeObject layer, NativeObject transformation) => NativeRuntime.GetBridge().FeatureLayerGetTolerance(layer, transformation);
         // The spatial reference and extent are read from the layer's data source, as for RasterLayer.
         internal static IntPtr FeatureLayer_get_spatial_reference(NativeObject source) => NativeRuntime.GetBridge().DataSourceGetSpatialReference(source);
-        internal static Envelope FeatureLayer_get_extent(NativeObject source, SpatialReference spatialReference) => cqd.tgj(NativeRuntime.GetBridge().DataSourceGetExtent(source, spatialReference), spatialReference);
+        internal static Envelope FeatureLayer_get_extent(NativeObject source, SpatialReference spatialReference) => cqd.ToEnvelope(NativeRuntime.GetBridge().DataSourceGetExtent(source, spatialReference), spatialReference);
         internal static void FeatureLayer_UpdateFilterForSymbol(NativeObject layer, NativeObject filter) => NativeRuntime.GetBridge().FeatureLayerUpdateFilterForSymbol(layer, filter);
 
         // GroupLayer: NativeEngineBridge.6.cs lines 62-66.

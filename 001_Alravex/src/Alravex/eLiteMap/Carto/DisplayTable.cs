@@ -20,7 +20,7 @@ namespace Alravex.eLiteMap.Carto
 		/// Creates a new native display table and wraps its handle; the internal constructor below
 		/// wraps a handle that already exists.
 		/// </summary>
-		public DisplayTable() : this(Marker115.zuy(NativeRuntime.GetBridge()))
+		public DisplayTable() : this(Marker115.GetPointerValue5(NativeRuntime.GetBridge()))
 		{
 		}
 
@@ -46,11 +46,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker116.zva(NativeRuntime.GetBridge(), this);
+				return Marker116.GetStringValue(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				Marker117.zvc(NativeRuntime.GetBridge(), this, value);
+				Marker117.SetStringValue(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -58,18 +58,18 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker118.zve(NativeRuntime.GetBridge(), this);
+				return Marker118.GetStringValue42(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				Marker119.zvg(NativeRuntime.GetBridge(), this, value);
+				Marker119.SetStringValue4(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
 
 		public string GetCaption(long OID)
 		{
-			return Marker120.zvi(NativeRuntime.GetBridge(), this, OID);
+			return Marker120.GetStringByKey(NativeRuntime.GetBridge(), this, OID);
 		}
 
 		/// <summary>
@@ -79,7 +79,7 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker121.zvk(NativeRuntime.GetBridge(), this);
+				return Marker121.GetIntValue32(NativeRuntime.GetBridge(), this);
 			}
 		}
 
@@ -102,7 +102,7 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return AttachToNativeObject<Alravex.eLiteMap.Geodatabase.Table>(eht.wpu(Marker123.zvo(NativeRuntime.GetBridge(), this)));
+				return AttachToNativeObject<Alravex.eLiteMap.Geodatabase.Table>(eht.ToTable(Marker123.GetPointerValue6(NativeRuntime.GetBridge(), this)));
 			}
 			set
 			{
@@ -111,10 +111,10 @@ namespace Alravex.eLiteMap.Carto
 				_idxToFieldInfo.Clear();
 				_nameToFieldInfo.Clear();
 				AttachToNativeObject<Alravex.eLiteMap.Geodatabase.Table>(value);
-				Marker124.zvq(NativeRuntime.GetBridge(), this, value);
+				Marker124.SetDisplayTableTable(NativeRuntime.GetBridge(), this, value);
 				// Passes the native table that is current after the assignment, so the wrapper
 				// stays tied to the new table.
-				DetachFromNativeObject(Marker123.zvo(NativeRuntime.GetBridge(), this), true);
+				DetachFromNativeObject(Marker123.GetPointerValue6(NativeRuntime.GetBridge(), this), true);
 			}
 		}
 
@@ -128,11 +128,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return HandleExtensions.ToObject<Alravex.eLiteMap.Common.Name>(Marker125.zvs(NativeRuntime.GetBridge(), this));
+				return HandleExtensions.ToObject<Alravex.eLiteMap.Common.Name>(Marker125.GetPointerValue7(NativeRuntime.GetBridge(), this));
 			}
 			set
 			{
-				Marker126.zvu(NativeRuntime.GetBridge(), this, value);
+				Marker126.SetDisplayTableTableName(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -150,10 +150,10 @@ namespace Alravex.eLiteMap.Carto
 			// caches are cleared.
 			return (Table != null) ? _idxToFieldInfo.GetOrAdd(idx, delegate(int i)
 			{
-				IntPtr intPtr = Marker156.zyc(NativeRuntime.GetBridge(), this, i);
+				IntPtr intPtr = Marker156.GetPointerValue9(NativeRuntime.GetBridge(), this, i);
 				// The wrapper is built from the native field info plus the table's field at the
 				// same index, so the index must be valid for the table's field list too.
-				return (intPtr != IntPtr.Zero) ? AttachToNativeObject<Alravex.eLiteMap.Geodatabase.FieldInfo>(Marker157.zye(intPtr, csb.tkf(Table)[i])) : null;
+				return (intPtr != IntPtr.Zero) ? AttachToNativeObject<Alravex.eLiteMap.Geodatabase.FieldInfo>(Marker157.Create(intPtr, csb.Fields(Table)[i])) : null;
 			}) : null;
 		}
 
@@ -170,17 +170,17 @@ namespace Alravex.eLiteMap.Carto
 			// cached as separate entries. A null result is cached as well.
 			return _nameToFieldInfo.GetOrAdd(name, delegate(string n)
 			{
-				IntPtr intPtr = Marker159.zyi(NativeRuntime.GetBridge(), this, name);
+				IntPtr intPtr = Marker159.GetPointerValue10(NativeRuntime.GetBridge(), this, name);
 				// With a table attached, the table's field of that name is combined with the
 				// native info; without one, only the name is used. Whichever form is built first
 				// stays cached until the caches are cleared.
-				return (intPtr != IntPtr.Zero) ? ((Table != null) ? AttachToNativeObject<Alravex.eLiteMap.Geodatabase.FieldInfo>(Marker157.zye(intPtr, Marker160.zyk(Table, name))) : AttachToNativeObject<Alravex.eLiteMap.Geodatabase.FieldInfo>(Marker161.zym(intPtr, name))) : null;
+				return (intPtr != IntPtr.Zero) ? ((Table != null) ? AttachToNativeObject<Alravex.eLiteMap.Geodatabase.FieldInfo>(Marker157.Create(intPtr, Marker160.FirstOrDefault(Table, name))) : AttachToNativeObject<Alravex.eLiteMap.Geodatabase.FieldInfo>(Marker161.Create(intPtr, name))) : null;
 			});
 		}
 
 		public void SetField(string name, Alravex.eLiteMap.Geodatabase.FieldInfo fieldInfo)
 		{
-			Marker129.zwa(NativeRuntime.GetBridge(), this, name, NativeHandleConverter.ToHandle(fieldInfo));
+			Marker129.SetNamedPointerValue(NativeRuntime.GetBridge(), this, name, NativeHandleConverter.ToHandle(fieldInfo));
 			// Both caches are cleared after the native change, so the next lookup reads the
 			// updated field.
 			_idxToFieldInfo.Clear();
@@ -196,11 +196,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker130.zwc(NativeRuntime.GetBridge(), this);
+				return Marker130.GetStringValue22(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				Marker131.zwe(NativeRuntime.GetBridge(), this, value);
+				Marker131.SetStringValue22(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -211,11 +211,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker132.zwg(NativeRuntime.GetBridge(), this);
+				return Marker132.GetLongArrayValue(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				Marker133.zwi(NativeRuntime.GetBridge(), this, value);
+				Marker133.SetLongArrayValue(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -228,7 +228,7 @@ namespace Alravex.eLiteMap.Carto
 			{
 				Alravex.eLiteMap.Geodatabase.QueryFilter queryFilter = new Alravex.eLiteMap.Geodatabase.QueryFilter();
 				// A new filter listing the table's fields is built on each read of Rows.
-				eyg.xws(queryFilter, csb.tkf(Table));
+				eyg.AddFields(queryFilter, csb.Fields(Table));
 				return Search(queryFilter, false);
 			}
 		}
@@ -265,10 +265,10 @@ namespace Alravex.eLiteMap.Carto
 			{
 				// Works on a copy, so UpdateFilter's additions never change the caller's filter.
 				// The copy is disposed when the count ends.
-				using (Alravex.eLiteMap.Geodatabase.QueryFilter queryFilter = fat.ybs(filter))
+				using (Alravex.eLiteMap.Geodatabase.QueryFilter queryFilter = fat.Clone(filter))
 				{
 					UpdateFilter(queryFilter);
-					result = fae.yao(table, queryFilter);
+					result = fae.GetRowCount(table, queryFilter);
 				}
 			}
 			finally
@@ -288,11 +288,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker137.zwq(NativeRuntime.GetBridge(), this);
+				return Marker137.GetStringValue32(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				Marker138.zws(NativeRuntime.GetBridge(), this, value);
+				Marker138.SetStringValue3(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -303,11 +303,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker139.zwu(NativeRuntime.GetBridge(), this, true);
+				return Marker139.GetFormattedText(NativeRuntime.GetBridge(), this, true);
 			}
 			set
 			{
-				Marker140.zww(NativeRuntime.GetBridge(), this, value, true);
+				Marker140.SetFlaggedText(NativeRuntime.GetBridge(), this, value, true);
 			}
 		}
 
@@ -318,11 +318,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker139.zwu(NativeRuntime.GetBridge(), this, false);
+				return Marker139.GetFormattedText(NativeRuntime.GetBridge(), this, false);
 			}
 			set
 			{
-				Marker140.zww(NativeRuntime.GetBridge(), this, value, false);
+				Marker140.SetFlaggedText(NativeRuntime.GetBridge(), this, value, false);
 			}
 		}
 
@@ -333,11 +333,11 @@ namespace Alravex.eLiteMap.Carto
 		{
 			get
 			{
-				return Marker141.zwy(NativeRuntime.GetBridge(), this);
+				return Marker141.IsVisible2(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				Marker142.zxa(NativeRuntime.GetBridge(), this, value);
+				Marker142.SetVisible2(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -351,7 +351,7 @@ namespace Alravex.eLiteMap.Carto
 		{
 			// The native call is expected to return two entries, start then end. Either can be
 			// null, leaving that side of the extent open.
-			DateTime?[] array = Marker143.zxc(NativeRuntime.GetBridge(), this);
+			DateTime?[] array = Marker143.GetDates(NativeRuntime.GetBridge(), this);
 			TimeExtent timeExtent = new TimeExtent();
 			timeExtent.From = array[0];
 			timeExtent.To = array[1];
@@ -363,7 +363,7 @@ namespace Alravex.eLiteMap.Carto
 			// A null extent passes null for both ends.
 			DateTime? from = (extent == null) ? default(DateTime?) : extent.From;
 			DateTime? to = (extent == null) ? default(DateTime?) : extent.To;
-			Marker145.zxg(NativeRuntime.GetBridge(), this, filter, from, to);
+			Marker145.SetDateRange(NativeRuntime.GetBridge(), this, filter, from, to);
 		}
 
 		protected virtual void UpdateFilter(Alravex.eLiteMap.Geodatabase.QueryFilter filter)
@@ -373,7 +373,7 @@ namespace Alravex.eLiteMap.Carto
 				// When the filter already has a where clause, it is joined with the definition
 				// query; otherwise the definition query is used alone. Each property read is a
 				// native call.
-				string expr = string.IsNullOrEmpty(Marker147.zxk(filter)) ? DefinitionQuery : (ResourceTableLoader.GetEntry(26207) + DefinitionQuery + ResourceTableLoader.GetEntry(26194) + Marker147.zxk(filter) + ResourceTableLoader.GetEntry(26282));
+				string expr = string.IsNullOrEmpty(Marker147.WhereClause(filter)) ? DefinitionQuery : (ResourceTableLoader.GetEntry(26207) + DefinitionQuery + ResourceTableLoader.GetEntry(26194) + Marker147.WhereClause(filter) + ResourceTableLoader.GetEntry(26282));
 				eyq.xxm(filter, expr);
 			}
 			if (DefinitionSelectionSet != null && DefinitionSelectionSet.Length != 0)
@@ -384,22 +384,22 @@ namespace Alravex.eLiteMap.Carto
 				long[] array = (filter.OIDs != null && filter.OIDs.Length != 0) ? Enumerable.ToArray<long>(Enumerable.Intersect<long>(DefinitionSelectionSet, filter.OIDs)) : DefinitionSelectionSet;
 				filter.OIDs = array;
 			}
-			Marker151.zxs(filter, Marker150.zxq(this));
+			Marker151.zxs(filter, Marker150.FilterField(this));
 		}
 
 		public DisplayTable AttachmentsTable
 		{
 			get
 			{
-				return AttachToNativeObject<DisplayTable>(HandleExtensions.ToObject<DisplayTable>(Marker152.zxu(NativeRuntime.GetBridge(), this)));
+				return AttachToNativeObject<DisplayTable>(HandleExtensions.ToObject<DisplayTable>(Marker152.GetPointerValue8(NativeRuntime.GetBridge(), this)));
 			}
 			set
 			{
 				// Releases the currently attached attachments table before the new one is attached
 				// and assigned.
-				DetachFromNativeObject(Marker152.zxu(NativeRuntime.GetBridge(), this), true);
+				DetachFromNativeObject(Marker152.GetPointerValue8(NativeRuntime.GetBridge(), this), true);
 				AttachToNativeObject<DisplayTable>(value);
-				Marker153.zxw(NativeRuntime.GetBridge(), this, value);
+				Marker153.SetDisplayTableAttachmentsTable(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 		#endregion
@@ -423,7 +423,7 @@ namespace Alravex.eLiteMap.Carto
 		/// </returns>
 		public long Insert(IReadOnlyDictionary<string, object> values, SpatialReferenceContext spatialReferenceContext = null)
 		{
-			return fah.yau(Table, values, UpdateSpatialReferenceContext(spatialReferenceContext));
+			return fah.Insert(Table, values, UpdateSpatialReferenceContext(spatialReferenceContext));
 		}
 
 		/// <summary>
@@ -437,7 +437,7 @@ namespace Alravex.eLiteMap.Carto
 		/// </returns>
 		public long InsertOrUpdate(IEnumerable<string> keyFields, IReadOnlyDictionary<string, object> values, SpatialReferenceContext spatialReferenceContext = null)
 		{
-			return fai.yaw(Table, keyFields, values, UpdateSpatialReferenceContext(spatialReferenceContext));
+			return fai.InsertOrUpdate(Table, keyFields, values, UpdateSpatialReferenceContext(spatialReferenceContext));
 		}
 
 		/// <summary>
@@ -448,7 +448,7 @@ namespace Alravex.eLiteMap.Carto
 		/// <param name="spatialReferenceContext">A context for geometry transformations.</param>
 		public void Update(long oid, IReadOnlyDictionary<string, object> values, SpatialReferenceContext spatialReferenceContext = null)
 		{
-			faj.yay(Table, oid, values, UpdateSpatialReferenceContext(spatialReferenceContext));
+			faj.Update(Table, oid, values, UpdateSpatialReferenceContext(spatialReferenceContext));
 		}
 
 		/// <summary>
@@ -459,7 +459,7 @@ namespace Alravex.eLiteMap.Carto
 		/// <param name="spatialReferenceContext">A context for geometry transformations.</param>
 		public void Update(string whereClause, IReadOnlyDictionary<string, object> values, SpatialReferenceContext spatialReferenceContext = null)
 		{
-			fak.yba(Table, whereClause, values, UpdateSpatialReferenceContext(spatialReferenceContext));
+			fak.Update(Table, whereClause, values, UpdateSpatialReferenceContext(spatialReferenceContext));
 		}
 
 		/// <summary>
@@ -470,7 +470,7 @@ namespace Alravex.eLiteMap.Carto
 		/// <param name="spatialReferenceContext">A context for geometry transformations.</param>
 		public void Update(Alravex.eLiteMap.Geodatabase.QueryFilter filter, IReadOnlyDictionary<string, string> sqlExpressions, SpatialReferenceContext spatialReferenceContext = null)
 		{
-			Marker155.zya(Table, filter, sqlExpressions, UpdateSpatialReferenceContext(spatialReferenceContext));
+			Marker155.Update(Table, filter, sqlExpressions, UpdateSpatialReferenceContext(spatialReferenceContext));
 		}
 
 		/// <summary>
@@ -488,7 +488,7 @@ namespace Alravex.eLiteMap.Carto
 			}
 			Alravex.eLiteMap.Geodatabase.QueryFilter queryFilter = new Alravex.eLiteMap.Geodatabase.QueryFilter();
 			// Requests every field of the table, so the returned row carries all attributes.
-			queryFilter.Fields = Enumerable.ToArray<string>(Enumerable.Select<Field, string>(csb.tkf(Table), field => ctd.tmj(field)));
+			queryFilter.Fields = Enumerable.ToArray<string>(Enumerable.Select<Field, string>(csb.Fields(Table), field => ctd.Name(field)));
 			queryFilter.OIDs = new long[] { oid };
 			// Returns null when no row has this object ID.
 			return Enumerable.FirstOrDefault<DisplayRow>(Search(queryFilter, true));

@@ -11,7 +11,7 @@ namespace Alravex.eLiteMap.Carto
         /// <summary>
         /// Creates a new native item; the internal constructor wraps an existing handle.
         /// </summary>
-        public DynamicTextLayoutItem() : this(Marker179.zzw(NativeRuntime.GetBridge()))
+        public DynamicTextLayoutItem() : this(Marker179.GetSelectionHandle(NativeRuntime.GetBridge()))
         {
         }
 
@@ -31,11 +31,11 @@ namespace Alravex.eLiteMap.Carto
             // read.
             get
             {
-                return Marker180.zzy(NativeRuntime.GetBridge(), this);
+                return Marker180.GetFootnote(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                Marker181.aaaa(NativeRuntime.GetBridge(), this, value);
+                Marker181.SetFootnote(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

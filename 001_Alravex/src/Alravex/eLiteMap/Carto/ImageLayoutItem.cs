@@ -11,7 +11,7 @@ namespace Alravex.eLiteMap.Carto
         /// <summary>
         /// Creates a new native item; the internal constructor wraps an existing handle.
         /// </summary>
-        public ImageLayoutItem() : this(Marker182.aaac(NativeRuntime.GetBridge()))
+        public ImageLayoutItem() : this(Marker182.GetLegendHandle(NativeRuntime.GetBridge()))
         {
         }
 
@@ -31,11 +31,11 @@ namespace Alravex.eLiteMap.Carto
             // native calls.
             get
             {
-                return Marker183.aaae(NativeRuntime.GetBridge(), this);
+                return Marker183.GetBytes(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                Marker184.aaag(NativeRuntime.GetBridge(), this, value);
+                Marker184.SetBytes(NativeRuntime.GetBridge(), this, value);
             }
         }
     }

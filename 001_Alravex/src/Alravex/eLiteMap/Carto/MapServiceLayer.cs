@@ -13,7 +13,7 @@ namespace Alravex.eLiteMap.Carto
         /// <summary>
         /// Creates a new native layer; the internal constructor wraps an existing handle.
         /// </summary>
-        public MapServiceLayer() : this(Marker172.zzi(NativeRuntime.GetBridge()))
+        public MapServiceLayer() : this(Marker172.GetIntPtrNoArg9(NativeRuntime.GetBridge()))
         {
         }
 
@@ -28,7 +28,7 @@ namespace Alravex.eLiteMap.Carto
         {
             get
             {
-                System.IntPtr native = Marker173.zzk(NativeRuntime.GetBridge(), this);
+                System.IntPtr native = Marker173.GetHandleFifteen(NativeRuntime.GetBridge(), this);
                 bool argument_1 = true;
                 // Type codes that the native service may be resolved to when the wrapper is
                 // created.
@@ -37,7 +37,7 @@ namespace Alravex.eLiteMap.Carto
             }
             set
             {
-                Marker174.zzm(NativeRuntime.GetBridge(), this, value);
+                Marker174.SetMapServiceLayerService(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -51,7 +51,7 @@ namespace Alravex.eLiteMap.Carto
             {
                 // The native read runs through ExecuteWithRelatedResult with the same code as
                 // Extent, and a new SpatialReference object is built on each call.
-                return this.ExecuteWithRelatedResult<Alravex.eLiteMap.Geometry.SpatialReference>(EmbeddedArrayLoader.GetInt32(134), nativeObject => HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Geometry.SpatialReference>(Marker178.zzu(NativeRuntime.GetBridge(), nativeObject), nativeSR => cxk.tuy(nativeSR)));
+                return this.ExecuteWithRelatedResult<Alravex.eLiteMap.Geometry.SpatialReference>(EmbeddedArrayLoader.GetInt32(134), nativeObject => HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Geometry.SpatialReference>(Marker178.DataSourceGetSpatialReference(NativeRuntime.GetBridge(), nativeObject), nativeSR => cxk.Create(nativeSR)));
             }
         }
 
@@ -67,7 +67,7 @@ namespace Alravex.eLiteMap.Carto
             {
                 // SpatialReference is read twice here, each read being a separate native call; the
                 // raw extent is converted using it.
-                return this.ExecuteWithRelatedResult<Alravex.eLiteMap.Geometry.Envelope>(EmbeddedArrayLoader.GetInt32(134), nativeObject => cqd.tgj(Marker176.zzq(NativeRuntime.GetBridge(), nativeObject, SpatialReference), SpatialReference));
+                return this.ExecuteWithRelatedResult<Alravex.eLiteMap.Geometry.Envelope>(EmbeddedArrayLoader.GetInt32(134), nativeObject => cqd.ToEnvelope(Marker176.DataSourceGetExtent(NativeRuntime.GetBridge(), nativeObject, SpatialReference), SpatialReference));
             }
         }
     }

@@ -152,7 +152,7 @@ namespace Alravex.eLiteMap.Carto
     private Envelope GetDataSourceExtent(RefCountedNativeObject source)
     {
       // The extent is read and converted in this layer's spatial reference.
-      return cqd.tgj(NativeRuntime.Current.DataSourceGetExtent(source, SpatialReference), SpatialReference);
+      return cqd.ToEnvelope(NativeRuntime.Current.DataSourceGetExtent(source, SpatialReference), SpatialReference);
     }
 
     #endregion

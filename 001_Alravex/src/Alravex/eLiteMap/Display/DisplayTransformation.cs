@@ -48,7 +48,7 @@ namespace Alravex.eLiteMap.Display
 		private IntPtr selfHandle;
 
 		public DisplayTransformation(double dpi, Units units)
-			: this(fle.ywo(NativeRuntime.GetBridge(), dpi, (int)units))
+			: this(fle.CreateHandleFromDoubleInt(NativeRuntime.GetBridge(), dpi, (int)units))
 		{
 		}
 
@@ -57,7 +57,7 @@ namespace Alravex.eLiteMap.Display
 		/// table instead of being taken from spref.
 		/// </summary>
 		public DisplayTransformation(double dpi, SpatialReference spref)
-			: this(dpi, (Units)((spref != null) ? (int)flf.ywq(spref) : EmbeddedArrayLoader.GetInt32(0)))
+			: this(dpi, (Units)((spref != null) ? (int)flf.Units(spref) : EmbeddedArrayLoader.GetInt32(0)))
 		{
 			flg.yws(this, spref);
 		}
@@ -73,7 +73,7 @@ namespace Alravex.eLiteMap.Display
 		{
 			// The extent is brought into spref before it is applied.
 			ciw.sru(extent, spref, null);
-			fli.yww(this, extent);
+			fli.SetVisibleExtent(this, extent);
 		}
 
 		/// <summary>
@@ -86,7 +86,7 @@ namespace Alravex.eLiteMap.Display
 			// The handle must exist before registration, because registration hands it to the
 			// native side.
 			selfHandle = GcHandleAllocator.Allocate(this, callbackPointer, (GCHandleType)EmbeddedArrayLoader.GetInt32(0));
-			callbackRegistration = flj.ywy(NativeRuntime.GetBridge(), this, selfHandle);
+			callbackRegistration = flj.ReadHandleWithKey(NativeRuntime.GetBridge(), this, selfHandle);
 		}
 
 		internal static DisplayTransformation Create(IntPtr handle)
@@ -98,27 +98,27 @@ namespace Alravex.eLiteMap.Display
 		{
 			// Unregister before freeing the GC handle, so no event can arrive for a handle that is
 			// already gone.
-			flk.yxa(NativeRuntime.GetBridge(), handle, callbackRegistration);
+			flk.SetPairOfHandles(NativeRuntime.GetBridge(), handle, callbackRegistration);
 			GcHandleReleaser.Release(selfHandle);
 			return base.OnDestroy(handle);
 		}
 
 		public void SetPosition(Point point, double scale)
 		{
-			fll.yxc(NativeRuntime.GetBridge(), this, point.X, point.Y, scale);
+			fll.WriteVector3ToObject(NativeRuntime.GetBridge(), this, point.X, point.Y, scale);
 		}
 
 		public Point Position
 		{
 			get
 			{
-				return ddy.uia(flm.yxe(NativeRuntime.GetBridge(), this));
+				return ddy.FromArray(flm.ReadDoubleArrayFromObject(NativeRuntime.GetBridge(), this));
 			}
 			set
 			{
 				// Moving the position keeps the current scale; the Scale setter likewise keeps the
 				// current position.
-				flo.yxi(this, value, Scale);
+				flo.SetPosition(this, value, Scale);
 			}
 		}
 
@@ -126,21 +126,21 @@ namespace Alravex.eLiteMap.Display
 		{
 			// The extent is first brought into this transformation's coordinate system, then
 			// applied by its corners.
-			ciw.sru(extent, flp.yxk(this), null);
-			flq.yxm(NativeRuntime.GetBridge(), this, extent.XMin, extent.YMin, extent.XMax, extent.YMax);
+			ciw.sru(extent, flp.SpatialReference(this), null);
+			flq.WriteVector4ToObject(NativeRuntime.GetBridge(), this, extent.XMin, extent.YMin, extent.XMax, extent.YMax);
 		}
 
-		public Envelope FittedBounds => cqd.tgj(flr.yxo(NativeRuntime.GetBridge(), this), flp.yxk(this));
+		public Envelope FittedBounds => cqd.ToEnvelope(flr.ReadDoubleArray4FromObject(NativeRuntime.GetBridge(), this), flp.SpatialReference(this));
 
 		public Rect DeviceRect
 		{
 			get
 			{
-				return flt.yxs(fls.yxq(NativeRuntime.GetBridge(), this));
+				return flt.FromArray(fls.ReadIntArrayFromObject(NativeRuntime.GetBridge(), this));
 			}
 			set
 			{
-				flu.yxu(NativeRuntime.GetBridge(), this, value.XMin, value.YMin, value.XMax, value.YMax);
+				flu.WriteIntVector4ToObject(NativeRuntime.GetBridge(), this, value.XMin, value.YMin, value.XMax, value.YMax);
 			}
 		}
 
@@ -148,17 +148,17 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				IntPtr a = flv.yxw(NativeRuntime.GetBridge(), this);
+				IntPtr a = flv.ReadPointerFromObject(NativeRuntime.GetBridge(), this);
 				// A zero native pointer means no spatial reference is set, reported as null.
 				if (a == IntPtr.Zero)
 				{
 					return null;
 				}
-				return cxk.tuy(a);
+				return cxk.Create(a);
 			}
 			set
 			{
-				flw.yxy(NativeRuntime.GetBridge(), this, value);
+				flw.DisplayTransformationSetSpatialReference(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -166,39 +166,39 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return flx.yya(NativeRuntime.GetBridge(), this);
+				return flx.ReadScalarFromObject(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fly.yyc(NativeRuntime.GetBridge(), this, value);
+				fly.WriteScalarToObject(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
-		public bool UseReferenceScale => flz.yye(NativeRuntime.GetBridge(), this);
+		public bool UseReferenceScale => flz.ReadFlagFromObject(NativeRuntime.GetBridge(), this);
 
 		public double Scale
 		{
 			get
 			{
-				return fma.yyg(NativeRuntime.GetBridge(), this);
+				return fma.ReadMeasureFromObject(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				flo.yxi(this, Position, value);
+				flo.SetPosition(this, Position, value);
 			}
 		}
 
-		public double GeodesicScale => fmc.yyk(NativeRuntime.GetBridge(), this);
+		public double GeodesicScale => fmc.ReadLengthFromObject(NativeRuntime.GetBridge(), this);
 
 		public double Rotation
 		{
 			get
 			{
-				return fmd.yym(NativeRuntime.GetBridge(), this);
+				return fmd.ReadAngleFromObject(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fme.yyo(NativeRuntime.GetBridge(), this, value);
+				fme.WriteAngleToObject(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -210,54 +210,54 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return fla.ywg(NativeRuntime.GetBridge());
+				return fla.GetGlobalValue(NativeRuntime.GetBridge());
 			}
 			set
 			{
-				flb.ywi(NativeRuntime.GetBridge(), value);
+				flb.SetGlobalValue(NativeRuntime.GetBridge(), value);
 			}
 		}
 
 		public Point[] MapToDevice(Point[] points)
 		{
-			return egn.wni(fmf.yyq(NativeRuntime.GetBridge(), this, egl.wne(points)));
+			return egn.ToArray(fmf.TransformArrayOnObject(NativeRuntime.GetBridge(), this, egl.ToArray(points)));
 		}
 
 		public Envelope MapToDevice(Envelope envelope)
 		{
 			// The result carries no spatial reference, because device space has none.
-			return cqd.tgj(fmg.yys(NativeRuntime.GetBridge(), this, envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax), null);
+			return cqd.ToEnvelope(fmg.ReadRectFromObject(NativeRuntime.GetBridge(), this, envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax), null);
 		}
 
 		public double MapToDevice(double distance)
 		{
-			return fmh.yyu(NativeRuntime.GetBridge(), this, distance);
+			return fmh.ReadRatioFromObject(NativeRuntime.GetBridge(), this, distance);
 		}
 
 		public Point[] DeviceToMap(Point[] points)
 		{
-			return egn.wni(fmi.yyw(NativeRuntime.GetBridge(), this, egl.wne(points)));
+			return egn.ToArray(fmi.ApplyMatrixToObject(NativeRuntime.GetBridge(), this, egl.ToArray(points)));
 		}
 
 		public Envelope DeviceToMap(Envelope envelope)
 		{
-			return cqd.tgj(fmj.yyy(NativeRuntime.GetBridge(), this, envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax), null);
+			return cqd.ToEnvelope(fmj.ReadBoundsFromObject(NativeRuntime.GetBridge(), this, envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax), null);
 		}
 
 		public double DeviceToMap(double distance)
 		{
-			return fmk.yza(NativeRuntime.GetBridge(), this, distance);
+			return fmk.ReadOffsetFromObject(NativeRuntime.GetBridge(), this, distance);
 		}
 
 		public bool VerticalFlip
 		{
 			get
 			{
-				return fml.yzc(NativeRuntime.GetBridge(), this);
+				return fml.ReadEnabledFromObject(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fmm.yze(NativeRuntime.GetBridge(), this, value);
+				fmm.WriteEnabledToObject(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -292,7 +292,7 @@ namespace Alravex.eLiteMap.Display
 						OnDeviceFrameChangedHandler onDeviceFrameChangedHandler = displayTransformation.OnDeviceFrameChanged;
 						if (onDeviceFrameChangedHandler != null)
 						{
-							fmn.yzg(onDeviceFrameChangedHandler, displayTransformation);
+							fmn.Invoke(onDeviceFrameChangedHandler, displayTransformation);
 						}
 					}
 					break;
@@ -302,7 +302,7 @@ namespace Alravex.eLiteMap.Display
 						OnResolutionChangedHandler onResolutionChangedHandler = displayTransformation.OnResolutionChanged;
 						if (onResolutionChangedHandler != null)
 						{
-							fmo.yzi(onResolutionChangedHandler, displayTransformation);
+							fmo.Invoke(onResolutionChangedHandler, displayTransformation);
 						}
 					}
 					break;
@@ -312,7 +312,7 @@ namespace Alravex.eLiteMap.Display
 						OnRotationChangedHandler onRotationChangedHandler = displayTransformation.OnRotationChanged;
 						if (onRotationChangedHandler != null)
 						{
-							fmp.yzk(onRotationChangedHandler, displayTransformation);
+							fmp.Invoke(onRotationChangedHandler, displayTransformation);
 						}
 					}
 					break;
@@ -322,7 +322,7 @@ namespace Alravex.eLiteMap.Display
 						OnUnitsChangedHandler onUnitsChangedHandler = displayTransformation.OnUnitsChanged;
 						if (onUnitsChangedHandler != null)
 						{
-							fmq.yzm(onUnitsChangedHandler, displayTransformation);
+							fmq.Invoke(onUnitsChangedHandler, displayTransformation);
 						}
 					}
 					break;
@@ -332,7 +332,7 @@ namespace Alravex.eLiteMap.Display
 						OnVisibleBoundsChangedHandler onVisibleBoundsChangedHandler = displayTransformation.OnVisibleBoundsChanged;
 						if (onVisibleBoundsChangedHandler != null)
 						{
-							fmr.yzo(onVisibleBoundsChangedHandler, displayTransformation);
+							fmr.Invoke(onVisibleBoundsChangedHandler, displayTransformation);
 						}
 					}
 					break;

@@ -19,12 +19,12 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return new Color(fms.yzq(NativeRuntime.GetBridge(), this));
+				return new Color(fms.GetObjectCount(NativeRuntime.GetBridge(), this));
 			}
 			set
 			{
 				// The color crosses to the native side as its packed RGBA value.
-				fmt.yzs(NativeRuntime.GetBridge(), this, value.Rgba);
+				fmt.SetObjectCount(NativeRuntime.GetBridge(), this, value.Rgba);
 			}
 		}
 
@@ -32,11 +32,11 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return HandleExtensions.ToObject<Symbol>(fmu.yzu(NativeRuntime.GetBridge(), this));
+				return HandleExtensions.ToObject<Symbol>(fmu.GetObjectHandle(NativeRuntime.GetBridge(), this));
 			}
 			set
 			{
-				fmv.yzw(NativeRuntime.GetBridge(), this, value);
+				fmv.FillSymbolSetOutlineSymbol(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 	}

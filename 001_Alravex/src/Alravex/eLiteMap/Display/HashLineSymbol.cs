@@ -10,7 +10,7 @@ namespace Alravex.eLiteMap.Display
 	public class HashLineSymbol : CartographicLineSymbol, IAlongLineSizeBehavior
 	{
 		public HashLineSymbol()
-			: base(fmw.yzy(NativeRuntime.GetBridge()))
+			: base(fmw.GetIntPtrNoArg8(NativeRuntime.GetBridge()))
 		{
 		}
 
@@ -23,11 +23,11 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return HandleExtensions.ToObject<Symbol>(fmx.zaa(NativeRuntime.GetBridge(), this));
+				return HandleExtensions.ToObject<Symbol>(fmx.GetIntPtrValue7(NativeRuntime.GetBridge(), this));
 			}
 			set
 			{
-				fmy.zac(NativeRuntime.GetBridge(), this, value);
+				fmy.HashLineSymbolSetHashSymbol(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -35,11 +35,11 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return fmz.zae(NativeRuntime.GetBridge(), this);
+				return fmz.GetDoubleValue8(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fna.zag(NativeRuntime.GetBridge(), this, value);
+				fna.SetDoubleValue7(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -47,11 +47,11 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return fnb.zai(NativeRuntime.GetBridge(), this);
+				return fnb.GetDoubleValue9(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fnc.zak(NativeRuntime.GetBridge(), this, value);
+				fnc.SetDoubleValue8(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 
@@ -63,11 +63,11 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return (AlongLineSizeBehavior)fnd.zam(NativeRuntime.GetBridge(), this);
+				return (AlongLineSizeBehavior)fnd.GetIntValue8(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fne.zao(NativeRuntime.GetBridge(), this, (int)value);
+				fne.SetIntValue7(NativeRuntime.GetBridge(), this, (int)value);
 			}
 		}
 
@@ -77,7 +77,7 @@ namespace Alravex.eLiteMap.Display
 			{
 				// Unlike the sibling accessors, MinSize goes through helpers that take only this
 				// instance, not the runtime.
-				return fnf.zaq(this);
+				return fnf.Width(this);
 			}
 			set
 			{
@@ -89,11 +89,11 @@ namespace Alravex.eLiteMap.Display
 		{
 			get
 			{
-				return fnh.zau(NativeRuntime.GetBridge(), this);
+				return fnh.GetDoubleValue10(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fni.zaw(NativeRuntime.GetBridge(), this, value);
+				fni.SetDoubleValue9(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 	}

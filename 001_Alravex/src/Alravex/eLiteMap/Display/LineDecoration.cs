@@ -21,43 +21,43 @@ namespace Alravex.eLiteMap.Display
 		/// </summary>
 		public double[] GetDecorationPositions(int idx)
 		{
-			return fnj.zay(NativeRuntime.GetBridge(), this, idx);
+			return fnj.GetDoubleArrayAt1(NativeRuntime.GetBridge(), this, idx);
 		}
 
 		public void SetDecorationPositions(int idx, double[] positions)
 		{
-			fnk.zba(NativeRuntime.GetBridge(), this, idx, positions);
+			fnk.SetDoubleArrayAt1(NativeRuntime.GetBridge(), this, idx, positions);
 		}
 
 		public bool GetFlipFirst(int idx)
 		{
-			return fnl.zbc(NativeRuntime.GetBridge(), this, idx);
+			return fnl.GetBoolAt1(NativeRuntime.GetBridge(), this, idx);
 		}
 
 		public void SetFlipFirst(int idx, bool value)
 		{
-			fnm.zbe(NativeRuntime.GetBridge(), this, idx, value);
+			fnm.SetBoolAt1(NativeRuntime.GetBridge(), this, idx, value);
 		}
 
 		public bool GetFlipAll(int idx)
 		{
-			return fnn.zbg(NativeRuntime.GetBridge(), this, idx);
+			return fnn.GetBoolAt2(NativeRuntime.GetBridge(), this, idx);
 		}
 
 		public void SetFlipAll(int idx, bool value)
 		{
-			fno.zbi(NativeRuntime.GetBridge(), this, idx, value);
+			fno.SetBoolAt2(NativeRuntime.GetBridge(), this, idx, value);
 		}
 
 		public bool PerFeature
 		{
 			get
 			{
-				return fnp.zbk(NativeRuntime.GetBridge(), this);
+				return fnp.GetBoolValue5(NativeRuntime.GetBridge(), this);
 			}
 			set
 			{
-				fnq.zbm(NativeRuntime.GetBridge(), this, value);
+				fnq.SetBoolValue6(NativeRuntime.GetBridge(), this, value);
 			}
 		}
 	}

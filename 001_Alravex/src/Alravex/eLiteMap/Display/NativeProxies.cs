@@ -9,144 +9,144 @@ namespace Alravex.eLiteMap.Display
     // constructor (dpi, units) to the vertical flip, in the order of the members of the class.
     internal static class fle
     {
-        internal static IntPtr ywo(NativeEngineBridge bridge, double dpi, int units) => bridge.CreateHandleFromDoubleInt(dpi, units);
+        internal static IntPtr CreateHandleFromDoubleInt(NativeEngineBridge bridge, double dpi, int units) => bridge.CreateHandleFromDoubleInt(dpi, units);
     }
 
     internal static class fll
     {
-        internal static void yxc(NativeEngineBridge bridge, NativeObject target, double x, double y, double scale) => bridge.WriteVector3ToObject(target, x, y, scale);
+        internal static void WriteVector3ToObject(NativeEngineBridge bridge, NativeObject target, double x, double y, double scale) => bridge.WriteVector3ToObject(target, x, y, scale);
     }
 
     internal static class flm
     {
-        internal static double[] yxe(NativeEngineBridge bridge, NativeObject target) => bridge.ReadDoubleArrayFromObject(target);
+        internal static double[] ReadDoubleArrayFromObject(NativeEngineBridge bridge, NativeObject target) => bridge.ReadDoubleArrayFromObject(target);
     }
 
     internal static class flq
     {
-        internal static void yxm(NativeEngineBridge bridge, NativeObject target, double xMin, double yMin, double xMax, double yMax) => bridge.WriteVector4ToObject(target, xMin, yMin, xMax, yMax);
+        internal static void WriteVector4ToObject(NativeEngineBridge bridge, NativeObject target, double xMin, double yMin, double xMax, double yMax) => bridge.WriteVector4ToObject(target, xMin, yMin, xMax, yMax);
     }
 
     internal static class flr
     {
-        internal static double[] yxo(NativeEngineBridge bridge, NativeObject target) => bridge.ReadDoubleArray4FromObject(target);
+        internal static double[] ReadDoubleArray4FromObject(NativeEngineBridge bridge, NativeObject target) => bridge.ReadDoubleArray4FromObject(target);
     }
 
     internal static class flu
     {
-        internal static void yxu(NativeEngineBridge bridge, NativeObject target, int xMin, int yMin, int xMax, int yMax) => bridge.WriteIntVector4ToObject(target, xMin, yMin, xMax, yMax);
+        internal static void WriteIntVector4ToObject(NativeEngineBridge bridge, NativeObject target, int xMin, int yMin, int xMax, int yMax) => bridge.WriteIntVector4ToObject(target, xMin, yMin, xMax, yMax);
     }
 
     internal static class fls
     {
-        internal static int[] yxq(NativeEngineBridge bridge, NativeObject target) => bridge.ReadIntArrayFromObject(target);
+        internal static int[] ReadIntArrayFromObject(NativeEngineBridge bridge, NativeObject target) => bridge.ReadIntArrayFromObject(target);
     }
 
     internal static class fly
     {
-        internal static void yyc(NativeEngineBridge bridge, NativeObject target, double value) => bridge.WriteScalarToObject(target, value);
+        internal static void WriteScalarToObject(NativeEngineBridge bridge, NativeObject target, double value) => bridge.WriteScalarToObject(target, value);
     }
 
     internal static class flx
     {
-        internal static double yya(NativeEngineBridge bridge, NativeObject target) => bridge.ReadScalarFromObject(target);
+        internal static double ReadScalarFromObject(NativeEngineBridge bridge, NativeObject target) => bridge.ReadScalarFromObject(target);
     }
 
     internal static class flz
     {
-        internal static bool yye(NativeEngineBridge bridge, NativeObject target) => bridge.ReadFlagFromObject(target);
+        internal static bool ReadFlagFromObject(NativeEngineBridge bridge, NativeObject target) => bridge.ReadFlagFromObject(target);
     }
 
     internal static class fma
     {
-        internal static double yyg(NativeEngineBridge bridge, NativeObject target) => bridge.ReadMeasureFromObject(target);
+        internal static double ReadMeasureFromObject(NativeEngineBridge bridge, NativeObject target) => bridge.ReadMeasureFromObject(target);
     }
 
     internal static class fmc
     {
-        internal static double yyk(NativeEngineBridge bridge, NativeObject target) => bridge.ReadLengthFromObject(target);
+        internal static double ReadLengthFromObject(NativeEngineBridge bridge, NativeObject target) => bridge.ReadLengthFromObject(target);
     }
 
     internal static class fmd
     {
-        internal static double yym(NativeEngineBridge bridge, NativeObject target) => bridge.ReadAngleFromObject(target);
+        internal static double ReadAngleFromObject(NativeEngineBridge bridge, NativeObject target) => bridge.ReadAngleFromObject(target);
     }
 
     internal static class fme
     {
-        internal static void yyo(NativeEngineBridge bridge, NativeObject target, double value) => bridge.WriteAngleToObject(target, value);
+        internal static void WriteAngleToObject(NativeEngineBridge bridge, NativeObject target, double value) => bridge.WriteAngleToObject(target, value);
     }
 
     internal static class flv
     {
-        internal static IntPtr yxw(NativeEngineBridge bridge, NativeObject target) => bridge.ReadPointerFromObject(target);
+        internal static IntPtr ReadPointerFromObject(NativeEngineBridge bridge, NativeObject target) => bridge.ReadPointerFromObject(target);
     }
 
     internal static class fmf
     {
-        internal static double[] yyq(NativeEngineBridge bridge, NativeObject target, double[] points) => bridge.TransformArrayOnObject(target, points);
+        internal static double[] TransformArrayOnObject(NativeEngineBridge bridge, NativeObject target, double[] points) => bridge.TransformArrayOnObject(target, points);
     }
 
     internal static class fmi
     {
-        internal static double[] yyw(NativeEngineBridge bridge, NativeObject target, double[] points) => bridge.ApplyMatrixToObject(target, points);
+        internal static double[] ApplyMatrixToObject(NativeEngineBridge bridge, NativeObject target, double[] points) => bridge.ApplyMatrixToObject(target, points);
     }
 
     internal static class fmg
     {
-        internal static double[] yys(NativeEngineBridge bridge, NativeObject target, double xMin, double yMin, double xMax, double yMax) => bridge.ReadRectFromObject(target, xMin, yMin, xMax, yMax);
+        internal static double[] ReadRectFromObject(NativeEngineBridge bridge, NativeObject target, double xMin, double yMin, double xMax, double yMax) => bridge.ReadRectFromObject(target, xMin, yMin, xMax, yMax);
     }
 
     internal static class fmj
     {
-        internal static double[] yyy(NativeEngineBridge bridge, NativeObject target, double xMin, double yMin, double xMax, double yMax) => bridge.ReadBoundsFromObject(target, xMin, yMin, xMax, yMax);
+        internal static double[] ReadBoundsFromObject(NativeEngineBridge bridge, NativeObject target, double xMin, double yMin, double xMax, double yMax) => bridge.ReadBoundsFromObject(target, xMin, yMin, xMax, yMax);
     }
 
     internal static class fmh
     {
-        internal static double yyu(NativeEngineBridge bridge, NativeObject target, double distance) => bridge.ReadRatioFromObject(target, distance);
+        internal static double ReadRatioFromObject(NativeEngineBridge bridge, NativeObject target, double distance) => bridge.ReadRatioFromObject(target, distance);
     }
 
     internal static class fmk
     {
-        internal static double yza(NativeEngineBridge bridge, NativeObject target, double distance) => bridge.ReadOffsetFromObject(target, distance);
+        internal static double ReadOffsetFromObject(NativeEngineBridge bridge, NativeObject target, double distance) => bridge.ReadOffsetFromObject(target, distance);
     }
 
     internal static class flj
     {
-        internal static IntPtr ywy(NativeEngineBridge bridge, NativeObject target, IntPtr handle) => bridge.ReadHandleWithKey(target, handle);
+        internal static IntPtr ReadHandleWithKey(NativeEngineBridge bridge, NativeObject target, IntPtr handle) => bridge.ReadHandleWithKey(target, handle);
     }
 
     internal static class flk
     {
-        internal static void yxa(NativeEngineBridge bridge, IntPtr handle, IntPtr registration) => bridge.SetPairOfHandles(handle, registration);
+        internal static void SetPairOfHandles(NativeEngineBridge bridge, IntPtr handle, IntPtr registration) => bridge.SetPairOfHandles(handle, registration);
     }
 
     internal static class fml
     {
-        internal static bool yzc(NativeEngineBridge bridge, NativeObject target) => bridge.ReadEnabledFromObject(target);
+        internal static bool ReadEnabledFromObject(NativeEngineBridge bridge, NativeObject target) => bridge.ReadEnabledFromObject(target);
     }
 
     internal static class fmm
     {
-        internal static void yze(NativeEngineBridge bridge, NativeObject target, bool value) => bridge.WriteEnabledToObject(target, value);
+        internal static void WriteEnabledToObject(NativeEngineBridge bridge, NativeObject target, bool value) => bridge.WriteEnabledToObject(target, value);
     }
 
     // Resolution is the engine-wide DPI that DisplayProperties.Dpi reads and writes.
     internal static class fla
     {
-        internal static double ywg(NativeEngineBridge bridge) => bridge.GetGlobalValue();
+        internal static double GetGlobalValue(NativeEngineBridge bridge) => bridge.GetGlobalValue();
     }
 
     internal static class flb
     {
-        internal static void ywi(NativeEngineBridge bridge, double value) => bridge.SetGlobalValue(value);
+        internal static void SetGlobalValue(NativeEngineBridge bridge, double value) => bridge.SetGlobalValue(value);
     }
 
     // The managed members of DisplayTransformation and its neighbours under the names the class calls them by.
     internal static class flf
     {
-        internal static Units ywq(SpatialReference spref) => spref.Units;
+        internal static Units Units(SpatialReference spref) => spref.Units;
     }
 
     internal static class flg
@@ -161,47 +161,47 @@ namespace Alravex.eLiteMap.Display
 
     internal static class fli
     {
-        internal static void yww(DisplayTransformation transformation, Envelope extent) => transformation.SetVisibleExtent(extent);
+        internal static void SetVisibleExtent(DisplayTransformation transformation, Envelope extent) => transformation.SetVisibleExtent(extent);
     }
 
     internal static class flo
     {
-        internal static void yxi(DisplayTransformation transformation, Point position, double scale) => transformation.SetPosition(position, scale);
+        internal static void SetPosition(DisplayTransformation transformation, Point position, double scale) => transformation.SetPosition(position, scale);
     }
 
     internal static class flp
     {
-        internal static SpatialReference yxk(DisplayTransformation transformation) => transformation.SpatialReference;
+        internal static SpatialReference SpatialReference(DisplayTransformation transformation) => transformation.SpatialReference;
     }
 
     internal static class flt
     {
-        internal static Drawing.Rect yxs(int[] rect) => Drawing.Rect.FromArray(rect);
+        internal static Drawing.Rect FromArray(int[] rect) => Drawing.Rect.FromArray(rect);
     }
 
     internal static class fmn
     {
-        internal static void yzg(DisplayTransformation.OnDeviceFrameChangedHandler handler, DisplayTransformation sender) => handler(sender);
+        internal static void Invoke(DisplayTransformation.OnDeviceFrameChangedHandler handler, DisplayTransformation sender) => handler(sender);
     }
 
     internal static class fmo
     {
-        internal static void yzi(DisplayTransformation.OnResolutionChangedHandler handler, DisplayTransformation sender) => handler(sender);
+        internal static void Invoke(DisplayTransformation.OnResolutionChangedHandler handler, DisplayTransformation sender) => handler(sender);
     }
 
     internal static class fmp
     {
-        internal static void yzk(DisplayTransformation.OnRotationChangedHandler handler, DisplayTransformation sender) => handler(sender);
+        internal static void Invoke(DisplayTransformation.OnRotationChangedHandler handler, DisplayTransformation sender) => handler(sender);
     }
 
     internal static class fmq
     {
-        internal static void yzm(DisplayTransformation.OnUnitsChangedHandler handler, DisplayTransformation sender) => handler(sender);
+        internal static void Invoke(DisplayTransformation.OnUnitsChangedHandler handler, DisplayTransformation sender) => handler(sender);
     }
 
     internal static class fmr
     {
-        internal static void yzo(DisplayTransformation.OnVisibleBoundsChangedHandler handler, DisplayTransformation sender) => handler(sender);
+        internal static void Invoke(DisplayTransformation.OnVisibleBoundsChangedHandler handler, DisplayTransformation sender) => handler(sender);
     }
 
     /// <summary>
@@ -225,125 +225,125 @@ namespace Alravex.eLiteMap.Display
     /// </summary>
     internal static class egl
     {
-        internal static double[] wne(Point[] points) => points.SelectMany(p => new[] { p.X, p.Y }).ToArray();
+        internal static double[] ToArray(Point[] points) => points.SelectMany(p => new[] { p.X, p.Y }).ToArray();
     }
 
     internal static class egn
     {
-        internal static Point[] wni(double[] coordinates) => Enumerable.Range(0, coordinates.Length / 2).Select(i => new Point(coordinates[2 * i], coordinates[2 * i + 1])).ToArray();
+        internal static Point[] ToArray(double[] coordinates) => Enumerable.Range(0, coordinates.Length / 2).Select(i => new Point(coordinates[2 * i], coordinates[2 * i + 1])).ToArray();
     }
 
     // FillSymbol: the engine entries in NativeEngineBridge.8.cs lines 174-205, the run of wrappers whose shapes follow the members there in order.
     internal static class fms
     {
-        internal static int yzq(NativeEngineBridge bridge, NativeObject target) => bridge.GetObjectCount(target);
+        internal static int GetObjectCount(NativeEngineBridge bridge, NativeObject target) => bridge.GetObjectCount(target);
     }
 
     internal static class fmt
     {
-        internal static void yzs(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetObjectCount(target, value);
+        internal static void SetObjectCount(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetObjectCount(target, value);
     }
 
     internal static class fmu
     {
-        internal static IntPtr yzu(NativeEngineBridge bridge, NativeObject target) => bridge.GetObjectHandle(target);
+        internal static IntPtr GetObjectHandle(NativeEngineBridge bridge, NativeObject target) => bridge.GetObjectHandle(target);
     }
 
     internal static class fmv
     {
-        internal static void yzw(NativeEngineBridge bridge, NativeObject target, NativeObject symbol) => bridge.FillSymbolSetOutlineSymbol(target, symbol);
+        internal static void FillSymbolSetOutlineSymbol(NativeEngineBridge bridge, NativeObject target, NativeObject symbol) => bridge.FillSymbolSetOutlineSymbol(target, symbol);
     }
 
     // HashLineSymbol: the engine entries in Engine.LiteMap.cs lines 766-866, the run of wrappers whose shapes follow the members there in order.
     internal static class fmw
     {
-        internal static IntPtr yzy(NativeEngineBridge bridge) => bridge.GetIntPtrNoArg8();
+        internal static IntPtr GetIntPtrNoArg8(NativeEngineBridge bridge) => bridge.GetIntPtrNoArg8();
     }
 
     internal static class fmx
     {
-        internal static IntPtr zaa(NativeEngineBridge bridge, NativeObject target) => bridge.GetIntPtrValue7(target);
+        internal static IntPtr GetIntPtrValue7(NativeEngineBridge bridge, NativeObject target) => bridge.GetIntPtrValue7(target);
     }
 
     internal static class fmz
     {
-        internal static double zae(NativeEngineBridge bridge, NativeObject target) => bridge.GetDoubleValue8(target);
+        internal static double GetDoubleValue8(NativeEngineBridge bridge, NativeObject target) => bridge.GetDoubleValue8(target);
     }
 
     internal static class fna
     {
-        internal static void zag(NativeEngineBridge bridge, NativeObject target, double value) => bridge.SetDoubleValue7(target, value);
+        internal static void SetDoubleValue7(NativeEngineBridge bridge, NativeObject target, double value) => bridge.SetDoubleValue7(target, value);
     }
 
     internal static class fnb
     {
-        internal static double zai(NativeEngineBridge bridge, NativeObject target) => bridge.GetDoubleValue9(target);
+        internal static double GetDoubleValue9(NativeEngineBridge bridge, NativeObject target) => bridge.GetDoubleValue9(target);
     }
 
     internal static class fnc
     {
-        internal static void zak(NativeEngineBridge bridge, NativeObject target, double value) => bridge.SetDoubleValue8(target, value);
+        internal static void SetDoubleValue8(NativeEngineBridge bridge, NativeObject target, double value) => bridge.SetDoubleValue8(target, value);
     }
 
     internal static class fnd
     {
-        internal static int zam(NativeEngineBridge bridge, NativeObject target) => bridge.GetIntValue8(target);
+        internal static int GetIntValue8(NativeEngineBridge bridge, NativeObject target) => bridge.GetIntValue8(target);
     }
 
     internal static class fne
     {
-        internal static void zao(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetIntValue7(target, value);
+        internal static void SetIntValue7(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetIntValue7(target, value);
     }
 
     internal static class fnh
     {
-        internal static double zau(NativeEngineBridge bridge, NativeObject target) => bridge.GetDoubleValue10(target);
+        internal static double GetDoubleValue10(NativeEngineBridge bridge, NativeObject target) => bridge.GetDoubleValue10(target);
     }
 
     internal static class fni
     {
-        internal static void zaw(NativeEngineBridge bridge, NativeObject target, double value) => bridge.SetDoubleValue9(target, value);
+        internal static void SetDoubleValue9(NativeEngineBridge bridge, NativeObject target, double value) => bridge.SetDoubleValue9(target, value);
     }
 
     // LineDecoration: the engine entries in Engine.LiteMap.cs lines 1279-1369, the run of wrappers whose shapes follow the members there in order.
     internal static class fnj
     {
-        internal static double[] zay(NativeEngineBridge bridge, NativeObject target, int index) => bridge.GetDoubleArrayAt1(target, index);
+        internal static double[] GetDoubleArrayAt1(NativeEngineBridge bridge, NativeObject target, int index) => bridge.GetDoubleArrayAt1(target, index);
     }
 
     internal static class fnk
     {
-        internal static void zba(NativeEngineBridge bridge, NativeObject target, int index, double[] values) => bridge.SetDoubleArrayAt1(target, index, values);
+        internal static void SetDoubleArrayAt1(NativeEngineBridge bridge, NativeObject target, int index, double[] values) => bridge.SetDoubleArrayAt1(target, index, values);
     }
 
     internal static class fnl
     {
-        internal static bool zbc(NativeEngineBridge bridge, NativeObject target, int index) => bridge.GetBoolAt1(target, index);
+        internal static bool GetBoolAt1(NativeEngineBridge bridge, NativeObject target, int index) => bridge.GetBoolAt1(target, index);
     }
 
     internal static class fnm
     {
-        internal static void zbe(NativeEngineBridge bridge, NativeObject target, int index, bool value) => bridge.SetBoolAt1(target, index, value);
+        internal static void SetBoolAt1(NativeEngineBridge bridge, NativeObject target, int index, bool value) => bridge.SetBoolAt1(target, index, value);
     }
 
     internal static class fnn
     {
-        internal static bool zbg(NativeEngineBridge bridge, NativeObject target, int index) => bridge.GetBoolAt2(target, index);
+        internal static bool GetBoolAt2(NativeEngineBridge bridge, NativeObject target, int index) => bridge.GetBoolAt2(target, index);
     }
 
     internal static class fno
     {
-        internal static void zbi(NativeEngineBridge bridge, NativeObject target, int index, bool value) => bridge.SetBoolAt2(target, index, value);
+        internal static void SetBoolAt2(NativeEngineBridge bridge, NativeObject target, int index, bool value) => bridge.SetBoolAt2(target, index, value);
     }
 
     internal static class fnp
     {
-        internal static bool zbk(NativeEngineBridge bridge, NativeObject target) => bridge.GetBoolValue5(target);
+        internal static bool GetBoolValue5(NativeEngineBridge bridge, NativeObject target) => bridge.GetBoolValue5(target);
     }
 
     internal static class fnq
     {
-        internal static void zbm(NativeEngineBridge bridge, NativeObject target, bool value) => bridge.SetBoolValue6(target, value);
+        internal static void SetBoolValue6(NativeEngineBridge bridge, NativeObject target, bool value) => bridge.SetBoolValue6(target, value);
     }
 
     // LineFillSymbol: the engine entries in Engine.LiteMap.cs lines 1159-1259, the run of wrappers whose shapes follow the members there in order.
@@ -1032,7 +1032,7 @@ namespace Alravex.eLiteMap.Display
     // Entries that no wrapper of the other slices has the shape of (NativeEngineBridge.Display.cs).
     internal static class fmy
     {
-        internal static void zac(NativeEngineBridge bridge, NativeObject target, NativeObject symbol) => bridge.HashLineSymbolSetHashSymbol(target, symbol);
+        internal static void HashLineSymbolSetHashSymbol(NativeEngineBridge bridge, NativeObject target, NativeObject symbol) => bridge.HashLineSymbolSetHashSymbol(target, symbol);
     }
 
     internal static class LineFillSymbolSetLineSymbol
@@ -1072,7 +1072,7 @@ namespace Alravex.eLiteMap.Display
 
     internal static class flw
     {
-        internal static void yxy(NativeEngineBridge bridge, NativeObject target, NativeObject value) => bridge.DisplayTransformationSetSpatialReference(target, value);
+        internal static void DisplayTransformationSetSpatialReference(NativeEngineBridge bridge, NativeObject target, NativeObject value) => bridge.DisplayTransformationSetSpatialReference(target, value);
     }
 
     internal static class SymbolDraw
@@ -1151,7 +1151,7 @@ namespace Alravex.eLiteMap.Display
 
     internal static class fnf
     {
-        internal static double zaq(LineSymbol symbol) => symbol.Width;
+        internal static double Width(LineSymbol symbol) => symbol.Width;
     }
 
     internal static class fng

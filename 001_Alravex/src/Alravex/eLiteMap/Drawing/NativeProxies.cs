@@ -10,8 +10,6 @@ internal static partial class BitmapFactory
     public static Bitmap FromHandle(IntPtr handle) => new Bitmap(handle);
 
     public static Bitmap Create(IntPtr handle) => new Bitmap(handle);
-
-    public static Bitmap ubu(IntPtr handle) => new Bitmap(handle);
 }
 
 /// <summary>

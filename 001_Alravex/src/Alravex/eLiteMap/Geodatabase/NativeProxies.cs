@@ -348,111 +348,111 @@ internal static class Cpp2Cs
 
 // Query filter (ih.cs): the filter slots of NativeEngineBridge.6.cs. The proxies that take no
 // bridge stand for members of the filter itself.
-internal static class euy { public static IntPtr xqc(NativeEngineBridge bridge) => bridge.GetPointerValue16(); }
-internal static class euz { public static IntPtr xqe(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetPointerValue17(filter); }
-internal static class eva { public static void xqg(NativeEngineBridge bridge, QueryFilter filter, string field) => bridge.QueryFilterAddField(filter, field); }
-internal static class evb { public static void xqi(QueryFilter filter, string field) => filter.AddField(field); }
-internal static class evc { public static string[] xqk(NativeEngineBridge bridge, QueryFilter filter) => bridge.QueryFilterGetFields(filter); }
-internal static class evd { public static void xqm(QueryFilter filter) => filter.ClearFields(); }
-internal static class eve { public static void xqo(NativeEngineBridge bridge, QueryFilter filter) => bridge.QueryFilterClearFields(filter); }
-internal static class evf { public static void xqq(NativeEngineBridge bridge, QueryFilter filter, long oid) => bridge.QueryFilterAddOID(filter, oid); }
-internal static class evg { public static void xqs(QueryFilter filter, long oid) => filter.AddOID(oid); }
-internal static class evh { public static void xqu(NativeEngineBridge bridge, QueryFilter filter) => bridge.QueryFilterClearOIDs(filter); }
-internal static class evi { public static long[] xqw(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetObjectIds(filter); }  // the object id slots of NativeEngineBridge.8.cs; GetLongArrayValue is the DisplayTable's
-internal static class evj { public static void xqy(NativeEngineBridge bridge, QueryFilter filter, long[] oids) => bridge.SetObjectIds(filter, oids); }  // as above
-internal static class evk { public static void xra(NativeEngineBridge bridge, QueryFilter filter, string value) => bridge.SetStringValue5(filter, value); }
-internal static class evl { public static string xrc(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetStringValue5(filter); }
-internal static class evm { public static void xre(NativeEngineBridge bridge, QueryFilter filter, string value) => bridge.SetStringValue6(filter, value); }
-internal static class evn { public static string xrg(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetStringValue6(filter); }
-internal static class evo { public static string xri(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetStringValue7(filter); }
-internal static class evp { public static void xrk(NativeEngineBridge bridge, QueryFilter filter, string value) => bridge.SetStringValue7(filter, value); }
-internal static class evq { public static IntPtr xrm(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetPointerValue21(filter); }
-internal static class evr { public static SpatialReference xro(IntPtr handle) => HandleExtensions.ToObject<SpatialReference>(handle); }
+internal static class euy { public static IntPtr GetPointerValue16(NativeEngineBridge bridge) => bridge.GetPointerValue16(); }
+internal static class euz { public static IntPtr GetPointerValue17(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetPointerValue17(filter); }
+internal static class eva { public static void QueryFilterAddField(NativeEngineBridge bridge, QueryFilter filter, string field) => bridge.QueryFilterAddField(filter, field); }
+internal static class evb { public static void AddField(QueryFilter filter, string field) => filter.AddField(field); }
+internal static class evc { public static string[] QueryFilterGetFields(NativeEngineBridge bridge, QueryFilter filter) => bridge.QueryFilterGetFields(filter); }
+internal static class evd { public static void ClearFields(QueryFilter filter) => filter.ClearFields(); }
+internal static class eve { public static void QueryFilterClearFields(NativeEngineBridge bridge, QueryFilter filter) => bridge.QueryFilterClearFields(filter); }
+internal static class evf { public static void QueryFilterAddOID(NativeEngineBridge bridge, QueryFilter filter, long oid) => bridge.QueryFilterAddOID(filter, oid); }
+internal static class evg { public static void AddOID(QueryFilter filter, long oid) => filter.AddOID(oid); }
+internal static class evh { public static void QueryFilterClearOIDs(NativeEngineBridge bridge, QueryFilter filter) => bridge.QueryFilterClearOIDs(filter); }
+internal static class evi { public static long[] GetObjectIds(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetObjectIds(filter); }  // the object id slots of NativeEngineBridge.8.cs; GetLongArrayValue is the DisplayTable's
+internal static class evj { public static void SetObjectIds(NativeEngineBridge bridge, QueryFilter filter, long[] oids) => bridge.SetObjectIds(filter, oids); }  // as above
+internal static class evk { public static void SetStringValue5(NativeEngineBridge bridge, QueryFilter filter, string value) => bridge.SetStringValue5(filter, value); }
+internal static class evl { public static string GetStringValue5(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetStringValue5(filter); }
+internal static class evm { public static void SetStringValue6(NativeEngineBridge bridge, QueryFilter filter, string value) => bridge.SetStringValue6(filter, value); }
+internal static class evn { public static string GetStringValue6(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetStringValue6(filter); }
+internal static class evo { public static string GetStringValue7(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetStringValue7(filter); }
+internal static class evp { public static void SetStringValue7(NativeEngineBridge bridge, QueryFilter filter, string value) => bridge.SetStringValue7(filter, value); }
+internal static class evq { public static IntPtr GetPointerValue21(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetPointerValue21(filter); }
+internal static class evr { public static SpatialReference ToObject(IntPtr handle) => HandleExtensions.ToObject<SpatialReference>(handle); }
 // The object slot of the filter block that takes a null value.
-internal static class evs { public static void xrq(NativeEngineBridge bridge, QueryFilter filter, SpatialReference value) => bridge.SetObjectReference2(filter, value); }
-internal static class evt { public static string xrs(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetStringValue8(filter); }
-internal static class evu { public static void xru(NativeEngineBridge bridge, QueryFilter filter, string value) => bridge.SetStringValue8(filter, value); }
-internal static class evv { public static IntPtr xrw(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetPointerValue22(filter); }
-internal static class evw { public static long xry(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetLongValue(filter); }
-internal static class evx { public static void xsa(NativeEngineBridge bridge, QueryFilter filter, long value) => bridge.SetLongValue(filter, value); }
-internal static class evy { public static long xsc(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetLongValue2(filter); }
-internal static class evz { public static void xse(NativeEngineBridge bridge, QueryFilter filter, long value) => bridge.SetLongValue2(filter, value); }
-internal static class ewa { public static string[] xsg(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetStringArrayValue(filter); }
-internal static class ewb { public static void xsi(NativeEngineBridge bridge, QueryFilter filter, string[] value) => bridge.SetStringArrayValue(filter, value); }
-internal static class ewc { public static IReadOnlyCollection<QueryField> xsk(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetQueryFields(filter); }
-internal static class ewd { public static void xsm(NativeEngineBridge bridge, QueryFilter filter, IReadOnlyCollection<QueryField> value) => bridge.SetQueryFields(filter, value); }
-internal static class ewe { public static IntPtr xso(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetPointerValue23(filter); }
-internal static class ewf { public static void xsq(NativeEngineBridge bridge, QueryFilter filter, SpatialReferenceContext value) => bridge.QueryFilterSetSpatialReferenceContext(filter, value); }
-internal static class ewg { public static bool xss(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetBoolValue42(filter); }
-internal static class ewh { public static void xsu(NativeEngineBridge bridge, QueryFilter filter, bool value) => bridge.SetBoolValue42(filter, value); }
-internal static class ewi { public static SpatialReference xsw(QueryFilter filter) => filter.OutputSpatialReference; }
-internal static class ewj { public static Alravex.eLiteMap.Geometry.Geometry xsy(SpatialFilter filter) => filter.Geometry; }
+internal static class evs { public static void SetObjectReference2(NativeEngineBridge bridge, QueryFilter filter, SpatialReference value) => bridge.SetObjectReference2(filter, value); }
+internal static class evt { public static string GetStringValue8(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetStringValue8(filter); }
+internal static class evu { public static void SetStringValue8(NativeEngineBridge bridge, QueryFilter filter, string value) => bridge.SetStringValue8(filter, value); }
+internal static class evv { public static IntPtr GetPointerValue22(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetPointerValue22(filter); }
+internal static class evw { public static long GetLongValue(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetLongValue(filter); }
+internal static class evx { public static void SetLongValue(NativeEngineBridge bridge, QueryFilter filter, long value) => bridge.SetLongValue(filter, value); }
+internal static class evy { public static long GetLongValue2(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetLongValue2(filter); }
+internal static class evz { public static void SetLongValue2(NativeEngineBridge bridge, QueryFilter filter, long value) => bridge.SetLongValue2(filter, value); }
+internal static class ewa { public static string[] GetStringArrayValue(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetStringArrayValue(filter); }
+internal static class ewb { public static void SetStringArrayValue(NativeEngineBridge bridge, QueryFilter filter, string[] value) => bridge.SetStringArrayValue(filter, value); }
+internal static class ewc { public static IReadOnlyCollection<QueryField> GetQueryFields(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetQueryFields(filter); }
+internal static class ewd { public static void SetQueryFields(NativeEngineBridge bridge, QueryFilter filter, IReadOnlyCollection<QueryField> value) => bridge.SetQueryFields(filter, value); }
+internal static class ewe { public static IntPtr GetPointerValue23(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetPointerValue23(filter); }
+internal static class ewf { public static void QueryFilterSetSpatialReferenceContext(NativeEngineBridge bridge, QueryFilter filter, SpatialReferenceContext value) => bridge.QueryFilterSetSpatialReferenceContext(filter, value); }
+internal static class ewg { public static bool GetBoolValue42(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetBoolValue42(filter); }
+internal static class ewh { public static void SetBoolValue42(NativeEngineBridge bridge, QueryFilter filter, bool value) => bridge.SetBoolValue42(filter, value); }
+internal static class ewi { public static SpatialReference OutputSpatialReference(QueryFilter filter) => filter.OutputSpatialReference; }
+internal static class ewj { public static Alravex.eLiteMap.Geometry.Geometry Geometry(SpatialFilter filter) => filter.Geometry; }
 internal static class cet { public static void sjn(SpatialFilter filter, Alravex.eLiteMap.Geometry.Geometry geometry) => filter.Geometry = geometry; }
-internal static class dxq { public static SpatialReferenceContext vvm(IntPtr handle) => new SpatialReferenceContext(handle); }
-internal static partial class ekl { public static QueryFilter wve(IntPtr handle) => new QueryFilter(handle); }
-internal static partial class eki { public static SpatialFilter wuy(IntPtr handle) => new SpatialFilter(handle); }
-internal static partial class ctd { public static string tmj(Field field) => field.Name; }
+internal static class dxq { public static SpatialReferenceContext Create(IntPtr handle) => new SpatialReferenceContext(handle); }
+internal static partial class ekl { public static QueryFilter Create(IntPtr handle) => new QueryFilter(handle); }
+internal static partial class eki { public static SpatialFilter Create(IntPtr handle) => new SpatialFilter(handle); }
+internal static partial class ctd { public static string Name(Field field) => field.Name; }
 
 // Spatial filter (SpatialFilter.cs): the filter slots at the head of NativeEngineBridge.5.cs.
-internal static class exr { public static IntPtr xvo(NativeEngineBridge bridge) => bridge.SpatialFilterCreate(); }
-internal static class ext { public static IntPtr xvs(NativeEngineBridge bridge, SpatialFilter filter) => bridge.GetHandle2(filter); }
+internal static class exr { public static IntPtr SpatialFilterCreate(NativeEngineBridge bridge) => bridge.SpatialFilterCreate(); }
+internal static class ext { public static IntPtr GetHandle2(NativeEngineBridge bridge, SpatialFilter filter) => bridge.GetHandle2(filter); }
 internal static class exu { public static void xvu(SpatialFilter filter, Alravex.eLiteMap.Geometry.Geometry geometry) => filter.Geometry = geometry; }
-internal static class exv { public static double[] xvw(NativeEngineBridge bridge, SpatialFilter filter) => bridge.SpatialFilterGetExtent(filter); }
-internal static class exw { public static int xvy(NativeEngineBridge bridge, SpatialFilter filter) => bridge.GetIndex3(filter); }
-internal static class exx { public static void xwa(NativeEngineBridge bridge, SpatialFilter filter, int value) => bridge.SetIndex3(filter, value); }
-internal static class exy { public static SpatialReferenceContext xwc(SpatialFilter filter) => filter.SpatialReferenceContext; }
-internal static class exz { public static void xwe(NativeEngineBridge bridge, SpatialFilter filter, Alravex.eLiteMap.Geometry.Geometry geometry) => bridge.SpatialFilterSetGeometry(filter, geometry); }
-internal static class css { public static void tln(NativeEngineBridge bridge, SpatialFilter filter, double xMin, double yMin, double xMax, double yMax) => bridge.SetRect(filter, xMin, yMin, xMax, yMax); }
-internal static class edr { public static GeometryType who(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.Type; }
-internal static class ces { public static Alravex.eLiteMap.Geometry.Geometry sjl(Envelope extent) => Alravex.eLiteMap.Geometry.Geometry.FromEnvelope(extent); }
-internal static class csp { public static Alravex.eLiteMap.Geometry.Geometry tlh(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.Clone(); }
-internal static class csr { public static void tll(Alravex.eLiteMap.Geometry.Geometry geometry, SpatialReference destination, SpatialReferenceContext context) => geometry.Project(destination, context); }
-internal static class ceu { public static Envelope sjp(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.Extent; }
-internal static partial class cqd { public static Envelope tgj(double[] extent, SpatialReference spatialReference) => extent.ToEnvelope(spatialReference); }
+internal static class exv { public static double[] SpatialFilterGetExtent(NativeEngineBridge bridge, SpatialFilter filter) => bridge.SpatialFilterGetExtent(filter); }
+internal static class exw { public static int GetIndex3(NativeEngineBridge bridge, SpatialFilter filter) => bridge.GetIndex3(filter); }
+internal static class exx { public static void SetIndex3(NativeEngineBridge bridge, SpatialFilter filter, int value) => bridge.SetIndex3(filter, value); }
+internal static class exy { public static SpatialReferenceContext SpatialReferenceContext(SpatialFilter filter) => filter.SpatialReferenceContext; }
+internal static class exz { public static void SpatialFilterSetGeometry(NativeEngineBridge bridge, SpatialFilter filter, Alravex.eLiteMap.Geometry.Geometry geometry) => bridge.SpatialFilterSetGeometry(filter, geometry); }
+internal static class css { public static void SetRect(NativeEngineBridge bridge, SpatialFilter filter, double xMin, double yMin, double xMax, double yMax) => bridge.SetRect(filter, xMin, yMin, xMax, yMax); }
+internal static class edr { public static GeometryType Type(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.Type; }
+internal static class ces { public static Alravex.eLiteMap.Geometry.Geometry FromEnvelope(Envelope extent) => Alravex.eLiteMap.Geometry.Geometry.FromEnvelope(extent); }
+internal static class csp { public static Alravex.eLiteMap.Geometry.Geometry Clone(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.Clone(); }
+internal static class csr { public static void Project(Alravex.eLiteMap.Geometry.Geometry geometry, SpatialReference destination, SpatialReferenceContext context) => geometry.Project(destination, context); }
+internal static class ceu { public static Envelope Extent(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.Extent; }
+internal static partial class cqd { public static Envelope ToEnvelope(double[] extent, SpatialReference spatialReference) => extent.ToEnvelope(spatialReference); }
 
 // Raster dataset (ih.cs): pixel formats, the dataset factories and the raster switches.
-internal static class elv { public static NativeHandles.FunctionPointerBuilder wxy() => new NativeHandles.FunctionPointerBuilder(); }
-internal static class epa { public static int xeg(PixelFormat format) => format.BandCount; }
-internal static class enz { public static int xce(PixelFormat format) => format.BitsPerBand; }
-internal static class eoc { public static BandType xck(PixelFormat format) => format.BandType; }
-internal static class eni { public static SpatialReference xaw(RasterDataset dataset) => dataset.SpatialReference; }
-internal static class ewm { public static double[] xte(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetExtent(dataset); }
-internal static class ewn { public static IntPtr xtg(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetSpatialReference(dataset); }
-internal static class ewo { public static int[] xti(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetPixelFormat(dataset); }
-internal static class ewp { public static PixelFormat xtk(int[] values) => PixelFormat.FromValues(values); }
-internal static class ewq { public static double[] xtm(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetResolution(dataset); }
-internal static partial class ddy { public static Point uia(double[] values) => Point.FromArray(values); }
-internal static class ewr { public static double xto(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetNoData(dataset); }
-internal static class ews { public static RasterFilter xtq() => new RasterFilter(); }
-internal static class ewu { public static double[] xtu(NativeEngineBridge bridge, RefCountedNativeObject filter) => bridge.RasterFilterGetExtent(filter); }
+internal static class elv { public static NativeHandles.FunctionPointerBuilder Create() => new NativeHandles.FunctionPointerBuilder(); }
+internal static class epa { public static int BandCount(PixelFormat format) => format.BandCount; }
+internal static class enz { public static int BitsPerBand(PixelFormat format) => format.BitsPerBand; }
+internal static class eoc { public static BandType BandType(PixelFormat format) => format.BandType; }
+internal static class eni { public static SpatialReference SpatialReference(RasterDataset dataset) => dataset.SpatialReference; }
+internal static class ewm { public static double[] RasterDatasetGetExtent(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetExtent(dataset); }
+internal static class ewn { public static IntPtr RasterDatasetGetSpatialReference(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetSpatialReference(dataset); }
+internal static class ewo { public static int[] RasterDatasetGetPixelFormat(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetPixelFormat(dataset); }
+internal static class ewp { public static PixelFormat FromValues(int[] values) => PixelFormat.FromValues(values); }
+internal static class ewq { public static double[] RasterDatasetGetResolution(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetResolution(dataset); }
+internal static partial class ddy { public static Point FromArray(double[] values) => Point.FromArray(values); }
+internal static class ewr { public static double RasterDatasetGetNoData(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetNoData(dataset); }
+internal static class ews { public static RasterFilter Create() => new RasterFilter(); }
+internal static class ewu { public static double[] RasterFilterGetExtent(NativeEngineBridge bridge, RefCountedNativeObject filter) => bridge.RasterFilterGetExtent(filter); }
 internal static class ewv { public static void xtw(RasterFilter filter, Envelope extent) => filter.Extent = extent; }
-internal static class eww { public static double xty(NativeEngineBridge bridge, RefCountedNativeObject filter) => bridge.RasterFilterGetResolution(filter); }
+internal static class eww { public static double RasterFilterGetResolution(NativeEngineBridge bridge, RefCountedNativeObject filter) => bridge.RasterFilterGetResolution(filter); }
 internal static class ewx { public static void xua(RasterFilter filter, double resolution) => filter.PrefferedResolution = resolution; }
-internal static class ewy { public static PixelBlockCursor xuc(RasterDataset dataset, RasterFilter filter) => dataset.Search(filter); }
-internal static class esu { public static IntPtr xlu(RefCountedNativeObject nativeObject, int count) => HandleAllocator.Allocate(nativeObject, count); }
-internal static partial class ewz { public static RasterDataset xue(IntPtr handle) => new RasterCatalog(handle); }
-internal static partial class exq { public static NativeRasterDataset xvm(IntPtr handle) => new NativeRasterDataset(handle); }
+internal static class ewy { public static PixelBlockCursor Search(RasterDataset dataset, RasterFilter filter) => dataset.Search(filter); }
+internal static class esu { public static IntPtr Allocate(RefCountedNativeObject nativeObject, int count) => HandleAllocator.Allocate(nativeObject, count); }
+internal static partial class ewz { public static RasterDataset Create(IntPtr handle) => new RasterCatalog(handle); }
+internal static partial class exq { public static NativeRasterDataset Create(IntPtr handle) => new NativeRasterDataset(handle); }
 internal static class els { public static void wxs(RasterDataset dataset, IntPtr handle) => dataset.Handle = handle; }
 internal static class exa
 {
-    public static IntPtr xug(NativeEngineBridge bridge, IntPtr handle, string name, Workspace workspace, double resX, double resY, double xMin, double yMin, double xMax, double yMax, int format, int width, int height, double noData, SpatialReference spatialReference)
+    public static IntPtr RasterDatasetCreate(NativeEngineBridge bridge, IntPtr handle, string name, Workspace workspace, double resX, double resY, double xMin, double yMin, double xMax, double yMax, int format, int width, int height, double noData, SpatialReference spatialReference)
         => bridge.RasterDatasetCreate(handle, name, workspace, resX, resY, xMin, yMin, xMax, yMax, format, width, height, noData, spatialReference);
 }
-internal static class cit { public static SpatialReference sro(Envelope extent) => extent.SpatialReference; }
-internal static class exb { public static bool xui(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetCanCreatePyramid(dataset); }
-internal static class exd { public static IntPtr xum(NativeEngineBridge bridge, RasterDataset dataset, RefCountedNativeHandle context, string pyramidDirectory) => bridge.RasterDatasetCreatePyramid(dataset, context, pyramidDirectory); }
-internal static class exe { public static RasterDataset xuo(IntPtr handle) => RasterDataset.FromHandle(handle); }
-internal static class exf { public static RasterDataset xuq(RasterDataset dataset, string pyramidDirectory, System.Threading.CancellationToken cancellationToken) => dataset.CreatePyramid(pyramidDirectory, cancellationToken); }
+internal static class cit { public static SpatialReference SpatialReference(Envelope extent) => extent.SpatialReference; }
+internal static class exb { public static bool RasterDatasetCanCreatePyramid(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetCanCreatePyramid(dataset); }
+internal static class exd { public static IntPtr RasterDatasetCreatePyramid(NativeEngineBridge bridge, RasterDataset dataset, RefCountedNativeHandle context, string pyramidDirectory) => bridge.RasterDatasetCreatePyramid(dataset, context, pyramidDirectory); }
+internal static class exe { public static RasterDataset FromHandle(IntPtr handle) => RasterDataset.FromHandle(handle); }
+internal static class exf { public static RasterDataset CreatePyramid(RasterDataset dataset, string pyramidDirectory, System.Threading.CancellationToken cancellationToken) => dataset.CreatePyramid(pyramidDirectory, cancellationToken); }
 internal static class exg
 {
-    public static IntPtr xus(NativeEngineBridge bridge, string path, string pyramidDirectory, double xMin, double yMin, double xMax, double yMax, SpatialReference spatialReference)
+    public static IntPtr RasterDatasetOpen(NativeEngineBridge bridge, string path, string pyramidDirectory, double xMin, double yMin, double xMax, double yMax, SpatialReference spatialReference)
         => bridge.RasterDatasetOpen(path, pyramidDirectory, xMin, yMin, xMax, yMax, spatialReference);
 }
-internal static class exh { public static bool xuu(NativeEngineBridge bridge) => bridge.RasterDatasetGetECWEnabled(); }
-internal static class exi { public static void xuw(NativeEngineBridge bridge, bool value) => bridge.RasterDatasetSetECWEnabled(value); }
-internal static class exj { public static string xuy(NativeEngineBridge bridge) => bridge.RasterDatasetGetECWLibraryPath(); }
-internal static class exk { public static void xva(NativeEngineBridge bridge, string value) => bridge.RasterDatasetSetECWLibraryPath(value); }
-internal static class exl { public static bool xvc(NativeEngineBridge bridge) => bridge.RasterDatasetGetMrSIDEnabled(); }
-internal static class exm { public static void xve(NativeEngineBridge bridge, bool value) => bridge.RasterDatasetSetMrSIDEnabled(value); }
-internal static class exn { public static string xvg(NativeEngineBridge bridge) => bridge.RasterDatasetGetMrSIDLibraryPath(); }
-internal static class exo { public static void xvi(NativeEngineBridge bridge, string value) => bridge.RasterDatasetSetMrSIDLibraryPath(value); }
+internal static class exh { public static bool RasterDatasetGetECWEnabled(NativeEngineBridge bridge) => bridge.RasterDatasetGetECWEnabled(); }
+internal static class exi { public static void RasterDatasetSetECWEnabled(NativeEngineBridge bridge, bool value) => bridge.RasterDatasetSetECWEnabled(value); }
+internal static class exj { public static string RasterDatasetGetECWLibraryPath(NativeEngineBridge bridge) => bridge.RasterDatasetGetECWLibraryPath(); }
+internal static class exk { public static void RasterDatasetSetECWLibraryPath(NativeEngineBridge bridge, string value) => bridge.RasterDatasetSetECWLibraryPath(value); }
+internal static class exl { public static bool RasterDatasetGetMrSIDEnabled(NativeEngineBridge bridge) => bridge.RasterDatasetGetMrSIDEnabled(); }
+internal static class exm { public static void RasterDatasetSetMrSIDEnabled(NativeEngineBridge bridge, bool value) => bridge.RasterDatasetSetMrSIDEnabled(value); }
+internal static class exn { public static string RasterDatasetGetMrSIDLibraryPath(NativeEngineBridge bridge) => bridge.RasterDatasetGetMrSIDLibraryPath(); }
+internal static class exo { public static void RasterDatasetSetMrSIDLibraryPath(NativeEngineBridge bridge, string value) => bridge.RasterDatasetSetMrSIDLibraryPath(value); }

@@ -18,7 +18,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// Creates a new instance of <see cref="SpatialFilter"/>.
         /// </summary>
         public SpatialFilter()
-            : this(exr.xvo(NativeRuntime.GetBridge()))
+            : this(exr.SpatialFilterCreate(NativeRuntime.GetBridge()))
         {
         }
 
@@ -52,25 +52,25 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             exu.xvu(this,
                 HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Geometry.Geometry>(
-                    ext.xvs(NativeRuntime.GetBridge(), this),
+                    ext.GetHandle2(NativeRuntime.GetBridge(), this),
                     (handle) =>
                     {
-                        var nativeGeometry = cxe.tum(handle);
+                        var nativeGeometry = cxe.Create(handle);
 
                         cxg.tuq(nativeGeometry, sr);
 
                         return nativeGeometry;
                     }));
 
-            if (ewj.xsy(this) is null ||
-                (int)edr.who(ewj.xsy(this)) == EmbeddedArrayLoader.GetInt32(13))
+            if (ewj.Geometry(this) is null ||
+                (int)edr.Type(ewj.Geometry(this)) == EmbeddedArrayLoader.GetInt32(13))
             {
                 var extent =
-                    cqd.tgj(
-                        exv.xvw(NativeRuntime.GetBridge(), this), sr);
+                    cqd.ToEnvelope(
+                        exv.SpatialFilterGetExtent(NativeRuntime.GetBridge(), this), sr);
 
                 exu.xvu(this,
-                    ces.sjl(extent));
+                    ces.FromEnvelope(extent));
             }
         }
 
@@ -84,11 +84,11 @@ namespace Alravex.eLiteMap.Geodatabase
             get
             {
                 return (Alravex.eLiteMap.Geometry.SpatialRelation)
-                    exw.xvy(NativeRuntime.GetBridge(), this);
+                    exw.GetIndex3(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                exx.xwa(NativeRuntime.GetBridge(), this, (int)value);
+                exx.SetIndex3(NativeRuntime.GetBridge(), this, (int)value);
             }
         }
 
@@ -101,31 +101,31 @@ namespace Alravex.eLiteMap.Geodatabase
             ResolveSpatialReference(Alravex.eLiteMap.Geometry.SpatialReference targetSR)
         {
             // Without a filter geometry, the native geometry and envelope are left as they are.
-            if (!(ewj.xsy(this) is null))
+            if (!(ewj.Geometry(this) is null))
             {
-                var filterGeometry = ewj.xsy(this);
+                var filterGeometry = ewj.Geometry(this);
 
-                if (!(cwq.ttk(filterGeometry) is null))
+                if (!(cwq.SpatialReference(filterGeometry) is null))
                 {
                     // Projection happens only when the spatial references differ. A geometry with
                     // no spatial reference is sent as it is.
-                    if (!cwq.ttk(filterGeometry).Equals(targetSR))
+                    if (!cwq.SpatialReference(filterGeometry).Equals(targetSR))
                     {
                         // The geometry is copied before projecting, so the managed Geometry
                         // property keeps its original coordinates.
-                        filterGeometry = csp.tlh(filterGeometry);
+                        filterGeometry = csp.Clone(filterGeometry);
 
-                        csr.tll(filterGeometry, targetSR, exy.xwc(this));
+                        csr.Project(filterGeometry, targetSR, exy.SpatialReferenceContext(this));
                     }
                 }
 
                 // The envelope is taken after projection, so the native geometry and its bounds
                 // share one spatial reference.
-                var envelope = ceu.sjp(filterGeometry);
+                var envelope = ceu.Extent(filterGeometry);
 
-                exz.xwe(NativeRuntime.GetBridge(), this, filterGeometry);
+                exz.SpatialFilterSetGeometry(NativeRuntime.GetBridge(), this, filterGeometry);
 
-                css.tln(NativeRuntime.GetBridge(), this,
+                css.SetRect(NativeRuntime.GetBridge(), this,
                     envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax);
             }
 
@@ -135,7 +135,7 @@ namespace Alravex.eLiteMap.Geodatabase
                 return default;
 
             var outputSR =
-                ewi.xsw(this);
+                ewi.OutputSpatialReference(this);
 
             if (outputSR is null)
                 outputSR = targetSR;

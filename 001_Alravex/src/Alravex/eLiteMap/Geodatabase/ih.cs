@@ -10,7 +10,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// Creates a new instance of <see cref="QueryFilter"/>.
         /// </summary>
         public QueryFilter()
-            : this(euy.xqc(NativeRuntime.GetBridge()))
+            : this(euy.GetPointerValue16(NativeRuntime.GetBridge()))
         {
         }
 
@@ -27,7 +27,7 @@ namespace Alravex.eLiteMap.Geodatabase
             // The native side produces the copy, and CreateClone decides which managed wrapper
             // type is built around the new handle.
             return HandleExtensions.ToCreatedObject<QueryFilter>(
-                euz.xqe(NativeRuntime.GetBridge(), this),
+                euz.GetPointerValue17(NativeRuntime.GetBridge(), this),
                 CreateClone);
         }
 
@@ -36,7 +36,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         public void AddField(string field)
         {
-            eva.xqg(NativeRuntime.GetBridge(), this, field);
+            eva.QueryFilterAddField(NativeRuntime.GetBridge(), this, field);
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         public void AddField(Field field)
         {
-            eva.xqg(NativeRuntime.GetBridge(), this, ctd.tmj(field));
+            eva.QueryFilterAddField(NativeRuntime.GetBridge(), this, ctd.Name(field));
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace Alravex.eLiteMap.Geodatabase
             // Each name is added one at a time, so names added earlier stay on the filter
             // alongside these.
             foreach (var field in fields)
-                evb.xqi(this, field);
+                evb.AddField(this, field);
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace Alravex.eLiteMap.Geodatabase
         public void AddFields(System.Collections.Generic.IEnumerable<Field> fields)
         {
             foreach (var field in fields)
-                evb.xqi(this, ctd.tmj(field));
+                evb.AddField(this, ctd.Name(field));
         }
 
         /// <summary>
@@ -75,18 +75,18 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return evc.xqk(NativeRuntime.GetBridge(), this);
+                return evc.QueryFilterGetFields(NativeRuntime.GetBridge(), this);
             }
             set
             {
                 // Setting replaces the list: existing fields are cleared first, then each entry is
                 // added in array order. An empty array leaves the filter with no fields.
-                evd.xqm(this);
+                evd.ClearFields(this);
 
                 for (var index = EmbeddedArrayLoader.GetInt32(0);
                      index < value.Length;
                      index += EmbeddedArrayLoader.GetInt32(1))
-                    evb.xqi(this, value[index]);
+                    evb.AddField(this, value[index]);
             }
         }
 
@@ -95,7 +95,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         public void ClearFields()
         {
-            eve.xqo(NativeRuntime.GetBridge(), this);
+            eve.QueryFilterClearFields(NativeRuntime.GetBridge(), this);
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         public void AddOID(long oid)
         {
-            evf.xqq(NativeRuntime.GetBridge(), this, oid);
+            evf.QueryFilterAddOID(NativeRuntime.GetBridge(), this, oid);
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             // Each ID is added one at a time, so IDs already on the filter are kept.
             foreach (var oid in oids)
-                evg.xqs(this, oid);
+                evg.AddOID(this, oid);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         public void ClearOIDs()
         {
-            evh.xqu(NativeRuntime.GetBridge(), this);
+            evh.QueryFilterClearOIDs(NativeRuntime.GetBridge(), this);
         }
 
         /// <summary>
@@ -131,11 +131,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return evi.xqw(NativeRuntime.GetBridge(), this);
+                return evi.GetObjectIds(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                evj.xqy(NativeRuntime.GetBridge(), this, value);
+                evj.SetObjectIds(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -147,11 +147,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return evl.xrc(NativeRuntime.GetBridge(), this);
+                return evl.GetStringValue5(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                evk.xra(NativeRuntime.GetBridge(), this, value);
+                evk.SetStringValue5(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -163,11 +163,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return evn.xrg(NativeRuntime.GetBridge(), this);
+                return evn.GetStringValue6(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                evm.xre(NativeRuntime.GetBridge(), this, value);
+                evm.SetStringValue6(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -179,11 +179,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return evo.xri(NativeRuntime.GetBridge(), this);
+                return evo.GetStringValue7(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                evp.xrk(NativeRuntime.GetBridge(), this, value);
+                evp.SetStringValue7(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -197,11 +197,11 @@ namespace Alravex.eLiteMap.Geodatabase
             {
                 // The native spatial reference handle is wrapped into a managed object on every
                 // read, so two reads can return different instances.
-                return evr.xro(evq.xrm(NativeRuntime.GetBridge(), this));
+                return evr.ToObject(evq.GetPointerValue21(NativeRuntime.GetBridge(), this));
             }
             set
             {
-                evs.xrq(NativeRuntime.GetBridge(), this, value);
+                evs.SetObjectReference2(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -213,11 +213,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return evt.xrs(NativeRuntime.GetBridge(), this);
+                return evt.GetStringValue8(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                evu.xru(NativeRuntime.GetBridge(), this, value);
+                evu.SetStringValue8(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -231,8 +231,8 @@ namespace Alravex.eLiteMap.Geodatabase
             {
                 // A new property bag wrapper is created around the native handle on each read.
                 return HandleExtensions.ToCreatedObject<NativePropertyBag>(
-                    evv.xrw(NativeRuntime.GetBridge(), this),
-                    (handle) => crf.tin(handle));
+                    evv.GetPointerValue22(NativeRuntime.GetBridge(), this),
+                    (handle) => crf.Create(handle));
             }
         }
 
@@ -246,7 +246,7 @@ namespace Alravex.eLiteMap.Geodatabase
             {
                 // A native value of zero or less reads back as null. For example, setting Limit to
                 // 0 and then reading it gives null, not 0.
-                var limit = evw.xry(NativeRuntime.GetBridge(), this);
+                var limit = evw.GetLongValue(NativeRuntime.GetBridge(), this);
 
                 return limit > EmbeddedArrayLoader.GetInt32(0)
                     ? limit
@@ -255,7 +255,7 @@ namespace Alravex.eLiteMap.Geodatabase
             set
             {
                 // Null is stored as zero, which the getter turns back into null.
-                evx.xsa(NativeRuntime.GetBridge(), this, value ?? default);
+                evx.SetLongValue(NativeRuntime.GetBridge(), this, value ?? default);
             }
         }
 
@@ -268,7 +268,7 @@ namespace Alravex.eLiteMap.Geodatabase
             get
             {
                 // Like Limit, a native value of zero or less reads back as null.
-                var offset = evy.xsc(NativeRuntime.GetBridge(), this);
+                var offset = evy.GetLongValue2(NativeRuntime.GetBridge(), this);
 
                 return offset > EmbeddedArrayLoader.GetInt32(0)
                     ? offset
@@ -278,7 +278,7 @@ namespace Alravex.eLiteMap.Geodatabase
             {
                 // Null is stored as zero, so clearing the offset and setting it to 0 behave the
                 // same way.
-                evz.xse(NativeRuntime.GetBridge(), this, value ?? default);
+                evz.SetLongValue2(NativeRuntime.GetBridge(), this, value ?? default);
             }
         }
 
@@ -290,11 +290,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return ewa.xsg(NativeRuntime.GetBridge(), this);
+                return ewa.GetStringArrayValue(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                ewb.xsi(NativeRuntime.GetBridge(), this, value);
+                ewb.SetStringArrayValue(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -306,11 +306,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return ewc.xsk(NativeRuntime.GetBridge(), this);
+                return ewc.GetQueryFields(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                ewd.xsm(NativeRuntime.GetBridge(), this, value);
+                ewd.SetQueryFields(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -326,11 +326,11 @@ namespace Alravex.eLiteMap.Geodatabase
             // The context is wrapped again from its native handle on each read.
             get =>
                 HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Geometry.SpatialReferenceContext>(
-                    ewe.xso(NativeRuntime.GetBridge(), this),
-                    (handle) => dxq.vvm(handle));
+                    ewe.GetPointerValue23(NativeRuntime.GetBridge(), this),
+                    (handle) => dxq.Create(handle));
             set
             {
-                ewf.xsq(NativeRuntime.GetBridge(), this, value);
+                ewf.QueryFilterSetSpatialReferenceContext(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -342,11 +342,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return ewg.xss(NativeRuntime.GetBridge(), this);
+                return ewg.GetBoolValue42(NativeRuntime.GetBridge(), this);
             }
             set
             {
-                ewh.xsu(NativeRuntime.GetBridge(), this, value);
+                ewh.SetBoolValue42(NativeRuntime.GetBridge(), this, value);
             }
         }
 
@@ -365,7 +365,7 @@ namespace Alravex.eLiteMap.Geodatabase
                 return default;
 
             var outputSR =
-                ewi.xsw(this);
+                ewi.OutputSpatialReference(this);
 
             // An explicit output spatial reference takes priority, and the target is used only
             // when none is set.
@@ -393,15 +393,15 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             if (postId == EmbeddedArrayLoader.GetInt32(99))
                 return
-                    ekl.wve(noPtr);
+                    ekl.Create(noPtr);
 
             // On this path the clone also receives the managed-only geometry held by this
             // instance, because the native copy does not carry it.
-            var filter = eki.wuy(noPtr);
+            var filter = eki.Create(noPtr);
 
             cet.sjn(
                 filter,
-                ewj.xsy((SpatialFilter)(object)this));
+                ewj.Geometry((SpatialFilter)(object)this));
 
             return filter;
         }
@@ -432,7 +432,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// exists when Initialize registers this instance with the native side.
         /// </summary>
         private System.IntPtr searchCallbackPointer =
-            DelegatePointerFactory.Create(elv.wxy().jrx<NativeCallback>(
+            DelegatePointerFactory.Create(elv.Create().jrx<NativeCallback>(
                 SearchCallback));
         internal RasterDataset(System.IntPtr noPtr)
             : base(noPtr)
@@ -451,16 +451,16 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             // Width, height and the native format code are all derived from the same PixelFormat
             // before they reach the native call.
-            Initialize(name, workspace, resX, resY, extent, epa.xeg(format), enz.xce(format), (int)eoc.xck(format), noData);
+            Initialize(name, workspace, resX, resY, extent, epa.BandCount(format), enz.BitsPerBand(format), (int)eoc.BandType(format), noData);
         }
 
         /// <summary>
         /// Gets the extent of the raster dataset.
         /// </summary>
         public Alravex.eLiteMap.Geometry.Envelope Extent =>
-            cqd.tgj(
-                ewm.xte(NativeRuntime.GetBridge(), this),
-                eni.xaw(this));
+            cqd.ToEnvelope(
+                ewm.RasterDatasetGetExtent(NativeRuntime.GetBridge(), this),
+                eni.SpatialReference(this));
 
         /// <summary>
         /// Gets the <see cref="SpatialReference" /> of the raster dataset.
@@ -468,29 +468,29 @@ namespace Alravex.eLiteMap.Geodatabase
         public Alravex.eLiteMap.Geometry.SpatialReference
             SpatialReference =>
             HandleExtensions.ToObject<Alravex.eLiteMap.Geometry.SpatialReference>(
-                ewn.xtg(NativeRuntime.GetBridge(), this));
+                ewn.RasterDatasetGetSpatialReference(NativeRuntime.GetBridge(), this));
 
         /// <summary>
         /// Gets the pixel format of the raster dataset.
         /// </summary>
         public PixelFormat PixelFormat =>
-            ewp.xtk(
-                ewo.xti(NativeRuntime.GetBridge(), this));
+            ewp.FromValues(
+                ewo.RasterDatasetGetPixelFormat(NativeRuntime.GetBridge(), this));
 
         /// <summary>
         /// Gets the cell spacing in x (width) and y (height) of the raster dataset.
         /// </summary>
         public Alravex.eLiteMap.Geometry.Point
             Resolution =>
-            ddy.uia(
-                ewq.xtm(
+            ddy.FromArray(
+                ewq.RasterDatasetGetResolution(
                     NativeRuntime.GetBridge(), this));
 
         /// <summary>
         /// Gets the pixel value that represents no data.
         /// </summary>
         public double NoData =>
-            ewr.xto(NativeRuntime.GetBridge(), this);
+            ewr.RasterDatasetGetNoData(NativeRuntime.GetBridge(), this);
 
         /// <summary>
         /// Called from native code to run the managed Search override. It must never throw across
@@ -508,7 +508,7 @@ namespace Alravex.eLiteMap.Geodatabase
                 // A zero filter handle means no filter, and Search then receives null.
                 if (filterHandle != System.IntPtr.Zero)
                 {
-                    filter = ews.xtq();
+                    filter = ews.Create();
 
                     // The native filter is read only inside this block. Its extent and its second
                     // property are copied into a new managed RasterFilter before the wrapper is
@@ -516,17 +516,17 @@ namespace Alravex.eLiteMap.Geodatabase
                     using (var nativeFilter = NativeWrapperFactory.Create(ChildHandleAccessor.Get(filterHandle, EmbeddedArrayLoader.GetInt32(1), EmbeddedArrayLoader.GetInt32(0) != 0)))
                     {
                         ewv.xtw(filter,
-                            cqd.tgj(
-                                ewu.xtu(NativeRuntime.GetBridge(), nativeFilter),
+                            cqd.ToEnvelope(
+                                ewu.RasterFilterGetExtent(NativeRuntime.GetBridge(), nativeFilter),
                                 null));
 
                         ewx.xua(filter,
-                            eww.xty(NativeRuntime.GetBridge(), nativeFilter));
+                            eww.RasterFilterGetResolution(NativeRuntime.GetBridge(), nativeFilter));
                     }
                 }
 
-                return esu.xlu(
-                    ewy.xuc(dataset, filter),
+                return esu.Allocate(
+                    ewy.Search(dataset, filter),
                     EmbeddedArrayLoader.GetInt32(1));
             }
             catch (System.Exception exception)
@@ -574,12 +574,12 @@ namespace Alravex.eLiteMap.Geodatabase
                 {
                     NativeReleaser.Release(NativeRuntime.GetBridge(), rasterHandle);
 
-                    return ewz.xue(derivedHandle);
+                    return ewz.Create(derivedHandle);
                 }
 
                 return HandleExtensions.ToCreatedObject<NativeRasterDataset>(
                     rasterHandle,
-                    (handle) => exq.xvm(handle));
+                    (handle) => exq.Create(handle));
             }
 
             return null;
@@ -600,7 +600,7 @@ namespace Alravex.eLiteMap.Geodatabase
             var handle = GcHandleAllocator.Allocate(this, searchCallbackPointer, System.Runtime.InteropServices.GCHandleType.Weak);
 
             els.wxs(
-                this, exa.xug(
+                this, exa.RasterDatasetCreate(
                     NativeRuntime.GetBridge(),
                     handle,
                     name,
@@ -615,14 +615,14 @@ namespace Alravex.eLiteMap.Geodatabase
                     width,
                     height,
                     nodata,
-                    cit.sro(extent)));
+                    cit.SpatialReference(extent)));
         }
 
         /// <summary>
         /// Gets a value indicating whether this instance can create pyramid.
         /// </summary>
         public bool CanCreatePyramid =>
-            exb.xui(
+            exb.RasterDatasetCanCreatePyramid(
                 NativeRuntime.GetBridge(), this);
 
         /// <summary>
@@ -644,7 +644,7 @@ namespace Alravex.eLiteMap.Geodatabase
 
             cancellationToken.Register(() => ContextCleanup.Release(pyramidHandle));
 
-            return exe.xuo(exd.xum(NativeRuntime.GetBridge(), this, pyramidHandle, pyramidDirectory));
+            return exe.FromHandle(exd.RasterDatasetCreatePyramid(NativeRuntime.GetBridge(), this, pyramidHandle, pyramidDirectory));
         }
 
         /// <summary>
@@ -659,7 +659,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </returns>
         public RasterDataset CreatePyramid(
             string pyramidDirectory) =>
-            exf.xuq(this, pyramidDirectory,
+            exf.CreatePyramid(this, pyramidDirectory,
                 System.Threading.CancellationToken.None);
 
         /// <summary>
@@ -681,7 +681,7 @@ namespace Alravex.eLiteMap.Geodatabase
             // When no extent is given, a fixed default envelope built from embedded constants is
             // used in its place.
             if (extent is null)
-                extent = TransformationFactory.tqh(
+                extent = TransformationFactory.Create(
                     EmbeddedArrayLoader.GetDouble(1),
                     EmbeddedArrayLoader.GetDouble(1),
                     EmbeddedArrayLoader.GetDouble(13),
@@ -689,9 +689,9 @@ namespace Alravex.eLiteMap.Geodatabase
                     null);
 
             return
-                exe.xuo(
-                    exg.xus(NativeRuntime.GetBridge(), path,
-                        pyramidDirectory, extent.XMin, extent.YMin, extent.XMax, extent.YMax, cit.sro(extent)));
+                exe.FromHandle(
+                    exg.RasterDatasetOpen(NativeRuntime.GetBridge(), path,
+                        pyramidDirectory, extent.XMin, extent.YMin, extent.XMax, extent.YMax, cit.SpatialReference(extent)));
         }
 
         /// <summary>
@@ -703,11 +703,11 @@ namespace Alravex.eLiteMap.Geodatabase
             {
                 // These switches are static and act on the native runtime as a whole, not on any
                 // single dataset.
-                return exh.xuu(NativeRuntime.GetBridge());
+                return exh.RasterDatasetGetECWEnabled(NativeRuntime.GetBridge());
             }
             set
             {
-                exi.xuw(
+                exi.RasterDatasetSetECWEnabled(
                     NativeRuntime.GetBridge(),
                     value);
             }
@@ -723,11 +723,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return exj.xuy(NativeRuntime.GetBridge());
+                return exj.RasterDatasetGetECWLibraryPath(NativeRuntime.GetBridge());
             }
             set
             {
-                exk.xva(
+                exk.RasterDatasetSetECWLibraryPath(
                     NativeRuntime.GetBridge(),
                     value);
             }
@@ -740,11 +740,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return exl.xvc(NativeRuntime.GetBridge());
+                return exl.RasterDatasetGetMrSIDEnabled(NativeRuntime.GetBridge());
             }
             set
             {
-                exm.xve(
+                exm.RasterDatasetSetMrSIDEnabled(
                     NativeRuntime.GetBridge(),
                     value);
             }
@@ -757,12 +757,12 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             get
             {
-                return exn.xvg(
+                return exn.RasterDatasetGetMrSIDLibraryPath(
                     NativeRuntime.GetBridge());
             }
             set
             {
-                exo.xvi(
+                exo.RasterDatasetSetMrSIDLibraryPath(
                     NativeRuntime.GetBridge(),
                     value);
             }

@@ -10,11 +10,11 @@ namespace Alravex.eLiteMap.Services
 	/// </summary>
 	public class LabelImageService : ImageMapService
 	{
-		public LabelImageService () : base (cwk.tsy(NativeRuntime.GetBridge())) { }
+		public LabelImageService () : base (cwk.GetHandleTen(NativeRuntime.GetBridge())) { }
 
 		protected override Renderer CreateRendererBase (MapView mapView)
 		{
-			return RendererFactory.tta(this, mapView, (ImageServiceRenderer.FadeoutModel)EmbeddedArrayLoader.GetInt32(1));
+			return RendererFactory.Create(this, mapView, (ImageServiceRenderer.FadeoutModel)EmbeddedArrayLoader.GetInt32(1));
 		}
 
 		/// <summary>
@@ -22,12 +22,12 @@ namespace Alravex.eLiteMap.Services
 		/// </summary>
 		public void AddMap (Carto.Map map)
 		{
-			cwm.ttc(NativeRuntime.GetBridge(), this, map);
+			cwm.AddMapToService(NativeRuntime.GetBridge(), this, map);
 		}
 
 		public void RemoveMap (Carto.Map map)
 		{
-			cwn.tte(NativeRuntime.GetBridge(), this, map);
+			cwn.RemoveMapFromService(NativeRuntime.GetBridge(), this, map);
 		}
 	}
 }

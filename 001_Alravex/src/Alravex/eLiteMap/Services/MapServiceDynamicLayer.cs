@@ -14,18 +14,18 @@ namespace Alravex.eLiteMap.Services
 	[TypeCode (40008)]
 	public class MapServiceDynamicLayer : RefCountedNativeObject
 	{
-		public MapServiceDynamicLayer () : this (cwt.ttq(NativeRuntime.GetBridge())) { }
+		public MapServiceDynamicLayer () : this (cwt.GetGlobalHandle2(NativeRuntime.GetBridge())) { }
 
 		internal MapServiceDynamicLayer (System.IntPtr handle) : base (handle) { }
 
 		public int Id {
-			get { return cwu.tts(NativeRuntime.GetBridge(), this); }
-			set { cwv.ttu(NativeRuntime.GetBridge(), this, value); }
+			get { return cwu.GetIntFromObject(NativeRuntime.GetBridge(), this); }
+			set { cwv.SetIntOnObject(NativeRuntime.GetBridge(), this, value); }
 		}
 
 		public MapServiceDataSource DataSource {
-			get { return HandleExtensions.ToObject<MapServiceDataSource>(cww.ttw(NativeRuntime.GetBridge(), this)); }
-			set { cwx.tty(NativeRuntime.GetBridge(), this, value); }
+			get { return HandleExtensions.ToObject<MapServiceDataSource>(cww.GetHandleFromObject(NativeRuntime.GetBridge(), this)); }
+			set { cwx.SetDynamicLayerDataSource(NativeRuntime.GetBridge(), this, value); }
 		}
 
 		/// <summary>
@@ -34,33 +34,33 @@ namespace Alravex.eLiteMap.Services
 		/// value that was never set and one that was cleared look the same.
 		/// </summary>
 		public float? Opacity {
-			get { object stored; if (cwy.tua(this).TryGetValue(ResourceTableLoader.GetEntry(27708), out stored)) { float opacity = (float) stored; return opacity; } return null; }
-			set { if (value != null) { cwy.tua(this)[ResourceTableLoader.GetEntry(27650)] = value.Value; } else { cwy.tua(this).Remove(ResourceTableLoader.GetEntry(27650)); } }
+			get { object stored; if (cwy.Properties(this).TryGetValue(ResourceTableLoader.GetEntry(27708), out stored)) { float opacity = (float) stored; return opacity; } return null; }
+			set { if (value != null) { cwy.Properties(this)[ResourceTableLoader.GetEntry(27650)] = value.Value; } else { cwy.Properties(this).Remove(ResourceTableLoader.GetEntry(27650)); } }
 		}
 
 		public bool? ShowLabels {
-			get { object stored; if (cwy.tua(this).TryGetValue(ResourceTableLoader.GetEntry(27679), out stored)) { bool showLabels = (bool) stored; return showLabels; } return null; }
-			set { if (value != null) { cwy.tua(this)[ResourceTableLoader.GetEntry(27757)] = value.Value; } else { cwy.tua(this).Remove(ResourceTableLoader.GetEntry(27757)); } }
+			get { object stored; if (cwy.Properties(this).TryGetValue(ResourceTableLoader.GetEntry(27679), out stored)) { bool showLabels = (bool) stored; return showLabels; } return null; }
+			set { if (value != null) { cwy.Properties(this)[ResourceTableLoader.GetEntry(27757)] = value.Value; } else { cwy.Properties(this).Remove(ResourceTableLoader.GetEntry(27757)); } }
 		}
 
 		public string DefinitionExpression {
-			get { object stored; if (cwy.tua(this).TryGetValue(ResourceTableLoader.GetEntry(27491), out stored)) { string expression = (string) stored; return expression; } return null; }
-			set { if (value != null) { cwy.tua(this)[ResourceTableLoader.GetEntry(27508)] = value; } else { cwy.tua(this).Remove(ResourceTableLoader.GetEntry(27508)); } }
+			get { object stored; if (cwy.Properties(this).TryGetValue(ResourceTableLoader.GetEntry(27491), out stored)) { string expression = (string) stored; return expression; } return null; }
+			set { if (value != null) { cwy.Properties(this)[ResourceTableLoader.GetEntry(27508)] = value; } else { cwy.Properties(this).Remove(ResourceTableLoader.GetEntry(27508)); } }
 		}
 
 		public string Name {
-			get { object stored; if (cwy.tua(this).TryGetValue(ResourceTableLoader.GetEntry(27481), out stored)) { string name = (string) stored; return name; } return null; }
-			set { if (value != null) { cwy.tua(this)[ResourceTableLoader.GetEntry(27474)] = value; } else { cwy.tua(this).Remove(ResourceTableLoader.GetEntry(27474)); } }
+			get { object stored; if (cwy.Properties(this).TryGetValue(ResourceTableLoader.GetEntry(27481), out stored)) { string name = (string) stored; return name; } return null; }
+			set { if (value != null) { cwy.Properties(this)[ResourceTableLoader.GetEntry(27474)] = value; } else { cwy.Properties(this).Remove(ResourceTableLoader.GetEntry(27474)); } }
 		}
 
 		public double? MinimumScale {
-			get { object stored; if (cwy.tua(this).TryGetValue(ResourceTableLoader.GetEntry(27479), out stored)) { double scale = (double) stored; return scale; } return null; }
-			set { if (value != null) { cwy.tua(this)[ResourceTableLoader.GetEntry(27552)] = value.Value; } else { cwy.tua(this).Remove(ResourceTableLoader.GetEntry(27552)); } }
+			get { object stored; if (cwy.Properties(this).TryGetValue(ResourceTableLoader.GetEntry(27479), out stored)) { double scale = (double) stored; return scale; } return null; }
+			set { if (value != null) { cwy.Properties(this)[ResourceTableLoader.GetEntry(27552)] = value.Value; } else { cwy.Properties(this).Remove(ResourceTableLoader.GetEntry(27552)); } }
 		}
 
 		public double? MaximumScale {
-			get { object stored; if (cwy.tua(this).TryGetValue(ResourceTableLoader.GetEntry(27581), out stored)) { double scale = (double) stored; return scale; } return null; }
-			set { if (value != null) { cwy.tua(this)[ResourceTableLoader.GetEntry(27525)] = value.Value; } else { cwy.tua(this).Remove(ResourceTableLoader.GetEntry(27525)); } }
+			get { object stored; if (cwy.Properties(this).TryGetValue(ResourceTableLoader.GetEntry(27581), out stored)) { double scale = (double) stored; return scale; } return null; }
+			set { if (value != null) { cwy.Properties(this)[ResourceTableLoader.GetEntry(27525)] = value.Value; } else { cwy.Properties(this).Remove(ResourceTableLoader.GetEntry(27525)); } }
 		}
 
 		/// <summary>
@@ -68,15 +68,15 @@ namespace Alravex.eLiteMap.Services
 		/// caller's instance.
 		/// </summary>
 		public SymbolAssigner ShapeSymbolAssigner {
-			get { object stored; if (cwy.tua(this).TryGetValue(ResourceTableLoader.GetEntry(27640), out stored)) { SymbolAssigner assigner = (SymbolAssigner) stored; return assigner; } return null; }
-			set { if (value != null) { cwy.tua(this)[ResourceTableLoader.GetEntry(27243)] = value; } else { cwy.tua(this).Remove(ResourceTableLoader.GetEntry(27243)); } }
+			get { object stored; if (cwy.Properties(this).TryGetValue(ResourceTableLoader.GetEntry(27640), out stored)) { SymbolAssigner assigner = (SymbolAssigner) stored; return assigner; } return null; }
+			set { if (value != null) { cwy.Properties(this)[ResourceTableLoader.GetEntry(27243)] = value; } else { cwy.Properties(this).Remove(ResourceTableLoader.GetEntry(27243)); } }
 		}
 
 		/// <summary>
 		/// A wrapper is created from the native handle on every access. Nothing is cached on the
 		/// managed side.
 		/// </summary>
-		internal IDictionary<string, object> Properties { get { return HandleExtensions.ToCreatedObject<NativePropertyBag>(cwz.tuc(NativeRuntime.GetBridge(), this), handle => crf.tin(handle)); } }
+		internal IDictionary<string, object> Properties { get { return HandleExtensions.ToCreatedObject<NativePropertyBag>(cwz.GetHandleAlt(NativeRuntime.GetBridge(), this), handle => crf.Create(handle)); } }
 
 		/// <summary>
 		/// These are the plain attribute names for the settings above.

@@ -32,7 +32,7 @@ namespace Alravex.eLiteMap.Services
 			}
 
 			var geometry = _geometry;
-			if (geometry != null) NativeResources.tug (geometry);
+			if (geometry != null) NativeResources.Dispose (geometry);
 
 			return base.OnDestroy (handle);
 		}
@@ -44,7 +44,7 @@ namespace Alravex.eLiteMap.Services
 		public IReadOnlyDictionary<string, object> Attributes {
 			get {
 				if (_attributes == null) {
-					_attributes = cxc.tui(NativeRuntime.GetBridge(), this);
+					_attributes = cxc.GetPropertyDictionary(NativeRuntime.GetBridge(), this);
 					// The keys are copied first because values are replaced while looping, and
 					// changing the dictionary during enumeration would throw.
 					foreach (var key in new List<string> (_attributes.Keys)) {
@@ -68,17 +68,17 @@ namespace Alravex.eLiteMap.Services
 		public Geometry.Geometry Geometry {
 			get {
 				if (_geometry == null) {
-					var geometry = cxe.tum(cxd.tuk(NativeRuntime.GetBridge(), this));
-					System.IntPtr spatialReferenceHandle = cxf.tuo(NativeRuntime.GetBridge(), this);
-					cxg.tuq(geometry, HandleExtensions.ToCreatedObject<SpatialReference>(spatialReferenceHandle, referenceHandle => cxk.tuy(referenceHandle)));
+					var geometry = cxe.Create(cxd.GetHandleOne(NativeRuntime.GetBridge(), this));
+					System.IntPtr spatialReferenceHandle = cxf.GetHandleTwo(NativeRuntime.GetBridge(), this);
+					cxg.tuq(geometry, HandleExtensions.ToCreatedObject<SpatialReference>(spatialReferenceHandle, referenceHandle => cxk.Create(referenceHandle)));
 					_geometry = geometry;
 				}
 				return _geometry; }
 		}
 
-		public long? Oid { get { return cxh.tus(NativeRuntime.GetBridge(), this); } }
+		public long? Oid { get { return cxh.GetNullableLong(NativeRuntime.GetBridge(), this); } }
 
-		public Symbol Symbol { get { return HandleExtensions.ToObject<Symbol>(cxi.tuu(NativeRuntime.GetBridge(), this)); } }
+		public Symbol Symbol { get { return HandleExtensions.ToObject<Symbol>(cxi.GetHandleThree(NativeRuntime.GetBridge(), this)); } }
 	}
 }
 
@@ -92,6 +92,6 @@ internal class FeatureAccessor : Alravex.eLiteMap.Engine.RefCountedNativeObject
 
 	public Alravex.eLiteMap.Services.MapServiceFeature GetFeature ()
 	{
-		return HandleExtensions.ToObject<Alravex.eLiteMap.Services.MapServiceFeature>(cxl.tva(NativeRuntime.GetBridge(), this));
+		return HandleExtensions.ToObject<Alravex.eLiteMap.Services.MapServiceFeature>(cxl.GetHandleFour(NativeRuntime.GetBridge(), this));
 	}
 }

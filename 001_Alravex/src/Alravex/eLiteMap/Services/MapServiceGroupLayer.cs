@@ -15,11 +15,11 @@ namespace Alravex.eLiteMap.Services
 		internal MapServiceGroupLayer (System.IntPtr handle) : base (handle) { }
 
 		public MapServiceLayer this [int index] {
-			get { return HandleExtensions.ToObject<MapServiceLayer>(cxm.tvc(NativeRuntime.GetBridge(), this, index)); }
+			get { return HandleExtensions.ToObject<MapServiceLayer>(cxm.GetHandleByIndex(NativeRuntime.GetBridge(), this, index)); }
 		}
 
 		public int Count {
-			get { return cxn.tve(NativeRuntime.GetBridge(), this); }
+			get { return cxn.GetIntFive(NativeRuntime.GetBridge(), this); }
 		}
 
 		/// <summary>
@@ -28,14 +28,14 @@ namespace Alravex.eLiteMap.Services
 		/// </summary>
 		public IEnumerator<MapServiceLayer> GetEnumerator ()
 		{
-			for (int index = EmbeddedArrayLoader.GetInt32(0); index < cxr.tvm(this); index += EmbeddedArrayLoader.GetInt32(1)) {
+			for (int index = EmbeddedArrayLoader.GetInt32(0); index < cxr.Count(this); index += EmbeddedArrayLoader.GetInt32(1)) {
 				yield return cxq.tvk(this, index);
 			}
 		}
 
 		IEnumerator IEnumerable.GetEnumerator ()
 		{
-			return cxp.tvi(this);
+			return cxp.GetEnumerator(this);
 		}
 	}
 }

@@ -10,13 +10,13 @@ namespace Alravex.eLiteMap.Services
 	[TypeCode (40007)]
 	public class MapServiceLayerDataSource : MapServiceDataSource
 	{
-		public MapServiceLayerDataSource () : this (cxy.twa(NativeRuntime.GetBridge())) { }
+		public MapServiceLayerDataSource () : this (cxy.GetNativeHandle(NativeRuntime.GetBridge())) { }
 
 		internal MapServiceLayerDataSource (System.IntPtr handle) : base (handle) { }
 
 		public int LayerId {
-			get { return cxz.twc(NativeRuntime.GetBridge(), this); }
-			set { cya.twe(NativeRuntime.GetBridge(), this, value); }
+			get { return cxz.GetIntByHandle(NativeRuntime.GetBridge(), this); }
+			set { cya.SetIntByHandle(NativeRuntime.GetBridge(), this, value); }
 		}
 	}
 }

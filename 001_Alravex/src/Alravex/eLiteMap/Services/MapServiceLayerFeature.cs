@@ -13,12 +13,12 @@ namespace Alravex.eLiteMap.Services
 	{
 		internal MapServiceLayerFeature (System.IntPtr handle) : base (handle) { }
 
-		public int LayerId { get { return cyb.twg(NativeRuntime.GetBridge(), this); } }
+		public int LayerId { get { return cyb.GetIntFour(NativeRuntime.GetBridge(), this); } }
 
-		public string LayerName { get { return cyc.twi(NativeRuntime.GetBridge(), this); } }
+		public string LayerName { get { return cyc.GetStringOne(NativeRuntime.GetBridge(), this); } }
 
-		public string Name { get { return cyd.twk(NativeRuntime.GetBridge(), this); } }
+		public string Name { get { return cyd.GetStringTwo(NativeRuntime.GetBridge(), this); } }
 
-		public string DisplayFieldName { get { return cye.twm(NativeRuntime.GetBridge(), this); } }
+		public string DisplayFieldName { get { return cye.GetStringThree(NativeRuntime.GetBridge(), this); } }
 	}
 }

@@ -12,9 +12,9 @@ namespace Alravex.eLiteMap.Services
 	{
 		internal MapServiceLayerLegendItem (System.IntPtr handle) : base (handle) { }
 
-		public string Label { get { return cyf.two(NativeRuntime.GetBridge(), this); } }
+		public string Label { get { return cyf.GetStringFive(NativeRuntime.GetBridge(), this); } }
 
-		Byte[] _imageBytes { get { return cyg.twq(NativeRuntime.GetBridge(), this); } }
+		Byte[] _imageBytes { get { return cyg.GetByteArray(NativeRuntime.GetBridge(), this); } }
 
 		/// <summary>
 		/// The task ends with the first state the callback reports. An error wins over
@@ -24,7 +24,7 @@ namespace Alravex.eLiteMap.Services
 		public Task<Bitmap> LoadImageAsync ()
 		{
 			var completionSource = new TaskCompletionSource<Bitmap>();
-			cyi.twu(NativeRuntime.GetBridge(), this, new NativeEngineBridge.RenderCallbackState((handle, error, canceled) => { if (error != null) { completionSource.SetException (error); return; } if (canceled) { completionSource.SetCanceled (); return; } completionSource.SetResult (HandleExtensions.ToObject<Bitmap> (handle)); }));
+			cyi.BindRenderCallback(NativeRuntime.GetBridge(), this, new NativeEngineBridge.RenderCallbackState((handle, error, canceled) => { if (error != null) { completionSource.SetException (error); return; } if (canceled) { completionSource.SetCanceled (); return; } completionSource.SetResult (HandleExtensions.ToObject<Bitmap> (handle)); }));
 			return completionSource.Task;
 		}
 	}

@@ -20,7 +20,7 @@ namespace Alravex.eLiteMap.Services
 		/// The DPI starts at the host's value when the object is created. Tolerance and the display
 		/// size start at 0.
 		/// </summary>
-		int _dpi = (int) NativeHostFactory.tww ();
+		int _dpi = (int) NativeHostFactory.GetGlobalValue ();
 		int _tolerance;
 		bool _returnGeometry;
 		/// <summary>

@@ -15,17 +15,17 @@ using Alravex.eLiteMap.UI;
 
 internal static class NativeHandleFactory
 {
-	public static IntPtr uhc(NativeEngineBridge bridge) => bridge.GetHandleValue();
+	public static IntPtr GetHandleValue(NativeEngineBridge bridge) => bridge.GetHandleValue();
 }
 
 internal static class ConnectionBinder
 {
-	public static void uhe(NativeEngineBridge bridge, OsmTileService service) => bridge.ReleaseObjectHandle(service);
+	public static void ReleaseObjectHandle(NativeEngineBridge bridge, OsmTileService service) => bridge.ReleaseObjectHandle(service);
 }
 
 internal static class ConnectionStarter
 {
-	public static void uhg(OsmTileService service) => service.Connect();
+	public static void Connect(OsmTileService service) => service.Connect();
 }
 
 // The four online-service settings are the same engine entries as TemplateTileService's
@@ -33,137 +33,137 @@ internal static class ConnectionStarter
 // and TmsSetCustomQueryValue.
 internal static class CertificateBinder
 {
-	public static void tzq(NativeEngineBridge bridge, NativeObject service, byte[] cert) => bridge.SetByteArray(service, cert);
+	public static void SetByteArray(NativeEngineBridge bridge, NativeObject service, byte[] cert) => bridge.SetByteArray(service, cert);
 }
 
 internal static class HeaderBinder
 {
-	public static void tzs(NativeEngineBridge bridge, NativeObject service, string name, string value) => bridge.SetStringPair(service, name, value);
+	public static void SetStringPair(NativeEngineBridge bridge, NativeObject service, string name, string value) => bridge.SetStringPair(service, name, value);
 }
 
 internal static class CredentialBinder
 {
-	public static void tzu(NativeEngineBridge bridge, NativeObject service, string user, string password) => bridge.SetStringPairAlt(service, user, password);
+	public static void SetStringPairAlt(NativeEngineBridge bridge, NativeObject service, string user, string password) => bridge.SetStringPairAlt(service, user, password);
 }
 
 internal static class QueryValueBinder
 {
-	public static void tzw(NativeEngineBridge bridge, NativeObject service, string name, string[] values) => bridge.SetStringArray(service, name, values);
+	public static void SetStringArray(NativeEngineBridge bridge, NativeObject service, string name, string[] values) => bridge.SetStringArray(service, name, values);
 }
 
 internal static class cwk
 {
-	public static IntPtr tsy(NativeEngineBridge bridge) => bridge.GetHandleTen();
+	public static IntPtr GetHandleTen(NativeEngineBridge bridge) => bridge.GetHandleTen();
 }
 
 internal static class cwm
 {
-	public static void ttc(NativeEngineBridge bridge, LabelImageService service, Alravex.eLiteMap.Carto.Map map) => bridge.AddMapToService(service, map);
+	public static void AddMapToService(NativeEngineBridge bridge, LabelImageService service, Alravex.eLiteMap.Carto.Map map) => bridge.AddMapToService(service, map);
 }
 
 internal static class cwn
 {
-	public static void tte(NativeEngineBridge bridge, LabelImageService service, Alravex.eLiteMap.Carto.Map map) => bridge.RemoveMapFromService(service, map);
+	public static void RemoveMapFromService(NativeEngineBridge bridge, LabelImageService service, Alravex.eLiteMap.Carto.Map map) => bridge.RemoveMapFromService(service, map);
 }
 
 internal static class RendererFactory
 {
-	public static Renderer tta(ImageMapService service, MapView mapView, ImageServiceRenderer.FadeoutModel fadeoutModel) => new ImageServiceRenderer(service, mapView, fadeoutModel);
+	public static Renderer Create(ImageMapService service, MapView mapView, ImageServiceRenderer.FadeoutModel fadeoutModel) => new ImageServiceRenderer(service, mapView, fadeoutModel);
 }
 
 internal static class cwt
 {
-	public static IntPtr ttq(NativeEngineBridge bridge) => bridge.GetGlobalHandle2();
+	public static IntPtr GetGlobalHandle2(NativeEngineBridge bridge) => bridge.GetGlobalHandle2();
 }
 
 internal static class cwu
 {
-	public static int tts(NativeEngineBridge bridge, MapServiceDynamicLayer layer) => bridge.GetIntFromObject(layer);
+	public static int GetIntFromObject(NativeEngineBridge bridge, MapServiceDynamicLayer layer) => bridge.GetIntFromObject(layer);
 }
 
 internal static class cwv
 {
-	public static void ttu(NativeEngineBridge bridge, MapServiceDynamicLayer layer, int id) => bridge.SetIntOnObject(layer, id);
+	public static void SetIntOnObject(NativeEngineBridge bridge, MapServiceDynamicLayer layer, int id) => bridge.SetIntOnObject(layer, id);
 }
 
 internal static class cww
 {
-	public static IntPtr ttw(NativeEngineBridge bridge, MapServiceDynamicLayer layer) => bridge.GetHandleFromObject(layer);
+	public static IntPtr GetHandleFromObject(NativeEngineBridge bridge, MapServiceDynamicLayer layer) => bridge.GetHandleFromObject(layer);
 }
 
 internal static class cwx
 {
-	public static void tty(NativeEngineBridge bridge, MapServiceDynamicLayer layer, MapServiceDataSource dataSource) => bridge.SetDynamicLayerDataSource(layer, dataSource);
+	public static void SetDynamicLayerDataSource(NativeEngineBridge bridge, MapServiceDynamicLayer layer, MapServiceDataSource dataSource) => bridge.SetDynamicLayerDataSource(layer, dataSource);
 }
 
 internal static class cwy
 {
-	public static IDictionary<string, object> tua(MapServiceDynamicLayer layer) => layer.Properties;
+	public static IDictionary<string, object> Properties(MapServiceDynamicLayer layer) => layer.Properties;
 }
 
 internal static class cwz
 {
-	public static IntPtr tuc(NativeEngineBridge bridge, MapServiceDynamicLayer layer) => bridge.GetHandleAlt(layer);
+	public static IntPtr GetHandleAlt(NativeEngineBridge bridge, MapServiceDynamicLayer layer) => bridge.GetHandleAlt(layer);
 }
 
 internal static class crf
 {
-	public static NativePropertyBag tin(IntPtr handle) => new NativePropertyBag(handle);
+	public static NativePropertyBag Create(IntPtr handle) => new NativePropertyBag(handle);
 }
 
 internal static class cxy
 {
-	public static IntPtr twa(NativeEngineBridge bridge) => bridge.GetNativeHandle();
+	public static IntPtr GetNativeHandle(NativeEngineBridge bridge) => bridge.GetNativeHandle();
 }
 
 internal static class cxz
 {
-	public static int twc(NativeEngineBridge bridge, MapServiceLayerDataSource dataSource) => bridge.GetIntByHandle(dataSource);
+	public static int GetIntByHandle(NativeEngineBridge bridge, MapServiceLayerDataSource dataSource) => bridge.GetIntByHandle(dataSource);
 }
 
 internal static class cya
 {
-	public static void twe(NativeEngineBridge bridge, MapServiceLayerDataSource dataSource, int layerId) => bridge.SetIntByHandle(dataSource, layerId);
+	public static void SetIntByHandle(NativeEngineBridge bridge, MapServiceLayerDataSource dataSource, int layerId) => bridge.SetIntByHandle(dataSource, layerId);
 }
 
 internal static class cxc
 {
-	public static Dictionary<string, object> tui(NativeEngineBridge bridge, MapServiceFeature feature) => bridge.GetPropertyDictionary(feature);
+	public static Dictionary<string, object> GetPropertyDictionary(NativeEngineBridge bridge, MapServiceFeature feature) => bridge.GetPropertyDictionary(feature);
 }
 
 internal static class cxd
 {
-	public static IntPtr tuk(NativeEngineBridge bridge, MapServiceFeature feature) => bridge.GetHandleOne(feature);
+	public static IntPtr GetHandleOne(NativeEngineBridge bridge, MapServiceFeature feature) => bridge.GetHandleOne(feature);
 }
 
 internal static class cxf
 {
-	public static IntPtr tuo(NativeEngineBridge bridge, MapServiceFeature feature) => bridge.GetHandleTwo(feature);
+	public static IntPtr GetHandleTwo(NativeEngineBridge bridge, MapServiceFeature feature) => bridge.GetHandleTwo(feature);
 }
 
 internal static class cxh
 {
-	public static long? tus(NativeEngineBridge bridge, MapServiceFeature feature) => bridge.GetNullableLong(feature);
+	public static long? GetNullableLong(NativeEngineBridge bridge, MapServiceFeature feature) => bridge.GetNullableLong(feature);
 }
 
 internal static class cxi
 {
-	public static IntPtr tuu(NativeEngineBridge bridge, MapServiceFeature feature) => bridge.GetHandleThree(feature);
+	public static IntPtr GetHandleThree(NativeEngineBridge bridge, MapServiceFeature feature) => bridge.GetHandleThree(feature);
 }
 
 internal static class cxl
 {
-	public static IntPtr tva(NativeEngineBridge bridge, FeatureAccessor accessor) => bridge.GetHandleFour(accessor);
+	public static IntPtr GetHandleFour(NativeEngineBridge bridge, FeatureAccessor accessor) => bridge.GetHandleFour(accessor);
 }
 
 internal static class NativeResources
 {
-	public static void tug(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.Dispose();
+	public static void Dispose(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.Dispose();
 }
 
 internal static partial class cxe
 {
-	public static Alravex.eLiteMap.Geometry.Geometry tum(IntPtr handle) => new Alravex.eLiteMap.Geometry.Geometry(handle);
+	public static Alravex.eLiteMap.Geometry.Geometry Create(IntPtr handle) => new Alravex.eLiteMap.Geometry.Geometry(handle);
 }
 
 internal static partial class cxg
@@ -173,47 +173,47 @@ internal static partial class cxg
 
 internal static partial class cxk
 {
-	public static SpatialReference tuy(IntPtr handle) => new SpatialReference(handle);
+	public static SpatialReference Create(IntPtr handle) => new SpatialReference(handle);
 }
 
 internal static partial class cwq
 {
-	public static SpatialReference ttk(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.SpatialReference;
+	public static SpatialReference SpatialReference(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.SpatialReference;
 }
 
 internal static class cyb
 {
-	public static int twg(NativeEngineBridge bridge, MapServiceLayerFeature feature) => bridge.GetIntFour(feature);
+	public static int GetIntFour(NativeEngineBridge bridge, MapServiceLayerFeature feature) => bridge.GetIntFour(feature);
 }
 
 internal static class cyc
 {
-	public static string twi(NativeEngineBridge bridge, MapServiceLayerFeature feature) => bridge.GetStringOne(feature);
+	public static string GetStringOne(NativeEngineBridge bridge, MapServiceLayerFeature feature) => bridge.GetStringOne(feature);
 }
 
 internal static class cyd
 {
-	public static string twk(NativeEngineBridge bridge, MapServiceLayerFeature feature) => bridge.GetStringTwo(feature);
+	public static string GetStringTwo(NativeEngineBridge bridge, MapServiceLayerFeature feature) => bridge.GetStringTwo(feature);
 }
 
 internal static class cye
 {
-	public static string twm(NativeEngineBridge bridge, MapServiceLayerFeature feature) => bridge.GetStringThree(feature);
+	public static string GetStringThree(NativeEngineBridge bridge, MapServiceLayerFeature feature) => bridge.GetStringThree(feature);
 }
 
 internal static class cxn
 {
-	public static int tve(NativeEngineBridge bridge, MapServiceGroupLayer group) => bridge.GetIntFive(group);
+	public static int GetIntFive(NativeEngineBridge bridge, MapServiceGroupLayer group) => bridge.GetIntFive(group);
 }
 
 internal static class cxm
 {
-	public static IntPtr tvc(NativeEngineBridge bridge, MapServiceGroupLayer group, int index) => bridge.GetHandleByIndex(group, index);
+	public static IntPtr GetHandleByIndex(NativeEngineBridge bridge, MapServiceGroupLayer group, int index) => bridge.GetHandleByIndex(group, index);
 }
 
 internal static class cxr
 {
-	public static int tvm(MapServiceGroupLayer group) => group.Count;
+	public static int Count(MapServiceGroupLayer group) => group.Count;
 }
 
 internal static class cxq
@@ -223,62 +223,62 @@ internal static class cxq
 
 internal static class cxp
 {
-	public static IEnumerator tvi(MapServiceGroupLayer group) => group.GetEnumerator();
+	public static IEnumerator GetEnumerator(MapServiceGroupLayer group) => group.GetEnumerator();
 }
 
 internal static class cxs
 {
-	public static int tvo(NativeEngineBridge bridge, MapServiceLayer layer) => bridge.GetIntSix(layer);
+	public static int GetIntSix(NativeEngineBridge bridge, MapServiceLayer layer) => bridge.GetIntSix(layer);
 }
 
 internal static class cxu
 {
-	public static string tvs(NativeEngineBridge bridge, MapServiceLayer layer) => bridge.GetStringFour(layer);
+	public static string GetStringFour(NativeEngineBridge bridge, MapServiceLayer layer) => bridge.GetStringFour(layer);
 }
 
 internal static class cxt
 {
-	public static bool tvq(NativeEngineBridge bridge, MapServiceLayer layer) => bridge.GetBoolOne(layer);
+	public static bool GetBoolOne(NativeEngineBridge bridge, MapServiceLayer layer) => bridge.GetBoolOne(layer);
 }
 
 internal static class cxv
 {
-	public static double tvu(NativeEngineBridge bridge, MapServiceLayer layer) => bridge.GetDoubleOne(layer);
+	public static double GetDoubleOne(NativeEngineBridge bridge, MapServiceLayer layer) => bridge.GetDoubleOne(layer);
 }
 
 internal static class cxw
 {
-	public static double tvw(NativeEngineBridge bridge, MapServiceLayer layer) => bridge.GetDoubleTwo(layer);
+	public static double GetDoubleTwo(NativeEngineBridge bridge, MapServiceLayer layer) => bridge.GetDoubleTwo(layer);
 }
 
 internal static class cxx
 {
-	public static object[] tvy(NativeEngineBridge bridge, MapServiceLayer layer) => bridge.GetObjectArray3(layer);
+	public static object[] GetObjectArray3(NativeEngineBridge bridge, MapServiceLayer layer) => bridge.GetObjectArray3(layer);
 }
 
 internal static class cyf
 {
-	public static string two(NativeEngineBridge bridge, MapServiceLayerLegendItem item) => bridge.GetStringFive(item);
+	public static string GetStringFive(NativeEngineBridge bridge, MapServiceLayerLegendItem item) => bridge.GetStringFive(item);
 }
 
 internal static class cyg
 {
-	public static byte[] twq(NativeEngineBridge bridge, MapServiceLayerLegendItem item) => bridge.GetByteArray(item);
+	public static byte[] GetByteArray(NativeEngineBridge bridge, MapServiceLayerLegendItem item) => bridge.GetByteArray(item);
 }
 
 internal static class cyi
 {
-	public static void twu(NativeEngineBridge bridge, MapServiceLayerLegendItem item, NativeEngineBridge.RenderCallbackState callback) => bridge.BindRenderCallback(item, callback);
+	public static void BindRenderCallback(NativeEngineBridge bridge, MapServiceLayerLegendItem item, NativeEngineBridge.RenderCallbackState callback) => bridge.BindRenderCallback(item, callback);
 }
 
 internal static class cwo
 {
-	public static IReadOnlyDictionary<string, object> ttg(MapServiceClusterFeature feature) => feature.Attributes;
+	public static IReadOnlyDictionary<string, object> Attributes(MapServiceClusterFeature feature) => feature.Attributes;
 }
 
 internal static class cwp
 {
-	public static Alravex.eLiteMap.Geometry.Geometry tti(MapServiceClusterFeature feature) => feature.Geometry;
+	public static Alravex.eLiteMap.Geometry.Geometry Geometry(MapServiceClusterFeature feature) => feature.Geometry;
 }
 
 internal static class cwr
@@ -288,17 +288,17 @@ internal static class cwr
 
 internal static class cfg
 {
-	public static bool skn(object left, object right) => ReferenceEquals(left, right);
+	public static bool ReferenceEquals(object left, object right) => ReferenceEquals(left, right);
 }
 
 internal static class TransformationFactory
 {
-	public static Envelope tqh(double xMin, double yMin, double xMax, double yMax, SpatialReference spatialReference) => new Envelope(xMin, yMin, xMax, yMax, spatialReference);
+	public static Envelope Create(double xMin, double yMin, double xMax, double yMax, SpatialReference spatialReference) => new Envelope(xMin, yMin, xMax, yMax, spatialReference);
 }
 
 internal static class NativeHostFactory
 {
-	public static double tww() => NativeRuntime.GetBridge().GetGlobalValue();
+	public static double GetGlobalValue() => NativeRuntime.GetBridge().GetGlobalValue();
 }
 
 internal static class NativeImageApi
@@ -342,13 +342,13 @@ internal static partial class NativeMethods
 
 	public static object[] TmsGetInternetTiledServiceProperties(NativeEngineBridge bridge, TemplateTileService service) => bridge.GetObjectArrayAlt(service);
 
-	public static void InternetTiledServiceAddCertificate(NativeEngineBridge bridge, NativeObject service, byte[] cert) => CertificateBinder.tzq(bridge, service, cert);
+	public static void InternetTiledServiceAddCertificate(NativeEngineBridge bridge, NativeObject service, byte[] cert) => CertificateBinder.SetByteArray(bridge, service, cert);
 
-	public static void ArcTmsSetCustomHttpHeader(NativeEngineBridge bridge, NativeObject service, string name, string value) => HeaderBinder.tzs(bridge, service, name, value);
+	public static void ArcTmsSetCustomHttpHeader(NativeEngineBridge bridge, NativeObject service, string name, string value) => HeaderBinder.SetStringPair(bridge, service, name, value);
 
-	public static void TmsInternetTiledServiceHttpCredentials(NativeEngineBridge bridge, NativeObject service, string user, string password) => CredentialBinder.tzu(bridge, service, user, password);
+	public static void TmsInternetTiledServiceHttpCredentials(NativeEngineBridge bridge, NativeObject service, string user, string password) => CredentialBinder.SetStringPairAlt(bridge, service, user, password);
 
-	public static void TmsSetCustomQueryValue(NativeEngineBridge bridge, NativeObject service, string name, string[] values) => QueryValueBinder.tzw(bridge, service, name, values);
+	public static void TmsSetCustomQueryValue(NativeEngineBridge bridge, NativeObject service, string name, string[] values) => QueryValueBinder.SetStringArray(bridge, service, name, values);
 
 	public static IntPtr InternetImageCreateWms(NativeEngineBridge bridge) => bridge.GetHandleEight();
 

@@ -9,7 +9,7 @@ namespace Alravex.eLiteMap.Services
     public class OsmTileService : TileMapService, IOnlineService
     {
         public OsmTileService()
-            : this(NativeHandleFactory.uhc(NativeRuntime.GetBridge()))
+            : this(NativeHandleFactory.GetHandleValue(NativeRuntime.GetBridge()))
         {
 
         }
@@ -21,7 +21,7 @@ namespace Alravex.eLiteMap.Services
 
         public void Connect()
         {
-            ConnectionBinder.uhe(NativeRuntime.GetBridge(), this);
+            ConnectionBinder.ReleaseObjectHandle(NativeRuntime.GetBridge(), this);
         }
 
         /// <summary>
@@ -39,27 +39,27 @@ namespace Alravex.eLiteMap.Services
         /// </summary>
         public void AddCertificate(byte[] cert)
         {
-            CertificateBinder.tzq(NativeRuntime.GetBridge(), this, cert);
+            CertificateBinder.SetByteArray(NativeRuntime.GetBridge(), this, cert);
         }
 
         public void SetCustomHeader(string name, string value)
         {
-            HeaderBinder.tzs(NativeRuntime.GetBridge(), this, name, value);
+            HeaderBinder.SetStringPair(NativeRuntime.GetBridge(), this, name, value);
         }
 
         public void SetHttpCredentials(string user, string password)
         {
-            CredentialBinder.tzu(NativeRuntime.GetBridge(), this, user, password);
+            CredentialBinder.SetStringPairAlt(NativeRuntime.GetBridge(), this, user, password);
         }
 
         public void SetCustomQueryValue(string name, string[] values)
         {
-            QueryValueBinder.tzw(NativeRuntime.GetBridge(), this, name, values);
+            QueryValueBinder.SetStringArray(NativeRuntime.GetBridge(), this, name, values);
         }
 
         private void ConnectTaskWorker()
         {
-            ConnectionStarter.uhg(this);
+            ConnectionStarter.Connect(this);
         }
     }
 }
