@@ -21,7 +21,7 @@ internal partial class SerialWriter
 		{
 			using (WriteScope scope = new WriteScope(this))
 			{
-				indexedObject.jvr(scope);
+				indexedObject.WriteProperties(scope);
 			}
 			return;
 		}

@@ -59,20 +59,20 @@ namespace Alravex.eLiteMap.Display
 		public DisplayTransformation(double dpi, SpatialReference spref)
 			: this(dpi, (Units)((spref != null) ? (int)flf.Units(spref) : EmbeddedArrayLoader.GetInt32(0)))
 		{
-			flg.yws(this, spref);
+			flg.SetSpatialReference(this, spref);
 		}
 
 		public DisplayTransformation(double dpi, SpatialReference spref, Rect deviceRect)
 			: this(dpi, spref)
 		{
-			flh.ywu(this, deviceRect);
+			flh.SetDeviceRect(this, deviceRect);
 		}
 
 		public DisplayTransformation(double dpi, SpatialReference spref, Rect deviceRect, Envelope extent)
 			: this(dpi, spref, deviceRect)
 		{
 			// The extent is brought into spref before it is applied.
-			ciw.sru(extent, spref, null);
+			ciw.ProjectInPlace(extent, spref, null);
 			fli.SetVisibleExtent(this, extent);
 		}
 
@@ -126,7 +126,7 @@ namespace Alravex.eLiteMap.Display
 		{
 			// The extent is first brought into this transformation's coordinate system, then
 			// applied by its corners.
-			ciw.sru(extent, flp.SpatialReference(this), null);
+			ciw.ProjectInPlace(extent, flp.SpatialReference(this), null);
 			flq.WriteVector4ToObject(NativeRuntime.GetBridge(), this, extent.XMin, extent.YMin, extent.XMax, extent.YMax);
 		}
 

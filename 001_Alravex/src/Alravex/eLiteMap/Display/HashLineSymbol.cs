@@ -81,7 +81,7 @@ namespace Alravex.eLiteMap.Display
 			}
 			set
 			{
-				fng.zas(this, value);
+				fng.SetWidth(this, value);
 			}
 		}
 

@@ -151,12 +151,12 @@ namespace Alravex.eLiteMap.Display
 
     internal static class flg
     {
-        internal static void yws(DisplayTransformation transformation, SpatialReference spref) => transformation.SpatialReference = spref;
+        internal static void SetSpatialReference(DisplayTransformation transformation, SpatialReference spref) => transformation.SpatialReference = spref;
     }
 
     internal static class flh
     {
-        internal static void ywu(DisplayTransformation transformation, Drawing.Rect deviceRect) => transformation.DeviceRect = deviceRect;
+        internal static void SetDeviceRect(DisplayTransformation transformation, Drawing.Rect deviceRect) => transformation.DeviceRect = deviceRect;
     }
 
     internal static class fli
@@ -209,7 +209,7 @@ namespace Alravex.eLiteMap.Display
     /// </summary>
     internal static class ciw
     {
-        internal static void sru(Envelope envelope, SpatialReference spref, SpatialReferenceContext context)
+        internal static void ProjectInPlace(Envelope envelope, SpatialReference spref, SpatialReferenceContext context)
         {
             Envelope projected = envelope.Project(spref, context);
             envelope.XMin = projected.XMin;
@@ -1156,7 +1156,7 @@ namespace Alravex.eLiteMap.Display
 
     internal static class fng
     {
-        internal static void zas(LineSymbol symbol, double size) => symbol.Width = size;
+        internal static void SetWidth(LineSymbol symbol, double size) => symbol.Width = size;
     }
 
     internal static class Marker008

@@ -50,14 +50,14 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         internal void SyncNativeState(Alravex.eLiteMap.Geometry.SpatialReference sr)
         {
-            exu.xvu(this,
+            exu.SetGeometry(this,
                 HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Geometry.Geometry>(
                     ext.GetHandle2(NativeRuntime.GetBridge(), this),
                     (handle) =>
                     {
                         var nativeGeometry = cxe.Create(handle);
 
-                        cxg.tuq(nativeGeometry, sr);
+                        cxg.SetSpatialReference(nativeGeometry, sr);
 
                         return nativeGeometry;
                     }));
@@ -69,7 +69,7 @@ namespace Alravex.eLiteMap.Geodatabase
                     cqd.ToEnvelope(
                         exv.SpatialFilterGetExtent(NativeRuntime.GetBridge(), this), sr);
 
-                exu.xvu(this,
+                exu.SetGeometry(this,
                     ces.FromEnvelope(extent));
             }
         }

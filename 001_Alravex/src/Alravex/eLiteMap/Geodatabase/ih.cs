@@ -399,7 +399,7 @@ namespace Alravex.eLiteMap.Geodatabase
             // instance, because the native copy does not carry it.
             var filter = eki.Create(noPtr);
 
-            cet.sjn(
+            cet.SetGeometry(
                 filter,
                 ewj.Geometry((SpatialFilter)(object)this));
 
@@ -515,12 +515,12 @@ namespace Alravex.eLiteMap.Geodatabase
                     // disposed.
                     using (var nativeFilter = NativeWrapperFactory.Create(ChildHandleAccessor.Get(filterHandle, EmbeddedArrayLoader.GetInt32(1), EmbeddedArrayLoader.GetInt32(0) != 0)))
                     {
-                        ewv.xtw(filter,
+                        ewv.SetExtent(filter,
                             cqd.ToEnvelope(
                                 ewu.RasterFilterGetExtent(NativeRuntime.GetBridge(), nativeFilter),
                                 null));
 
-                        ewx.xua(filter,
+                        ewx.SetPrefferedResolution(filter,
                             eww.RasterFilterGetResolution(NativeRuntime.GetBridge(), nativeFilter));
                     }
                 }
@@ -599,7 +599,7 @@ namespace Alravex.eLiteMap.Geodatabase
             // The handle is weak, so the native side does not keep this dataset alive on its own.
             var handle = GcHandleAllocator.Allocate(this, searchCallbackPointer, System.Runtime.InteropServices.GCHandleType.Weak);
 
-            els.wxs(
+            els.SetHandle(
                 this, exa.RasterDatasetCreate(
                     NativeRuntime.GetBridge(),
                     handle,

@@ -28,7 +28,7 @@ namespace Alravex.eLiteMap.Services
 					extent.YMin = (double)cwo.Attributes(this)[ResourceTableLoader.GetEntry(27700)];
 					extent.XMax = (double)cwo.Attributes(this)[ResourceTableLoader.GetEntry(27657)];
 					extent.YMax = (double)cwo.Attributes(this)[ResourceTableLoader.GetEntry(27674)];
-					cwr.ttm(extent, cwq.SpatialReference(cwp.Geometry(this)));
+					cwr.SetSpatialReference(extent, cwq.SpatialReference(cwp.Geometry(this)));
 					_extent = extent;
 				}
 				return _extent;

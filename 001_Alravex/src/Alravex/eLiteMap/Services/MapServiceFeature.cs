@@ -70,7 +70,7 @@ namespace Alravex.eLiteMap.Services
 				if (_geometry == null) {
 					var geometry = cxe.Create(cxd.GetHandleOne(NativeRuntime.GetBridge(), this));
 					System.IntPtr spatialReferenceHandle = cxf.GetHandleTwo(NativeRuntime.GetBridge(), this);
-					cxg.tuq(geometry, HandleExtensions.ToCreatedObject<SpatialReference>(spatialReferenceHandle, referenceHandle => cxk.Create(referenceHandle)));
+					cxg.SetSpatialReference(geometry, HandleExtensions.ToCreatedObject<SpatialReference>(spatialReferenceHandle, referenceHandle => cxk.Create(referenceHandle)));
 					_geometry = geometry;
 				}
 				return _geometry; }

@@ -29,7 +29,7 @@ namespace Alravex.eLiteMap.Services
 		public IEnumerator<MapServiceLayer> GetEnumerator ()
 		{
 			for (int index = EmbeddedArrayLoader.GetInt32(0); index < cxr.Count(this); index += EmbeddedArrayLoader.GetInt32(1)) {
-				yield return cxq.tvk(this, index);
+				yield return cxq.GetItem(this, index);
 			}
 		}
 

@@ -168,7 +168,7 @@ internal static partial class cxe
 
 internal static partial class cxg
 {
-	public static void tuq(Alravex.eLiteMap.Geometry.Geometry geometry, SpatialReference spatialReference) => geometry.SpatialReference = spatialReference;
+	public static void SetSpatialReference(Alravex.eLiteMap.Geometry.Geometry geometry, SpatialReference spatialReference) => geometry.SpatialReference = spatialReference;
 }
 
 internal static partial class cxk
@@ -218,7 +218,7 @@ internal static class cxr
 
 internal static class cxq
 {
-	public static MapServiceLayer tvk(MapServiceGroupLayer group, int index) => group[index];
+	public static MapServiceLayer GetItem(MapServiceGroupLayer group, int index) => group[index];
 }
 
 internal static class cxp
@@ -283,7 +283,7 @@ internal static class cwp
 
 internal static class cwr
 {
-	public static void ttm(Envelope extent, SpatialReference spatialReference) => extent.SpatialReference = spatialReference;
+	public static void SetSpatialReference(Envelope extent, SpatialReference spatialReference) => extent.SpatialReference = spatialReference;
 }
 
 internal static class cfg

@@ -297,7 +297,7 @@ namespace Alravex.eLiteMap.Storage.glTF
         /// first, because the byte offset that view returns is one of the fields written here.
         /// Calling this twice writes the same bytes into the view a second time.
         /// </summary>
-        internal override void jvr(SerialWriter.WriteScope scope)
+        internal override void WriteProperties(SerialWriter.WriteScope scope)
         {
             // Flushing comes before ToArray so that no value still held by the writer is left out
             // of the copied bytes.

@@ -58,7 +58,7 @@ namespace Alravex.eLiteMap.Storage.glTF {
 			return b;
 		}
 
-		internal override void jvr(SerialWriter.WriteScope a) {
+		internal override void WriteProperties(SerialWriter.WriteScope a) {
 			if (Uri != null) {
 				a.WriteField<string>("uri", this.uri);
 			}

@@ -32,7 +32,7 @@ namespace Alravex.eLiteMap.Storage.glTF {
 			this.target = target;
 		}
 
-		internal override void jvr(SerialWriter.WriteScope a) {
+		internal override void WriteProperties(SerialWriter.WriteScope a) {
 			a.WriteField<int>("buffer", this.Buffer.Index);
 			a.WriteField<uint>("byteOffset", this.Buffer.GetViewOffset(this));
 			// The view's length is the stream position, not its capacity.

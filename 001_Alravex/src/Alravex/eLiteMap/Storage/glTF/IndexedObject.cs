@@ -18,7 +18,7 @@ namespace Alravex.eLiteMap.Storage.glTF
             this.index = index;
         }
 
-        internal abstract void jvr(SerialWriter.WriteScope writer);
+        internal abstract void WriteProperties(SerialWriter.WriteScope writer);
 
         /// <summary>
         /// Writes only the indices, for references from one object to others.
@@ -45,7 +45,7 @@ namespace Alravex.eLiteMap.Storage.glTF
 
                     using (SerialWriter.WriteScope objWriter = arrayWriter.BeginObject())
                     {
-                        obj.jvr(objWriter);
+                        obj.WriteProperties(objWriter);
                     }
                 }
             }

@@ -43,7 +43,7 @@ namespace Alravex.eLiteMap.Storage.glTF
         /// The name is written only when set; the other fields are always written, including the
         /// nested PBR block.
         /// </summary>
-        internal override void jvr(SerialWriter.WriteScope writer)
+        internal override void WriteProperties(SerialWriter.WriteScope writer)
         {
             if (name != null)
                 writer.WriteField("name", name);

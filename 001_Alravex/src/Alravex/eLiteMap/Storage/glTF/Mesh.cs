@@ -19,7 +19,7 @@ namespace Alravex.eLiteMap.Storage.glTF
         /// <summary>
         /// Writes an empty primitives array when there are no primitives.
         /// </summary>
-        internal override void jvr(SerialWriter.WriteScope writer)
+        internal override void WriteProperties(SerialWriter.WriteScope writer)
         {
             using (SerialWriter.ListWriter primitivesWriter = writer.BeginArray("primitives"))
             {

@@ -14,8 +14,8 @@ internal override string JsonName => nameof(Node);
 /// <summary>
 /// The mesh is written by index, so it must belong to the same GLB.
 /// </summary>
-internal override void jvr(SerialWriter.WriteScope writer) {
-	base.jvr(writer);
+internal override void WriteProperties(SerialWriter.WriteScope writer) {
+	base.WriteProperties(writer);
 	if (this.Mesh != null) {
 		writer.WriteField("mesh", this.Mesh.Index);
 	}

@@ -15,7 +15,7 @@ public IReadOnlyList<Node> ChildNodes => this.childNodes;
 /// <summary>
 /// Children are written under JsonName ("Node" or "Scene"), not under "children" or "nodes".
 /// </summary>
-internal override void jvr(SerialWriter.WriteScope writer) {
+internal override void WriteProperties(SerialWriter.WriteScope writer) {
 	if (this.Name != null) {
 		writer.WriteField("name", this.Name);
 	}
