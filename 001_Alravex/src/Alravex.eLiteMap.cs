@@ -43,21 +43,21 @@ internal sealed class DynamicDelegateFactory
 	{
 		// The signature key is computed once per DelegateKey and stored on it, so later lookups
 		// with the same key skip rebuilding the string.
-		if (key.ruu == null)
+		if (key.SignatureKey == null)
 		{
-			key.ruu = BuildSignatureKey(signature.ahlm, signature.ahln);
+			key.SignatureKey = BuildSignatureKey(signature.ReturnType, signature.ParameterTypes);
 		}
 		// The Hashtable returns null for an unknown key, which is what triggers defining a new
 		// type below.
-		System.Type type = (System.Type)delegateTypes[key.ruu];
+		System.Type type = (System.Type)delegateTypes[key.SignatureKey];
 		if (type != null)
 		{
 			return type;
 		}
 		// The key string doubles as the emitted type name, so two signatures mapping to the same
 		// key would collide in the module.
-		type = DefineDelegateType(key.ruu, signature.ahlm, signature.ahln);
-		delegateTypes[key.ruu] = type;
+		type = DefineDelegateType(key.SignatureKey, signature.ReturnType, signature.ParameterTypes);
+		delegateTypes[key.SignatureKey] = type;
 		return type;
 	}
 

@@ -3,7 +3,7 @@
 /// </summary>
 internal sealed class DelegateKey
 {
-    internal string ruu;
+    internal string SignatureKey;
 }
 
 /// <summary>
@@ -11,7 +11,7 @@ internal sealed class DelegateKey
 /// </summary>
 internal sealed class DelegateSignature
 {
-    internal System.Type ahlm;
+    internal System.Type ReturnType;
 
-    internal System.Type[] ahln;
+    internal System.Type[] ParameterTypes;
 }

@@ -34,13 +34,13 @@ namespace ObriNo.CarryMap
 			this.DynamicModule = modules[0];
 		}
 
-		internal Type GetDelegateType(MethodEntry A_0, DelegateSignature A_1)
+		internal Type GetDelegateType(MethodEntry entry, DelegateSignature signature)
 		{
-			if (A_0.Label == null)
+			if (entry.Label == null)
 			{
-				A_0.Label = DelegateFactory.BuildSignatureKey(A_1.GetReturnType(), A_1.GetParameterTypes());
+				entry.Label = DelegateFactory.BuildSignatureKey(signature.GetReturnType(), signature.GetParameterTypes());
 			}
-			Type cached = (Type)this.delegateTypes[A_0.Label];
+			Type cached = (Type)this.delegateTypes[entry.Label];
 			Type result;
 			if (cached != null)
 			{
@@ -48,14 +48,14 @@ namespace ObriNo.CarryMap
 			}
 			else
 			{
-				Type type = this.DefineDelegateType(A_0.Label, A_1.GetReturnType(), A_1.GetParameterTypes());
-				this.delegateTypes[A_0.Label] = type;
+				Type type = this.DefineDelegateType(entry.Label, signature.GetReturnType(), signature.GetParameterTypes());
+				this.delegateTypes[entry.Label] = type;
 				result = type;
 			}
 			return result;
 		}
 
-		internal object CreateInvoker(DynamicMethod A_0, Type A_1)
+		internal object CreateInvoker(DynamicMethod dynamicMethod, Type delegateType)
 		{
 			Guid guid = Guid.NewGuid();
 			string text = guid.ToString();
@@ -80,7 +80,7 @@ namespace ObriNo.CarryMap
 			iLGenerator.Emit(OpCodes.Ldarg_2);
 			iLGenerator.Emit(OpCodes.Stfld, field2);
 			iLGenerator.Emit(OpCodes.Ret);
-			MethodBuilder methodBuilder = typeBuilder.DefineMethod(A_0.Name, MethodAttributes.Public | MethodAttributes.HideBySig, typeof(Delegate), new Type[]
+			MethodBuilder methodBuilder = typeBuilder.DefineMethod(dynamicMethod.Name, MethodAttributes.Public | MethodAttributes.HideBySig, typeof(Delegate), new Type[]
 			{
 				typeof(object)
 			});
@@ -100,50 +100,50 @@ namespace ObriNo.CarryMap
 			Type invokerType = typeBuilder.CreateType();
 			return Activator.CreateInstance(invokerType, new object[]
 			{
-				A_0,
-				A_1
+				dynamicMethod,
+				delegateType
 			});
 		}
 
-		private Type DefineDelegateType(string A_0, Type A_1, Type[] A_2)
+		private Type DefineDelegateType(string name, Type returnType, Type[] parameterTypes)
 		{
-			TypeBuilder typeBuilder = this.moduleBuilder.DefineType(A_0, TypeAttributes.Sealed | TypeAttributes.Public | TypeAttributes.AutoClass, typeof(MulticastDelegate));
+			TypeBuilder typeBuilder = this.moduleBuilder.DefineType(name, TypeAttributes.Sealed | TypeAttributes.Public | TypeAttributes.AutoClass, typeof(MulticastDelegate));
 			ConstructorBuilder constructorBuilder = typeBuilder.DefineConstructor(MethodAttributes.RTSpecialName | MethodAttributes.HideBySig | MethodAttributes.Public, CallingConventions.Standard, new Type[]
 			{
 				typeof(object),
 				typeof(IntPtr)
 			});
 			constructorBuilder.SetImplementationFlags(MethodImplAttributes.CodeTypeMask);
-			MethodBuilder methodBuilder = typeBuilder.DefineMethod("Invoke", MethodAttributes.HideBySig | MethodAttributes.Public | MethodAttributes.Virtual | MethodAttributes.NewSlot, A_1, A_2);
+			MethodBuilder methodBuilder = typeBuilder.DefineMethod("Invoke", MethodAttributes.HideBySig | MethodAttributes.Public | MethodAttributes.Virtual | MethodAttributes.NewSlot, returnType, parameterTypes);
 			methodBuilder.SetImplementationFlags(MethodImplAttributes.CodeTypeMask);
 			return typeBuilder.CreateType();
 		}
 
-		private static string BuildSignatureKey(Type A_0, Type[] A_1)
+		private static string BuildSignatureKey(Type returnType, Type[] parameterTypes)
 		{
 			string result;
-			if (A_1.Length == 0)
+			if (parameterTypes.Length == 0)
 			{
-				if (A_0 == null)
+				if (returnType == null)
 				{
 					result = "";
 				}
 				else
 				{
-					result = A_0.FullName + "";
+					result = returnType.FullName + "";
 				}
 			}
 			else
 			{
 				StringBuilder stringBuilder = new StringBuilder();
-				if (A_0 != null)
+				if (returnType != null)
 				{
-					stringBuilder.Append(A_0.FullName);
+					stringBuilder.Append(returnType.FullName);
 				}
 				stringBuilder.Append("");
-				for (int i = 0; i < A_1.Length; i++)
+				for (int i = 0; i < parameterTypes.Length; i++)
 				{
-					Type type = A_1[i];
+					Type type = parameterTypes[i];
 					stringBuilder.Append(type.FullName);
 				}
 				result = stringBuilder.ToString();
