@@ -19,7 +19,7 @@ internal partial class NativeEngineBridge
 
     // The engine settings and diagnostics SDK exposes: the engine's operating mode is the global
     // mode of NativeEngineBridge.8.cs, the rest are the engine-level entries of
-    // NativeEngineBridge.cs and the Zallaza slice of the same shape.
+    // NativeEngineBridge.cs and NativeEngineBridge.ReadsAndBinds.cs of the same shape.
 
     public int Profile
     {

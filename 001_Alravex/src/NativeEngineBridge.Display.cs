@@ -698,7 +698,7 @@ internal partial class NativeEngineBridge
 
     // The members whose wrapper of the same shape another class's run holds (the Map,
     // SimpleSymbolAssigner and HeatmapRenderer runs of NativeEngineBridge.2.cs and .3.cs, the
-    // creators of Engine.LiteMap.cs), or that no run holds: each is its own entry.
+    // creators of NativeEngineBridge.ValueAccessors.cs), or that no run holds: each is its own entry.
 
     private QueryHandleFn arrowMarkerSymbolCreateFn;
 

@@ -3,7 +3,7 @@ using System;
 internal partial class NativeEngineBridge
 {
     /// <summary>
-    /// Entries called by Engine.LiteMap.cs.
+    /// Entries called by NativeEngineBridge.ValueAccessors.cs.
     /// </summary>
     private NativeEngineBridge.ReadDoubleFn mpl;
 

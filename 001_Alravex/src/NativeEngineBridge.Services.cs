@@ -7,7 +7,7 @@ using Alravex.eLiteMap.Engine;
 /// <summary>
 /// Engine entries of the map, tile and cache services, the HTTP client, the GPX writer and the
 /// CMF files that no free wrapper of the other slices has the shape of. They follow the
-/// wrappers of the Zallaza slice: the engine handle goes first, managed arguments are converted
+/// wrappers of NativeEngineBridge.ReadsAndBinds.cs: the engine handle goes first, managed arguments are converted
 /// before the call, and the call scope is released in finally.
 /// </summary>
 internal partial class NativeEngineBridge

@@ -3,7 +3,7 @@ using Alravex.eLiteMap.Engine;
 
 namespace Alravex.eLiteMap.Carto
 {
-    // Engine entries of the renderer classes in Alravex.eLiteMap.cs. Each member is one call of the
+    // Engine entries of the renderer classes in Renderers.cs. Each member is one call of the
     // bridge wrapper of its shape, from the run of wrappers whose shapes follow the class's members
     // in order; a member with no wrapper in that run has its own bridge entry.
 

@@ -3,7 +3,7 @@ using Alravex.eLiteMap.Engine;
 
 namespace Alravex.eLiteMap.Display
 {
-    // Its own entry (NativeEngineBridge.Display.cs): GetIntPtrNoArg3, Engine.LiteMap.cs line 273, creates the GradientFillSymbol.
+    // Its own entry (NativeEngineBridge.Display.cs): GetIntPtrNoArg3, NativeEngineBridge.ValueAccessors.cs line 273, creates the GradientFillSymbol.
     public partial class ArrowMarkerSymbol
     {
         private static IntPtr NewInstance() => NativeRuntime.GetBridge().ArrowMarkerSymbolCreate();  // no run of wrappers fits; its own entry (NativeEngineBridge.Display.cs)
@@ -25,7 +25,7 @@ namespace Alravex.eLiteMap.Display
         private void AxisSymbolSet(NativeObject value) => NativeRuntime.GetBridge().Attach(this, value);  // no run of wrappers fits; Attach is a free wrapper of this shape
     }
 
-    // The engine entries in Engine.LiteMap.cs lines 894-1071, the run of wrappers whose shapes follow these members in order.
+    // The engine entries in NativeEngineBridge.ValueAccessors.cs lines 894-1071, the run of wrappers whose shapes follow these members in order.
     public partial class CartographicLineSymbol
     {
         private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtrNoArg10();
@@ -37,7 +37,7 @@ namespace Alravex.eLiteMap.Display
         private void OffsetSet(double value) => NativeRuntime.GetBridge().SetDoubleValue11(this, value);
     }
 
-    // The engine entries in Engine.LiteMap.cs lines 106-185, the run of wrappers whose shapes follow these members in order.
+    // The engine entries in NativeEngineBridge.ValueAccessors.cs lines 106-185, the run of wrappers whose shapes follow these members in order.
     public partial class CentroidFillSymbol
     {
         private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtrNoArg4();  // no run of wrappers fits; GetIntPtrNoArg4 is a free wrapper of this shape
@@ -83,7 +83,7 @@ namespace Alravex.eLiteMap.Display
         private void LineSymbolSet(Symbol value) => NativeRuntime.GetBridge().ChartSymbolSetLineSymbol(this, value);
     }
 
-    // The engine entries in Engine.LiteMap.cs lines 1083-1111, the run of wrappers whose shapes follow these members in order.
+    // The engine entries in NativeEngineBridge.ValueAccessors.cs lines 1083-1111, the run of wrappers whose shapes follow these members in order.
     public partial class Decoration
     {
         private void AddDecorationNative(Symbol decoration) => NativeRuntime.GetBridge().DecorationAddDecoration(this, decoration);
@@ -109,7 +109,7 @@ namespace Alravex.eLiteMap.Display
         private void PictureExpressionSet(string value) => NativeRuntime.GetBridge().DynamicPictureMarkerSymbolSetPictureExpression(this, value);
     }
 
-    // The engine entries in Engine.LiteMap.cs lines 221-277, the run of wrappers whose shapes follow these members in order.
+    // The engine entries in NativeEngineBridge.ValueAccessors.cs lines 221-277, the run of wrappers whose shapes follow these members in order.
     public partial class GradientFillSymbol
     {
         private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtrNoArg3();  // the creator inside this run; GetIntPtrNoArg5 opens the TextFillSymbol run

@@ -254,7 +254,7 @@ namespace Alravex.eLiteMap.Display
         internal static void FillSymbolSetOutlineSymbol(NativeEngineBridge bridge, NativeObject target, NativeObject symbol) => bridge.FillSymbolSetOutlineSymbol(target, symbol);
     }
 
-    // HashLineSymbol: the engine entries in Engine.LiteMap.cs lines 766-866, the run of wrappers whose shapes follow the members there in order.
+    // HashLineSymbol: the engine entries in NativeEngineBridge.ValueAccessors.cs lines 766-866, the run of wrappers whose shapes follow the members there in order.
     internal static class fmw
     {
         internal static IntPtr GetIntPtrNoArg8(NativeEngineBridge bridge) => bridge.GetIntPtrNoArg8();
@@ -305,7 +305,7 @@ namespace Alravex.eLiteMap.Display
         internal static void SetDoubleValue9(NativeEngineBridge bridge, NativeObject target, double value) => bridge.SetDoubleValue9(target, value);
     }
 
-    // LineDecoration: the engine entries in Engine.LiteMap.cs lines 1279-1369, the run of wrappers whose shapes follow the members there in order.
+    // LineDecoration: the engine entries in NativeEngineBridge.ValueAccessors.cs lines 1279-1369, the run of wrappers whose shapes follow the members there in order.
     internal static class fnj
     {
         internal static double[] GetDoubleArrayAt1(NativeEngineBridge bridge, NativeObject target, int index) => bridge.GetDoubleArrayAt1(target, index);
@@ -346,7 +346,7 @@ namespace Alravex.eLiteMap.Display
         internal static void SetBoolValue6(NativeEngineBridge bridge, NativeObject target, bool value) => bridge.SetBoolValue6(target, value);
     }
 
-    // LineFillSymbol: the engine entries in Engine.LiteMap.cs lines 1159-1259, the run of wrappers whose shapes follow the members there in order.
+    // LineFillSymbol: the engine entries in NativeEngineBridge.ValueAccessors.cs lines 1159-1259, the run of wrappers whose shapes follow the members there in order.
     internal static class LineFillSymbolCreate
     {
         internal static IntPtr Invoke(NativeEngineBridge bridge) => bridge.GetIntPtrNoArg13();
@@ -387,7 +387,7 @@ namespace Alravex.eLiteMap.Display
         internal static void Invoke(NativeEngineBridge bridge, NativeObject target, double value) => bridge.SetDoubleValue14(target, value);
     }
 
-    // LineSymbol: the engine entries in Engine.LiteMap.cs lines 1397-1476, the run of wrappers whose shapes follow the members there in order.
+    // LineSymbol: the engine entries in NativeEngineBridge.ValueAccessors.cs lines 1397-1476, the run of wrappers whose shapes follow the members there in order.
     internal static class LineSymbolGetColor
     {
         internal static int Invoke(NativeEngineBridge bridge, NativeObject target) => bridge.GetIntValue15(target);
@@ -423,7 +423,7 @@ namespace Alravex.eLiteMap.Display
         internal static void Invoke(NativeEngineBridge bridge, NativeObject target, double value) => bridge.SetDoubleValue17(target, value);
     }
 
-    // LineSymbolEx: the engine entries in Engine.LiteMap.cs lines 370-406, the run of wrappers whose shapes follow the members there in order.
+    // LineSymbolEx: the engine entries in NativeEngineBridge.ValueAccessors.cs lines 370-406, the run of wrappers whose shapes follow the members there in order.
     internal static class LineSymbolExGetCapType
     {
         internal static int Invoke(NativeEngineBridge bridge, NativeObject target) => bridge.GetIntValue2(target);
@@ -495,7 +495,7 @@ namespace Alravex.eLiteMap.Display
         internal static void Invoke(NativeEngineBridge bridge, NativeObject target, double value) => bridge.SetDouble3(target, value);  // no run of wrappers fits; SetDouble3 is a free wrapper of this shape
     }
 
-    // MarkerSymbol: the engine entries in NativeEngineBridge.cs lines 1195-1488; Engine.LiteMap.cs lines 11-36, the run of wrappers whose shapes follow the members there in order.
+    // MarkerSymbol: the engine entries in NativeEngineBridge.cs lines 1195-1488; NativeEngineBridge.ValueAccessors.cs lines 11-36, the run of wrappers whose shapes follow the members there in order.
     internal static class MarkerSymbolGetAngle
     {
         internal static double Invoke(NativeEngineBridge bridge, NativeObject target) => bridge.GetStep(target);
@@ -576,7 +576,7 @@ namespace Alravex.eLiteMap.Display
         internal static void Invoke(NativeEngineBridge bridge, NativeObject target, double value) => bridge.SetDoubleValue1(target, value);
     }
 
-    // MultiLayerSymbol: the engine entries in Engine.LiteMap.cs lines 734-754, the run of wrappers whose shapes follow the members there in order.
+    // MultiLayerSymbol: the engine entries in NativeEngineBridge.ValueAccessors.cs lines 734-754, the run of wrappers whose shapes follow the members there in order.
     internal static class MultiLayerSymbolCreate
     {
         internal static IntPtr Invoke(NativeEngineBridge bridge) => bridge.GetIntPtrNoArg7();
@@ -592,7 +592,7 @@ namespace Alravex.eLiteMap.Display
         internal static IntPtr Invoke(NativeEngineBridge bridge, NativeObject target, int index) => bridge.GetIntPtrAt1(target, index);
     }
 
-    // PictureFillSymbol: the engine entries in Engine.LiteMap.cs lines 478-694, the run of wrappers whose shapes follow the members there in order.
+    // PictureFillSymbol: the engine entries in NativeEngineBridge.ValueAccessors.cs lines 478-694, the run of wrappers whose shapes follow the members there in order.
     internal static class PictureFillSymbolCreate
     {
         internal static IntPtr Invoke(NativeEngineBridge bridge) => bridge.GetIntPtrNoArg6();
@@ -711,7 +711,7 @@ namespace Alravex.eLiteMap.Display
         internal static void Invoke(NativeEngineBridge bridge, NativeObject target, double value) => bridge.SetDouble5(target, value);
     }
 
-    // SimpleFillSymbol: the engine entries in Engine.LiteMap.cs lines 910-950, the run of wrappers whose shapes follow the members there in order.
+    // SimpleFillSymbol: the engine entries in NativeEngineBridge.ValueAccessors.cs lines 910-950, the run of wrappers whose shapes follow the members there in order.
     internal static class SimpleFillSymbolCreate
     {
         internal static IntPtr Invoke(NativeEngineBridge bridge) => bridge.GetIntPtrNoArg11();
@@ -737,7 +737,7 @@ namespace Alravex.eLiteMap.Display
         internal static void Invoke(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetIntValue9(target, value);
     }
 
-    // SimpleLineSymbol: the engine entries in Engine.LiteMap.cs lines 962-978, the run of wrappers whose shapes follow the members there in order.
+    // SimpleLineSymbol: the engine entries in NativeEngineBridge.ValueAccessors.cs lines 962-978, the run of wrappers whose shapes follow the members there in order.
     internal static class SimpleLineSymbolCreate
     {
         internal static IntPtr Invoke(NativeEngineBridge bridge) => bridge.GetIntPtrNoArg12();
@@ -897,7 +897,7 @@ namespace Alravex.eLiteMap.Display
         internal static void Invoke(NativeEngineBridge bridge, NativeObject target, NativeObject symbol) => bridge.TextBackgroundSetMarkerSymbol(target, symbol);
     }
 
-    // TextFillSymbol: the engine entries in Engine.LiteMap.cs lines 346-430, the run of wrappers whose shapes follow the members there in order.
+    // TextFillSymbol: the engine entries in NativeEngineBridge.ValueAccessors.cs lines 346-430, the run of wrappers whose shapes follow the members there in order.
     internal static class TextFillSymbolCreate
     {
         internal static IntPtr Invoke(NativeEngineBridge bridge) => bridge.GetIntPtrNoArg5();  // no run of wrappers fits; GetIntPtrNoArg1 is the free wrapper of this shape

@@ -3,7 +3,7 @@ using Alravex.eLiteMap.Engine;
 
 namespace Alravex.eLiteMap.Drawing
 {
-    // The engine entries in Engine.LiteMap.cs lines 1381-1576, the run of wrappers whose shapes follow these members in order.
+    // The engine entries in NativeEngineBridge.ValueAccessors.cs lines 1381-1576, the run of wrappers whose shapes follow these members in order.
     public partial class FontDef
     {
         private static IntPtr NewInstance() => NativeRuntime.GetBridge().GetIntPtrNoArg15();

@@ -5,7 +5,7 @@ namespace Alravex.eLiteMap.GPS
 {
     /// <summary>
     /// The GPX entries under the names Writer.cs calls them by. Their wrappers stand together in
-    /// the Zallaza slice (lines 430-791), in the order of the classes in Writer.cs.
+    /// NativeEngineBridge.ReadsAndBinds.cs (lines 430-791), in the order of the classes in Writer.cs.
     /// </summary>
     internal static class NativeIO
     {

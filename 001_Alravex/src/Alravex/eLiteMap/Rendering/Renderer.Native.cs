@@ -10,7 +10,7 @@ namespace Alravex.eLiteMap.Rendering
         internal static IntPtr MapView_Tiles_Dynamic_Create(NativeEngineBridge bridge, NativeObject target) => bridge.GetSize(target);
         internal static void MapView_Tiles_Dynamic_AddMap(NativeEngineBridge bridge, NativeObject target, NativeObject other) => bridge.Attach2(target, other);
         internal static void MapView_Tiles_Dynamic_Invalidate(NativeEngineBridge bridge, NativeObject target) => bridge.Flush(target);
-        // FlashRenderer: the engine entries in Engine.LiteMap.cs line 698, the run of wrappers whose shapes follow the calls there in order.
+        // FlashRenderer: the engine entries in NativeEngineBridge.ValueAccessors.cs line 698, the run of wrappers whose shapes follow the calls there in order.
         internal static IntPtr MapView_FlashRenderer_Create(NativeEngineBridge bridge, NativeObject target) => bridge.GetIntPtrValue6(target);
         // FreehandRenderer: the engine entries in NativeEngineBridge.11.cs lines 675-756, the run of wrappers whose shapes follow the calls there in order.
         // GraphicsRenderer: its own entries (NativeEngineBridge.Display.cs); lines 361-385 of NativeEngineBridge.2.cs are in the Map run.
@@ -38,7 +38,7 @@ namespace Alravex.eLiteMap.Rendering
         internal static int MapView_PositionRenderer_GetOutlineColor(NativeEngineBridge bridge, NativeObject target) => bridge.GetLevel2(target);
         internal static void MapView_PositionRenderer_SetOutlineColor(NativeEngineBridge bridge, NativeObject target, int level) => bridge.SetLevel2(target, level);
         internal static IntPtr MapView_PositionRenderer_GetMarkerSymbol(NativeEngineBridge bridge, NativeObject target) => bridge.GetTarget2(target);
-        // MaskRenderer: the engine entries in Engine.LiteMap.cs lines 1123-1147, the run of wrappers whose shapes follow the calls there in order.
+        // MaskRenderer: the engine entries in NativeEngineBridge.ValueAccessors.cs lines 1123-1147, the run of wrappers whose shapes follow the calls there in order.
         internal static IntPtr MaskRenderer_Create(NativeEngineBridge bridge, NativeObject target) => bridge.GetIntPtrValue11(target);
         internal static void MaskRenderer_SetMaskFailColor(NativeEngineBridge bridge, NativeObject target, int value) => bridge.SetIntValue11(target, value);
         // Renderer: the engine entries in NativeEngineBridge.8.cs lines 143-249, the run of wrappers whose shapes follow the calls there in order.

@@ -1,6 +1,6 @@
 using System;
 
-// Call proxies of Engine.LiteMap.cs: each invokes the engine entry it is handed with the
+// Call proxies of NativeEngineBridge.ValueAccessors.cs: each invokes the engine entry it is handed with the
 // platform handle and the converted arguments, and returns the entry's result.
 
 internal static class hdh
