@@ -17,7 +17,7 @@ internal partial class NativeEngineBridge {
             // KeepAlive must stay after the native call. Moving it before the call, or out of
             // finally, ends the object's guaranteed lifetime while the engine may still be using
             // its handle.
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     /// <summary>
@@ -29,7 +29,7 @@ internal partial class NativeEngineBridge {
             return Slot372.Invoke(nkd, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetIndex3(NativeObject arg1, int arg2) {
@@ -37,7 +37,7 @@ internal partial class NativeEngineBridge {
             Slot374.Invoke(nkf, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public int GetIndex3(NativeObject arg1) {
@@ -45,7 +45,7 @@ internal partial class NativeEngineBridge {
             return Slot375.Invoke(nkg, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     /// <summary>
@@ -58,7 +58,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot376.Invoke(nkh, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetName2(NativeObject arg1, string arg2) {
@@ -66,7 +66,7 @@ internal partial class NativeEngineBridge {
             Slot377.Invoke(nki, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public string GetTitle2(NativeObject arg1) {
@@ -74,7 +74,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot378.Invoke(nkj, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetTitle2(NativeObject arg1, string arg2) {
@@ -82,7 +82,7 @@ internal partial class NativeEngineBridge {
             Slot379.Invoke(nkk, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     /// <summary>
@@ -101,7 +101,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot381.Invoke(nkm, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetSource2(NativeObject arg1, string arg2) {
@@ -109,7 +109,7 @@ internal partial class NativeEngineBridge {
             Slot382.Invoke(nkn, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     /// <summary>
@@ -128,7 +128,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot384.Invoke(nkp, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetDescription2(NativeObject arg1, string arg2) {
@@ -136,7 +136,7 @@ internal partial class NativeEngineBridge {
             Slot385.Invoke(nkq, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public string GetLabel3(NativeObject arg1) {
@@ -144,7 +144,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot386.Invoke(nkr, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetLabel3(NativeObject arg1, string arg2) {
@@ -152,7 +152,7 @@ internal partial class NativeEngineBridge {
             Slot387.Invoke(nks, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     /// <summary>
@@ -164,7 +164,7 @@ internal partial class NativeEngineBridge {
             return NativeObjectArrayReader.Read(Slot388.Invoke(nkt, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     /// <summary>
@@ -185,7 +185,7 @@ internal partial class NativeEngineBridge {
             Slot390.Invoke(nkv, nativeHandle, NativeHandleConverter.ToHandle(arg1), DateTimeToNative.Convert(arg2), Marker035.ToNative(arg3));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetValue(NativeObject arg1, object arg2) {
@@ -193,7 +193,7 @@ internal partial class NativeEngineBridge {
             Slot391.Invoke(nkw, nativeHandle, NativeHandleConverter.ToHandle(arg1), DateTimeToNative.Convert(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public int GetCount3(NativeObject arg1) {
@@ -201,7 +201,7 @@ internal partial class NativeEngineBridge {
             return Slot392.Invoke(nkx, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public string GetItemText(NativeObject arg1, int arg2) {
@@ -209,7 +209,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot393.Invoke(nky, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public object GetItemValue(NativeObject arg1, int arg2) {
@@ -219,7 +219,7 @@ internal partial class NativeEngineBridge {
             return Slot329.ToObject(Slot394.Invoke(nkz, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public nint CreateDefault() {
@@ -234,7 +234,7 @@ internal partial class NativeEngineBridge {
             return Slot396.Invoke(nlb, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public string GetKey2(NativeObject arg1) {
@@ -242,7 +242,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot398.Invoke(nld, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetKey2(NativeObject arg1, string arg2) {
@@ -250,7 +250,7 @@ internal partial class NativeEngineBridge {
             Slot399.Invoke(nle, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public string GetUrl(NativeObject arg1) {
@@ -258,7 +258,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot400.Invoke(nlf, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetUrl(NativeObject arg1, string arg2) {
@@ -266,7 +266,7 @@ internal partial class NativeEngineBridge {
             Slot401.Invoke(nlg, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public string GetMimeType(NativeObject arg1) {
@@ -274,7 +274,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot402.Invoke(nlh, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetMimeType(NativeObject arg1, string arg2) {
@@ -282,7 +282,7 @@ internal partial class NativeEngineBridge {
             Slot403.Invoke(nli, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void Invalidate(NativeObject arg1) {
@@ -290,7 +290,7 @@ internal partial class NativeEngineBridge {
             Slot404.Invoke(nlj, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     /// <summary>
@@ -306,7 +306,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot406.Invoke(nll, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetFileName(NativeObject arg1, string arg2) {
@@ -314,7 +314,7 @@ internal partial class NativeEngineBridge {
             Slot407.Invoke(nlm, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public string GetHostName(NativeObject arg1) {
@@ -322,7 +322,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot408.Invoke(nln, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetHostName(NativeObject arg1, string arg2) {
@@ -330,7 +330,7 @@ internal partial class NativeEngineBridge {
             Slot409.Invoke(nlo, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public string GetPath(NativeObject arg1) {
@@ -338,7 +338,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot410.Invoke(nlp, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetPath(NativeObject arg1, string arg2) {
@@ -346,7 +346,7 @@ internal partial class NativeEngineBridge {
             Slot411.Invoke(nlq, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public string GetVersion(NativeObject arg1) {
@@ -354,7 +354,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot412.Invoke(nlr, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetVersion(NativeObject arg1, string arg2) {
@@ -362,7 +362,7 @@ internal partial class NativeEngineBridge {
             Slot413.Invoke(nls, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public int GetPriority3(NativeObject arg1) {
@@ -370,7 +370,7 @@ internal partial class NativeEngineBridge {
             return Slot414.Invoke(nlt, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetPriority3(NativeObject arg1, int arg2) {
@@ -378,7 +378,7 @@ internal partial class NativeEngineBridge {
             Slot415.Invoke(nlu, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public nint GetParentHandle2(NativeObject arg1) {
@@ -386,7 +386,7 @@ internal partial class NativeEngineBridge {
             return Slot416.Invoke(nlv, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public double[] GetBounds2(NativeObject arg1) {
@@ -394,7 +394,7 @@ internal partial class NativeEngineBridge {
             return NativeDoubleArrayReader.Read(Slot418.Invoke(nlx, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetBoundsRect(NativeObject arg1, double arg2, double arg3, double arg4, double arg5) {
@@ -402,7 +402,7 @@ internal partial class NativeEngineBridge {
             Slot419.Invoke(nly, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3, arg4, arg5);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public nint GetContentHandle(NativeObject arg1) {
@@ -410,7 +410,7 @@ internal partial class NativeEngineBridge {
             return Slot420.Invoke(nlz, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public bool IsVisible3(NativeObject arg1) {
@@ -418,7 +418,7 @@ internal partial class NativeEngineBridge {
             return Slot421.Invoke(nma, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetVisible3(NativeObject arg1, bool arg2) {
@@ -426,7 +426,7 @@ internal partial class NativeEngineBridge {
             Slot422.Invoke(nmb, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public int GetZOrder(NativeObject arg1) {
@@ -434,7 +434,7 @@ internal partial class NativeEngineBridge {
             return Slot423.Invoke(nmc, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetZOrder(NativeObject arg1, int arg2) {
@@ -442,7 +442,7 @@ internal partial class NativeEngineBridge {
             Slot424.Invoke(nmd, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public bool ToggleFlag(NativeObject arg1, bool arg2) {
@@ -450,7 +450,7 @@ internal partial class NativeEngineBridge {
             return Slot425.Invoke(nme, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetFlags(NativeObject arg1, bool arg2, bool arg3) {
@@ -458,7 +458,7 @@ internal partial class NativeEngineBridge {
             Slot426.Invoke(nmf, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public nint GetStateHandle(NativeObject arg1) {
@@ -466,7 +466,7 @@ internal partial class NativeEngineBridge {
             return Slot428.Invoke(nmh, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     /// <summary>
@@ -478,7 +478,7 @@ internal partial class NativeEngineBridge {
             return Slot429.Invoke(nmi, nativeHandle, NativeHandleConverter.ToHandle(arg1), Slot278.Encode(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     /// <summary>
@@ -490,7 +490,7 @@ internal partial class NativeEngineBridge {
             return Slot430.Invoke(nmj, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public nint FindSibling(NativeObject arg1, long arg2, bool arg3) {
@@ -498,7 +498,7 @@ internal partial class NativeEngineBridge {
             return Slot431.Invoke(nmk, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetRange(NativeObject arg1, long arg2, long arg3) {
@@ -506,7 +506,7 @@ internal partial class NativeEngineBridge {
             Slot433.Invoke(nmm, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     /// <summary>
@@ -519,7 +519,7 @@ internal partial class NativeEngineBridge {
             return Slot434.Invoke(nmn, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, Marker035.ToNative(arg3), Marker035.ToNative(arg4), arg5, arg6, Slot278.Encode(arg7));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public long InvokeScripted(NativeObject arg1, long arg2, string arg3, string arg4, long arg5, nint arg6, System.Collections.Generic.IEnumerable<object> arg7) {
@@ -527,7 +527,7 @@ internal partial class NativeEngineBridge {
             return Slot435.Invoke(nmo, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, Marker035.ToNative(arg3), Marker035.ToNative(arg4), arg5, arg6, Slot278.Encode(arg7));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     /// <summary>
@@ -540,7 +540,7 @@ internal partial class NativeEngineBridge {
             return Slot436.Invoke(nmp, nativeHandle, NativeHandleConverter.ToHandle(arg1), NativeHandleConverter.ToHandle(arg2), Marker035.ToNative(arg3), NativeHandleNullable.ToHandle(arg4), NativeHandleNullable.ToHandle(arg5), arg6, arg7, arg8);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public nint GetLayoutHandle(NativeObject arg1) {
@@ -548,7 +548,7 @@ internal partial class NativeEngineBridge {
             return Slot438.Invoke(nmr, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public double[] GetTransform(NativeObject arg1) {
@@ -556,7 +556,7 @@ internal partial class NativeEngineBridge {
             return NativeDoubleArrayReader.Read(Slot439.Invoke(nms, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public double[] GetExtents(NativeObject arg1) {
@@ -564,7 +564,7 @@ internal partial class NativeEngineBridge {
             return NativeDoubleArrayReader.Read(Slot440.Invoke(nmt, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public double GetOpacity3(NativeObject arg1) {
@@ -572,7 +572,7 @@ internal partial class NativeEngineBridge {
             return Slot441.Invoke(nmu, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public int[] GetSelection(NativeObject arg1) {
@@ -580,7 +580,7 @@ internal partial class NativeEngineBridge {
             return Slot293.Read(Slot442.Invoke(nmv, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public bool IsEnabled3(NativeObject arg1) {
@@ -588,7 +588,7 @@ internal partial class NativeEngineBridge {
             return Slot444.Invoke(nmw, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     /// <summary>
@@ -600,7 +600,7 @@ internal partial class NativeEngineBridge {
             return Slot446.Invoke(nmz, nativeHandle, Marker035.ToNative(arg1), Marker035.ToNative(arg2), arg3, arg4, arg5, arg6, NativeHandleNullable.ToHandle(arg7));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg7);
+            GC.KeepAlive(arg7);
         }
     }
     public nint CreateSession() {
@@ -619,7 +619,7 @@ internal partial class NativeEngineBridge {
             Slot448.Invoke(nnb, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3, arg4, arg5);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public double[] GetOffsets(NativeObject arg1) {
@@ -627,7 +627,7 @@ internal partial class NativeEngineBridge {
             return NativeDoubleArrayReader.Read(Slot449.Invoke(nnc, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetScale3(NativeObject arg1, double arg2) {
@@ -635,7 +635,7 @@ internal partial class NativeEngineBridge {
             Slot450.Invoke(nnd, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public double GetRotation2(NativeObject arg1) {
@@ -643,7 +643,7 @@ internal partial class NativeEngineBridge {
             return Slot451.Invoke(nne, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void Detach(NativeObject arg1) {
@@ -651,7 +651,7 @@ internal partial class NativeEngineBridge {
             Slot452.Invoke(nnf, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public nint GetAttachedHandle(NativeObject arg1) {
@@ -659,7 +659,7 @@ internal partial class NativeEngineBridge {
             return Slot453.Invoke(nng, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public nint CreateRootHandle() {
@@ -674,7 +674,7 @@ internal partial class NativeEngineBridge {
             return Slot456.Invoke(nnj, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetDepth(NativeObject arg1, int arg2) {
@@ -682,7 +682,7 @@ internal partial class NativeEngineBridge {
             Slot457.Invoke(nnk, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public nint GetRefHandle(NativeObject arg1) {
@@ -690,7 +690,7 @@ internal partial class NativeEngineBridge {
             return Slot458.Invoke(nnl, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public nint CreateBuffer() {
@@ -716,7 +716,7 @@ internal partial class NativeEngineBridge {
             return Slot462.Invoke(nnp, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public string GetCaption2(NativeObject arg1) {
@@ -725,7 +725,7 @@ internal partial class NativeEngineBridge {
         } finally {
             // Here KeepAlive runs before the scope release, the reverse of most wrappers. Both are
             // in finally, so both still run whether or not the native call throws.
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
             CallScopeReleaser.Release(this);
         }
     }
@@ -733,7 +733,7 @@ internal partial class NativeEngineBridge {
         try {
             Slot465.Invoke(nns, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
             CallScopeReleaser.Release(this);
         }
     }
@@ -756,7 +756,7 @@ internal partial class NativeEngineBridge {
             return Slot468.Invoke(nnv, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetMode(NativeObject arg1, int arg2) {
@@ -764,7 +764,7 @@ internal partial class NativeEngineBridge {
             Slot469.Invoke(nnw, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public bool ApplyFlag(NativeObject arg1, bool arg2) {
@@ -772,7 +772,7 @@ internal partial class NativeEngineBridge {
             return Slot470.Invoke(nnx, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetPairFlags(NativeObject arg1, bool arg2, bool arg3) {
@@ -780,7 +780,7 @@ internal partial class NativeEngineBridge {
             Slot471.Invoke(nny, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2, arg3);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public nint CreateGroup() {
@@ -802,7 +802,7 @@ internal partial class NativeEngineBridge {
             return Slot474.Invoke(nob, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public nint CreateSlot() {
@@ -817,7 +817,7 @@ internal partial class NativeEngineBridge {
             return NativeObjectArrayReader.Read(Slot477.Invoke(noe, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetArguments2(NativeObject arg1, object[] arg2) {
@@ -827,7 +827,7 @@ internal partial class NativeEngineBridge {
             Slot478.Invoke(nof, nativeHandle, NativeHandleConverter.ToHandle(arg1), NativeArrayWriter.Write(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public nint CreateNamed(string arg1) {
@@ -842,7 +842,7 @@ internal partial class NativeEngineBridge {
             return Slot481.Invoke(noi, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public string GetDisplayText(NativeObject arg1) {
@@ -850,7 +850,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot483.Invoke(nok, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     /// <summary>
@@ -896,7 +896,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot487.Invoke(nop, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetTooltip(NativeObject arg1, string arg2) {
@@ -904,7 +904,7 @@ internal partial class NativeEngineBridge {
             Slot488.Invoke(noq, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public double GetWeight(NativeObject arg1) {
@@ -912,7 +912,7 @@ internal partial class NativeEngineBridge {
             return Slot489.Invoke(nor, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetWeight(NativeObject arg1, double arg2) {
@@ -920,7 +920,7 @@ internal partial class NativeEngineBridge {
             Slot490.Invoke(nos, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public double GetThreshold(NativeObject arg1) {
@@ -928,7 +928,7 @@ internal partial class NativeEngineBridge {
             return Slot491.Invoke(nou, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetThreshold(NativeObject arg1, double arg2) {
@@ -936,7 +936,7 @@ internal partial class NativeEngineBridge {
             Slot492.Invoke(nov, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public bool IsLocked3(NativeObject arg1) {
@@ -944,7 +944,7 @@ internal partial class NativeEngineBridge {
             return Slot493.Invoke(now, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetLocked3(NativeObject arg1, bool arg2) {
@@ -952,7 +952,7 @@ internal partial class NativeEngineBridge {
             Slot494.Invoke(nox, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public bool IsBelow(NativeObject arg1, double arg2) {
@@ -960,7 +960,7 @@ internal partial class NativeEngineBridge {
             return Slot495.Invoke(noy, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public bool IsReady2(NativeObject arg1) {
@@ -968,7 +968,7 @@ internal partial class NativeEngineBridge {
             return Slot496.Invoke(noz, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetReady2(NativeObject arg1, bool arg2) {
@@ -976,7 +976,7 @@ internal partial class NativeEngineBridge {
             Slot497.Invoke(npa, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public nint GetCursorHandle2(NativeObject arg1) {
@@ -984,7 +984,7 @@ internal partial class NativeEngineBridge {
             return Slot498.Invoke(npb, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public bool IsHidden(NativeObject arg1) {
@@ -992,7 +992,7 @@ internal partial class NativeEngineBridge {
             return Slot499.Invoke(npc, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public int GetIndexOrder(NativeObject arg1) {
@@ -1000,7 +1000,7 @@ internal partial class NativeEngineBridge {
             return Slot500.Invoke(npd, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetIndexOrder(NativeObject arg1, int arg2) {
@@ -1008,7 +1008,7 @@ internal partial class NativeEngineBridge {
             Slot501.Invoke(npe, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     /// <summary>
@@ -1020,7 +1020,7 @@ internal partial class NativeEngineBridge {
             return Slot502.Invoke(npf, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetScaleFactor(NativeObject arg1, float arg2) {
@@ -1028,7 +1028,7 @@ internal partial class NativeEngineBridge {
             Slot503.Invoke(npg, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public double GetDelay(NativeObject arg1) {
@@ -1036,7 +1036,7 @@ internal partial class NativeEngineBridge {
             return Slot504.Invoke(nph, nativeHandle, NativeHandleConverter.ToHandle(arg1));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetDelay(NativeObject arg1, double arg2) {
@@ -1044,7 +1044,7 @@ internal partial class NativeEngineBridge {
             Slot505.Invoke(npi, nativeHandle, NativeHandleConverter.ToHandle(arg1), arg2);
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public string GetIdentifier(NativeObject arg1) {
@@ -1052,7 +1052,7 @@ internal partial class NativeEngineBridge {
             return NativeStringReader.Read(Slot506.Invoke(npj, nativeHandle, NativeHandleConverter.ToHandle(arg1)));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
     public void SetIdentifier(NativeObject arg1, string arg2) {
@@ -1060,7 +1060,7 @@ internal partial class NativeEngineBridge {
             Slot507.Invoke(npk, nativeHandle, NativeHandleConverter.ToHandle(arg1), Marker035.ToNative(arg2));
         } finally {
             CallScopeReleaser.Release(this);
-            GC.KeepAlive((object)arg1);
+            GC.KeepAlive(arg1);
         }
     }
 }
