@@ -12,7 +12,7 @@ namespace Alravex.eLiteMap.Services
     using System.Threading.Tasks;
     using Rendering;
     using UI;
-    using CancellationTokenClazz = System.Threading.CancellationToken;
+    using System.Threading;
 
     /// <summary>
     /// Draws map images on request from the native map service identified by the handle passed to
@@ -111,7 +111,7 @@ namespace Alravex.eLiteMap.Services
         /// <param name="parameters">Specifies the parameters for the map request</param>
         /// <param name="cancellationToken">authorizes a cancellation of the asynchronous operation</param>
         /// <returns></returns>
-        public async Task<Bitmap> RequestImageAsync(RequestImageParameters parameters, CancellationTokenClazz cancellationToken)
+        public async Task<Bitmap> RequestImageAsync(RequestImageParameters parameters, CancellationToken cancellationToken)
         {
             // A fresh native context is created per call so the cancellation below can target this
             // one request without affecting other requests on the same service.
