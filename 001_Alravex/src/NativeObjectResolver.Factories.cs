@@ -3,32 +3,30 @@ using System;
 // The resolver's factories under the names its table calls them by: each makes the wrapper of
 // the type whose code keys it, through that wrapper's handle constructor.
 
-internal static class jmm { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.AngleFormat(handle); }
-internal static class jmn { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.CurrencyFormat(handle); }
-internal static class jmo { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.FractionFormat(handle); }
-internal static class jmp { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.NumericFormat(handle); }
-internal static class jmq { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.PercentageFormat(handle); }
-internal static class jmr { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.RateFormat(handle); }
-internal static class jms { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.ScientificFormat(handle); }
-internal static class jmt { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.DateTimeFormat(handle); }
-internal static class jmu { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.CodedValueDomain(handle); }
-internal static class jmv { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.InplaceCodedValueDomain(handle); }
-internal static class jmw { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.FieldRepresentation(handle); }
-internal static class jmx { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.TableBasedDomain(handle); }
-internal static class fch { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.ViewDefinition(handle); }
-internal static class jmy { public static object Create(IntPtr handle) => new NativeFeatureClass(handle); }
-internal static class ctq { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.Field(handle); }
-internal static class jmz { public static object Create(IntPtr handle) => new NativeTable(handle); }
-internal static class fcd { public static object Create(IntPtr handle) => new NativeStream(handle); }
-internal static class esw { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Common.Name(handle); }
-internal static class jox { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.WorkspaceName(handle); }
-internal static class joy { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.DatasetName(handle); }
-internal static class joz { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.TableName(handle); }
-internal static class jpa { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.FeatureClassName(handle); }
-internal static class jpb { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.ViewName(handle); }
-internal static class jpf { public static object Create(IntPtr handle) => new Alravex.eLiteMap.GPS.Track(handle); }
-internal static class jpg { public static object Create(IntPtr handle) => new Alravex.eLiteMap.GPS.Route(handle); }
-internal static class dsw { public static object Create(IntPtr handle) => new Alravex.eLiteMap.GPS.WayPoint(handle); }
+internal static class AngleFormatFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.AngleFormat(handle); }
+internal static class CurrencyFormatFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.CurrencyFormat(handle); }
+internal static class FractionFormatFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.FractionFormat(handle); }
+internal static class NumericFormatFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.NumericFormat(handle); }
+internal static class PercentageFormatFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.PercentageFormat(handle); }
+internal static class RateFormatFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.RateFormat(handle); }
+internal static class ScientificFormatFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.ScientificFormat(handle); }
+internal static class DateTimeFormatFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.IO.DateTimeFormat(handle); }
+internal static class CodedValueDomainFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.CodedValueDomain(handle); }
+internal static class InplaceCodedValueDomainFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.InplaceCodedValueDomain(handle); }
+internal static class FieldRepresentationFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.FieldRepresentation(handle); }
+internal static class TableBasedDomainFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.TableBasedDomain(handle); }
+internal static class ViewDefinitionFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.ViewDefinition(handle); }
+internal static class NativeFeatureClassFactory { public static object Create(IntPtr handle) => new NativeFeatureClass(handle); }
+internal static class FieldFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.Field(handle); }
+internal static class NativeTableFactory { public static object Create(IntPtr handle) => new NativeTable(handle); }internal static class NameFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Common.Name(handle); }
+internal static class WorkspaceNameFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.WorkspaceName(handle); }
+internal static class DatasetNameFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.DatasetName(handle); }
+internal static class TableNameFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.TableName(handle); }
+internal static class FeatureClassNameFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.FeatureClassName(handle); }
+internal static class ViewNameFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.Geodatabase.ViewName(handle); }
+internal static class TrackFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.GPS.Track(handle); }
+internal static class RouteFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.GPS.Route(handle); }
+internal static class WayPointFactory { public static object Create(IntPtr handle) => new Alravex.eLiteMap.GPS.WayPoint(handle); }
 
 // The engine calls the resolver makes, with the bridge first.
 

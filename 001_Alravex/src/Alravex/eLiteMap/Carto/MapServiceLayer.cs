@@ -51,7 +51,7 @@ namespace Alravex.eLiteMap.Carto
             {
                 // The native read runs through ExecuteWithRelatedResult with the same code as
                 // Extent, and a new SpatialReference object is built on each call.
-                return this.ExecuteWithRelatedResult<Alravex.eLiteMap.Geometry.SpatialReference>(EmbeddedArrayLoader.GetInt32(134), nativeObject => HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Geometry.SpatialReference>(Marker178.DataSourceGetSpatialReference(NativeRuntime.GetBridge(), nativeObject), nativeSR => cxk.Create(nativeSR)));
+                return this.ExecuteWithRelatedResult<Alravex.eLiteMap.Geometry.SpatialReference>(EmbeddedArrayLoader.GetInt32(134), nativeObject => HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Geometry.SpatialReference>(Marker178.DataSourceGetSpatialReference(NativeRuntime.GetBridge(), nativeObject), nativeSR => SpatialReferenceFactory.Create(nativeSR)));
             }
         }
 

@@ -154,7 +154,7 @@ namespace Alravex.eLiteMap.Display
 				{
 					return null;
 				}
-				return cxk.Create(a);
+				return SpatialReferenceFactory.Create(a);
 			}
 			set
 			{

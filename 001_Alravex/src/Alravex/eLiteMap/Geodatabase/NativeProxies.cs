@@ -388,9 +388,9 @@ internal static class ewh { public static void SetBoolValue42(NativeEngineBridge
 internal static class ewi { public static SpatialReference OutputSpatialReference(QueryFilter filter) => filter.OutputSpatialReference; }
 internal static class ewj { public static Alravex.eLiteMap.Geometry.Geometry Geometry(SpatialFilter filter) => filter.Geometry; }
 internal static class cet { public static void SetGeometry(SpatialFilter filter, Alravex.eLiteMap.Geometry.Geometry geometry) => filter.Geometry = geometry; }
-internal static class dxq { public static SpatialReferenceContext Create(IntPtr handle) => new SpatialReferenceContext(handle); }
-internal static partial class ekl { public static QueryFilter Create(IntPtr handle) => new QueryFilter(handle); }
-internal static partial class eki { public static SpatialFilter Create(IntPtr handle) => new SpatialFilter(handle); }
+internal static class SpatialReferenceContextFactory { public static SpatialReferenceContext Create(IntPtr handle) => new SpatialReferenceContext(handle); }
+internal static partial class QueryFilterFactory { public static QueryFilter Create(IntPtr handle) => new QueryFilter(handle); }
+internal static partial class SpatialFilterFactory { public static SpatialFilter Create(IntPtr handle) => new SpatialFilter(handle); }
 internal static partial class ctd { public static string Name(Field field) => field.Name; }
 
 // Spatial filter (SpatialFilter.cs): the filter slots at the head of NativeEngineBridge.5.cs.
@@ -411,7 +411,7 @@ internal static class ceu { public static Envelope Extent(Alravex.eLiteMap.Geome
 internal static partial class cqd { public static Envelope ToEnvelope(double[] extent, SpatialReference spatialReference) => extent.ToEnvelope(spatialReference); }
 
 // Raster dataset (ih.cs): pixel formats, the dataset factories and the raster switches.
-internal static class elv { public static NativeHandles.FunctionPointerBuilder Create() => new NativeHandles.FunctionPointerBuilder(); }
+internal static class FunctionPointerBuilderFactory { public static NativeHandles.FunctionPointerBuilder Create() => new NativeHandles.FunctionPointerBuilder(); }
 internal static class epa { public static int BandCount(PixelFormat format) => format.BandCount; }
 internal static class enz { public static int BitsPerBand(PixelFormat format) => format.BitsPerBand; }
 internal static class eoc { public static BandType BandType(PixelFormat format) => format.BandType; }
@@ -423,15 +423,15 @@ internal static class ewp { public static PixelFormat FromValues(int[] values) =
 internal static class ewq { public static double[] RasterDatasetGetResolution(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetResolution(dataset); }
 internal static partial class ddy { public static Point FromArray(double[] values) => Point.FromArray(values); }
 internal static class ewr { public static double RasterDatasetGetNoData(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetNoData(dataset); }
-internal static class ews { public static RasterFilter Create() => new RasterFilter(); }
+internal static class RasterFilterFactory { public static RasterFilter Create() => new RasterFilter(); }
 internal static class ewu { public static double[] RasterFilterGetExtent(NativeEngineBridge bridge, RefCountedNativeObject filter) => bridge.RasterFilterGetExtent(filter); }
 internal static class ewv { public static void SetExtent(RasterFilter filter, Envelope extent) => filter.Extent = extent; }
 internal static class eww { public static double RasterFilterGetResolution(NativeEngineBridge bridge, RefCountedNativeObject filter) => bridge.RasterFilterGetResolution(filter); }
 internal static class ewx { public static void SetPrefferedResolution(RasterFilter filter, double resolution) => filter.PrefferedResolution = resolution; }
 internal static class ewy { public static PixelBlockCursor Search(RasterDataset dataset, RasterFilter filter) => dataset.Search(filter); }
 internal static class esu { public static IntPtr Allocate(RefCountedNativeObject nativeObject, int count) => HandleAllocator.Allocate(nativeObject, count); }
-internal static partial class ewz { public static RasterDataset Create(IntPtr handle) => new RasterCatalog(handle); }
-internal static partial class exq { public static NativeRasterDataset Create(IntPtr handle) => new NativeRasterDataset(handle); }
+internal static partial class RasterCatalogFactory { public static RasterDataset Create(IntPtr handle) => new RasterCatalog(handle); }
+internal static partial class NativeRasterDatasetFactory { public static NativeRasterDataset Create(IntPtr handle) => new NativeRasterDataset(handle); }
 internal static class els { public static void SetHandle(RasterDataset dataset, IntPtr handle) => dataset.Handle = handle; }
 internal static class exa
 {

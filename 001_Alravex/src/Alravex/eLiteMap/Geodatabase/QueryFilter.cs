@@ -232,7 +232,7 @@ namespace Alravex.eLiteMap.Geodatabase
                 // A new property bag wrapper is created around the native handle on each read.
                 return HandleExtensions.ToCreatedObject<NativePropertyBag>(
                     evv.GetPointerValue22(NativeRuntime.GetBridge(), this),
-                    (handle) => crf.Create(handle));
+                    (handle) => NativePropertyBagFactory.Create(handle));
             }
         }
 
@@ -327,7 +327,7 @@ namespace Alravex.eLiteMap.Geodatabase
             get =>
                 HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Geometry.SpatialReferenceContext>(
                     ewe.GetPointerValue23(NativeRuntime.GetBridge(), this),
-                    (handle) => dxq.Create(handle));
+                    (handle) => SpatialReferenceContextFactory.Create(handle));
             set
             {
                 ewf.QueryFilterSetSpatialReferenceContext(NativeRuntime.GetBridge(), this, value);
@@ -393,11 +393,11 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             if (postId == EmbeddedArrayLoader.GetInt32(99))
                 return
-                    ekl.Create(noPtr);
+                    QueryFilterFactory.Create(noPtr);
 
             // On this path the clone also receives the managed-only geometry held by this
             // instance, because the native copy does not carry it.
-            var filter = eki.Create(noPtr);
+            var filter = SpatialFilterFactory.Create(noPtr);
 
             cet.SetGeometry(
                 filter,
@@ -432,7 +432,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// exists when Initialize registers this instance with the native side.
         /// </summary>
         private System.IntPtr searchCallbackPointer =
-            DelegatePointerFactory.Create(elv.Create().jrx<NativeCallback>(
+            DelegatePointerFactory.Create(FunctionPointerBuilderFactory.Create().jrx<NativeCallback>(
                 SearchCallback));
         internal RasterDataset(System.IntPtr noPtr)
             : base(noPtr)
@@ -508,7 +508,7 @@ namespace Alravex.eLiteMap.Geodatabase
                 // A zero filter handle means no filter, and Search then receives null.
                 if (filterHandle != System.IntPtr.Zero)
                 {
-                    filter = ews.Create();
+                    filter = RasterFilterFactory.Create();
 
                     // The native filter is read only inside this block. Its extent and its second
                     // property are copied into a new managed RasterFilter before the wrapper is
@@ -574,12 +574,12 @@ namespace Alravex.eLiteMap.Geodatabase
                 {
                     NativeReleaser.Release(NativeRuntime.GetBridge(), rasterHandle);
 
-                    return ewz.Create(derivedHandle);
+                    return RasterCatalogFactory.Create(derivedHandle);
                 }
 
                 return HandleExtensions.ToCreatedObject<NativeRasterDataset>(
                     rasterHandle,
-                    (handle) => exq.Create(handle));
+                    (handle) => NativeRasterDatasetFactory.Create(handle));
             }
 
             return null;

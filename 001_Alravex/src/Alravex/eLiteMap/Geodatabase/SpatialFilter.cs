@@ -55,7 +55,7 @@ namespace Alravex.eLiteMap.Geodatabase
                     ext.GetHandle2(NativeRuntime.GetBridge(), this),
                     (handle) =>
                     {
-                        var nativeGeometry = cxe.Create(handle);
+                        var nativeGeometry = GeometryFactory.Create(handle);
 
                         cxg.SetSpatialReference(nativeGeometry, sr);
 

@@ -76,7 +76,7 @@ namespace Alravex.eLiteMap.Services
 		/// A wrapper is created from the native handle on every access. Nothing is cached on the
 		/// managed side.
 		/// </summary>
-		internal IDictionary<string, object> Properties { get { return HandleExtensions.ToCreatedObject<NativePropertyBag>(cwz.GetHandleAlt(NativeRuntime.GetBridge(), this), handle => crf.Create(handle)); } }
+		internal IDictionary<string, object> Properties { get { return HandleExtensions.ToCreatedObject<NativePropertyBag>(cwz.GetHandleAlt(NativeRuntime.GetBridge(), this), handle => NativePropertyBagFactory.Create(handle)); } }
 
 		/// <summary>
 		/// These are the plain attribute names for the settings above.

@@ -68,9 +68,9 @@ namespace Alravex.eLiteMap.Services
 		public Geometry.Geometry Geometry {
 			get {
 				if (_geometry == null) {
-					var geometry = cxe.Create(cxd.GetHandleOne(NativeRuntime.GetBridge(), this));
+					var geometry = GeometryFactory.Create(cxd.GetHandleOne(NativeRuntime.GetBridge(), this));
 					System.IntPtr spatialReferenceHandle = cxf.GetHandleTwo(NativeRuntime.GetBridge(), this);
-					cxg.SetSpatialReference(geometry, HandleExtensions.ToCreatedObject<SpatialReference>(spatialReferenceHandle, referenceHandle => cxk.Create(referenceHandle)));
+					cxg.SetSpatialReference(geometry, HandleExtensions.ToCreatedObject<SpatialReference>(spatialReferenceHandle, referenceHandle => SpatialReferenceFactory.Create(referenceHandle)));
 					_geometry = geometry;
 				}
 				return _geometry; }

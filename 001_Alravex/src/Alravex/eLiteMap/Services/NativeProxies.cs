@@ -106,7 +106,7 @@ internal static class cwz
 	public static IntPtr GetHandleAlt(NativeEngineBridge bridge, MapServiceDynamicLayer layer) => bridge.GetHandleAlt(layer);
 }
 
-internal static class crf
+internal static class NativePropertyBagFactory
 {
 	public static NativePropertyBag Create(IntPtr handle) => new NativePropertyBag(handle);
 }
@@ -161,7 +161,7 @@ internal static class NativeResources
 	public static void Dispose(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.Dispose();
 }
 
-internal static partial class cxe
+internal static partial class GeometryFactory
 {
 	public static Alravex.eLiteMap.Geometry.Geometry Create(IntPtr handle) => new Alravex.eLiteMap.Geometry.Geometry(handle);
 }
@@ -171,7 +171,7 @@ internal static partial class cxg
 	public static void SetSpatialReference(Alravex.eLiteMap.Geometry.Geometry geometry, SpatialReference spatialReference) => geometry.SpatialReference = spatialReference;
 }
 
-internal static partial class cxk
+internal static partial class SpatialReferenceFactory
 {
 	public static SpatialReference Create(IntPtr handle) => new SpatialReference(handle);
 }
