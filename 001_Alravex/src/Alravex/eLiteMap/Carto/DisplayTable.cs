@@ -153,7 +153,7 @@ namespace Alravex.eLiteMap.Carto
 				IntPtr intPtr = Marker156.GetPointerValue9(NativeRuntime.GetBridge(), this, i);
 				// The wrapper is built from the native field info plus the table's field at the
 				// same index, so the index must be valid for the table's field list too.
-				return (intPtr != IntPtr.Zero) ? AttachToNativeObject<Alravex.eLiteMap.Geodatabase.FieldInfo>(Marker157.Create(intPtr, csb.Fields(Table)[i])) : null;
+				return (intPtr != IntPtr.Zero) ? AttachToNativeObject<Alravex.eLiteMap.Geodatabase.FieldInfo>(Marker157.Create(intPtr, Table.Fields[i])) : null;
 			}) : null;
 		}
 
@@ -228,7 +228,7 @@ namespace Alravex.eLiteMap.Carto
 			{
 				Alravex.eLiteMap.Geodatabase.QueryFilter queryFilter = new Alravex.eLiteMap.Geodatabase.QueryFilter();
 				// A new filter listing the table's fields is built on each read of Rows.
-				eyg.AddFields(queryFilter, csb.Fields(Table));
+				eyg.AddFields(queryFilter, Table.Fields);
 				return Search(queryFilter, false);
 			}
 		}
@@ -488,7 +488,7 @@ namespace Alravex.eLiteMap.Carto
 			}
 			Alravex.eLiteMap.Geodatabase.QueryFilter queryFilter = new Alravex.eLiteMap.Geodatabase.QueryFilter();
 			// Requests every field of the table, so the returned row carries all attributes.
-			queryFilter.Fields = Enumerable.ToArray<string>(Enumerable.Select<Field, string>(csb.Fields(Table), field => ctd.Name(field)));
+			queryFilter.Fields = Enumerable.ToArray<string>(Enumerable.Select<Field, string>(Table.Fields, field => field.Name));
 			queryFilter.OIDs = new long[] { oid };
 			// Returns null when no row has this object ID.
 			return Enumerable.FirstOrDefault<DisplayRow>(Search(queryFilter, true));

@@ -42,7 +42,6 @@ internal static class Marker159 { public static IntPtr GetPointerValue10(NativeE
 
 // DisplayTable: the members of the geodatabase classes it calls.
 internal static class eht { public static Table ToTable(IntPtr handle) => handle.ToTable(); }
-internal static class csb { public static Field[] Fields(Table table) => table.Fields; }
 internal static class eyg { public static void AddFields(QueryFilter filter, IEnumerable<Field> fields) => filter.AddFields(fields); }
 internal static class fat { public static QueryFilter Clone(QueryFilter filter) => filter.Clone(); }
 internal static class fae { public static long GetRowCount(Table table, QueryFilter filter) => table.GetRowCount(filter); }

@@ -57,7 +57,7 @@ namespace Alravex.eLiteMap.Display
 		/// table instead of being taken from spref.
 		/// </summary>
 		public DisplayTransformation(double dpi, SpatialReference spref)
-			: this(dpi, (Units)((spref != null) ? (int)flf.Units(spref) : EmbeddedArrayLoader.GetInt32(0)))
+			: this(dpi, (Units)((spref != null) ? (int)spref.Units : EmbeddedArrayLoader.GetInt32(0)))
 		{
 			flg.SetSpatialReference(this, spref);
 		}
@@ -126,11 +126,11 @@ namespace Alravex.eLiteMap.Display
 		{
 			// The extent is first brought into this transformation's coordinate system, then
 			// applied by its corners.
-			ciw.ProjectInPlace(extent, flp.SpatialReference(this), null);
+			ciw.ProjectInPlace(extent, this.SpatialReference, null);
 			flq.WriteVector4ToObject(NativeRuntime.GetBridge(), this, extent.XMin, extent.YMin, extent.XMax, extent.YMax);
 		}
 
-		public Envelope FittedBounds => cqd.ToEnvelope(flr.ReadDoubleArray4FromObject(NativeRuntime.GetBridge(), this), flp.SpatialReference(this));
+		public Envelope FittedBounds => cqd.ToEnvelope(flr.ReadDoubleArray4FromObject(NativeRuntime.GetBridge(), this), this.SpatialReference);
 
 		public Rect DeviceRect
 		{

@@ -77,7 +77,7 @@ namespace Alravex.eLiteMap.Display
 			{
 				// Unlike the sibling accessors, MinSize goes through helpers that take only this
 				// instance, not the runtime.
-				return fnf.Width(this);
+				return this.Width;
 			}
 			set
 			{

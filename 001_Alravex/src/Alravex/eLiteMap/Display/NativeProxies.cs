@@ -144,10 +144,6 @@ namespace Alravex.eLiteMap.Display
     }
 
     // The managed members of DisplayTransformation and its neighbours under the names the class calls them by.
-    internal static class flf
-    {
-        internal static Units Units(SpatialReference spref) => spref.Units;
-    }
 
     internal static class flg
     {
@@ -167,11 +163,6 @@ namespace Alravex.eLiteMap.Display
     internal static class flo
     {
         internal static void SetPosition(DisplayTransformation transformation, Point position, double scale) => transformation.SetPosition(position, scale);
-    }
-
-    internal static class flp
-    {
-        internal static SpatialReference SpatialReference(DisplayTransformation transformation) => transformation.SpatialReference;
     }
 
     internal static class flt
@@ -1147,11 +1138,6 @@ namespace Alravex.eLiteMap.Display
     internal static class SimpleLineSymbolFactory
     {
         internal static SimpleLineSymbol Invoke() => new SimpleLineSymbol();
-    }
-
-    internal static class fnf
-    {
-        internal static double Width(LineSymbol symbol) => symbol.Width;
     }
 
     internal static class fng

@@ -385,13 +385,10 @@ internal static class ewe { public static IntPtr GetPointerValue23(NativeEngineB
 internal static class ewf { public static void QueryFilterSetSpatialReferenceContext(NativeEngineBridge bridge, QueryFilter filter, SpatialReferenceContext value) => bridge.QueryFilterSetSpatialReferenceContext(filter, value); }
 internal static class ewg { public static bool GetBoolValue42(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetBoolValue42(filter); }
 internal static class ewh { public static void SetBoolValue42(NativeEngineBridge bridge, QueryFilter filter, bool value) => bridge.SetBoolValue42(filter, value); }
-internal static class ewi { public static SpatialReference OutputSpatialReference(QueryFilter filter) => filter.OutputSpatialReference; }
-internal static class ewj { public static Alravex.eLiteMap.Geometry.Geometry Geometry(SpatialFilter filter) => filter.Geometry; }
 internal static class cet { public static void SetGeometry(SpatialFilter filter, Alravex.eLiteMap.Geometry.Geometry geometry) => filter.Geometry = geometry; }
 internal static class SpatialReferenceContextFactory { public static SpatialReferenceContext Create(IntPtr handle) => new SpatialReferenceContext(handle); }
 internal static partial class QueryFilterFactory { public static QueryFilter Create(IntPtr handle) => new QueryFilter(handle); }
 internal static partial class SpatialFilterFactory { public static SpatialFilter Create(IntPtr handle) => new SpatialFilter(handle); }
-internal static partial class ctd { public static string Name(Field field) => field.Name; }
 
 // Spatial filter (SpatialFilter.cs): the filter slots at the head of NativeEngineBridge.5.cs.
 internal static class exr { public static IntPtr SpatialFilterCreate(NativeEngineBridge bridge) => bridge.SpatialFilterCreate(); }
@@ -400,22 +397,15 @@ internal static class exu { public static void SetGeometry(SpatialFilter filter,
 internal static class exv { public static double[] SpatialFilterGetExtent(NativeEngineBridge bridge, SpatialFilter filter) => bridge.SpatialFilterGetExtent(filter); }
 internal static class exw { public static int GetIndex3(NativeEngineBridge bridge, SpatialFilter filter) => bridge.GetIndex3(filter); }
 internal static class exx { public static void SetIndex3(NativeEngineBridge bridge, SpatialFilter filter, int value) => bridge.SetIndex3(filter, value); }
-internal static class exy { public static SpatialReferenceContext SpatialReferenceContext(SpatialFilter filter) => filter.SpatialReferenceContext; }
 internal static class exz { public static void SpatialFilterSetGeometry(NativeEngineBridge bridge, SpatialFilter filter, Alravex.eLiteMap.Geometry.Geometry geometry) => bridge.SpatialFilterSetGeometry(filter, geometry); }
 internal static class css { public static void SetRect(NativeEngineBridge bridge, SpatialFilter filter, double xMin, double yMin, double xMax, double yMax) => bridge.SetRect(filter, xMin, yMin, xMax, yMax); }
-internal static class edr { public static GeometryType Type(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.Type; }
 internal static class ces { public static Alravex.eLiteMap.Geometry.Geometry FromEnvelope(Envelope extent) => Alravex.eLiteMap.Geometry.Geometry.FromEnvelope(extent); }
 internal static class csp { public static Alravex.eLiteMap.Geometry.Geometry Clone(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.Clone(); }
 internal static class csr { public static void Project(Alravex.eLiteMap.Geometry.Geometry geometry, SpatialReference destination, SpatialReferenceContext context) => geometry.Project(destination, context); }
-internal static class ceu { public static Envelope Extent(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.Extent; }
 internal static partial class cqd { public static Envelope ToEnvelope(double[] extent, SpatialReference spatialReference) => extent.ToEnvelope(spatialReference); }
 
 // Raster dataset (ih.cs): pixel formats, the dataset factories and the raster switches.
 internal static class FunctionPointerBuilderFactory { public static NativeHandles.FunctionPointerBuilder Create() => new NativeHandles.FunctionPointerBuilder(); }
-internal static class epa { public static int BandCount(PixelFormat format) => format.BandCount; }
-internal static class enz { public static int BitsPerBand(PixelFormat format) => format.BitsPerBand; }
-internal static class eoc { public static BandType BandType(PixelFormat format) => format.BandType; }
-internal static class eni { public static SpatialReference SpatialReference(RasterDataset dataset) => dataset.SpatialReference; }
 internal static class ewm { public static double[] RasterDatasetGetExtent(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetExtent(dataset); }
 internal static class ewn { public static IntPtr RasterDatasetGetSpatialReference(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetSpatialReference(dataset); }
 internal static class ewo { public static int[] RasterDatasetGetPixelFormat(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetPixelFormat(dataset); }
@@ -438,7 +428,6 @@ internal static class exa
     public static IntPtr RasterDatasetCreate(NativeEngineBridge bridge, IntPtr handle, string name, Workspace workspace, double resX, double resY, double xMin, double yMin, double xMax, double yMax, int format, int width, int height, double noData, SpatialReference spatialReference)
         => bridge.RasterDatasetCreate(handle, name, workspace, resX, resY, xMin, yMin, xMax, yMax, format, width, height, noData, spatialReference);
 }
-internal static class cit { public static SpatialReference SpatialReference(Envelope extent) => extent.SpatialReference; }
 internal static class exb { public static bool RasterDatasetCanCreatePyramid(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetCanCreatePyramid(dataset); }
 internal static class exd { public static IntPtr RasterDatasetCreatePyramid(NativeEngineBridge bridge, RasterDataset dataset, RefCountedNativeHandle context, string pyramidDirectory) => bridge.RasterDatasetCreatePyramid(dataset, context, pyramidDirectory); }
 internal static class exe { public static RasterDataset FromHandle(IntPtr handle) => RasterDataset.FromHandle(handle); }

@@ -44,7 +44,7 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         public void AddField(Field field)
         {
-            eva.QueryFilterAddField(NativeRuntime.GetBridge(), this, ctd.Name(field));
+            eva.QueryFilterAddField(NativeRuntime.GetBridge(), this, field.Name);
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace Alravex.eLiteMap.Geodatabase
         public void AddFields(System.Collections.Generic.IEnumerable<Field> fields)
         {
             foreach (var field in fields)
-                evb.AddField(this, ctd.Name(field));
+                evb.AddField(this, field.Name);
         }
 
         /// <summary>
@@ -365,7 +365,7 @@ namespace Alravex.eLiteMap.Geodatabase
                 return default;
 
             var outputSR =
-                ewi.OutputSpatialReference(this);
+                this.OutputSpatialReference;
 
             // An explicit output spatial reference takes priority, and the target is used only
             // when none is set.
@@ -401,7 +401,7 @@ namespace Alravex.eLiteMap.Geodatabase
 
             cet.SetGeometry(
                 filter,
-                ewj.Geometry((SpatialFilter)(object)this));
+                ((SpatialFilter)(object)this).Geometry);
 
             return filter;
         }
@@ -451,7 +451,7 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             // Width, height and the native format code are all derived from the same PixelFormat
             // before they reach the native call.
-            Initialize(name, workspace, resX, resY, extent, epa.BandCount(format), enz.BitsPerBand(format), (int)eoc.BandType(format), noData);
+            Initialize(name, workspace, resX, resY, extent, format.BandCount, format.BitsPerBand, (int)format.BandType, noData);
         }
 
         /// <summary>
@@ -460,7 +460,7 @@ namespace Alravex.eLiteMap.Geodatabase
         public Alravex.eLiteMap.Geometry.Envelope Extent =>
             cqd.ToEnvelope(
                 ewm.RasterDatasetGetExtent(NativeRuntime.GetBridge(), this),
-                eni.SpatialReference(this));
+                this.SpatialReference);
 
         /// <summary>
         /// Gets the <see cref="SpatialReference" /> of the raster dataset.
@@ -615,7 +615,7 @@ namespace Alravex.eLiteMap.Geodatabase
                     width,
                     height,
                     nodata,
-                    cit.SpatialReference(extent)));
+                    extent.SpatialReference));
         }
 
         /// <summary>
@@ -691,7 +691,7 @@ namespace Alravex.eLiteMap.Geodatabase
             return
                 exe.FromHandle(
                     exg.RasterDatasetOpen(NativeRuntime.GetBridge(), path,
-                        pyramidDirectory, extent.XMin, extent.YMin, extent.XMax, extent.YMax, cit.SpatialReference(extent)));
+                        pyramidDirectory, extent.XMin, extent.YMin, extent.XMax, extent.YMax, extent.SpatialReference));
         }
 
         /// <summary>

@@ -62,8 +62,8 @@ namespace Alravex.eLiteMap.Geodatabase
                         return nativeGeometry;
                     }));
 
-            if (ewj.Geometry(this) is null ||
-                (int)edr.Type(ewj.Geometry(this)) == EmbeddedArrayLoader.GetInt32(13))
+            if (this.Geometry is null ||
+                (int)this.Geometry.Type == EmbeddedArrayLoader.GetInt32(13))
             {
                 var extent =
                     cqd.ToEnvelope(
@@ -101,27 +101,27 @@ namespace Alravex.eLiteMap.Geodatabase
             ResolveSpatialReference(Alravex.eLiteMap.Geometry.SpatialReference targetSR)
         {
             // Without a filter geometry, the native geometry and envelope are left as they are.
-            if (!(ewj.Geometry(this) is null))
+            if (!(this.Geometry is null))
             {
-                var filterGeometry = ewj.Geometry(this);
+                var filterGeometry = this.Geometry;
 
-                if (!(cwq.SpatialReference(filterGeometry) is null))
+                if (!(filterGeometry.SpatialReference is null))
                 {
                     // Projection happens only when the spatial references differ. A geometry with
                     // no spatial reference is sent as it is.
-                    if (!cwq.SpatialReference(filterGeometry).Equals(targetSR))
+                    if (!filterGeometry.SpatialReference.Equals(targetSR))
                     {
                         // The geometry is copied before projecting, so the managed Geometry
                         // property keeps its original coordinates.
                         filterGeometry = csp.Clone(filterGeometry);
 
-                        csr.Project(filterGeometry, targetSR, exy.SpatialReferenceContext(this));
+                        csr.Project(filterGeometry, targetSR, this.SpatialReferenceContext);
                     }
                 }
 
                 // The envelope is taken after projection, so the native geometry and its bounds
                 // share one spatial reference.
-                var envelope = ceu.Extent(filterGeometry);
+                var envelope = filterGeometry.Extent;
 
                 exz.SpatialFilterSetGeometry(NativeRuntime.GetBridge(), this, filterGeometry);
 
@@ -135,7 +135,7 @@ namespace Alravex.eLiteMap.Geodatabase
                 return default;
 
             var outputSR =
-                ewi.OutputSpatialReference(this);
+                this.OutputSpatialReference;
 
             if (outputSR is null)
                 outputSR = targetSR;

@@ -24,11 +24,11 @@ namespace Alravex.eLiteMap.Services
 			get {
 				if (cfg.ReferenceEquals(_extent, null)) {
 					Envelope extent = TransformationFactory.Create(EmbeddedArrayLoader.GetDouble(1), EmbeddedArrayLoader.GetDouble(1), EmbeddedArrayLoader.GetDouble(13), EmbeddedArrayLoader.GetDouble(1), null);
-					extent.XMin = (double)cwo.Attributes(this)[ResourceTableLoader.GetEntry(27707)];
-					extent.YMin = (double)cwo.Attributes(this)[ResourceTableLoader.GetEntry(27700)];
-					extent.XMax = (double)cwo.Attributes(this)[ResourceTableLoader.GetEntry(27657)];
-					extent.YMax = (double)cwo.Attributes(this)[ResourceTableLoader.GetEntry(27674)];
-					cwr.SetSpatialReference(extent, cwq.SpatialReference(cwp.Geometry(this)));
+					extent.XMin = (double)this.Attributes[ResourceTableLoader.GetEntry(27707)];
+					extent.YMin = (double)this.Attributes[ResourceTableLoader.GetEntry(27700)];
+					extent.XMax = (double)this.Attributes[ResourceTableLoader.GetEntry(27657)];
+					extent.YMax = (double)this.Attributes[ResourceTableLoader.GetEntry(27674)];
+					cwr.SetSpatialReference(extent, (this.Geometry).SpatialReference);
 					_extent = extent;
 				}
 				return _extent;
@@ -40,19 +40,19 @@ namespace Alravex.eLiteMap.Services
 		/// returning a default.
 		/// </summary>
 		public double Radius {
-			get { return ((double)(cwo.Attributes(this)[ResourceTableLoader.GetEntry(27754)])); }
+			get { return ((double)(this.Attributes[ResourceTableLoader.GetEntry(27754)])); }
 		}
 
 		public int FeatureCount {
-			get { return ((int)(cwo.Attributes(this)[ResourceTableLoader.GetEntry(27768)])); }
+			get { return ((int)(this.Attributes[ResourceTableLoader.GetEntry(27768)])); }
 		}
 
 		public int LayerId {
-			get { return ((int)(cwo.Attributes(this)[ResourceTableLoader.GetEntry(27838)])); }
+			get { return ((int)(this.Attributes[ResourceTableLoader.GetEntry(27838)])); }
 		}
 
 		public string LayerName {
-			get { return ((string)(cwo.Attributes(this)[ResourceTableLoader.GetEntry(27794)])); }
+			get { return ((string)(this.Attributes[ResourceTableLoader.GetEntry(27794)])); }
 		}
 
 		/// <summary>
@@ -62,7 +62,7 @@ namespace Alravex.eLiteMap.Services
 		/// </summary>
 		public long[] Oids { get {
 				object stored;
-				if (cwo.Attributes(this).TryGetValue(ResourceTableLoader.GetEntry(27881), out stored)) {
+				if (this.Attributes.TryGetValue(ResourceTableLoader.GetEntry(27881), out stored)) {
 					char[] separators = new char[EmbeddedArrayLoader.GetInt32(1)];
 					separators[EmbeddedArrayLoader.GetInt32(0)] = (char)EmbeddedArrayLoader.GetInt32(78);
 					string[] parts = ((string)stored).Split(separators);

@@ -34,33 +34,33 @@ namespace Alravex.eLiteMap.Services
 		/// value that was never set and one that was cleared look the same.
 		/// </summary>
 		public float? Opacity {
-			get { object stored; if (cwy.Properties(this).TryGetValue(ResourceTableLoader.GetEntry(27708), out stored)) { float opacity = (float) stored; return opacity; } return null; }
-			set { if (value != null) { cwy.Properties(this)[ResourceTableLoader.GetEntry(27650)] = value.Value; } else { cwy.Properties(this).Remove(ResourceTableLoader.GetEntry(27650)); } }
+			get { object stored; if (this.Properties.TryGetValue(ResourceTableLoader.GetEntry(27708), out stored)) { float opacity = (float) stored; return opacity; } return null; }
+			set { if (value != null) { this.Properties[ResourceTableLoader.GetEntry(27650)] = value.Value; } else { this.Properties.Remove(ResourceTableLoader.GetEntry(27650)); } }
 		}
 
 		public bool? ShowLabels {
-			get { object stored; if (cwy.Properties(this).TryGetValue(ResourceTableLoader.GetEntry(27679), out stored)) { bool showLabels = (bool) stored; return showLabels; } return null; }
-			set { if (value != null) { cwy.Properties(this)[ResourceTableLoader.GetEntry(27757)] = value.Value; } else { cwy.Properties(this).Remove(ResourceTableLoader.GetEntry(27757)); } }
+			get { object stored; if (this.Properties.TryGetValue(ResourceTableLoader.GetEntry(27679), out stored)) { bool showLabels = (bool) stored; return showLabels; } return null; }
+			set { if (value != null) { this.Properties[ResourceTableLoader.GetEntry(27757)] = value.Value; } else { this.Properties.Remove(ResourceTableLoader.GetEntry(27757)); } }
 		}
 
 		public string DefinitionExpression {
-			get { object stored; if (cwy.Properties(this).TryGetValue(ResourceTableLoader.GetEntry(27491), out stored)) { string expression = (string) stored; return expression; } return null; }
-			set { if (value != null) { cwy.Properties(this)[ResourceTableLoader.GetEntry(27508)] = value; } else { cwy.Properties(this).Remove(ResourceTableLoader.GetEntry(27508)); } }
+			get { object stored; if (this.Properties.TryGetValue(ResourceTableLoader.GetEntry(27491), out stored)) { string expression = (string) stored; return expression; } return null; }
+			set { if (value != null) { this.Properties[ResourceTableLoader.GetEntry(27508)] = value; } else { this.Properties.Remove(ResourceTableLoader.GetEntry(27508)); } }
 		}
 
 		public string Name {
-			get { object stored; if (cwy.Properties(this).TryGetValue(ResourceTableLoader.GetEntry(27481), out stored)) { string name = (string) stored; return name; } return null; }
-			set { if (value != null) { cwy.Properties(this)[ResourceTableLoader.GetEntry(27474)] = value; } else { cwy.Properties(this).Remove(ResourceTableLoader.GetEntry(27474)); } }
+			get { object stored; if (this.Properties.TryGetValue(ResourceTableLoader.GetEntry(27481), out stored)) { string name = (string) stored; return name; } return null; }
+			set { if (value != null) { this.Properties[ResourceTableLoader.GetEntry(27474)] = value; } else { this.Properties.Remove(ResourceTableLoader.GetEntry(27474)); } }
 		}
 
 		public double? MinimumScale {
-			get { object stored; if (cwy.Properties(this).TryGetValue(ResourceTableLoader.GetEntry(27479), out stored)) { double scale = (double) stored; return scale; } return null; }
-			set { if (value != null) { cwy.Properties(this)[ResourceTableLoader.GetEntry(27552)] = value.Value; } else { cwy.Properties(this).Remove(ResourceTableLoader.GetEntry(27552)); } }
+			get { object stored; if (this.Properties.TryGetValue(ResourceTableLoader.GetEntry(27479), out stored)) { double scale = (double) stored; return scale; } return null; }
+			set { if (value != null) { this.Properties[ResourceTableLoader.GetEntry(27552)] = value.Value; } else { this.Properties.Remove(ResourceTableLoader.GetEntry(27552)); } }
 		}
 
 		public double? MaximumScale {
-			get { object stored; if (cwy.Properties(this).TryGetValue(ResourceTableLoader.GetEntry(27581), out stored)) { double scale = (double) stored; return scale; } return null; }
-			set { if (value != null) { cwy.Properties(this)[ResourceTableLoader.GetEntry(27525)] = value.Value; } else { cwy.Properties(this).Remove(ResourceTableLoader.GetEntry(27525)); } }
+			get { object stored; if (this.Properties.TryGetValue(ResourceTableLoader.GetEntry(27581), out stored)) { double scale = (double) stored; return scale; } return null; }
+			set { if (value != null) { this.Properties[ResourceTableLoader.GetEntry(27525)] = value.Value; } else { this.Properties.Remove(ResourceTableLoader.GetEntry(27525)); } }
 		}
 
 		/// <summary>
@@ -68,8 +68,8 @@ namespace Alravex.eLiteMap.Services
 		/// caller's instance.
 		/// </summary>
 		public SymbolAssigner ShapeSymbolAssigner {
-			get { object stored; if (cwy.Properties(this).TryGetValue(ResourceTableLoader.GetEntry(27640), out stored)) { SymbolAssigner assigner = (SymbolAssigner) stored; return assigner; } return null; }
-			set { if (value != null) { cwy.Properties(this)[ResourceTableLoader.GetEntry(27243)] = value; } else { cwy.Properties(this).Remove(ResourceTableLoader.GetEntry(27243)); } }
+			get { object stored; if (this.Properties.TryGetValue(ResourceTableLoader.GetEntry(27640), out stored)) { SymbolAssigner assigner = (SymbolAssigner) stored; return assigner; } return null; }
+			set { if (value != null) { this.Properties[ResourceTableLoader.GetEntry(27243)] = value; } else { this.Properties.Remove(ResourceTableLoader.GetEntry(27243)); } }
 		}
 
 		/// <summary>

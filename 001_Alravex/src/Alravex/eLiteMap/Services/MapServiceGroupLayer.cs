@@ -28,7 +28,7 @@ namespace Alravex.eLiteMap.Services
 		/// </summary>
 		public IEnumerator<MapServiceLayer> GetEnumerator ()
 		{
-			for (int index = EmbeddedArrayLoader.GetInt32(0); index < cxr.Count(this); index += EmbeddedArrayLoader.GetInt32(1)) {
+			for (int index = EmbeddedArrayLoader.GetInt32(0); index < this.Count; index += EmbeddedArrayLoader.GetInt32(1)) {
 				yield return cxq.GetItem(this, index);
 			}
 		}

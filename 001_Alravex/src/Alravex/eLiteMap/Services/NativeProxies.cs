@@ -96,11 +96,6 @@ internal static class cwx
 	public static void SetDynamicLayerDataSource(NativeEngineBridge bridge, MapServiceDynamicLayer layer, MapServiceDataSource dataSource) => bridge.SetDynamicLayerDataSource(layer, dataSource);
 }
 
-internal static class cwy
-{
-	public static IDictionary<string, object> Properties(MapServiceDynamicLayer layer) => layer.Properties;
-}
-
 internal static class cwz
 {
 	public static IntPtr GetHandleAlt(NativeEngineBridge bridge, MapServiceDynamicLayer layer) => bridge.GetHandleAlt(layer);
@@ -176,11 +171,6 @@ internal static partial class SpatialReferenceFactory
 	public static SpatialReference Create(IntPtr handle) => new SpatialReference(handle);
 }
 
-internal static partial class cwq
-{
-	public static SpatialReference SpatialReference(Alravex.eLiteMap.Geometry.Geometry geometry) => geometry.SpatialReference;
-}
-
 internal static class cyb
 {
 	public static int GetIntFour(NativeEngineBridge bridge, MapServiceLayerFeature feature) => bridge.GetIntFour(feature);
@@ -209,11 +199,6 @@ internal static class cxn
 internal static class cxm
 {
 	public static IntPtr GetHandleByIndex(NativeEngineBridge bridge, MapServiceGroupLayer group, int index) => bridge.GetHandleByIndex(group, index);
-}
-
-internal static class cxr
-{
-	public static int Count(MapServiceGroupLayer group) => group.Count;
 }
 
 internal static class cxq
@@ -269,16 +254,6 @@ internal static class cyg
 internal static class cyi
 {
 	public static void BindRenderCallback(NativeEngineBridge bridge, MapServiceLayerLegendItem item, NativeEngineBridge.RenderCallbackState callback) => bridge.BindRenderCallback(item, callback);
-}
-
-internal static class cwo
-{
-	public static IReadOnlyDictionary<string, object> Attributes(MapServiceClusterFeature feature) => feature.Attributes;
-}
-
-internal static class cwp
-{
-	public static Alravex.eLiteMap.Geometry.Geometry Geometry(MapServiceClusterFeature feature) => feature.Geometry;
 }
 
 internal static class cwr
