@@ -374,7 +374,7 @@ namespace Alravex.eLiteMap.Carto
 				// query; otherwise the definition query is used alone. Each property read is a
 				// native call.
 				string expr = string.IsNullOrEmpty(Marker147.WhereClause(filter)) ? DefinitionQuery : (ResourceTableLoader.GetEntry(26207) + DefinitionQuery + ResourceTableLoader.GetEntry(26194) + Marker147.WhereClause(filter) + ResourceTableLoader.GetEntry(26282));
-				eyq.SetWhereClause(filter, expr);
+				filter.WhereClause = expr;
 			}
 			if (DefinitionSelectionSet != null && DefinitionSelectionSet.Length != 0)
 			{
@@ -384,7 +384,7 @@ namespace Alravex.eLiteMap.Carto
 				long[] array = (filter.OIDs != null && filter.OIDs.Length != 0) ? Enumerable.ToArray<long>(Enumerable.Intersect<long>(DefinitionSelectionSet, filter.OIDs)) : DefinitionSelectionSet;
 				filter.OIDs = array;
 			}
-			Marker151.SetFilterField(filter, Marker150.FilterField(this));
+			filter.FilterField = Marker150.FilterField(this);
 		}
 
 		public DisplayTable AttachmentsTable

@@ -45,11 +45,9 @@ internal static class eht { public static Table ToTable(IntPtr handle) => handle
 internal static class eyg { public static void AddFields(QueryFilter filter, IEnumerable<Field> fields) => filter.AddFields(fields); }
 internal static class fat { public static QueryFilter Clone(QueryFilter filter) => filter.Clone(); }
 internal static class fae { public static long GetRowCount(Table table, QueryFilter filter) => table.GetRowCount(filter); }
-internal static class eyq { public static void SetWhereClause(QueryFilter filter, string whereClause) => filter.WhereClause = whereClause; }
 internal static class Marker147 { public static string WhereClause(QueryFilter filter) => filter.WhereClause; }
 // The table's filter field goes into every query filter it updates.
 internal static class Marker150 { public static string FilterField(Alravex.eLiteMap.Carto.DisplayTable table) => table.FilterField; }
-internal static class Marker151 { public static void SetFilterField(QueryFilter filter, string filterField) => filter.FilterField = filterField; }
 internal static class fah { public static long Insert(Table table, IReadOnlyDictionary<string, object> values, SpatialReferenceContext context) => table.Insert(values, context); }
 internal static class fai { public static long InsertOrUpdate(Table table, IEnumerable<string> keyFields, IReadOnlyDictionary<string, object> values, SpatialReferenceContext context) => table.InsertOrUpdate(keyFields, values, context); }
 internal static class faj { public static void Update(Table table, long oid, IReadOnlyDictionary<string, object> values, SpatialReferenceContext context) => table.Update(oid, values, context); }

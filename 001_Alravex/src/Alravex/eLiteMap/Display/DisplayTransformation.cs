@@ -59,13 +59,13 @@ namespace Alravex.eLiteMap.Display
 		public DisplayTransformation(double dpi, SpatialReference spref)
 			: this(dpi, (Units)((spref != null) ? (int)spref.Units : EmbeddedArrayLoader.GetInt32(0)))
 		{
-			flg.SetSpatialReference(this, spref);
+			this.SpatialReference = spref;
 		}
 
 		public DisplayTransformation(double dpi, SpatialReference spref, Rect deviceRect)
 			: this(dpi, spref)
 		{
-			flh.SetDeviceRect(this, deviceRect);
+			this.DeviceRect = deviceRect;
 		}
 
 		public DisplayTransformation(double dpi, SpatialReference spref, Rect deviceRect, Envelope extent)

@@ -81,7 +81,7 @@ namespace Alravex.eLiteMap.Display
 			}
 			set
 			{
-				fng.SetWidth(this, value);
+				this.Width = value;
 			}
 		}
 

@@ -145,16 +145,6 @@ namespace Alravex.eLiteMap.Display
 
     // The managed members of DisplayTransformation and its neighbours under the names the class calls them by.
 
-    internal static class flg
-    {
-        internal static void SetSpatialReference(DisplayTransformation transformation, SpatialReference spref) => transformation.SpatialReference = spref;
-    }
-
-    internal static class flh
-    {
-        internal static void SetDeviceRect(DisplayTransformation transformation, Drawing.Rect deviceRect) => transformation.DeviceRect = deviceRect;
-    }
-
     internal static class fli
     {
         internal static void SetVisibleExtent(DisplayTransformation transformation, Envelope extent) => transformation.SetVisibleExtent(extent);
@@ -1138,11 +1128,6 @@ namespace Alravex.eLiteMap.Display
     internal static class SimpleLineSymbolFactory
     {
         internal static SimpleLineSymbol Invoke() => new SimpleLineSymbol();
-    }
-
-    internal static class fng
-    {
-        internal static void SetWidth(LineSymbol symbol, double size) => symbol.Width = size;
     }
 
     internal static class Marker008

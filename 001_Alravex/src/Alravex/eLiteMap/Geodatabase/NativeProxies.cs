@@ -385,7 +385,6 @@ internal static class ewe { public static IntPtr GetPointerValue23(NativeEngineB
 internal static class ewf { public static void QueryFilterSetSpatialReferenceContext(NativeEngineBridge bridge, QueryFilter filter, SpatialReferenceContext value) => bridge.QueryFilterSetSpatialReferenceContext(filter, value); }
 internal static class ewg { public static bool GetBoolValue42(NativeEngineBridge bridge, QueryFilter filter) => bridge.GetBoolValue42(filter); }
 internal static class ewh { public static void SetBoolValue42(NativeEngineBridge bridge, QueryFilter filter, bool value) => bridge.SetBoolValue42(filter, value); }
-internal static class cet { public static void SetGeometry(SpatialFilter filter, Alravex.eLiteMap.Geometry.Geometry geometry) => filter.Geometry = geometry; }
 internal static class SpatialReferenceContextFactory { public static SpatialReferenceContext Create(IntPtr handle) => new SpatialReferenceContext(handle); }
 internal static partial class QueryFilterFactory { public static QueryFilter Create(IntPtr handle) => new QueryFilter(handle); }
 internal static partial class SpatialFilterFactory { public static SpatialFilter Create(IntPtr handle) => new SpatialFilter(handle); }
@@ -393,7 +392,6 @@ internal static partial class SpatialFilterFactory { public static SpatialFilter
 // Spatial filter (SpatialFilter.cs): the filter slots at the head of NativeEngineBridge.5.cs.
 internal static class exr { public static IntPtr SpatialFilterCreate(NativeEngineBridge bridge) => bridge.SpatialFilterCreate(); }
 internal static class ext { public static IntPtr GetHandle2(NativeEngineBridge bridge, SpatialFilter filter) => bridge.GetHandle2(filter); }
-internal static class exu { public static void SetGeometry(SpatialFilter filter, Alravex.eLiteMap.Geometry.Geometry geometry) => filter.Geometry = geometry; }
 internal static class exv { public static double[] SpatialFilterGetExtent(NativeEngineBridge bridge, SpatialFilter filter) => bridge.SpatialFilterGetExtent(filter); }
 internal static class exw { public static int GetIndex3(NativeEngineBridge bridge, SpatialFilter filter) => bridge.GetIndex3(filter); }
 internal static class exx { public static void SetIndex3(NativeEngineBridge bridge, SpatialFilter filter, int value) => bridge.SetIndex3(filter, value); }
@@ -415,14 +413,11 @@ internal static partial class ddy { public static Point FromArray(double[] value
 internal static class ewr { public static double RasterDatasetGetNoData(NativeEngineBridge bridge, RasterDataset dataset) => bridge.RasterDatasetGetNoData(dataset); }
 internal static class RasterFilterFactory { public static RasterFilter Create() => new RasterFilter(); }
 internal static class ewu { public static double[] RasterFilterGetExtent(NativeEngineBridge bridge, RefCountedNativeObject filter) => bridge.RasterFilterGetExtent(filter); }
-internal static class ewv { public static void SetExtent(RasterFilter filter, Envelope extent) => filter.Extent = extent; }
 internal static class eww { public static double RasterFilterGetResolution(NativeEngineBridge bridge, RefCountedNativeObject filter) => bridge.RasterFilterGetResolution(filter); }
-internal static class ewx { public static void SetPrefferedResolution(RasterFilter filter, double resolution) => filter.PrefferedResolution = resolution; }
 internal static class ewy { public static PixelBlockCursor Search(RasterDataset dataset, RasterFilter filter) => dataset.Search(filter); }
 internal static class esu { public static IntPtr Allocate(RefCountedNativeObject nativeObject, int count) => HandleAllocator.Allocate(nativeObject, count); }
 internal static partial class RasterCatalogFactory { public static RasterDataset Create(IntPtr handle) => new RasterCatalog(handle); }
 internal static partial class NativeRasterDatasetFactory { public static NativeRasterDataset Create(IntPtr handle) => new NativeRasterDataset(handle); }
-internal static class els { public static void SetHandle(RasterDataset dataset, IntPtr handle) => dataset.Handle = handle; }
 internal static class exa
 {
     public static IntPtr RasterDatasetCreate(NativeEngineBridge bridge, IntPtr handle, string name, Workspace workspace, double resX, double resY, double xMin, double yMin, double xMax, double yMax, int format, int width, int height, double noData, SpatialReference spatialReference)

@@ -399,9 +399,7 @@ namespace Alravex.eLiteMap.Geodatabase
             // instance, because the native copy does not carry it.
             var filter = SpatialFilterFactory.Create(noPtr);
 
-            cet.SetGeometry(
-                filter,
-                ((SpatialFilter)(object)this).Geometry);
+            filter.Geometry = ((SpatialFilter)(object)this).Geometry;
 
             return filter;
         }
@@ -515,13 +513,11 @@ namespace Alravex.eLiteMap.Geodatabase
                     // disposed.
                     using (var nativeFilter = NativeWrapperFactory.Create(ChildHandleAccessor.Get(filterHandle, EmbeddedArrayLoader.GetInt32(1), EmbeddedArrayLoader.GetInt32(0) != 0)))
                     {
-                        ewv.SetExtent(filter,
-                            cqd.ToEnvelope(
+                        filter.Extent = cqd.ToEnvelope(
                                 ewu.RasterFilterGetExtent(NativeRuntime.GetBridge(), nativeFilter),
-                                null));
+                                null);
 
-                        ewx.SetPrefferedResolution(filter,
-                            eww.RasterFilterGetResolution(NativeRuntime.GetBridge(), nativeFilter));
+                        filter.PrefferedResolution = eww.RasterFilterGetResolution(NativeRuntime.GetBridge(), nativeFilter);
                     }
                 }
 
@@ -599,8 +595,7 @@ namespace Alravex.eLiteMap.Geodatabase
             // The handle is weak, so the native side does not keep this dataset alive on its own.
             var handle = GcHandleAllocator.Allocate(this, searchCallbackPointer, System.Runtime.InteropServices.GCHandleType.Weak);
 
-            els.SetHandle(
-                this, exa.RasterDatasetCreate(
+            this.Handle = exa.RasterDatasetCreate(
                     NativeRuntime.GetBridge(),
                     handle,
                     name,
@@ -615,7 +610,7 @@ namespace Alravex.eLiteMap.Geodatabase
                     width,
                     height,
                     nodata,
-                    extent.SpatialReference));
+                    extent.SpatialReference);
         }
 
         /// <summary>

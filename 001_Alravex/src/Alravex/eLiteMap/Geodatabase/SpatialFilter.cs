@@ -50,17 +50,16 @@ namespace Alravex.eLiteMap.Geodatabase
         /// </summary>
         internal void SyncNativeState(Alravex.eLiteMap.Geometry.SpatialReference sr)
         {
-            exu.SetGeometry(this,
-                HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Geometry.Geometry>(
+            this.Geometry = HandleExtensions.ToCreatedObject<Alravex.eLiteMap.Geometry.Geometry>(
                     ext.GetHandle2(NativeRuntime.GetBridge(), this),
                     (handle) =>
                     {
                         var nativeGeometry = GeometryFactory.Create(handle);
 
-                        cxg.SetSpatialReference(nativeGeometry, sr);
+                        nativeGeometry.SpatialReference = sr;
 
                         return nativeGeometry;
-                    }));
+                    });
 
             if (this.Geometry is null ||
                 (int)this.Geometry.Type == EmbeddedArrayLoader.GetInt32(13))
@@ -69,8 +68,7 @@ namespace Alravex.eLiteMap.Geodatabase
                     cqd.ToEnvelope(
                         exv.SpatialFilterGetExtent(NativeRuntime.GetBridge(), this), sr);
 
-                exu.SetGeometry(this,
-                    ces.FromEnvelope(extent));
+                this.Geometry = ces.FromEnvelope(extent);
             }
         }
 

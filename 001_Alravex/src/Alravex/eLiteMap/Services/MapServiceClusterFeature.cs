@@ -28,7 +28,7 @@ namespace Alravex.eLiteMap.Services
 					extent.YMin = (double)this.Attributes[ResourceTableLoader.GetEntry(27700)];
 					extent.XMax = (double)this.Attributes[ResourceTableLoader.GetEntry(27657)];
 					extent.YMax = (double)this.Attributes[ResourceTableLoader.GetEntry(27674)];
-					cwr.SetSpatialReference(extent, (this.Geometry).SpatialReference);
+					extent.SpatialReference = (this.Geometry).SpatialReference;
 					_extent = extent;
 				}
 				return _extent;

@@ -70,7 +70,7 @@ namespace Alravex.eLiteMap.Services
 				if (_geometry == null) {
 					var geometry = GeometryFactory.Create(cxd.GetHandleOne(NativeRuntime.GetBridge(), this));
 					System.IntPtr spatialReferenceHandle = cxf.GetHandleTwo(NativeRuntime.GetBridge(), this);
-					cxg.SetSpatialReference(geometry, HandleExtensions.ToCreatedObject<SpatialReference>(spatialReferenceHandle, referenceHandle => SpatialReferenceFactory.Create(referenceHandle)));
+					geometry.SpatialReference = HandleExtensions.ToCreatedObject<SpatialReference>(spatialReferenceHandle, referenceHandle => SpatialReferenceFactory.Create(referenceHandle));
 					_geometry = geometry;
 				}
 				return _geometry; }

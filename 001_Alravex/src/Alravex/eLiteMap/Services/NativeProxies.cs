@@ -161,11 +161,6 @@ internal static partial class GeometryFactory
 	public static Alravex.eLiteMap.Geometry.Geometry Create(IntPtr handle) => new Alravex.eLiteMap.Geometry.Geometry(handle);
 }
 
-internal static partial class cxg
-{
-	public static void SetSpatialReference(Alravex.eLiteMap.Geometry.Geometry geometry, SpatialReference spatialReference) => geometry.SpatialReference = spatialReference;
-}
-
 internal static partial class SpatialReferenceFactory
 {
 	public static SpatialReference Create(IntPtr handle) => new SpatialReference(handle);
@@ -254,11 +249,6 @@ internal static class cyg
 internal static class cyi
 {
 	public static void BindRenderCallback(NativeEngineBridge bridge, MapServiceLayerLegendItem item, NativeEngineBridge.RenderCallbackState callback) => bridge.BindRenderCallback(item, callback);
-}
-
-internal static class cwr
-{
-	public static void SetSpatialReference(Envelope extent, SpatialReference spatialReference) => extent.SpatialReference = spatialReference;
 }
 
 internal static class cfg
