@@ -29,7 +29,7 @@ namespace Alravex.eLiteMap.Services
 		public IEnumerator<MapServiceLayer> GetEnumerator ()
 		{
 			for (int index = EmbeddedArrayLoader.GetInt32(0); index < this.Count; index += EmbeddedArrayLoader.GetInt32(1)) {
-				yield return cxq.GetItem(this, index);
+				yield return this[index];
 			}
 		}
 

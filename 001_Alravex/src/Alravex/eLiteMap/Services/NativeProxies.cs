@@ -196,11 +196,6 @@ internal static class cxm
 	public static IntPtr GetHandleByIndex(NativeEngineBridge bridge, MapServiceGroupLayer group, int index) => bridge.GetHandleByIndex(group, index);
 }
 
-internal static class cxq
-{
-	public static MapServiceLayer GetItem(MapServiceGroupLayer group, int index) => group[index];
-}
-
 internal static class cxp
 {
 	public static IEnumerator GetEnumerator(MapServiceGroupLayer group) => group.GetEnumerator();
