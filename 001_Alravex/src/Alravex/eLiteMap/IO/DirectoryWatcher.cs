@@ -316,9 +316,9 @@ namespace Alravex.eLiteMap.IO
         {
             // Strips the base path and its separator; for base "C:\data" and "C:\data\a\b.txt" the
             // name is "a\b.txt". A path not under basePath fails here or gives a wrong name.
-            // A watched single file reports its own path, which has no name part past basePath.
+            // A watched single file reports its own path, so its folder is the base.
             if (fullPath.Length <= basePath.Length + 1)
-                return new FileSystemEventArgs(changeTypes, System.IO.Path.GetDirectoryName(fullPath), System.IO.Path.GetFileName(fullPath));
+                basePath = System.IO.Path.GetDirectoryName(basePath);
             string name = fullPath.Substring(basePath.Length + 1);
             return new FileSystemEventArgs(changeTypes, basePath, name);
         }
