@@ -284,7 +284,6 @@ namespace ObriNo.CarryMap.Engine.MVVM.Commands
                 }
                 if (canRun != _canExecuteResult)
                 {
-                    _hasCanExecuteResult = true;
                     _canExecuteResult = canRun;
                     OnCanExecuteChanged();
                 }
