@@ -110,11 +110,10 @@ namespace Alravex.eLiteMap.Carto
 				// could return a field wrapper that belongs to the previous table.
 				_idxToFieldInfo.Clear();
 				_nameToFieldInfo.Clear();
+				// Releases the current table before the new one is attached and assigned.
+				DetachFromNativeObject(Marker123.GetPointerValue6(NativeRuntime.GetBridge(), this), true);
 				AttachToNativeObject<Alravex.eLiteMap.Geodatabase.Table>(value);
 				Marker124.SetDisplayTableTable(NativeRuntime.GetBridge(), this, value);
-				// Passes the native table that is current after the assignment, so the wrapper
-				// stays tied to the new table.
-				DetachFromNativeObject(Marker123.GetPointerValue6(NativeRuntime.GetBridge(), this), true);
 			}
 		}
 
