@@ -47,11 +47,14 @@ namespace Alravex.eLiteMap.Geodatabase
         {
             var nativeRasterFilter = new RefCountedNativeObject(NativeWrapper.RasterFilter_New());
 
-            // Extent must be non-null here, because Project is called on it with no null check.
-            var nativeExtent = this.Extent.Project(spatialReference, null); // Project extent to spatial reference of raster catalog.
-            // Only the four bounds of the projected extent are sent, so the native filter is
-            // always an axis-aligned rectangle.
-            NativeWrapper.RasterFilter_SetExtent(nativeRasterFilter, nativeExtent.XMin, nativeExtent.YMin, nativeExtent.XMax, nativeExtent.YMax);
+            // Without an extent, none is sent and the search is not limited by one.
+            if (this.Extent != null)
+            {
+                var nativeExtent = this.Extent.Project(spatialReference, null); // Project extent to spatial reference of raster catalog.
+                // Only the four bounds of the projected extent are sent, so the native filter is
+                // always an axis-aligned rectangle.
+                NativeWrapper.RasterFilter_SetExtent(nativeRasterFilter, nativeExtent.XMin, nativeExtent.YMin, nativeExtent.XMax, nativeExtent.YMax);
+            }
             NativeWrapper.RasterFilter_SetPrefferedResolution(nativeRasterFilter, this.PrefferedResolution);
 
             return nativeRasterFilter;
