@@ -266,11 +266,11 @@ namespace Alravex.eLiteMap.Services {
         }
 
         /// <summary>
-        /// GetTileKeyExtent returns null when the clipped extent is empty, and that null is passed
-        /// through as the pair's second value.
+        /// GetTileKeyExtent returns null when the clipped extent is empty; such a level has nothing
+        /// to invalidate and is left out.
         /// </summary>
         private IEnumerable<KeyValuePair<Int32, Envelope>> SplitInvalidationTask(InvalidateTask task) {
-            return task.Levels.Select(i => new KeyValuePair<Int32, Envelope>(i, this.GetTileKeyExtent(task.Extent, i)));
+            return task.Levels.Select(i => new KeyValuePair<Int32, Envelope>(i, this.GetTileKeyExtent(task.Extent, i))).Where(e => e.Value != null);
         }
     }
 }
