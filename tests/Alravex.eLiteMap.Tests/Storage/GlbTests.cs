@@ -29,6 +29,20 @@ namespace Alravex.eLiteMap.Tests.Storage
         }
 
         [Fact]
+        public void PadsABufferOfOddLengthSoBothChunksStartOnAFourByteBoundary()
+        {
+            var json = Encoding.UTF8.GetBytes("{\"asset\":{}}\n");
+            var stream = new MemoryStream();
+
+            GLB.Save(stream, json, 2, s => s.Write(new byte[] { 1, 2 }, 0, 2));
+
+            var glb = stream.ToArray();
+            Assert.Equal(0u, BitConverter.ToUInt32(glb, 12) % 4);
+            Assert.Equal(new byte[] { 1, 2, 0, 0 }, GLB.GetBuffer(glb).ToArray());
+            Assert.Equal((uint)glb.Length, BitConverter.ToUInt32(glb, 8));
+        }
+
+        [Fact]
         public void RejectsAFileWithoutTheGltfMagic()
         {
             var glb = new byte[28];

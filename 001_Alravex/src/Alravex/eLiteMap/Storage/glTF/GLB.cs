@@ -115,14 +115,16 @@ public static void Save(Stream stream, byte[] jsonBytes, uint bufferLen, Action<
 	using var writer = new BinaryWriter(stream, System.Text.Encoding.UTF8, leaveOpen: true);
 	writer.Write(Magic);
 	writer.Write(Version);
+	// The binary chunk is padded with zeros to a multiple of 4 as well, e.g. 2 bytes become 4.
+	var bufferLenWithPad = (bufferLen + JsonAlignment - 1) & ~(JsonAlignment - 1);
 	// The total length counts the 12-byte file header, both 8-byte chunk headers, the padded JSON
-	// and the buffer.
-	var endOfBufferStream = HeadersSize + jsonLenWithPad + bufferLen;
+	// and the padded buffer.
+	var endOfBufferStream = HeadersSize + jsonLenWithPad + bufferLenWithPad;
 	// Round the total up to a multiple of 8, e.g. 61 becomes 64.
 	var paddedOfBufferStreamLen = (endOfBufferStream + TotalAlignment - 1) & ~(TotalAlignment - 1);
 	if (paddedOfBufferStreamLen > endOfBufferStream) {
-		// The extra bytes needed to reach 8-byte alignment go into the JSON chunk's padding, so
-		// the written total still matches the chunk sizes. The buffer itself is never padded here.
+		// The extra 4 bytes needed to reach 8-byte alignment go into the JSON chunk's padding, so
+		// the written total still matches the chunk sizes.
 		jsonLenWithPad += paddedOfBufferStreamLen - endOfBufferStream;
 	}
 	// This total is written before the JSON chunk length, so the padding has to be settled before
@@ -138,11 +140,14 @@ public static void Save(Stream stream, byte[] jsonBytes, uint bufferLen, Action<
 		writer.Write((byte)' ');
 	}
 
-	writer.Write(bufferLen);
+	writer.Write(bufferLenWithPad);
 	writer.Write(ChunkTypeBin);
 	// The writer must write exactly bufferLen bytes, or the chunk length and file total will not
 	// match the data.
 	bufferWriter(writer.BaseStream);
+	for (var pad = bufferLen; pad < bufferLenWithPad; pad++) {
+		writer.Write((byte)0);
+	}
 	writer.Flush();
 }
 
