@@ -9,7 +9,7 @@ public float[] Matrix { get; set; }
 public Node(int index) : base(index) {
 }
 
-internal override string JsonName => nameof(Node);
+internal override string JsonName => "children";
 
 /// <summary>
 /// The mesh is written by index, so it must belong to the same GLB.

@@ -13,14 +13,14 @@ public NodeContainer(int index) : base(index) {
 public IReadOnlyList<Node> ChildNodes => this.childNodes;
 
 /// <summary>
-/// Children are written under JsonName ("Node" or "Scene"), not under "children" or "nodes".
+/// Children are written by index under JsonName ("children" of a node, "nodes" of a scene).
 /// </summary>
 internal override void WriteProperties(SerialWriter.WriteScope writer) {
 	if (this.Name != null) {
 		writer.WriteField("name", this.Name);
 	}
 	if (this.childNodes.Count > 0) {
-		writer.WriteCollection(this.JsonName, this.childNodes);
+		WriteIndices(writer, this.JsonName, this.childNodes);
 	}
 }
 
