@@ -184,19 +184,24 @@ namespace eLiteMap.Shared.Services
 			using (var writer = new BinaryWriter(ms))
 			{
 				// magic
-				writer.Write(System.Text.Encoding.UTF8.GetBytes("glTF"));
+				writer.Write(System.Text.Encoding.UTF8.GetBytes("b3dm"));
 				// version
 				writer.Write(1);
 				// size placeholder
 				writer.Write((int)0);
 
+				// The feature table JSON follows the 28-byte header; its length is then written
+				// into the header, and the glb goes after the JSON.
+				ms.Position = 28;
 				var tableJsonLength = WritePoint(ms, featureCount, null);
 
+				ms.Position = 12;
 				writer.Write(tableJsonLength);
 				writer.Write((int)0);
 				writer.Write((int)0);
 				writer.Write((int)0);
 				writer.Write((int)0);
+				ms.Position = ms.Length;
 
 				var glbStream = new MemoryStream();
 				glb.Save(glbStream);
@@ -233,13 +238,18 @@ namespace eLiteMap.Shared.Services
 				// size placeholder
 				writer.Write((int)0);
 
+				// The feature table JSON follows the 28-byte header; its length is then written
+				// into the header, and the glb goes after the JSON.
+				ms.Position = 28;
 				var tableJsonLength = WritePoint(ms, featureCount, center);
 
+				ms.Position = 12;
 				writer.Write(tableJsonLength);
 				writer.Write(0);
 				writer.Write(0);
 				writer.Write(0);
 				writer.Write(0);
+				ms.Position = ms.Length;
 
 				writer.BaseStream.Write(glb, 0, glb.Length);
 
@@ -491,8 +501,10 @@ namespace eLiteMap.Shared.Services
 
 			public List<Tile> GetLeafTiles()
 			{
+				// The walk starts at the children, so a root with content of its own is never listed
+				// as its own child.
 				var flatten = new List<Tile>();
-				this.AddFlatten(flatten);
+				this.children?.ForEach(child => child.AddFlatten(flatten));
 				return flatten;
 			}
 
