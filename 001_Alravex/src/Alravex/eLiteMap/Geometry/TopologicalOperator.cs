@@ -255,11 +255,10 @@ namespace Alravex.eLiteMap.Geometry
         /// <remarks>This method calculates geodesic lengths at all times, even when the geometry has spatial reference with a projected coordinate system in which the geodesic lengths reported are inverse of its linear units.If your geometry has a spatial reference set to a geographic coordinate system, the length returned will be in linear units. You can determine the geometry spatial reference linear units by calling linear unit().</remarks>
         public static double GeodesicLength(this Geometry geometry, Units units)
         {
-            // When there is no spatial reference, a WGS84 fallback is used, and the units argument
-            // is ignored.
+            // When there is no spatial reference, a WGS84 fallback is used, in the same units.
             if (geometry.SpatialReference != null)
                 return NativeMethods.TopologicalOperator.GeodesicLength(NativeRuntime.GetBridge(), geometry, geometry.SpatialReference, (int)units);
-            return GeodeticDistanceOnWGS84Ex(geometry);
+            return GeodeticDistanceOnWGS84Ex(geometry, units);
         }
 
         /// <summary>
@@ -267,19 +266,19 @@ namespace Alravex.eLiteMap.Geometry
         /// </summary>
         /// <remarks>For a Polyline or other geometries returns 0. The area is calculated always in the Planar Method. The value is signed, meaning that clock wise will return a positive value while counter clockwise returns negative on geographic and mathematical coordinate system.</remarks>
         /// <summary>
-        /// The length on WGS84, in meters, for a geometry without a spatial reference.
+        /// The length on WGS84 for a geometry without a spatial reference.
         /// </summary>
-        private static double GeodeticDistanceOnWGS84Ex(Geometry geometry)
+        private static double GeodeticDistanceOnWGS84Ex(Geometry geometry, Units units)
         {
-            return NativeMethods.TopologicalOperator.GeodesicLength(NativeRuntime.GetBridge(), geometry, SpatialReference.WGS84, (int)Units.Meters);
+            return NativeMethods.TopologicalOperator.GeodesicLength(NativeRuntime.GetBridge(), geometry, SpatialReference.WGS84, (int)units);
         }
 
         /// <summary>
-        /// The area on WGS84, in square meters, for a geometry without a spatial reference.
+        /// The area on WGS84 for a geometry without a spatial reference.
         /// </summary>
-        private static double GeodeticAreaOnWGS84Ex(Geometry geometry)
+        private static double GeodeticAreaOnWGS84Ex(Geometry geometry, AreaUnits units)
         {
-            return NativeMethods.TopologicalOperator.GeodesicArea(NativeRuntime.GetBridge(), geometry, SpatialReference.WGS84, (int)AreaUnits.SquareMeters);
+            return NativeMethods.TopologicalOperator.GeodesicArea(NativeRuntime.GetBridge(), geometry, SpatialReference.WGS84, (int)units);
         }
 
         public static double Area(this Geometry geometry)
@@ -296,11 +295,10 @@ namespace Alravex.eLiteMap.Geometry
         /// <remarks>This method computes the geodesic area of the geometry. For more information, see <see cref="Area"/>.</remarks>
         public static double GeodesicArea(this Geometry geometry, AreaUnits units)
         {
-            // When there is no spatial reference, a WGS84 fallback is used, and the units argument
-            // is ignored.
+            // When there is no spatial reference, a WGS84 fallback is used, in the same units.
             if (geometry.SpatialReference != null)
                 return NativeMethods.TopologicalOperator.GeodesicArea(NativeRuntime.GetBridge(), geometry, geometry.SpatialReference, (int)units);
-            return GeodeticAreaOnWGS84Ex(geometry);
+            return GeodeticAreaOnWGS84Ex(geometry, units);
         }
         /// <summary>
         /// Calculates the geometry's center of gravity. (unweighted)
