@@ -1000,9 +1000,7 @@ namespace Alravex.eLiteMap.Geometry
 
             if (z)
             {
-                return Formations.Geometry(geot, 
-                                    null,
-                                    seq, seq);
+                return JsonSerial.BuildGeometry(json, geot, seq, m, z);
             }
 
             return JsonSerial.BuildGeometry(json, geot, seq, m);

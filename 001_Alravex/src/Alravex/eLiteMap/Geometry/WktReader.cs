@@ -48,10 +48,11 @@ namespace Alravex.eLiteMap.Geometry
 
         /// <summary>
         /// Builds the geometry: point types take every coordinate, line and polygon types take
-        /// each innermost list as a part. With <paramref name="m"/> the third number of a
-        /// coordinate is its M value.
+        /// each innermost list as a part. With <paramref name="z"/> the third number of a
+        /// coordinate is its Z value; with <paramref name="m"/> the number after X, Y (and Z) is
+        /// its M value.
         /// </summary>
-        public static Geometry BuildGeometry(object json, GeometryType type, bool seq, bool m)
+        public static Geometry BuildGeometry(object json, GeometryType type, bool seq, bool m, bool z = false)
         {
             var parts = new List<List<double[]>>();
             CollectParts(json, parts);
@@ -62,9 +63,12 @@ namespace Alravex.eLiteMap.Geometry
                 ? null
                 : parts.Select(p => p.Count).ToArray();
 
-            var geometry = new Geometry(type, points, partSizes, null, false, m);
+            var geometry = new Geometry(type, points, partSizes, null, z, m);
+            if (z)
+                geometry.SetZs(coordinates.Select(c => c.Length > 2 ? c[2] : double.NaN).ToArray());
+            var mIndex = z ? 3 : 2;
             if (m)
-                geometry.SetMs(coordinates.Select(c => c.Length > 2 ? c[2] : double.NaN).ToArray());
+                geometry.SetMs(coordinates.Select(c => c.Length > mIndex ? c[mIndex] : double.NaN).ToArray());
             return geometry;
         }
 
