@@ -344,7 +344,16 @@ namespace ObriNo.CarryMap.Client.Desktop.Controls.TreeListBox
         #region SelectedItems
 
         public static readonly DependencyProperty SelectedItemsProperty
-            = DependencyProperty.Register( "SelectedItems", typeof( IList ), typeof( TreeListBox ), new UIPropertyMetadata( new List<object>() ) );
+            = DependencyProperty.Register( "SelectedItems", typeof( IList ), typeof( TreeListBox ), new UIPropertyMetadata( null ) );
+
+        /// <summary>
+        /// Each control gets its own selection list; a list given as the metadata default would be
+        /// shared by every instance.
+        /// </summary>
+        public TreeListBox()
+        {
+            this.SetCurrentValue( SelectedItemsProperty, new List<object>() );
+        }
 
         /// <summary>
         /// Gets or sets the current items that are selected
