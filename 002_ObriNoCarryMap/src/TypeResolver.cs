@@ -77,12 +77,12 @@ namespace ObriNo.CarryMap
 			else if (typeNode.IsPointer)
 			{
 				PointerType pointerType = (PointerType)typeNode;
-				result = TypeResolver.ResolveType(pointerType.GetFlags(), context).MakeByRefType();
+				result = TypeResolver.ResolveType(pointerType.GetFlags(), context).MakePointerType();
 			}
 			else if (typeNode.IsByRef)
 			{
 				ByRefType byRefType = (ByRefType)typeNode;
-				result = TypeResolver.ResolveType(byRefType.GetFlags(), context).MakePointerType();
+				result = TypeResolver.ResolveType(byRefType.GetFlags(), context).MakeByRefType();
 			}
 			return result;
 		}
