@@ -50,7 +50,10 @@ namespace ObriNo.CarryMap
             while (index < fields.Length)
             {
                 System.Reflection.FieldInfo field = fields[index];
-                bool flag = field.FieldType.Equals(value.GetType());
+                // A null value fits any field that can hold null.
+                bool flag = value == null
+                    ? !field.FieldType.IsValueType || System.Nullable.GetUnderlyingType(field.FieldType) != null
+                    : field.FieldType.Equals(value.GetType());
                 if (flag)
                 {
                     return field;
@@ -235,7 +238,10 @@ namespace ObriNo.CarryMap
             int i = 0;
             while (i < parameters.Length)
             {
-                bool flag2 = !parameters[i].ParameterType.Equals(types[i].GetType());
+                // A null argument fits any parameter that can hold null.
+                bool flag2 = types[i] == null
+                    ? parameters[i].ParameterType.IsValueType && System.Nullable.GetUnderlyingType(parameters[i].ParameterType) == null
+                    : !parameters[i].ParameterType.Equals(types[i].GetType());
                 if (flag2)
                 {
                     return false;
