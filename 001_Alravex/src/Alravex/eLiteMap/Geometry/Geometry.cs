@@ -998,12 +998,7 @@ namespace Alravex.eLiteMap.Geometry
                     throw new NotSupportedException(typeText + " is not supported for wkt!");
             }
 
-            if (z)
-            {
-                return JsonSerial.BuildGeometry(json, geot, seq, m, z);
-            }
-
-            return JsonSerial.BuildGeometry(json, geot, seq, m);
+            return JsonSerial.BuildGeometry(json, geot, seq, m, z);
         }        
 
         #endregion

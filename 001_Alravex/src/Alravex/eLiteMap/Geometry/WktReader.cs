@@ -52,7 +52,7 @@ namespace Alravex.eLiteMap.Geometry
         /// coordinate is its Z value; with <paramref name="m"/> the number after X, Y (and Z) is
         /// its M value.
         /// </summary>
-        public static Geometry BuildGeometry(object json, GeometryType type, bool seq, bool m, bool z = false)
+        public static Geometry BuildGeometry(object json, GeometryType type, bool seq, bool m, bool z)
         {
             var parts = new List<List<double[]>>();
             CollectParts(json, parts);
