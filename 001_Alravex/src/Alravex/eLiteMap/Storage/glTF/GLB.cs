@@ -116,7 +116,7 @@ public static void Save(Stream stream, byte[] jsonBytes, uint bufferLen, Action<
 	writer.Write(Magic);
 	writer.Write(Version);
 	// The binary chunk is padded with zeros to a multiple of 4 as well, e.g. 2 bytes become 4.
-	var bufferLenWithPad = (bufferLen + JsonAlignment - 1) & ~(JsonAlignment - 1);
+	var bufferLenWithPad = Buffer.AlignUp(bufferLen, JsonAlignment);
 	// The total length counts the 12-byte file header, both 8-byte chunk headers, the padded JSON
 	// and the padded buffer.
 	var endOfBufferStream = HeadersSize + jsonLenWithPad + bufferLenWithPad;
