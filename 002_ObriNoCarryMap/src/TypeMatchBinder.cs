@@ -50,9 +50,8 @@ namespace ObriNo.CarryMap
             while (index < fields.Length)
             {
                 System.Reflection.FieldInfo field = fields[index];
-                // A null value fits any field that can hold null.
                 bool flag = value == null
-                    ? !field.FieldType.IsValueType || System.Nullable.GetUnderlyingType(field.FieldType) != null
+                    ? TypeMatchBinder.CanHoldNull(field.FieldType)
                     : field.FieldType.Equals(value.GetType());
                 if (flag)
                 {
@@ -238,9 +237,8 @@ namespace ObriNo.CarryMap
             int i = 0;
             while (i < parameters.Length)
             {
-                // A null argument fits any parameter that can hold null.
                 bool flag2 = types[i] == null
-                    ? parameters[i].ParameterType.IsValueType && System.Nullable.GetUnderlyingType(parameters[i].ParameterType) == null
+                    ? !TypeMatchBinder.CanHoldNull(parameters[i].ParameterType)
                     : !parameters[i].ParameterType.Equals(types[i].GetType());
                 if (flag2)
                 {
@@ -251,6 +249,14 @@ namespace ObriNo.CarryMap
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// A null value or argument fits a reference type or a Nullable.
+        /// </summary>
+        private static bool CanHoldNull(System.Type type)
+        {
+            return !type.IsValueType || System.Nullable.GetUnderlyingType(type) != null;
         }
 
         /// <summary>
