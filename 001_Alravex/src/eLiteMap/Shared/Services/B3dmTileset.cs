@@ -166,7 +166,7 @@ namespace eLiteMap.Shared.Services
 
 			using (var jsonWriter = new SerialWriter(ms).BeginScope())
 			{
-				jsonWriter.WriteField("POINTS_LENGTH", featureCount);
+				jsonWriter.WriteField("BATCH_LENGTH", featureCount);
 				if (center.HasValue)
 					jsonWriter.WriteCollection("RTC_CENTER", new[] { center.Value.X, center.Value.Y, center.Value.Z });
 			}
