@@ -343,7 +343,7 @@ namespace eLiteMap.Shared.Services
 			public void WriteBoundingVolume(SerialWriter.WriteScope writer)
 			{
 				if (this.volume != null)
-					writer.WriteCollection("childVol", this.volume.ToBoxArray());
+					writer.WriteCollection("region", this.volume.ToBoxArray());
 			}
 
 			/// <summary>
