@@ -56,18 +56,10 @@ namespace eLiteMap.Shared.Services
 					{
 						jviRegion1.WriteField("xMin", level0.BoundingVolume.Volume.Envelope2D.XMin);
 						jviRegion1.WriteField("xMax", level0.BoundingVolume.Volume.Envelope2D.XMax);
-					}
-
-					using (var jviRegion1 = jviRegion.BeginObject("region"))
-					{
 						jviRegion1.WriteField("yMin", level0.BoundingVolume.Volume.Envelope2D.YMin);
 						jviRegion1.WriteField("yMax", level0.BoundingVolume.Volume.Envelope2D.YMax);
-					}
-
-					using (var jviRegion1 = jviRegion.BeginObject("region"))
-					{
-						jviRegion1.WriteField("yMin", level0.BoundingVolume.Volume.Envelope3D.ZMin);
-						jviRegion1.WriteField("yMax", level0.BoundingVolume.Volume.Envelope3D.ZMax);
+						jviRegion1.WriteField("zMin", level0.BoundingVolume.Volume.Envelope3D.ZMin);
+						jviRegion1.WriteField("zMax", level0.BoundingVolume.Volume.Envelope3D.ZMax);
 					}
 				}
 				writer.WriteField("geometricError", 5);
