@@ -86,7 +86,7 @@ namespace eLiteMap.Shared.Services
 
 				var query = new QueryFilter();
 				query.QueryFields = new[] { new QueryField { Alias = "height", Expression = heightExpression, Select = true } };
-				query.OutputSpatialReference = PseudoMercator.SpatialReference;
+				query.OutputSpatialReference = SpatialReference.WGS84;
 				query.Fields = new[] { features.ShapeFieldName };
 				// Only objects stored at this node are queried, not those of its descendants.
 				query.OIDs = node.Items.Select(item => item.ObjectId).ToArray();
