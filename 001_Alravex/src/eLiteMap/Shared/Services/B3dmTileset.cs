@@ -25,6 +25,8 @@ namespace eLiteMap.Shared.Services
 		public static void Generate(string folder, FeatureClass features, Envelope extent, string heightExpression, Color color, CancellationToken ct)
 		{
 			var tileset = GetTiles(features, extent, ct);
+			if (tileset == null)
+				return;
 
 			GenerateChildren(folder, features, tileset, heightExpression, color, ct);
 		}
